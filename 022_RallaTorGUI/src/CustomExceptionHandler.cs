@@ -1,0 +1,72 @@
+using System;
+
+using System.Windows.Forms;
+using RallaTor.BLL;
+using RallaTor.GUI.Dialogs;
+using RallaTor.GUI.FormBases;
+using RallaTor.GUI.Dialogs.MessageBoxes;
+using DevExpress.LookAndFeel;
+using System.Threading;
+using RallaTor.Model;
+using RallaTor.Utils;
+using RallaTor.Controls;
+
+
+namespace RallaTor.GUI
+{
+public class CustomExceptionHandler
+{
+  #region Custom exception handler
+    /// <summary>
+    /// Shows the error dialog. If showing it throws, the error is logged and shown in a plain box,
+    /// and the application then exits. The application also exits when the dialog returns Abort.
+    /// </summary>
+    public void OnThreadException(object sender, ThreadExceptionEventArgs t)
+    {
+        DialogResult result = DialogResult.Cancel;
+        try
+        {
+            result = ShowThreadExceptionDialog(t.Exception);
+        }
+        catch
+        {
+            try
+            {
+                CApp.EventLog.WriteLog(t.Exception);
+                DevExpress.XtraEditors.XtraMessageBox.Show("Ocurrió un Error en la Aplicación: \r\n" + t.Exception.Message + "\r\nRepórtelo a su Departamento de Soporte", "Advertencia", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            finally
+            {
+                Application.Exit();
+            }
+        }
+
+        // Exits the program when the user clicks Abort.
+        if (result == DialogResult.Abort)
+            Application.Exit();
+    }
+
+    // Creates the error message and displays it.
+    private DialogResult ShowThreadExceptionDialog(Exception e)
+    {
+        CApp.EventLog.WriteLog(e);
+
+        // For ORA-20000 messages, only the text between the code prefix and the next "ORA-" is
+        // shown as a translated warning. The slice starts at character 11. Its length is the index
+        // of that next "ORA-" minus 12, and it throws if no second "ORA-" follows. A thrown
+        // exception sends control to the fallback in OnThreadException.
+        if (e.Message.IndexOf("ORA-20000") >= 0)
+        {
+            CApp.ShowMessage(e.Message.Substring(11, (e.Message.IndexOf("ORA-", 11) - 12)), "Advertencia", true);
+            return DialogResult.OK;
+        }
+
+        DialogResult rs = DevExpress.XtraEditors.XtraMessageBox.Show("Ocurrió un Error en la Aplicación: \r\n" + e.Message + "\r\nRepórtelo a su Departamento de Soporte", "Advertencia", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+
+        return rs;
+        
+    }
+
+  #endregion
+}
+}
