@@ -1,0 +1,15 @@
+#!/bin/bash
+# Builds every project and runs the tests under Mono (and Xvfb, for the tests that make a form).
+# Ends with one line "N passed, N failed" taken from the runner's totals.
+cd "$(dirname "$0")/.."
+export MONO_IOMAP=all
+dotnet build tests/Tests.csproj -nologo -v q -clp:ErrorsOnly || exit 1
+runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow "$@" 2>&1 | tee /tmp/tests-output.txt
+rc=${PIPESTATUS[0]}
+totals=$(grep -E "Tests +Total:" /tmp/tests-output.txt | tail -1)
+num() { echo "$totals" | sed -nE "s/.*$1: ([0-9]+).*/\1/p"; }
+total=$(num Total); failed=$(num Failed); errors=$(num Errors); skipped=$(num Skipped)
+echo "$(( ${total:-0} - ${failed:-0} - ${errors:-0} - ${skipped:-0} )) passed, $(( ${failed:-0} + ${errors:-0} )) failed"
+[ -n "$totals" ] || exit 1
+exit $rc
