@@ -340,7 +340,7 @@ namespace BelnoRio
 						// If fewer than two bytes arrive (peer closed or a short read), the string
 						// is shorter than 2. The check below then treats it as no reply and sets
 						// the local code "91".
-						sSendText = System.Text.Encoding.UTF7.GetString(ByteBuffer, 0, Bytes);
+						sSendText = System.Text.Encoding.GetEncoding("iso-8859-1").GetString(ByteBuffer, 0, Bytes);
 					}
 					catch(Exception ex)
 					{
@@ -371,7 +371,7 @@ namespace BelnoRio
                                 ssl.Read(ByteBuffer, 0, Bytes);
                             else 
 							    networkStream.Read(ByteBuffer, 0, Bytes);
-							sSendText = System.Text.Encoding.UTF7.GetString(ByteBuffer);
+							sSendText = System.Text.Encoding.GetEncoding("iso-8859-1").GetString(ByteBuffer);
 						}
 						catch
 						{
@@ -379,6 +379,7 @@ namespace BelnoRio
 										Convert.ToString(nTimeout/1000) +"seconds";
 
 							sRCode = "91";
+							sSendText = "";
 
 						}
 					}
@@ -969,10 +970,7 @@ namespace BelnoRio
                 {
                     if (EMVTags.Count > 0)
                     {
-                        // This tests the caller's sEntryMode, not O_ISOMsg.Entry. With an empty
-                        // sEntryMode the padding gives "00", so field 55 is not sent even when the
-                        // entry mode above defaulted to "051" because EMV tags were present.
-                        if ((sEntryMode + "00").Substring(0, 2) == "05")
+                        if ((StringTool.CharArrayToString(O_ISOMsg.Entry) + "00").Substring(0, 2) == "05")
                         {
                             O_ISOMsg.BitMap[55] = '1';
                             O_ISOMsg.EMVTags = EMVTags;
@@ -1155,7 +1153,7 @@ namespace BelnoRio
                         else 
 						    Bytes = networkStream.Read(ByteBuffer, 0, 2);
 
-						sText = System.Text.Encoding.UTF7.GetString(ByteBuffer, 0, Bytes);
+						sText = System.Text.Encoding.GetEncoding("iso-8859-1").GetString(ByteBuffer, 0, Bytes);
 					}
 					catch(Exception ex)
 					{
@@ -1178,7 +1176,7 @@ namespace BelnoRio
                             else
 							    networkStream.Read(ByteBuffer,0,Bytes);
 
-							sText = System.Text.Encoding.UTF7.GetString(ByteBuffer);
+							sText = System.Text.Encoding.GetEncoding("iso-8859-1").GetString(ByteBuffer);
 						}
 						catch
 						{
@@ -1416,7 +1414,7 @@ namespace BelnoRio
                         else
 						    Bytes = networkStream.Read(ByteBuffer, 0, 2);
 
-						sSendText = System.Text.Encoding.UTF7.GetString(ByteBuffer, 0, Bytes);
+						sSendText = System.Text.Encoding.GetEncoding("iso-8859-1").GetString(ByteBuffer, 0, Bytes);
 					}
 					catch(Exception ex)
 					{
@@ -1441,7 +1439,7 @@ namespace BelnoRio
                             else
 							    networkStream.Read(ByteBuffer, 0, Bytes);
 
-							sSendText = System.Text.Encoding.UTF7.GetString(ByteBuffer);
+							sSendText = System.Text.Encoding.GetEncoding("iso-8859-1").GetString(ByteBuffer);
 						}
 						catch
 						{
@@ -1449,6 +1447,7 @@ namespace BelnoRio
 										Convert.ToString(nTimeout/1000) +"seconds";
 
 							sRCode = "91";
+							sSendText = "";
 
 						}
 					}
@@ -1681,7 +1680,7 @@ namespace BelnoRio
                         else
 						    Bytes = networkStream.Read(ByteBuffer, 0, 2);
 
-						sSendText = System.Text.Encoding.UTF7.GetString(ByteBuffer, 0, Bytes);
+						sSendText = System.Text.Encoding.GetEncoding("iso-8859-1").GetString(ByteBuffer, 0, Bytes);
 					}
 					catch(Exception ex)
 					{
@@ -1707,7 +1706,7 @@ namespace BelnoRio
                             else
 							    networkStream.Read(ByteBuffer, 0, Bytes);
 
-							sSendText = System.Text.Encoding.UTF7.GetString(ByteBuffer);
+							sSendText = System.Text.Encoding.GetEncoding("iso-8859-1").GetString(ByteBuffer);
 						}
 						catch
 						{
@@ -1715,6 +1714,7 @@ namespace BelnoRio
 										Convert.ToString(nTimeout/1000) +"seconds";
 
 							sRCode = "91";
+							sSendText = "";
 
 						}
 					}
@@ -2065,7 +2065,7 @@ namespace BelnoRio
                         else
 						    Bytes = networkStream.Read(ByteBuffer, 0, 2);
 
-						sSendText = System.Text.Encoding.UTF7.GetString(ByteBuffer, 0, Bytes);
+						sSendText = System.Text.Encoding.GetEncoding("iso-8859-1").GetString(ByteBuffer, 0, Bytes);
 					}
 					catch(Exception ex)
 					{
@@ -2091,7 +2091,7 @@ namespace BelnoRio
                             else
 							    networkStream.Read(ByteBuffer, 0, Bytes);
 
-							sSendText = System.Text.Encoding.UTF7.GetString(ByteBuffer);
+							sSendText = System.Text.Encoding.GetEncoding("iso-8859-1").GetString(ByteBuffer);
 						}
 						catch
 						{
@@ -2099,6 +2099,7 @@ namespace BelnoRio
 										Convert.ToString(nTimeout/1000) +"seconds";
 
 							sRCode = "91";
+							sSendText = "";
 
 						}
 					}
