@@ -933,9 +933,9 @@ namespace PELNODEX.Authorizer.Framework.StreamFormats
             string tType = bit003.Substring(0, 2);
             if (tType == "09" || bit003.Substring(2, 2) != "00")
                 return "CASH";
-            else if (bit003 == "21" || bit003 == "20")
+            else if (tType == "21" || tType == "20")
                 return "RET";
-            else if (bit003 == "00" || bit003 == "01" || bit003 == "80" || bit003 == "32")
+            else if (tType == "00" || tType == "01" || tType == "80" || tType == "32")
                 return "PURCH";
             else
                 return "";

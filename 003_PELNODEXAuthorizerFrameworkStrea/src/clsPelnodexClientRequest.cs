@@ -7,7 +7,7 @@ namespace PELNODEX.Authorizer.Framework.StreamFormats
 	#endregion
 
 	/// <summary>
-	/// Fixed-length request record in three versions of 336, 479 and 723 bytes. Offsets are
+	/// Fixed-length request record in three versions of 336, 481 and 723 bytes. Offsets are
 	/// cumulative, so changing one width shifts every later field in both makeStream and
 	/// readStream.
 	/// </summary>
@@ -17,7 +17,7 @@ namespace PELNODEX.Authorizer.Framework.StreamFormats
 		/// setData matches incoming lengths against these constants to pick the version.
 		/// </summary>
 		public const int lenVersion1 = 336;
-		public const int lenVersion2 = 479;
+		public const int lenVersion2 = 481;
 		public const int lenVersion3 = 723;
 
 		public pelnodexSender clientType;
