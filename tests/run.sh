@@ -5,6 +5,7 @@ cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build tests/Tests.csproj -nologo -v q -clp:ErrorsOnly || exit 1
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+export LD_PRELOAD="$PWD/stubs/PinPadDevice/bin/Debug/net48/ptyline.so"  # lets Mono's SerialPort open a socat pseudo-terminal (stubs/PinPadDevice/ptyline.c)
 xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow "$@" 2>&1 | tee /tmp/tests-output.txt
 rc=${PIPESTATUS[0]}
 totals=$(grep -E "Tests +Total:" /tmp/tests-output.txt | tail -1)
