@@ -42,16 +42,15 @@ namespace SolveRo
                 TrxElvotor.ConfigurationData.PrinterName = PrinterName;
                 TrxElvotor.ConfigurationData.PrinterType = PrinterType;
 
-                // GetTypeFromProgID returns null when the ProgID is not registered. CreateInstance
-                // then throws, and the catch below turns that into a false result.
-                Type Type1 = Type.GetTypeFromProgID("OPOS.POSPrinter");
+                // CreateObject throws when the ProgID is not registered, and the catch below turns
+                // that into a false result.
                 object OPOSPrinter = null;
 
                 // A COM printer object is created only for the "OPOS" type, otherwise OPOSPrinter
                 // stays null. A blank name falls back to the Windows default printer. That
                 // fallback reaches only POSPrinterClass, because ConfigurationData was already
                 // given the name as loaded.
-                if (PrinterType == "OPOS") OPOSPrinter = Activator.CreateInstance(Type1, true);
+                if (PrinterType == "OPOS") OPOSPrinter = Microsoft.VisualBasic.Interaction.CreateObject("OPOS.POSPrinter");
                 else if (PrinterName.Trim() == "")
                 {
                     PrinterName = NativeMethods.DefaultPrinterName();
@@ -118,11 +117,10 @@ namespace SolveRo
 
                 TrxElvotor.ConfigurationData.PrinterName = PrinterName;
                 TrxElvotor.ConfigurationData.PrinterType = PrinterType;
-                Type Type1 = Type.GetTypeFromProgID("OPOS.POSPrinter");
                 object OPOSPrinter = null;
 
                 if (PrinterType == "OPOS")
-                    OPOSPrinter = Activator.CreateInstance(Type1, true);
+                    OPOSPrinter = Microsoft.VisualBasic.Interaction.CreateObject("OPOS.POSPrinter");
                 else if (PrinterName.Trim() == "")
                 {
                     PrinterName = NativeMethods.DefaultPrinterName();

@@ -19,10 +19,8 @@ namespace SolveRo
             {
                 // The returned size is discarded. Only the forced collection is kept.
                 GC.GetTotalMemory(true);
-                Type _Type = System.Type.GetTypeFromProgID("QSRules.SessionClass");
-                // A null from GetTypeFromProgID, for an unregistered ProgID, faults here and goes
-                // to the catch.
-                if (!_Type.IsAssignableFrom(Session.GetType()))
+                // The session must be of the class registered under the ProgID QSRules.SessionClass.
+                if (System.Runtime.InteropServices.Marshal.GenerateProgIdForType(Session.GetType()) != "QSRules.SessionClass")
                 {
                     MessageBox.Show("Unexpected Class Parameter");
                     return false;

@@ -27,10 +27,8 @@ namespace SolveRo
 
             try
             {
-                // GetTypeFromProgID returns null when the ProgID is not registered. The null then
-                // faults on the next line and lands in the outer catch.
-                Type _Type = System.Type.GetTypeFromProgID("QSRules.SessionClass");
-                if (!_Type.IsAssignableFrom(Session.GetType()))
+                // The session must be of the class registered under the ProgID QSRules.SessionClass.
+                if (System.Runtime.InteropServices.Marshal.GenerateProgIdForType(Session.GetType()) != "QSRules.SessionClass")
                 {
                     MessageBox.Show("Unexpected Class Parameter");
                     return false;

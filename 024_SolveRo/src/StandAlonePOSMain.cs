@@ -35,15 +35,14 @@ namespace SolveRo
                 config.ConfigurationData.PrinterName = sPrinterName;
                 config.ConfigurationData.PrinterType = sPrinterType;
 
-                // Null when OPOS.POSPrinter is not registered. CreateInstance then throws, the
-                // inner catch reports it, and oPrinter stays null.
-                Type opPrinter = Type.GetTypeFromProgID("OPOS.POSPrinter");
+                // When OPOS.POSPrinter is not registered, CreateObject throws, the inner catch
+                // reports it, and oPrinter stays null.
                 object oPrinter = null;
                 if (sPrinterType == "OPOS")
                 {
                     try
                     {
-                        oPrinter = Activator.CreateInstance(opPrinter, true); 
+                        oPrinter = Interaction.CreateObject("OPOS.POSPrinter"); 
                     }
                     catch (Exception ex)
                     {

@@ -5,11 +5,11 @@ using System.Windows.Forms;
 
 namespace SolveRo
 {
-	public partial class CardAmountData : Form
+	public partial class CaptureCardData : Form
 	{
 		private void InitializeComponent()
 		{
-			ComponentResourceManager resources = new ComponentResourceManager(typeof(CardAmountData));
+			ComponentResourceManager resources = new ComponentResourceManager(typeof(CaptureCardData));
 			this.LBlTran = new Label();
 			this.PBxBank = new PictureBox();
 			this.TBxAccount = new TextBox();
@@ -247,7 +247,7 @@ namespace SolveRo
 			base.KeyPreview = true;
 			base.MaximizeBox = false;
 			base.MinimizeBox = false;
-			base.Name = "CardAmountData";
+			base.Name = "CaptureCardData";
 			base.ShowIcon = false;
 			base.ShowInTaskbar = false;
 			base.StartPosition = FormStartPosition.CenterParent;

@@ -5,9 +5,9 @@ using System.Windows.Forms;
 
 namespace SolveRo
 {
-	public partial class CardAmountData : Form
+	public partial class CaptureCardData : Form
 	{
-		public CardAmountData()
+		public CaptureCardData()
 		{
 			this.InitializeComponent();
 			this.LBLTitleAccountNo.Text = Messages.txt_AccountNo;
@@ -15,6 +15,14 @@ namespace SolveRo
 			this.LBLTitleTaxVAT.Text = Messages.txt_TaxVAT;
 			this.LBLTitleExpDate.Text = Messages.txt_ExpDateShort;
 			this.LBlTitleCardHolder.Text = Messages.txt_CardHolderName;
+		}
+
+		/// <summary>
+		/// Names the transaction the card is asked for.
+		/// </summary>
+		public void SetTransaction(char TTYPE, char ORITTYPE, ref Configuration PWConfig)
+		{
+			this.LBlTran.Text = ElvoTorUtils.TransactionName(TTYPE, ORITTYPE, ref PWConfig);
 		}
 
 		public void SetAccountData(string T1, string T2, string CNAME, string CACCT, string CEDATE)
@@ -114,8 +122,10 @@ namespace SolveRo
 				{
 					this.CardName = this.TBXCHName.Text.Trim();
 				}
-				base.DialogResult = DialogResult.OK;
+				// bCloseForm is set before DialogResult: on Mono, setting DialogResult raises
+				// FormClosing at once.
 				this.bCloseForm = true;
+				base.DialogResult = DialogResult.OK;
 				base.Close();
 			}
 		}
@@ -262,8 +272,8 @@ namespace SolveRo
 		{
 			if (MessageBox.Show(Messages.txt_CancelTransaction + "?", "ELVOTOR", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
-				base.DialogResult = DialogResult.Cancel;
 				this.bCloseForm = true;
+				base.DialogResult = DialogResult.Cancel;
 				base.Close();
 			}
 		}
@@ -323,6 +333,17 @@ namespace SolveRo
 		public string CardName = "";
 
 		public string CardExpDate = "";
+
+		private string MaskedAccount;
+
+		/// <summary>
+		/// The account as a voucher shows it: as set, else masked from CardAccount.
+		/// </summary>
+		public string sMaskedAccount
+		{
+			get { return this.MaskedAccount ?? (this.CardAccount.Length >= 4 ? ElvoTorUtils.MaskAccount(this.CardAccount) : ""); }
+			set { this.MaskedAccount = value; }
+		}
 
 		public decimal BaseAmt;
 
