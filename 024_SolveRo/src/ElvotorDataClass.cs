@@ -228,7 +228,7 @@ namespace SolveRo
                 journal.Rows.Add(row);
             }
             foreach (FieldInfo f in Fields)
-                row[f.Name] = f.GetValue(Record);
+                row[f.Name] = f.GetValue(Record) ?? "";
             Save();
         }
 
@@ -253,7 +253,7 @@ namespace SolveRo
             return TerminalRows("BATCH", Merchant, MerchantNumber, TerminalNumber).Any(r => (string)r["STATUS"] == PENDING);
         }
 
-        /// <summary>Totals of the open journal of one acquirer, or of all with AQID 99.</summary>
+        /// <summary>Adds the totals of the open journal of one acquirer, or of all with AQID 99.</summary>
         public bool GetTotals(string Merchant, string MerchantNumber, string TerminalNumber, ref ElvotorTotalsClass Totals, int AQID)
         {
             Sum(Journal(Merchant, MerchantNumber, TerminalNumber, OPEN, AQID).ToList(), Totals);
@@ -315,10 +315,12 @@ namespace SolveRo
 
         /// <summary>
         /// Returns how many settlement batches are pending for the acquirer (or all with AQID 99), with
-        /// their totals and transactions.
+        /// their totals and transactions built anew.
         /// </summary>
         public int GetSettleBatch(string Merchant, string MerchantNumber, string TerminalNumber, ref ElvotorTotalsClass Totals, ref List<ElvotorCompleteTransactionClass> Transactions, int AQID)
         {
+            Totals = new ElvotorTotalsClass();
+            Transactions = new List<ElvotorCompleteTransactionClass>();
             List<DataRow> batches = TerminalRows("BATCH", Merchant, MerchantNumber, TerminalNumber)
                 .Where(r => (string)r["STATUS"] == PENDING && (AQID == 99 || (int)r["AQID"] == AQID)).ToList();
             if (batches.Count == 0)

@@ -14,7 +14,7 @@ namespace Tests.SolveRo
             List<string> shown = new List<string>();
             int tries = 0;
 
-            bool activated = Ui.Run(() => Activation.Activate(Terminal.Merchant, Terminal.MerchantNumber, "0005"), form =>
+            bool activated = Ui.Run(() => Activation.Activate("TEST STORE", "000900", "0005"), form =>
             {
                 if (form is FormActivation && tries++ == 0)
                 {

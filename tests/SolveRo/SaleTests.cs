@@ -67,7 +67,7 @@ namespace Tests.SolveRo
                 Assert.Equal('S', journal[0].sOriTTYPE);
                 Assert.Equal(journal[1].JournalSequency, journal[0].JournalOriSequency);
                 ElvotorTotalsClass totals = new ElvotorTotalsClass();
-                Global.ElvotorData.GetTotals(Terminal.Merchant, Terminal.MerchantNumber, terminal.TerminalNumber, ref totals, 99);
+                Global.ElvotorData.GetTotals(terminal.Merchant, terminal.MerchantNumber, terminal.TerminalNumber, ref totals, 99);
                 Assert.Equal(0, totals.CCSALESC);
                 Assert.Equal(1, totals.VDSALESC);
                 Assert.Equal(100.00, totals.VDSALESA);

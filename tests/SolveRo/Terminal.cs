@@ -15,13 +15,15 @@ namespace Tests.SolveRo
     /// </summary>
     public sealed class Terminal : IDisposable
     {
-        public const string Merchant = "TEST STORE";
-        public const string MerchantNumber = "000900";
+        public readonly string Merchant;
+        public readonly string MerchantNumber;
         public readonly string TerminalNumber;
         public readonly AuthorizationHost Host = new AuthorizationHost(0, 1000m);
 
-        public Terminal(string terminalNumber)
+        public Terminal(string terminalNumber, string merchant = "TEST STORE", string merchantNumber = "000900")
         {
+            Merchant = merchant;
+            MerchantNumber = merchantNumber;
             TerminalNumber = terminalNumber;
             Host.Start();
             Global.ElvotorData.Close();
@@ -30,7 +32,7 @@ namespace Tests.SolveRo
             Configuration config = new Configuration
             {
                 EnabledTransaction = "SCPMYQRW", CurrencySymbol = "$", LoyaltyNAME = "POINTS", CashBackNAME = "CASH BACK",
-                HEADER1 = Merchant, HEADER2 = "1 MAIN STREET", HEADER3 = "SAN JOSE", SIGNATUREDISC1 = "I AGREE TO PAY",
+                HEADER1 = "TEST STORE", HEADER2 = "1 MAIN STREET", HEADER3 = "SAN JOSE", SIGNATUREDISC1 = "I AGREE TO PAY",
                 PrinterType = "OPOS", PrinterName = "Printer" + TerminalNumber, PrinterEmulation = "ESCPOS",
                 MerchantPassword = "1234", AdminPassword = "9876", BatchSecurityLevels = "1", SalesSecurityLevels = "1",
                 CashSecurityLevels = "1", LoyaltySecurityLevels = "1", ReportsSecurityLevels = "1", VoidSecurityLevels = "1",
