@@ -4,11 +4,12 @@
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build tests/Tests.csproj -nologo -v q -clp:ErrorsOnly || exit 1
+out=$(mktemp); trap 'rm -f "$out"' EXIT
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 export LD_PRELOAD="$PWD/stubs/PinPadDevice/bin/Debug/net48/ptyline.so"  # lets Mono's SerialPort open a socat pseudo-terminal (stubs/PinPadDevice/ptyline.c)
-xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow "$@" 2>&1 | tee /tmp/tests-output.txt
+xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow "$@" 2>&1 | tee "$out"
 rc=${PIPESTATUS[0]}
-totals=$(grep -E "Tests +Total:" /tmp/tests-output.txt | tail -1)
+totals=$(grep -E "Tests +Total:" "$out" | tail -1)
 num() { echo "$totals" | sed -nE "s/.*$1: ([0-9]+).*/\1/p"; }
 total=$(num Total); failed=$(num Failed); errors=$(num Errors); skipped=$(num Skipped)
 echo "$(( ${total:-0} - ${failed:-0} - ${errors:-0} - ${skipped:-0} )) passed, $(( ${failed:-0} + ${errors:-0} )) failed"
