@@ -3,6 +3,7 @@
 # Ends with one line "N passed, N failed" taken from the runner's totals.
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
+bash db/setup.sh || exit 1
 dotnet build tests/Tests.csproj -nologo -v q -clp:ErrorsOnly || exit 1
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow "$@" 2>&1 | tee /tmp/tests-output.txt

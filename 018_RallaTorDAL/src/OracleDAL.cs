@@ -77,7 +77,8 @@ namespace RallaTor.DAL
 
             // GENERA EL LOG DENTRO DE:  (directorio)
 
-            ExeLogDir = @"C:\LogPos\";
+            // Where there is no drive C: (Mono on Linux), the log goes to LogPos in the temp folder.
+            ExeLogDir = Environment.OSVersion.Platform == PlatformID.Unix ? System.IO.Path.Combine(System.IO.Path.GetTempPath(), "LogPos") + "/" : @"C:\LogPos\";
 
             // The log folder is created on first use, so logging works on a fresh machine.
             if (System.IO.Directory.Exists(ExeLogDir))

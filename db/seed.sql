@@ -1,0 +1,7 @@
+-- The least that lets the program start: one user (ADMIN, password "admin") and the root module
+-- under which CApp creates the modules it finds missing.
+SET sql_mode=ORACLE;
+
+INSERT IGNORE INTO CG_USUARIOS (USUARIO, NOMBRE, PASSWORD) VALUES ('ADMIN', 'Administrador', SHA2('admin', 256));
+INSERT IGNORE INTO CG_MODULOS (MODULO, PADRE, DESCRIPCION) VALUES ('SOLUCION', NULL, 'Punto de venta');
+INSERT IGNORE INTO CG_USUARIOS_X_MODULO (USUARIO, MODULO) VALUES ('ADMIN', 'SOLUCION');
