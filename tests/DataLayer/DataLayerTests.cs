@@ -127,6 +127,7 @@ namespace Tests.DataLayer
         [Fact]
         public void AnUnknownQueryNameFails()
         {
+            Assert.NotNull(bll.GetSingleValue("fecha", "General"));
             Assert.ThrowsAny<Exception>(() => bll.GetSingleValue("NoExisteEsteQuery", "General"));
         }
 
