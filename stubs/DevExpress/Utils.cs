@@ -125,7 +125,6 @@ namespace DevExpress.Utils
         public KeyShortcut(Keys key) { Key = key; }
 
         public Keys Key { get; }
-        public bool IsExist => Key != Keys.None;
     }
 
     /// <summary>A small borderless window that shows a caption while the program works; shown on creation.</summary>
@@ -161,7 +160,6 @@ namespace DevExpress.Utils
         public ImageCollection(IContainer container) { container?.Add(this); }
 
         public List<Image> Images { get; } = new List<Image>();
-        public Size ImageSize { get; set; } = new Size(16, 16);
     }
 }
 

@@ -376,13 +376,12 @@ namespace DevExpress.XtraBars
         public BarItems Items { get; } = new BarItems();
         public Collection<BarDockControl> DockControls { get; } = new Collection<BarDockControl>();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
-        public Collection<BarDockWindow> DockWindows { get; } = new Collection<BarDockWindow>();
+        internal Collection<BarDockWindow> DockWindows { get; } = new Collection<BarDockWindow>();
 
         /// <summary>An ImageList (or ImageCollection) of the item images.</summary>
         public object Images { get; set; }
         public object LargeImages { get; set; }
         public int MaxItemId { get; set; }
-        public BarAndDockingController Controller { get; set; }
 
         internal Image GetImage(int index)
         {

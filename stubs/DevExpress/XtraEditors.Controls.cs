@@ -25,7 +25,6 @@ namespace DevExpress.XtraEditors.Controls
         public string Caption { get; set; } = "";
         public bool Visible { get; set; } = true;
         public bool Enabled { get; set; } = true;
-        public object Tag { get; set; }
 
         /// <summary>Position in the owning collection.</summary>
         public int Index { get; internal set; } = -1;
@@ -124,10 +123,8 @@ namespace DevExpress.XtraEditors.Controls
     {
         public ImageComboBoxItem() { }
         public ImageComboBoxItem(string description, object value) : base(value) { Description = description; }
-        public ImageComboBoxItem(string description, object value, int imageIndex) : this(description, value) { ImageIndex = imageIndex; }
 
         public string Description { get; set; } = "";
-        public int ImageIndex { get; set; } = -1;
 
         public override string ToString() => Description;
     }
@@ -139,13 +136,11 @@ namespace DevExpress.XtraEditors.Controls
 
     public class LookUpColumnInfo
     {
-        public LookUpColumnInfo() { }
-        public LookUpColumnInfo(string fieldName) : this(fieldName, fieldName) { }
-        public LookUpColumnInfo(string fieldName, string caption) { FieldName = fieldName; Caption = caption; }
-
         public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString,
-            bool visible, HorzAlignment alignment) : this(fieldName, caption)
+            bool visible, HorzAlignment alignment)
         {
+            FieldName = fieldName;
+            Caption = caption;
             Width = width;
             FormatType = formatType;
             FormatString = formatString;

@@ -41,12 +41,9 @@ namespace DevExpress.XtraEditors.Repository
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
         public event KeyEventHandler KeyDown;
-        public event KeyPressEventHandler KeyPress;
-        public event KeyEventHandler KeyUp;
         public event EventHandler Enter;
         public event EventHandler Leave;
         public event CancelEventHandler Validating;
-        public event EventHandler Click;
 
         void ISupportInitialize.BeginInit() { initCount++; }
         void ISupportInitialize.EndInit() { if (--initCount <= 0) { initCount = 0; OnPropertiesChanged(); } }
@@ -69,12 +66,9 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseEditValueChanged(object editor) { EditValueChanged?.Invoke(editor, EventArgs.Empty); }
         internal void RaiseEditValueChanging(object editor, ChangingEventArgs e) { EditValueChanging?.Invoke(editor, e); }
         internal void RaiseKeyDown(object editor, KeyEventArgs e) { KeyDown?.Invoke(editor, e); }
-        internal void RaiseKeyPress(object editor, KeyPressEventArgs e) { KeyPress?.Invoke(editor, e); }
-        internal void RaiseKeyUp(object editor, KeyEventArgs e) { KeyUp?.Invoke(editor, e); }
         internal void RaiseEnter(object editor) { Enter?.Invoke(editor, EventArgs.Empty); }
         internal void RaiseLeave(object editor) { Leave?.Invoke(editor, EventArgs.Empty); }
         internal void RaiseValidating(object editor, CancelEventArgs e) { Validating?.Invoke(editor, e); }
-        internal void RaiseClick(object editor) { Click?.Invoke(editor, EventArgs.Empty); }
     }
 
     public class RepositoryItemCollection : Collection<RepositoryItem>

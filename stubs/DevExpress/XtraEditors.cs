@@ -25,6 +25,7 @@ namespace DevExpress.XtraEditors
     {
         private RepositoryItem properties;
         private object editValue;
+        private bool entered;
 
         internal BaseEdit(RepositoryItem item)
         {
@@ -101,6 +102,8 @@ namespace DevExpress.XtraEditors
 
         private void OnPropertiesChanged(object sender, EventArgs e) { ApplyProperties(); }
 
+        protected override Size DefaultSize => new Size(100, 20);
+
         /// <summary>Hands the key, mouse and focus events of a hosted control on as this editor's own.</summary>
         protected void HostControl(Control inner)
         {
@@ -119,11 +122,9 @@ namespace DevExpress.XtraEditors
         }
 
         protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); properties.RaiseKeyDown(this, e); }
-        protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); properties.RaiseKeyPress(this, e); }
-        protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); properties.RaiseKeyUp(this, e); }
-        protected override void OnEnter(EventArgs e) { base.OnEnter(e); properties.RaiseEnter(this); }
-        protected override void OnLeave(EventArgs e) { base.OnLeave(e); properties.RaiseLeave(this); }
-        protected override void OnClick(EventArgs e) { base.OnClick(e); properties.RaiseClick(this); }
+        // Entering the hosted control can raise Enter a second time on some runtimes; it is raised once.
+        protected override void OnEnter(EventArgs e) { if (entered) return; entered = true; base.OnEnter(e); properties.RaiseEnter(this); }
+        protected override void OnLeave(EventArgs e) { if (!entered) return; entered = false; base.OnLeave(e); properties.RaiseLeave(this); }
 
         protected override void OnValidating(CancelEventArgs e)
         {
@@ -484,8 +485,6 @@ namespace DevExpress.XtraEditors
         /// <summary>The value of a field of the row that EditValue selects, or null.</summary>
         public object GetColumnValue(string fieldName) => ListSource.GetField(Properties.GetRowByKeyValue(EditValue), fieldName);
 
-        public object GetSelectedDataRow() => Properties.GetRowByKeyValue(EditValue);
-
         protected override object ParseEditText(string text) => EditValue;
 
         protected override string GetEditText(object value) => Properties.GetDisplayText(value);
@@ -567,12 +566,6 @@ namespace DevExpress.XtraEditors
         internal DateEdit(RepositoryItem item) : base(item) { }
 
         public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
-
-        public DateTime DateTime
-        {
-            get => EditValue is DateTime d ? d : DateTime.MinValue;
-            set => EditValue = value;
-        }
 
         protected override string GetEditText(object value) => value is DateTime d ? d.ToShortDateString() : base.GetEditText(value);
 
@@ -755,8 +748,6 @@ namespace DevExpress.XtraEditors
             set => EditValue = Math.Min(Math.Max(value, Properties.Minimum), Properties.Maximum);
         }
 
-        public void Increment(int value) { Position += value; }
-
         protected override void ApplyProperties()
         {
             bar.Minimum = Properties.Minimum;
@@ -918,6 +909,9 @@ namespace DevExpress.XtraEditors
     {
         private int splitterPosition = -1;
 
+        /// <summary>As the DevExpress one, the first panel keeps its size when the control is resized.</summary>
+        public SplitContainerControl() { FixedPanel = FixedPanel.Panel1; }
+
         public bool Horizontal
         {
             get => Orientation == Orientation.Vertical;
@@ -930,13 +924,15 @@ namespace DevExpress.XtraEditors
             set { splitterPosition = value; ApplySplitterPosition(); }
         }
 
+        /// <summary>Sets the splitter once the control is big enough for the position asked for.</summary>
         private void ApplySplitterPosition()
         {
             int size = Orientation == Orientation.Vertical ? Width : Height;
             if (splitterPosition < 0 || size <= Panel2MinSize + SplitterWidth) return;
-            try { SplitterDistance = Math.Max(Panel1MinSize, Math.Min(splitterPosition, size - Panel2MinSize - SplitterWidth)); }
+            int distance = Math.Max(Panel1MinSize, Math.Min(splitterPosition, size - Panel2MinSize - SplitterWidth));
+            try { SplitterDistance = distance; }
             catch (ArgumentException) { return; }
-            splitterPosition = -1;
+            if (distance == splitterPosition) splitterPosition = -1;
         }
 
         protected override void OnSizeChanged(EventArgs e)
@@ -953,13 +949,11 @@ namespace DevExpress.XtraEditors
     public class ControlNavigator
     {
         public string Name { get; set; } = "";
-        public bool Visible { get; set; }
     }
 
     public static class XtraMessageBox
     {
         public static DialogResult Show(string text) => MessageBox.Show(text);
-        public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
             => MessageBox.Show(text, caption, buttons, icon);
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)

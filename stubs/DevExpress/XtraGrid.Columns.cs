@@ -115,8 +115,6 @@ namespace DevExpress.XtraGrid.Columns
             }
         }
 
-        public GridColumn ColumnByFieldName(string fieldName) => this[fieldName];
-
         protected override void InsertItem(int index, GridColumn item)
         {
             item.View = view;

@@ -94,7 +94,6 @@ namespace DevExpress.XtraGrid.Views.Base
         protected DataGridView Grid => GridControl?.Grid;
 
         public int RowCount => Grid?.Rows.Count ?? 0;
-        public int DataRowCount => RowCount;
 
         public int FocusedRowHandle
         {
@@ -117,7 +116,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        public bool IsValidRowHandle(int rowHandle) => Grid != null && rowHandle >= 0 && rowHandle < Grid.Rows.Count;
+        private bool IsValidRowHandle(int rowHandle) => Grid != null && rowHandle >= 0 && rowHandle < Grid.Rows.Count;
 
         /// <summary>The data item (a DataRowView for tables) shown in a row.</summary>
         public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? Grid.Rows[rowHandle].DataBoundItem : null;
@@ -128,14 +127,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public object GetRowCellValue(int rowHandle, string fieldName) => ListSource.GetField(GetRow(rowHandle), fieldName);
 
-        public void SetRowCellValue(int rowHandle, string fieldName, object value)
-        {
-            ListSource.SetField(GetRow(rowHandle), fieldName, value);
-            Grid?.InvalidateRow(rowHandle);
-        }
-
-        public object GetFocusedRow() => GetRow(FocusedRowHandle);
-        public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
 
@@ -148,8 +139,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (rows.Length > 0) return rows;
             return FocusedRowHandle >= 0 ? new[] { FocusedRowHandle } : new int[0];
         }
-
-        public void SelectRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) Grid.Rows[rowHandle].Selected = true; }
 
         /// <summary>Makes a column for every field of the data (what an empty view shows).</summary>
         public void PopulateColumns()
@@ -295,7 +284,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ColumnAutoWidth { get; set; } = true;
         public bool ShowFooter { get; set; }
         public bool ShowGroupPanel { get; set; } = true;
-        public bool ShowIndicator { get; set; } = true;
     }
 
     public class GridOptionsBehavior
@@ -308,7 +296,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsSelection
     {
         public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool MultiSelect { get; set; }
     }
 
     /// <summary>The appearances of the parts of a grid view.</summary>
@@ -348,9 +335,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridView : ColumnView
     {
-        public GridView() { }
-        public GridView(GridControl grid) { GridControl = grid; }
-
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
@@ -388,8 +372,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         protected override void ApplyOptions(DataGridView g)
         {
             g.ReadOnly = !OptionsBehavior.Editable;
-            g.MultiSelect = OptionsSelection.MultiSelect;
-            g.RowHeadersVisible = OptionsView.ShowIndicator;
             g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             g.ScrollBars = HorzScrollVisibility == ScrollVisibility.Never ? ScrollBars.Vertical : ScrollBars.Both;
             Appearance.Row.ApplyTo(g.DefaultCellStyle);

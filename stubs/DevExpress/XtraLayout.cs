@@ -55,9 +55,6 @@ namespace DevExpress.XtraLayout
     {
         private Control control;
 
-        public LayoutControlItem() { }
-        public LayoutControlItem(LayoutControl layoutControl, Control control) { Control = control; layoutControl?.Root.Items.Add(this); }
-
         /// <summary>The control that the item places.</summary>
         public Control Control
         {
@@ -105,14 +102,6 @@ namespace DevExpress.XtraLayout
         public override LayoutControl Owner => owner ?? base.Owner;
 
         internal void SetOwner(LayoutControl layoutControl) { owner = layoutControl; }
-
-        public LayoutControlItem AddItem(string text, Control control)
-        {
-            var item = new LayoutControlItem { Text = text, Name = control?.Name ?? "" };
-            Items.Add(item);
-            item.Control = control;
-            return item;
-        }
 
         /// <summary>Space taken by the caption and border above and around the items.</summary>
         internal Padding Frame(Font font) => GroupBordersVisible && Parent != null && !(Parent is TabbedControlGroup)

@@ -23,10 +23,7 @@ namespace DevExpress.XtraNavBar
         public string Caption { get => caption; set { caption = value ?? ""; Owner?.Rebuild(); } }
         public string Name { get; set; } = "";
 
-        public event EventHandler LinkClicked;
-
         internal NavBarControl Owner { get; set; }
-        internal void OnLinkClicked() { LinkClicked?.Invoke(this, EventArgs.Empty); }
     }
 
     public class NavBarGroup
@@ -37,7 +34,6 @@ namespace DevExpress.XtraNavBar
         public string Name { get; set; } = "";
         public NavBarGroupStyle GroupStyle { get; set; }
         public NavBarGroupControlContainer ControlContainer { get; set; }
-        public Collection<NavBarItem> ItemLinks { get; } = new Collection<NavBarItem>();
 
         internal NavBarControl Owner { get; set; }
     }
@@ -58,7 +54,7 @@ namespace DevExpress.XtraNavBar
         protected override void InsertItem(int index, NavBarItem item) { item.Owner = owner; base.InsertItem(index, item); owner.Rebuild(); }
     }
 
-    /// <summary>Shows its groups one under the other: a caption, then the group's item links or its controls.</summary>
+    /// <summary>Shows its groups one under the other: a caption bar, then the group's controls, then the items.</summary>
     public class NavBarControl : Control
     {
         public NavBarControl()
@@ -74,24 +70,17 @@ namespace DevExpress.XtraNavBar
         internal void Rebuild()
         {
             SuspendLayout();
-            foreach (Control c in Controls.Cast<Control>().ToArray()) if (!(c is NavBarGroupControlContainer)) c.Dispose();
+            foreach (Control c in Controls.Cast<Control>().Where(c => !(c is NavBarGroupControlContainer)).ToArray()) c.Dispose();
             Controls.Clear();
-            for (int g = Groups.Count - 1; g >= 0; g--)
+            foreach (NavBarItem item in Items.Reverse())
+                Controls.Add(new Label { Text = item.Caption, Dock = DockStyle.Top, Padding = new Padding(12, 2, 0, 2), Height = Font.Height + 8 });
+            foreach (NavBarGroup group in Groups.Reverse())
             {
-                NavBarGroup group = Groups[g];
                 if (group.GroupStyle == NavBarGroupStyle.ControlContainer && group.ControlContainer != null)
                 {
                     group.ControlContainer.Dock = DockStyle.Top;
                     Controls.Add(group.ControlContainer);
                 }
-                else
-                    for (int i = group.ItemLinks.Count - 1; i >= 0; i--)
-                    {
-                        NavBarItem item = group.ItemLinks[i];
-                        var link = new LinkLabel { Text = item.Caption, Dock = DockStyle.Top, Padding = new Padding(12, 2, 0, 2), AutoSize = false, Height = Font.Height + 8 };
-                        link.LinkClicked += (s, e) => item.OnLinkClicked();
-                        Controls.Add(link);
-                    }
                 Controls.Add(new Label { Text = group.Caption, Dock = DockStyle.Top, BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText, Height = Font.Height + 8 });
             }
             ResumeLayout(true);

@@ -145,8 +145,6 @@ namespace DevExpress.XtraReports.UI
         public object DataSource { get; set; }
         public string DataMember { get; set; } = "";
         public XRControlCollection Bands { get; }
-        public string PrinterName { get; set; } = "";
-        public bool Landscape { get; set; }
 
         public PrintingSystem PrintingSystem
         {
@@ -161,8 +159,6 @@ namespace DevExpress.XtraReports.UI
         {
             if (!RaiseBeforePrint()) return null;
             PrintDocument document = new ReportPrinter(this).CreateDocument();
-            if (PrinterName.Length > 0) document.PrinterSettings.PrinterName = PrinterName;
-            document.DefaultPageSettings.Landscape = Landscape;
             PrintingSystem.SetDocument(document);
             return document;
         }
@@ -189,8 +185,8 @@ namespace DevExpress.XtraReports.UI
         {
             PrintDocument document = CreateDocument();
             if (document == null) return;
-            PrintPreviewDialog preview = PrintingSystem.PreviewFormEx;
-            preview.Document = document;
+            PrintPreviewFormEx preview = PrintingSystem.PreviewFormEx;
+            preview.SetPages(document, new ReportPrinter(this).DrawPages());
             preview.ShowDialog();
         }
 
@@ -251,7 +247,7 @@ namespace DevExpress.XtraReports.UI
     {
         private readonly XtraReport report;
         private IList rows;
-        private int rowIndex, page;
+        private int rowIndex;
         private bool reportHeaderDone;
 
         public ReportPrinter(XtraReport report) { this.report = report; }
@@ -266,9 +262,36 @@ namespace DevExpress.XtraReports.UI
         public PrintDocument CreateDocument()
         {
             var document = new PrintDocument { DocumentName = report.Name.Length > 0 ? report.Name : "Report" };
-            document.BeginPrint += (s, e) => { rows = DataRows(); rowIndex = 0; page = 0; reportHeaderDone = false; };
+            document.BeginPrint += (s, e) => Start();
             document.PrintPage += (s, e) => e.HasMorePages = PrintPage(e.Graphics, e.MarginBounds);
             return document;
+        }
+
+        private void Start()
+        {
+            rows = DataRows();
+            rowIndex = 0;
+            reportHeaderDone = false;
+        }
+
+        /// <summary>The report's pages as images of a letter page (one pixel a hundredth of an inch).</summary>
+        public System.Collections.Generic.List<Image> DrawPages()
+        {
+            Start();
+            var pages = new System.Collections.Generic.List<Image>();
+            bool more = true;
+            while (more && pages.Count < 1000)
+            {
+                var image = new Bitmap(850, 1100);
+                image.SetResolution(100, 100);
+                using (Graphics g = Graphics.FromImage(image))
+                {
+                    g.Clear(Color.White);
+                    more = PrintPage(g, new Rectangle(100, 100, 650, 900));
+                }
+                pages.Add(image);
+            }
+            return pages;
         }
 
         /// <summary>The rows of DataSource/DataMember; with no DataMember, the table the first binding names.</summary>
@@ -299,7 +322,6 @@ namespace DevExpress.XtraReports.UI
 
         private bool PrintPage(Graphics g, Rectangle margins)
         {
-            page++;
             float y = margins.Top, bottom = margins.Bottom;
             PageFooterBand pageFooter = BandOf<PageFooterBand>();
             if (pageFooter != null) bottom -= pageFooter.Height;
@@ -402,8 +424,6 @@ namespace DevExpress.XtraReports.UserDesigner
         /// <summary>The file the layout is saved to.</summary>
         public string FileName { get; set; } = "";
 
-        public XtraReport Report => report;
-
         public void OpenReport(XtraReport report)
         {
             this.report = report;
@@ -414,7 +434,7 @@ namespace DevExpress.XtraReports.UserDesigner
         }
 
         /// <summary>Writes the report's layout to FileName (asking for a file when none is set).</summary>
-        public void SaveReport()
+        private void SaveReport()
         {
             if (report == null) return;
             if (FileName.Length == 0)

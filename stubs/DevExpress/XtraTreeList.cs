@@ -48,8 +48,6 @@ namespace DevExpress.XtraTreeList
             set => View.SelectedNode = value?.TreeNode;
         }
 
-        public event EventHandler FocusedNodeChanged;
-
         /// <summary>Makes a column for each field of the data source, but the key and parent fields.</summary>
         public void PopulateColumns()
         {
@@ -99,7 +97,6 @@ namespace DevExpress.XtraTreeList
             if (node != null && dataSource != null && node.Id >= 0 && BindingContext != null
                 && BindingContext[dataSource] is CurrencyManager cm && node.Id < cm.Count)
                 cm.Position = node.Id;
-            FocusedNodeChanged?.Invoke(this, EventArgs.Empty);
         }
 
         internal string NodeText(TreeListNode node)
@@ -142,10 +139,6 @@ namespace DevExpress.XtraTreeList.Columns
         public string FieldName { get; set; } = "";
         public bool Visible { get; set; } = true;
         public int VisibleIndex { get; set; }
-        public int Width { get; set; } = 75;
-
-        /// <summary>Position among the columns of its tree list.</summary>
-        public int AbsoluteIndex { get; internal set; }
 
         internal TreeList TreeList { get; set; }
     }
@@ -164,7 +157,6 @@ namespace DevExpress.XtraTreeList.Columns
         {
             item.TreeList = treeList;
             base.InsertItem(index, item);
-            for (int i = 0; i < Count; i++) this[i].AbsoluteIndex = i;
             treeList.OnColumnsChanged();
         }
     }
@@ -197,8 +189,6 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public TreeListNodes Nodes { get; }
         public bool HasChildren => Nodes.Count > 0;
-        public TreeListNode ParentNode => TreeNode.Parent?.Tag as TreeListNode;
-        public TreeList TreeList => treeList;
 
         public object GetValue(int columnIndex)
         {
@@ -237,7 +227,6 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public int Count => nodes.Count;
         public TreeListNode this[int index] => (TreeListNode)nodes[index].Tag;
-        public TreeList TreeList => treeList;
 
         internal void Add(TreeListNode node) { nodes.Add(node.TreeNode); }
         internal void Clear() { nodes.Clear(); }

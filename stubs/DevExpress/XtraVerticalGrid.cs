@@ -105,7 +105,7 @@ namespace DevExpress.XtraVerticalGrid
         }
 
         /// <summary>The records shown: the rows of the data source, or one unbound record.</summary>
-        public int RecordCount => dataSource == null ? 1 : ListSource.GetList(dataSource, dataMember).Count;
+        private int RecordCount => dataSource == null ? 1 : ListSource.GetList(dataSource, dataMember).Count;
 
         public int FocusedRecord
         {
@@ -127,8 +127,6 @@ namespace DevExpress.XtraVerticalGrid
             cell.Editor.Focus();
             if (cell.Editor is TextEdit t) t.SelectAll();
         }
-
-        public void CloseEditor() { content.Focus(); }
 
         /// <summary>Focuses the first row that has an editor.</summary>
         public void FocusFirst()
@@ -201,7 +199,6 @@ namespace DevExpress.XtraVerticalGrid
 
         private int AddRow(BaseRow row, int y, int records)
         {
-            if (!row.Visible) return y;
             int width = CellWidth(records);
             if (row is CategoryRow)
             {
@@ -407,7 +404,6 @@ namespace DevExpress.XtraVerticalGrid.Rows
     public abstract class BaseRow
     {
         private VGridControl grid;
-        private bool visible = true;
 
         protected BaseRow() { ChildRows = new VGridRows(null, this); }
 
@@ -415,18 +411,16 @@ namespace DevExpress.XtraVerticalGrid.Rows
         public VGridRows ChildRows { get; }
         public abstract RowProperties Properties { get; }
 
-        public bool Visible { get => visible; set { visible = value; Changed(); } }
-
         /// <summary>Position among the rows of its parent.</summary>
         public int Index => ParentRows?.IndexOf(this) ?? -1;
 
         internal VGridRows ParentRows { get; set; }
 
         /// <summary>The grid that shows the row.</summary>
-        public VGridControl Grid
+        internal VGridControl Grid
         {
             get => grid;
-            internal set { grid = value; foreach (BaseRow child in ChildRows) child.Grid = value; }
+            set { grid = value; foreach (BaseRow child in ChildRows) child.Grid = value; }
         }
 
         /// <summary>The value parts that the row shows, left to right.</summary>
@@ -440,7 +434,6 @@ namespace DevExpress.XtraVerticalGrid.Rows
         private readonly CategoryRowProperties properties = new CategoryRowProperties();
 
         public CategoryRow() { properties.Row = this; }
-        public CategoryRow(string caption) : this() { properties.Caption = caption; }
 
         public override RowProperties Properties => properties;
     }
@@ -450,7 +443,6 @@ namespace DevExpress.XtraVerticalGrid.Rows
         private readonly RowProperties properties = new RowProperties();
 
         public EditorRow() { properties.Row = this; }
-        public EditorRow(string fieldName) : this() { properties.FieldName = fieldName; properties.Caption = fieldName; }
 
         public override RowProperties Properties => properties;
     }
@@ -480,21 +472,6 @@ namespace DevExpress.XtraVerticalGrid.Rows
         private VGridControl Grid => grid ?? parent?.Grid;
 
         public void AddRange(BaseRow[] rows) { foreach (BaseRow r in rows) Add(r); }
-
-        /// <summary>The row with a name, searched through the child rows too.</summary>
-        public BaseRow this[string name]
-        {
-            get
-            {
-                foreach (BaseRow r in this)
-                {
-                    if (r.Name == name) return r;
-                    BaseRow child = r.ChildRows[name];
-                    if (child != null) return child;
-                }
-                return null;
-            }
-        }
 
         protected override void InsertItem(int index, BaseRow item)
         {
