@@ -480,7 +480,7 @@ namespace DevExpress.XtraBars.Docking
     {
         public DockPanel()
         {
-            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
+            SetStyle(ControlStyles.ResizeRedraw, true);
             SetStyle(ControlStyles.Selectable, false);
         }
 

@@ -29,7 +29,8 @@ namespace DevExpress.XtraEditors
 
         internal BaseEdit(RepositoryItem item)
         {
-            SetStyle(ControlStyles.Selectable, true);
+            // Tab moves straight to the hosted control; Focus() still lands there (OnGotFocus).
+            SetStyle(ControlStyles.Selectable, false);
             properties = item;
             item.PropertiesChanged += OnPropertiesChanged;
         }
@@ -346,7 +347,12 @@ namespace DevExpress.XtraEditors
             var host = new ToolStripControlHost(content) { AutoSize = false, Size = content.Size, Margin = Padding.Empty, Padding = Padding.Empty };
             dropDown = new ToolStripDropDown { AutoSize = true, Padding = Padding.Empty };
             dropDown.Items.Add(host);
-            dropDown.Closed += (s, e) => Properties.RaiseClosed(this, new ClosedEventArgs(PopupCloseMode.Normal));
+            ToolStripDropDown shown = dropDown;
+            dropDown.Closed += (s, e) =>
+            {
+                Properties.RaiseClosed(this, new ClosedEventArgs(PopupCloseMode.Normal));
+                BeginInvoke((MethodInvoker)shown.Dispose);
+            };
             Properties.RaisePopup(this);
             dropDown.Show(this, new Point(0, Height));
             content.Focus();
@@ -838,7 +844,7 @@ namespace DevExpress.XtraEditors
 
         public PanelControl()
         {
-            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.SupportsTransparentBackColor, true);
+            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
             SetStyle(ControlStyles.Selectable, false);
             Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
         }

@@ -174,7 +174,7 @@ namespace DevExpress.XtraLayout
 
         public LayoutControl()
         {
-            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
+            SetStyle(ControlStyles.ResizeRedraw, true);
             FocusHelper = new LayoutControlFocusHelper(this);
             Root = new LayoutControlGroup { Name = "Root", GroupBordersVisible = false, TextVisible = false };
         }
