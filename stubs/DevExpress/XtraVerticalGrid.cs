@@ -215,11 +215,15 @@ namespace DevExpress.XtraVerticalGrid
             }
             else
             {
-                IList<RowProperties> parts = row.AllProperties;
+                List<RowProperties> parts = row.AllProperties;
+                // A line is as high as the biggest font of its editors needs.
+                int height = LineHeight;
+                foreach (RowProperties p in parts)
+                    if (p.RowEdit != null && p.RowEdit.Appearance.Options.UseFont) height = Math.Max(height, p.RowEdit.Appearance.Font.Height + 10);
                 var caption = new Label
                 {
-                    Location = new Point(0, y), Size = new Size(RowHeaderWidth, LineHeight), AutoSize = false, TextAlign = ContentAlignment.MiddleLeft,
-                    Text = string.Join(" | ", ((List<RowProperties>)parts).ConvertAll(p => p.Caption)), BorderStyle = BorderStyle.FixedSingle,
+                    Location = new Point(0, y), Size = new Size(RowHeaderWidth, height), AutoSize = false, TextAlign = ContentAlignment.MiddleLeft,
+                    Text = string.Join(" | ", parts.ConvertAll(p => p.Caption)), BorderStyle = BorderStyle.FixedSingle,
                 };
                 Appearance.RowHeaderPanel.ApplyTo(caption);
                 caption.Click += (s, e) => { SetFocus(row, focusedRecord); ShowEditor(); OnClick(e); };
@@ -229,9 +233,9 @@ namespace DevExpress.XtraVerticalGrid
                     for (int i = 0; i < parts.Count; i++)
                     {
                         int partWidth = width / parts.Count;
-                        AddCell(row, parts[i], r, new Rectangle(RowHeaderWidth + r * width + i * partWidth, y, partWidth, LineHeight));
+                        AddCell(row, parts[i], r, new Rectangle(RowHeaderWidth + r * width + i * partWidth, y, partWidth, height));
                     }
-                y += LineHeight;
+                y += height;
             }
             foreach (BaseRow child in row.ChildRows) y = AddRow(child, y, records);
             return y;
@@ -424,7 +428,7 @@ namespace DevExpress.XtraVerticalGrid.Rows
         }
 
         /// <summary>The value parts that the row shows, left to right.</summary>
-        internal virtual IList<RowProperties> AllProperties => new List<RowProperties> { Properties };
+        internal virtual List<RowProperties> AllProperties => new List<RowProperties> { Properties };
 
         internal void Changed() { Grid?.Rebuild(); }
     }
@@ -455,7 +459,7 @@ namespace DevExpress.XtraVerticalGrid.Rows
 
         public override RowProperties Properties => PropertiesCollection.Count > 0 ? PropertiesCollection[0] : null;
 
-        internal override IList<RowProperties> AllProperties => new List<RowProperties>(PropertiesCollection);
+        internal override List<RowProperties> AllProperties => new List<RowProperties>(PropertiesCollection);
     }
 
     public class VGridRows : Collection<BaseRow>
