@@ -64,6 +64,9 @@ namespace DevExpress.XtraBars
         /// <summary>Makes the ToolStrip item that shows this item on a bar.</summary>
         internal abstract ToolStripItem CreateLink(LinkPersistInfo info);
 
+        /// <summary>Forgets the ToolStrip items of a former build of the bars.</summary>
+        internal virtual void ClearLinks() { Links.Clear(); }
+
         protected virtual void UpdateLinks()
         {
             foreach (ToolStripItem link in Links)
@@ -129,6 +132,12 @@ namespace DevExpress.XtraBars
         }
 
         public event EventHandler EditValueChanged;
+
+        internal override void ClearLinks()
+        {
+            base.ClearLinks();
+            editors.Clear();
+        }
 
         internal override ToolStripItem CreateLink(LinkPersistInfo info)
         {
@@ -405,12 +414,15 @@ namespace DevExpress.XtraBars
                 if (dock.Dock == DockStyle.None && i < sides.Length) dock.Dock = sides[i];
                 foreach (Control c in dock.Controls.Cast<Control>().ToList()) { dock.Controls.Remove(c); c.Dispose(); }
             }
-            foreach (BarItem item in Items) { item.Manager = this; item.Links.Clear(); }
+            foreach (BarItem item in Items.Concat(Bars.SelectMany(b => b.LinksPersistInfo).Select(l => l.Item)).Where(i => i != null).Distinct())
+            {
+                item.Manager = this;
+                item.ClearLinks();
+            }
             foreach (Bar bar in Bars)
             {
                 bar.Manager = this;
                 if (!bar.Visible) continue;
-                foreach (LinkPersistInfo info in bar.LinksPersistInfo) if (info.Item != null) info.Item.Manager = this;
                 BarDockControl dock = DockControls.FirstOrDefault(d => d.Dock == DockOf(bar.DockStyle)) ?? DockControls[0];
                 dock.Controls.Add(bar.CreateToolStrip());
             }
