@@ -105,7 +105,7 @@ namespace DevExpress.XtraVerticalGrid
         }
 
         /// <summary>The records shown: the rows of the data source, or one unbound record.</summary>
-        public int RecordCount => dataSource == null ? 1 : ListSource.GetList(dataSource, dataMember).Count;
+        private int RecordCount => dataSource == null ? 1 : ListSource.GetList(dataSource, dataMember).Count;
 
         public int FocusedRecord
         {
@@ -127,8 +127,6 @@ namespace DevExpress.XtraVerticalGrid
             cell.Editor.Focus();
             if (cell.Editor is TextEdit t) t.SelectAll();
         }
-
-        public void CloseEditor() { content.Focus(); }
 
         /// <summary>Focuses the first row that has an editor.</summary>
         public void FocusFirst()
@@ -201,7 +199,6 @@ namespace DevExpress.XtraVerticalGrid
 
         private int AddRow(BaseRow row, int y, int records)
         {
-            if (!row.Visible) return y;
             int width = CellWidth(records);
             if (row is CategoryRow)
             {
@@ -218,11 +215,15 @@ namespace DevExpress.XtraVerticalGrid
             }
             else
             {
-                IList<RowProperties> parts = row.AllProperties;
+                List<RowProperties> parts = row.AllProperties;
+                // A line is as high as the biggest font of its editors needs.
+                int height = LineHeight;
+                foreach (RowProperties p in parts)
+                    if (p.RowEdit != null && p.RowEdit.Appearance.Options.UseFont) height = Math.Max(height, p.RowEdit.Appearance.Font.Height + 10);
                 var caption = new Label
                 {
-                    Location = new Point(0, y), Size = new Size(RowHeaderWidth, LineHeight), AutoSize = false, TextAlign = ContentAlignment.MiddleLeft,
-                    Text = string.Join(" | ", ((List<RowProperties>)parts).ConvertAll(p => p.Caption)), BorderStyle = BorderStyle.FixedSingle,
+                    Location = new Point(0, y), Size = new Size(RowHeaderWidth, height), AutoSize = false, TextAlign = ContentAlignment.MiddleLeft,
+                    Text = string.Join(" | ", parts.ConvertAll(p => p.Caption)), BorderStyle = BorderStyle.FixedSingle,
                 };
                 Appearance.RowHeaderPanel.ApplyTo(caption);
                 caption.Click += (s, e) => { SetFocus(row, focusedRecord); ShowEditor(); OnClick(e); };
@@ -232,9 +233,9 @@ namespace DevExpress.XtraVerticalGrid
                     for (int i = 0; i < parts.Count; i++)
                     {
                         int partWidth = width / parts.Count;
-                        AddCell(row, parts[i], r, new Rectangle(RowHeaderWidth + r * width + i * partWidth, y, partWidth, LineHeight));
+                        AddCell(row, parts[i], r, new Rectangle(RowHeaderWidth + r * width + i * partWidth, y, partWidth, height));
                     }
-                y += LineHeight;
+                y += height;
             }
             foreach (BaseRow child in row.ChildRows) y = AddRow(child, y, records);
             return y;
@@ -407,7 +408,6 @@ namespace DevExpress.XtraVerticalGrid.Rows
     public abstract class BaseRow
     {
         private VGridControl grid;
-        private bool visible = true;
 
         protected BaseRow() { ChildRows = new VGridRows(null, this); }
 
@@ -415,22 +415,20 @@ namespace DevExpress.XtraVerticalGrid.Rows
         public VGridRows ChildRows { get; }
         public abstract RowProperties Properties { get; }
 
-        public bool Visible { get => visible; set { visible = value; Changed(); } }
-
         /// <summary>Position among the rows of its parent.</summary>
         public int Index => ParentRows?.IndexOf(this) ?? -1;
 
         internal VGridRows ParentRows { get; set; }
 
         /// <summary>The grid that shows the row.</summary>
-        public VGridControl Grid
+        internal VGridControl Grid
         {
             get => grid;
-            internal set { grid = value; foreach (BaseRow child in ChildRows) child.Grid = value; }
+            set { grid = value; foreach (BaseRow child in ChildRows) child.Grid = value; }
         }
 
         /// <summary>The value parts that the row shows, left to right.</summary>
-        internal virtual IList<RowProperties> AllProperties => new List<RowProperties> { Properties };
+        internal virtual List<RowProperties> AllProperties => new List<RowProperties> { Properties };
 
         internal void Changed() { Grid?.Rebuild(); }
     }
@@ -440,7 +438,6 @@ namespace DevExpress.XtraVerticalGrid.Rows
         private readonly CategoryRowProperties properties = new CategoryRowProperties();
 
         public CategoryRow() { properties.Row = this; }
-        public CategoryRow(string caption) : this() { properties.Caption = caption; }
 
         public override RowProperties Properties => properties;
     }
@@ -450,7 +447,6 @@ namespace DevExpress.XtraVerticalGrid.Rows
         private readonly RowProperties properties = new RowProperties();
 
         public EditorRow() { properties.Row = this; }
-        public EditorRow(string fieldName) : this() { properties.FieldName = fieldName; properties.Caption = fieldName; }
 
         public override RowProperties Properties => properties;
     }
@@ -463,7 +459,7 @@ namespace DevExpress.XtraVerticalGrid.Rows
 
         public override RowProperties Properties => PropertiesCollection.Count > 0 ? PropertiesCollection[0] : null;
 
-        internal override IList<RowProperties> AllProperties => new List<RowProperties>(PropertiesCollection);
+        internal override List<RowProperties> AllProperties => new List<RowProperties>(PropertiesCollection);
     }
 
     public class VGridRows : Collection<BaseRow>
@@ -480,21 +476,6 @@ namespace DevExpress.XtraVerticalGrid.Rows
         private VGridControl Grid => grid ?? parent?.Grid;
 
         public void AddRange(BaseRow[] rows) { foreach (BaseRow r in rows) Add(r); }
-
-        /// <summary>The row with a name, searched through the child rows too.</summary>
-        public BaseRow this[string name]
-        {
-            get
-            {
-                foreach (BaseRow r in this)
-                {
-                    if (r.Name == name) return r;
-                    BaseRow child = r.ChildRows[name];
-                    if (child != null) return child;
-                }
-                return null;
-            }
-        }
 
         protected override void InsertItem(int index, BaseRow item)
         {
