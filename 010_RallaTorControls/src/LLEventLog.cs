@@ -12,10 +12,10 @@ namespace RallaTor.Controls
     public class LLEventLog : System.ComponentModel.Component
     {
         /// <summary>
-        /// Static, so every instance shares the directory of the last one built with a path; the
-        /// path is joined by plain concatenation and needs its trailing separator.
+        /// The folder of this log's files; the path is joined by plain concatenation and needs its
+        /// trailing separator.
         /// </summary>
-        public static string ExeDir;
+        public string ExeDir;
 
         private bool loaded = false;
         private EventLog ds;

@@ -163,6 +163,13 @@ namespace RallaTor.GUI
     }
     #endregion
 
+    #region public static frmBase CreateForm(Type pFormBaseType, bool pOpenModal, bool ShowMainForm)
+    public static frmBase CreateForm(Type pFormBaseType, bool pOpenModal = false, bool ShowMainForm = false)
+    {
+      return CreateForm(pFormBaseType, pOpenModal && !ShowMainForm);
+    }
+    #endregion
+
     #region public static frmBase CreateForm(Type pFormBaseType, string pText, bool pOneInstance)
     public static frmBase CreateForm(Type pFormBaseType, string pText, bool pOneInstance)
     {
@@ -363,8 +370,8 @@ namespace RallaTor.GUI
     }
     #endregion
 
-    #region public static void ShowMessage(string Message, string Title, bool traducir)
-    public static void ShowMessage(string Message, string Title, bool traducir) 
+    #region public static void ShowMessage(string Message, string Title, bool isError)
+    public static void ShowMessage(string Message, string Title, bool isError = false) 
 		{
 			// One dlgMessageBox instance is created lazily and reused by every message. Each call
 			// resets its captions, DialogResult and button visibility.
@@ -375,7 +382,7 @@ namespace RallaTor.GUI
       // The padding spaces push "&Aceptar" away from the "[F12]" hint on the button. If the text
       // is translated, the whole padded string is the lookup key.
       messageBoxForm.btnAceptar.Text = "[F12]                                                                  " + "&Aceptar";
-			if (traducir)
+			if (isError)
 			{
 				messageBoxForm.Title.Text		  = TraducirPalabra(Title);
 				messageBoxForm.Message.Text		= TraducirPalabra(Message); 

@@ -1,0 +1,92 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTreeList;
+
+namespace RallaTor.Controls
+{
+    /// <summary>
+    /// The search dialog of LLAdvancedTreeList and LLRepAdvancedTreeList: the caller names the key and parent
+    /// fields of the tree (Grid), binds dataView to it and to the toolbar (llToolbar, which filters and pages
+    /// the query) and reads the chosen row as the current row of BindingContext[dataView]. Aceptar, Enter or a
+    /// double click on a node answers OK.
+    /// </summary>
+    public class dlgAdvancedTreeList : Form
+    {
+        public DataView dataView;
+        public LLToolbar llToolbar;
+        public TreeList Grid;
+        public SimpleButton btnAceptar;
+        public SimpleButton btnCancelar;
+        private PanelControl pnlBotones;
+
+        public dlgAdvancedTreeList()
+        {
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            this.llToolbar = new LLToolbar();
+            this.Grid = new TreeList();
+            this.pnlBotones = new PanelControl();
+            this.btnAceptar = new SimpleButton();
+            this.btnCancelar = new SimpleButton();
+            this.SuspendLayout();
+            // 
+            // Grid
+            // 
+            this.Grid.Dock = DockStyle.Fill;
+            this.Grid.Name = "Grid";
+            this.Grid.DoubleClick += new EventHandler(this.Grid_DoubleClick);
+            // 
+            // pnlBotones
+            // 
+            this.pnlBotones.Controls.Add(this.btnAceptar);
+            this.pnlBotones.Controls.Add(this.btnCancelar);
+            this.pnlBotones.Dock = DockStyle.Bottom;
+            this.pnlBotones.Name = "pnlBotones";
+            this.pnlBotones.Size = new Size(600, 40);
+            // 
+            // btnAceptar
+            // 
+            this.btnAceptar.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.btnAceptar.DialogResult = DialogResult.OK;
+            this.btnAceptar.Location = new Point(432, 8);
+            this.btnAceptar.Name = "btnAceptar";
+            this.btnAceptar.Size = new Size(75, 24);
+            this.btnAceptar.Text = "&Aceptar";
+            // 
+            // btnCancelar
+            // 
+            this.btnCancelar.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.btnCancelar.DialogResult = DialogResult.Cancel;
+            this.btnCancelar.Location = new Point(513, 8);
+            this.btnCancelar.Name = "btnCancelar";
+            this.btnCancelar.Size = new Size(75, 24);
+            this.btnCancelar.Text = "&Cancelar";
+            // 
+            // dlgAdvancedTreeList
+            // 
+            this.AcceptButton = this.btnAceptar;
+            this.CancelButton = this.btnCancelar;
+            this.ClientSize = new Size(600, 400);
+            this.Controls.Add(this.Grid);
+            this.Controls.Add(this.pnlBotones);
+            this.Name = "dlgAdvancedTreeList";
+            this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "Búsqueda";
+            // The toolbar builds its bars on this form.
+            this.llToolbar.Form = this;
+            this.ResumeLayout(false);
+        }
+
+        private void Grid_DoubleClick(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.OK;
+        }
+    }
+}
