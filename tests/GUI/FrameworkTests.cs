@@ -63,22 +63,27 @@ namespace Tests.GUI
         [Fact]
         public void ValidateAccessGrantsAUserWithTheModuleAndCreatesAMissingOne()
         {
-            string module = "POS-" + id;
-            AddUser("U" + id, "clave", module);
-            CApp.usuario = "U" + id;
+            AddUser("U" + id, "clave", "POS-A" + id);
+            Sql("INSERT INTO CG_MODULOS (MODULO, PADRE, DESCRIPCION) VALUES ('POS-A" + id + "', 'SOLUCION', 'Prueba')");
             string seen = null;
 
-            // The module is not there yet: without CreateModules anyone may open it.
-            Assert.True(Ui.Run(() => CApp.ValidateAccess(id, "Prueba " + id), f => Unexpected(f, ref seen)));
-            Assert.Equal(0L, Convert.ToInt64(Sql("SELECT COUNT(1) FROM CG_MODULOS WHERE MODULO = '" + module + "'")));
-
-            CApp.CreateModules = true;
             CApp.usuario = "U" + id;
-            Assert.True(Ui.Run(() => CApp.ValidateAccess(id, "Prueba " + id), f => Unexpected(f, ref seen)));
+            Assert.True(Ui.Run(() => CApp.ValidateAccess("A" + id, "Prueba"), f => Unexpected(f, ref seen)));
+
+            // A module that is not there yet: without CreateModules anyone may open it.
+            CApp.usuario = "U" + id;
+            Assert.True(Ui.Run(() => CApp.ValidateAccess("B" + id, "Prueba " + id), f => Unexpected(f, ref seen)));
+            Assert.Equal(0L, Convert.ToInt64(Sql("SELECT COUNT(1) FROM CG_MODULOS WHERE MODULO = 'POS-B" + id + "'")));
+
+            // With CreateModules it is made under the solution's module, which the user holds.
+            CApp.CreateModules = true;
+            CApp.SolutionModule = "POS-A" + id;
+            CApp.usuario = "U" + id;
+            Assert.True(Ui.Run(() => CApp.ValidateAccess("B" + id, "Prueba " + id), f => Unexpected(f, ref seen)));
 
             Assert.Null(seen);
-            Assert.Equal("SOLUCION", Sql("SELECT PADRE FROM CG_MODULOS WHERE MODULO = '" + module + "'"));
-            Assert.Equal("Prueba " + id, Sql("SELECT DESCRIPCION FROM CG_MODULOS WHERE MODULO = '" + module + "'"));
+            Assert.Equal("POS-A" + id, Sql("SELECT PADRE FROM CG_MODULOS WHERE MODULO = 'POS-B" + id + "'"));
+            Assert.Equal("Prueba " + id, Sql("SELECT DESCRIPCION FROM CG_MODULOS WHERE MODULO = 'POS-B" + id + "'"));
         }
 
         [Fact]
