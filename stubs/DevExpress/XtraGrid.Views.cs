@@ -145,7 +145,8 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             GridControl grid = GridControl;
             if (grid?.DataSource == null) return;
-            PropertyDescriptorCollection fields = ListBindingHelper.GetListItemProperties(grid.DataSource, grid.DataMember.Length > 0 ? grid.DataMember : null, null);
+            // The one-argument GetListItemProperties: Mono does not implement the (object, string, PropertyDescriptor[]) overload.
+            PropertyDescriptorCollection fields = ListBindingHelper.GetListItemProperties(ListBindingHelper.GetList(grid.DataSource, grid.DataMember));
             binding = true;
             try
             {
