@@ -4,6 +4,7 @@
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 bash db/setup.sh || exit 1
+bash tests/Impresion/printer.sh || exit 1  # the CUPS PDF printer that the printed formats go to
 dotnet build tests/Tests.csproj -nologo -v q -clp:ErrorsOnly || exit 1
 out=$(mktemp); trap 'rm -f "$out"' EXIT
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"

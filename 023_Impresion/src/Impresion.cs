@@ -3,6 +3,7 @@ using System.Collections;
 using System.Data;
 using System.Drawing.Printing;
 using System.Drawing;
+using RallaTor.Utils;
 
 namespace Impresion
 {

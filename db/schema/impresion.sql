@@ -1,0 +1,104 @@
+-- Schema of the printed document formats (Impresion): the lines of each format, their columns, the
+-- printers of the kitchen orders and pick lists, the tax authority's resolutions for each series of
+-- documents, and the amount in words that invoices and vouchers print.
+SET sql_mode=ORACLE;
+
+CREATE TABLE IF NOT EXISTS PAR_FORMATO_IMPRESIONES (
+  FORMATO NUMBER(18) NOT NULL,
+  SECUENCIA NUMBER(9) NOT NULL,
+  ALINEACION NUMBER(1),
+  VARIABLE NUMBER(9),
+  VALOR VARCHAR2(2000),
+  TIPO_LETRA VARCHAR2(100),
+  TAMAÑO NUMBER(5,2),
+  ATRIBUTOS VARCHAR2(30),
+  LINEA_PADRE NUMBER(9),
+  PRIMARY KEY (FORMATO, SECUENCIA)
+);
+
+CREATE TABLE IF NOT EXISTS PAR_COLUMNAS_FORMATO (
+  FORMATO NUMBER(18) NOT NULL,
+  SECUENCIA NUMBER(9) NOT NULL,
+  COLUMNA NUMBER(9) NOT NULL,
+  ENCABEZADO VARCHAR2(200),
+  ALINEACION NUMBER(1),
+  ANCHO NUMBER(7,2),
+  LINEAS NUMBER(3),
+  TIPO_LETRA VARCHAR2(100),
+  TAMAÑO NUMBER(5,2),
+  ATRIBUTOS VARCHAR2(30),
+  ALINEACIONE NUMBER(1),
+  ANCHOE NUMBER(7,2),
+  TIPO_LETRAE VARCHAR2(100),
+  TAMAÑOE NUMBER(5,2),
+  ATRIBUTOSE VARCHAR2(30),
+  PRIMARY KEY (FORMATO, SECUENCIA, COLUMNA)
+);
+
+CREATE TABLE IF NOT EXISTS PAR_IMPRESORAS (
+  IMPRESORA NUMBER(18) NOT NULL PRIMARY KEY,
+  NOMBRE VARCHAR2(200) NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS WMS_RESOLUCIONES (
+  SERIE VARCHAR2(200) NOT NULL,
+  TIPO_DOCUMENTO VARCHAR2(200) NOT NULL,
+  RESOLUCION VARCHAR2(200),
+  FECHA_RESOLUCION DATE,
+  NUMERO_INICIAL NUMBER(18),
+  NUMERO_FINAL NUMBER(18),
+  PRIMARY KEY (SERIE, TIPO_DOCUMENTO)
+);
+
+DELIMITER //
+-- 0 to 999 in Spanish words.
+CREATE OR REPLACE FUNCTION F_LETRAS_CIENTOS(p_numero NUMBER) RETURN VARCHAR2 AS
+  c NUMBER := FLOOR(p_numero / 100);
+  r NUMBER := MOD(p_numero, 100);
+  texto VARCHAR2(200) := '';
+BEGIN
+  IF c = 1 AND r = 0 THEN
+    RETURN 'CIEN';
+  ELSIF c > 0 THEN
+    texto := ELT(c, 'CIENTO', 'DOSCIENTOS', 'TRESCIENTOS', 'CUATROCIENTOS', 'QUINIENTOS', 'SEISCIENTOS',
+                 'SETECIENTOS', 'OCHOCIENTOS', 'NOVECIENTOS') || ' ';
+  END IF;
+  IF r > 0 AND r < 30 THEN
+    texto := texto || ELT(r, 'UNO', 'DOS', 'TRES', 'CUATRO', 'CINCO', 'SEIS', 'SIETE', 'OCHO', 'NUEVE', 'DIEZ',
+                 'ONCE', 'DOCE', 'TRECE', 'CATORCE', 'QUINCE', 'DIECISEIS', 'DIECISIETE', 'DIECIOCHO', 'DIECINUEVE',
+                 'VEINTE', 'VEINTIUNO', 'VEINTIDOS', 'VEINTITRES', 'VEINTICUATRO', 'VEINTICINCO', 'VEINTISEIS',
+                 'VEINTISIETE', 'VEINTIOCHO', 'VEINTINUEVE');
+  ELSIF r >= 30 THEN
+    texto := texto || ELT(FLOOR(r / 10) - 2, 'TREINTA', 'CUARENTA', 'CINCUENTA', 'SESENTA', 'SETENTA', 'OCHENTA', 'NOVENTA');
+    IF MOD(r, 10) > 0 THEN
+      texto := texto || ' Y ' || ELT(MOD(r, 10), 'UNO', 'DOS', 'TRES', 'CUATRO', 'CINCO', 'SEIS', 'SIETE', 'OCHO', 'NUEVE');
+    END IF;
+  END IF;
+  RETURN TRIM(texto);
+END;
+//
+-- An amount in Spanish words with its cents: 1250.5 is 'MIL DOSCIENTOS CINCUENTA CON 50/100'.
+CREATE OR REPLACE FUNCTION F_LETRAS(p_monto NUMBER) RETURN VARCHAR2 AS
+  entero NUMBER := FLOOR(p_monto);
+  millones NUMBER := FLOOR(entero / 1000000);
+  miles NUMBER := FLOOR(MOD(entero, 1000000) / 1000);
+  resto NUMBER := MOD(entero, 1000);
+  texto VARCHAR2(400) := '';
+BEGIN
+  IF millones = 1 THEN
+    texto := 'UN MILLON ';
+  ELSIF millones > 1 THEN
+    texto := REGEXP_REPLACE(F_LETRAS_CIENTOS(millones), 'UNO$', 'UN') || ' MILLONES ';
+  END IF;
+  IF miles = 1 THEN
+    texto := texto || 'MIL ';
+  ELSIF miles > 1 THEN
+    texto := texto || REGEXP_REPLACE(F_LETRAS_CIENTOS(miles), 'UNO$', 'UN') || ' MIL ';
+  END IF;
+  IF resto > 0 OR entero = 0 THEN
+    texto := texto || CASE WHEN entero = 0 THEN 'CERO' ELSE F_LETRAS_CIENTOS(resto) END;
+  END IF;
+  RETURN TRIM(texto) || ' CON ' || LPAD(ROUND((p_monto - entero) * 100), 2, '0') || '/100';
+END;
+//
+DELIMITER ;
