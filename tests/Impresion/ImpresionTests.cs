@@ -101,8 +101,11 @@ namespace Tests.Impresion
             {
                 string pdf = Directory.Exists(salida) ? Directory.GetFiles(salida, "*.pdf").Except(antes).FirstOrDefault() : null;
                 if (pdf != null && Salida("lpstat", "-o PDF").Trim() == "")
-                    return Salida("pdftotext", "-layout \"" + pdf + "\" -").Split('\n')
-                        .Select(l => Regex.Replace(l, @"\s+", " ").Trim()).Where(l => l != "").ToArray();
+                {
+                    string texto = Salida("pdftotext", "-layout \"" + pdf + "\" -");
+                    File.Delete(pdf);
+                    return texto.Split('\n').Select(l => Regex.Replace(l, @"\s+", " ").Trim()).Where(l => l != "").ToArray();
+                }
                 Thread.Sleep(100);
             }
             throw new TimeoutException("La impresora PDF no escribio el documento");
