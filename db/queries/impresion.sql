@@ -3,6 +3,7 @@
 -- :VALE the voucher, :LINEA the LLAVE2 of the parent row). Value queries return VALOR1..VALOR6 in the
 -- order of the line's columns, and LLAVE2 where the line has child lines.
 SET sql_mode=ORACLE;
+SET NAMES utf8mb4;  -- the column names TAMAÑO, TAMAÑOE, whatever the client's locale
 
 REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
 ('Impresion', 'PAR_FORMATO_IMPRESIONES.FillFormato',

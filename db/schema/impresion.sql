@@ -2,6 +2,7 @@
 -- printers of the kitchen orders and pick lists, the tax authority's resolutions for each series of
 -- documents, and the amount in words that invoices and vouchers print.
 SET sql_mode=ORACLE;
+SET NAMES utf8mb4;  -- the column names TAMAÑO, TAMAÑOE, whatever the client's locale
 
 CREATE TABLE IF NOT EXISTS PAR_FORMATO_IMPRESIONES (
   FORMATO NUMBER(18) NOT NULL,
