@@ -65,13 +65,16 @@ namespace DevExpress.XtraPrinting
 
         public void ClearContent() { Document = null; }
 
-        /// <summary>Takes a report's document; StartPrint is raised each time it starts going to a printer.</summary>
+        /// <summary>
+        /// Takes a report's document; StartPrint is raised each time it starts going to a printer (Mono calls that
+        /// PrintToFile, so anything but a preview).
+        /// </summary>
         internal void SetDocument(PrintDocument document)
         {
             Document = document;
             document.BeginPrint += (s, e) =>
             {
-                if (e.PrintAction == PrintAction.PrintToPrinter) StartPrint?.Invoke(this, new PrintDocumentEventArgs(document));
+                if (e.PrintAction != PrintAction.PrintToPreview) StartPrint?.Invoke(this, new PrintDocumentEventArgs(document));
             };
         }
 

@@ -263,7 +263,14 @@ namespace DevExpress.XtraReports.UI
         {
             var document = new PrintDocument { DocumentName = report.Name.Length > 0 ? report.Name : "Report" };
             document.BeginPrint += (s, e) => Start();
-            document.PrintPage += (s, e) => e.HasMorePages = PrintPage(e.Graphics, e.MarginBounds);
+            document.PrintPage += (s, e) =>
+            {
+                // Drawn in points, a hundredth of an inch being 0.72 of one: libgdiplus (Mono) leaves a printed
+                // page blank in the printer's default unit.
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                e.Graphics.ScaleTransform(0.72f, 0.72f);
+                e.HasMorePages = PrintPage(e.Graphics, e.MarginBounds);
+            };
             return document;
         }
 

@@ -1,10 +1,5 @@
 using System;
 using System.Data.OracleClient;
-using System.Diagnostics;
-using System.IO;
-using System.Linq;
-using System.Text.RegularExpressions;
-using System.Threading;
 using Impresion;
 using RallaTor.BLL;
 using Xunit;
@@ -16,11 +11,11 @@ namespace Tests.Impresion
     /// the screens do (SetMensajeImpresion, ImprimirDocumento), on the CUPS printer PDF that tests/run.sh
     /// prepares (tests/Impresion/printer.sh); the printed lines are read back from the PDF it writes.
     /// </summary>
+    [Collection("PDF printer")]
     public class ImpresionTests
     {
         private readonly string conexion = new BLLServer { DefaultConnName = "Oracle.POS" }.ConnectionString;
         private readonly long n = DateTime.Now.Ticks % 1000000000000L;
-        private static readonly string salida = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
 
         private void Sql(string sql, params object[] valores)
         {
@@ -94,39 +89,11 @@ namespace Tests.Impresion
             return impresion;
         }
 
-        /// <summary>The lines of the PDF that the printer writes for the job sent after `antes`.</summary>
-        private static string[] Impreso(string[] antes)
-        {
-            for (int i = 0; i < 300; i++)
-            {
-                string pdf = Directory.Exists(salida) ? Directory.GetFiles(salida, "*.pdf").Except(antes).FirstOrDefault() : null;
-                if (pdf != null && Salida("lpstat", "-o PDF").Trim() == "")
-                {
-                    string texto = Salida("pdftotext", "-layout \"" + pdf + "\" -");
-                    File.Delete(pdf);
-                    return texto.Split('\n').Select(l => Regex.Replace(l, @"\s+", " ").Trim()).Where(l => l != "").ToArray();
-                }
-                Thread.Sleep(100);
-            }
-            throw new TimeoutException("La impresora PDF no escribio el documento");
-        }
-
-        private static string Salida(string programa, string argumentos)
-        {
-            ProcessStartInfo psi = new ProcessStartInfo(programa, argumentos) { UseShellExecute = false, RedirectStandardOutput = true };
-            using (Process p = Process.Start(psi))
-            {
-                string texto = p.StandardOutput.ReadToEnd();
-                p.WaitForExit();
-                return texto;
-            }
-        }
-
         [Fact]
         public void ImprimeLaFacturaConElFormatoDeLaBaseDeDatos()
         {
             Factura();
-            string[] antes = Directory.Exists(salida) ? Directory.GetFiles(salida, "*.pdf") : new string[0];
+            string[] antes = PdfPrinter.Jobs();
 
             Impresion("pdf").ImprimirDocumento();
 
@@ -141,7 +108,7 @@ namespace Tests.Impresion
                 "1.00 Azucar 3.00 3.00",
                 "Total: 13.20",
                 "Vuelto: 6.80",
-                "TRECE CON 20/100" }, Impreso(antes));
+                "TRECE CON 20/100" }, PdfPrinter.Impreso(antes));
             Assert.Equal(1m, Valor("SELECT IMPRESIONES FROM WMS_DOCUMENTOS WHERE DOCUMENTO = :p0", n));
         }
 

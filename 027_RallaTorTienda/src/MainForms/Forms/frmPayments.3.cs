@@ -133,13 +133,13 @@ namespace RallaTor.Tienda.MainForms.Forms
             // empty.
             if (Total > 0)
             {
-                // Only the value "2" selects FrmEmisor. Any other value, including a missing
-                // parameter, selects FrmEmisor2.
+                // Only the value "2" selects the first branch (the FrmEmisor flow). Any other value,
+                // including a missing parameter, selects the second. Both open FrmEmisor2.
                 String tipLec = Helpers.Nvl(CApp.GetParam("EMI"), "").ToString();
                 if (tipLec == "2")
                 {
 
-                    EVERTECeps.FrmEmisor emisorForm = new EVERTECeps.FrmEmisor(Total);
+                    FrmEmisor2 emisorForm = new FrmEmisor2(Total);
 
 
                     if (emisorForm.ShowDialog() == DialogResult.Cancel)
@@ -348,7 +348,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                 {
                     // This branch repeats the FrmEmisor flow for FrmEmisor2. Changes to one branch
                     // have to be made in the other as well.
-                    EVERTECeps.FrmEmisor2 emisorForm = new EVERTECeps.FrmEmisor2(Total);
+                    FrmEmisor2 emisorForm = new FrmEmisor2(Total);
 
 
                     if (emisorForm.ShowDialog() == DialogResult.Cancel)

@@ -1,0 +1,52 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading;
+
+namespace Tests.Impresion
+{
+    /// <summary>
+    /// The CUPS printer PDF that tests/run.sh prepares: the jobs it wrote, and the lines of the next one. The
+    /// tests that print are one collection, run one at a time (Mono's printer list is not safe across threads).
+    /// </summary>
+    internal static class PdfPrinter
+    {
+        private static readonly string salida = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
+
+        /// <summary>The PDFs written so far.</summary>
+        public static string[] Jobs()
+        {
+            return Directory.Exists(salida) ? Directory.GetFiles(salida, "*.pdf") : new string[0];
+        }
+
+        /// <summary>The lines of the PDF that the printer writes for the job sent after `antes`.</summary>
+        public static string[] Impreso(string[] antes)
+        {
+            for (int i = 0; i < 300; i++)
+            {
+                string pdf = Directory.Exists(salida) ? Directory.GetFiles(salida, "*.pdf").Except(antes).FirstOrDefault() : null;
+                if (pdf != null && Salida("lpstat", "-o PDF").Trim() == "")
+                {
+                    string texto = Salida("pdftotext", "-layout \"" + pdf + "\" -");
+                    File.Delete(pdf);
+                    return texto.Split('\n').Select(l => Regex.Replace(l, @"\s+", " ").Trim()).Where(l => l != "").ToArray();
+                }
+                Thread.Sleep(100);
+            }
+            throw new TimeoutException("La impresora PDF no escribio el documento");
+        }
+
+        private static string Salida(string programa, string argumentos)
+        {
+            ProcessStartInfo psi = new ProcessStartInfo(programa, argumentos) { UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process p = Process.Start(psi))
+            {
+                string texto = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return texto;
+            }
+        }
+    }
+}
