@@ -1,4 +1,4 @@
-namespace RallaTor.Tienda.WSBNServicios {
+namespace RallaTor.Tienda.cr.fi.bncr.wservices {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3082")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
