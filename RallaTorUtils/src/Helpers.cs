@@ -20,7 +20,7 @@ namespace RallaTor.Utils
         }
 
         /// <summary>The value, or the default when it is null or DBNull.</summary>
-        public static object Nvl(object value, object defaultValue)
+        public static object Nvl(this object value, object defaultValue)
         {
             return IsNull(value) ? defaultValue : value;
         }
@@ -31,7 +31,7 @@ namespace RallaTor.Utils
             return Equals(value, other) ? null : value;
         }
 
-        public static string ObjToStr(object value)
+        public static string ObjToStr(this object value)
         {
             return IsNull(value) ? "" : value.ToString();
         }

@@ -477,6 +477,16 @@ namespace DevExpress.XtraVerticalGrid.Rows
 
         public void AddRange(BaseRow[] rows) { foreach (BaseRow r in rows) Add(r); }
 
+        /// <summary>The row of this collection with the given name, or null.</summary>
+        public BaseRow this[string name]
+        {
+            get
+            {
+                foreach (BaseRow r in this) if (r.Name == name) return r;
+                return null;
+            }
+        }
+
         protected override void InsertItem(int index, BaseRow item)
         {
             item.ParentRows = this;

@@ -1152,7 +1152,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                                 CApp.bll.ExecuteSql("AsignaRifa", queryparams, "PDV");
                                 CApp.ShowMessage("FELICIDADES ESTA COMPRA ES GANADORA", "Ganador", true);
                                 //'"Sección que se ocupa en caso de que se ganen rifas'
-                                if (CAppP.ValidateAccess("EntregarRifa", "IMPRIMIR BONIFICACION"))
+                                if (CApp.ValidateAccess("EntregarRifa", "IMPRIMIR BONIFICACION"))
                                 {
                                     string NumVale = CApp.bll.GetSingleValue("NextVale", queryparams, "PDV").ToString();
                                     queryparams.AddReplaceParam("NUMVALE", NumVale);

@@ -783,7 +783,7 @@ namespace RallaTor.Tienda.MainForms.Forms
         }
         public void ImprimirVales(long documento)
         {
-            string ucrt = Helpers.ObjToStr(CApp.GetParam(Parameters.UCRT));
+            string ucrt = Helpers.ObjToStr(CApp.GetParam("UCRT"));
 
             // Vouchers held by the main POS form are printed first, then those held by this form,
             // with the same filter.
