@@ -218,3 +218,171 @@ ALTER TABLE WMS_SKUS_X_DOCUMENTO ADD COLUMN IF NOT EXISTS IMPRESO VARCHAR2(1);
 
 ALTER TABLE DOC_VALES ADD COLUMN IF NOT EXISTS SOCIO NUMBER(18);
 ALTER TABLE DOC_VALES ADD COLUMN IF NOT EXISTS DOCUMENTO NUMBER(18);
+
+-- payments1 (frmPayments and its dialogs): document numbers, currencies and payment types of the
+-- payment screen, invoice books per cash register, serial numbers still to capture, PLUS club cards,
+-- links of a document to the customer its invoice goes to, output frames for electronic invoicing,
+-- donation beneficiaries, points cards and their categories, SINPE Móvil transfers, Club de Bebé
+-- gift lists, and the Hacienda identification of the customers.
+CREATE SEQUENCE IF NOT EXISTS WMS_S_DOCUMENTO START WITH 1;
+
+CREATE OR REPLACE VIEW TDA_V_MONEDAS AS
+  SELECT MONEDA, DESCRIPCION, SIMBOLO, NVL(FACTOR, 1) FACTOR, CLUB FROM CG_MONEDAS;
+
+-- The payment types the store takes: the domain "TIPO PAGO" (RV_LOW_VALUE the TIPO_PAGO, RV_MEANING its
+-- name); RV_HIGH_VALUE 'N' keeps a type out.
+CREATE OR REPLACE VIEW TDA_V_TIPOS_PAGO AS
+  SELECT RV_LOW_VALUE TIPO, RV_MEANING DESCRIPCION FROM CG_REF_CODES
+   WHERE RV_DOMAIN = 'TIPO PAGO' AND NVL(RV_HIGH_VALUE, 'S') <> 'N';
+
+-- The payment types an association payment group (FrmOpcGrupoPago.eTipoPago) takes; a group with no
+-- rows takes them all.
+CREATE TABLE IF NOT EXISTS TDA_TIPOS_PAGO_X_GRUPO (
+  GRUPO_PAGO VARCHAR2(30) NOT NULL,
+  TIPO_PAGO VARCHAR2(10) NOT NULL,
+  PRIMARY KEY (GRUPO_PAGO, TIPO_PAGO)
+);
+
+-- The invoice book of a cash register: the numbers it runs from and to, the last one used and its expiry.
+CREATE TABLE IF NOT EXISTS TDA_TALONARIOS (
+  CAJA NUMBER(18) NOT NULL,
+  SERIE VARCHAR2(20) NOT NULL,
+  NUMERO_INICIAL NUMBER(18),
+  NUMERO_FINAL NUMBER(18),
+  ACTUAL NUMBER(18),
+  VENCE DATE,
+  ACTIVO VARCHAR2(1),
+  PRIMARY KEY (CAJA, SERIE)
+);
+
+ALTER TABLE WMS_SKUS ADD COLUMN IF NOT EXISTS MANEJA_SERIES VARCHAR2(1);
+CREATE TABLE IF NOT EXISTS WMS_SERIES_X_DOCUMENTO (
+  DOCUMENTO NUMBER(18) NOT NULL,
+  LINEA NUMBER(18) NOT NULL,
+  SERIE VARCHAR2(100) NOT NULL,
+  PRIMARY KEY (DOCUMENTO, LINEA, SERIE)
+);
+
+CREATE TABLE IF NOT EXISTS PLUS_TARJETAS (
+  TARJETA VARCHAR2(40) NOT NULL PRIMARY KEY,
+  CEDULA VARCHAR2(40),
+  ESTADO VARCHAR2(1)
+);
+
+-- The customer a document's invoice goes to (TIPO 'FE': the electronic invoice of an association sale)
+-- and the e-mail it is sent to.
+CREATE TABLE IF NOT EXISTS POS_DOCUMENTOS_X_CLIENTE (
+  DOCUMENTO NUMBER(18) NOT NULL,
+  TIPO VARCHAR2(10) NOT NULL,
+  SOCIO NUMBER(18),
+  CORREO VARCHAR2(200),
+  CREADO_POR VARCHAR2(30),
+  FECHA DATE,
+  PRIMARY KEY (DOCUMENTO, TIPO)
+);
+
+-- The output frames of the invoices for electronic invoicing (TIPO 'FE' invoice, 'TE' ticket), pending
+-- (ESTADO 'P') until the electronic invoicing sends them.
+CREATE TABLE IF NOT EXISTS FE_TRAMAS (
+  DOCUMENTO NUMBER(18) NOT NULL PRIMARY KEY,
+  TIPO VARCHAR2(2),
+  IDENTIFICACION VARCHAR2(200),
+  CORREO VARCHAR2(1),
+  ESTADO VARCHAR2(1),
+  CREADO_POR VARCHAR2(30),
+  FECHA DATE
+);
+
+-- The Hacienda (electronic invoicing) customers and the store customer each one is.
+CREATE TABLE IF NOT EXISTS FE_CLIENTES (
+  IDENTIFICACION VARCHAR2(40) NOT NULL PRIMARY KEY,
+  SOCIO NUMBER(18),
+  NOMBRE VARCHAR2(200),
+  CORREO VARCHAR2(200)
+);
+
+CREATE TABLE IF NOT EXISTS TDA_BENEFICIARIOS_DONACION (
+  BENEFICIARIO NUMBER(18) NOT NULL PRIMARY KEY,
+  NOMBRE VARCHAR2(200),
+  ACTIVO VARCHAR2(1)
+);
+
+CREATE TABLE IF NOT EXISTS PTS_CATEGORIAS (
+  CATEGORIA VARCHAR2(20) NOT NULL PRIMARY KEY,
+  DESCRIPCION VARCHAR2(100)
+);
+
+-- The points cards: their category, state (A active), whether they are Club de Bebé cards, and the card
+-- that replaced them.
+CREATE TABLE IF NOT EXISTS PTS_TARJETAS (
+  TARJETA VARCHAR2(40) NOT NULL PRIMARY KEY,
+  CATEGORIA VARCHAR2(20),
+  ESTADO VARCHAR2(1),
+  CLUB_BEBE VARCHAR2(1),
+  REEMPLAZADA_POR VARCHAR2(40),
+  MODIFICADO_POR VARCHAR2(30),
+  FECHA_MODIFICACION DATE
+);
+
+-- SINPE Móvil transfers received, and the document each was linked to (ESTADO 'V').
+CREATE TABLE IF NOT EXISTS SINPE_PAGOS (
+  ID NUMBER(18) NOT NULL PRIMARY KEY,
+  CEDULA VARCHAR2(40),
+  MONTO NUMBER(18,4),
+  DOCUMENTO NUMBER(18),
+  ESTADO VARCHAR2(1),
+  VINCULADO_POR VARCHAR2(30),
+  FECHA_VINCULO DATE
+);
+
+-- Club de Bebé gift lists (ESTADO 'A' open) and their articles with the quantity already delivered.
+CREATE TABLE IF NOT EXISTS CBB_LISTAS (
+  ID_LISTA VARCHAR2(40) NOT NULL PRIMARY KEY,
+  TARJETA VARCHAR2(40),
+  ESTADO VARCHAR2(1)
+);
+CREATE TABLE IF NOT EXISTS CBB_ARTICULOS_LISTA (
+  ID_LISTA VARCHAR2(40) NOT NULL,
+  SKU NUMBER(18) NOT NULL,
+  CANTIDAD NUMBER(18,4),
+  ENTREGADA NUMBER(18,4),
+  DOCUMENTO NUMBER(18),
+  MODIFICADO_POR VARCHAR2(30),
+  PRIMARY KEY (ID_LISTA, SKU)
+);
+
+DELIMITER //
+-- 1 when the payment type's button shows: the store takes the type and, for an association sale, its
+-- payment group takes it too (a group with no types listed takes them all).
+CREATE OR REPLACE FUNCTION POS_F_BOTON_HABILITADO(p_tipo VARCHAR2, p_documento NUMBER, p_grupo VARCHAR2) RETURN NUMBER AS
+  v_cuenta NUMBER;
+BEGIN
+  SELECT COUNT(*) INTO v_cuenta FROM TDA_V_TIPOS_PAGO WHERE TIPO = p_tipo;
+  IF v_cuenta = 0 THEN
+    RETURN 0;
+  END IF;
+  IF p_grupo IS NULL OR p_grupo = '' THEN
+    RETURN 1;
+  END IF;
+  SELECT COUNT(*) INTO v_cuenta FROM TDA_TIPOS_PAGO_X_GRUPO WHERE GRUPO_PAGO = p_grupo;
+  IF v_cuenta = 0 THEN
+    RETURN 1;
+  END IF;
+  SELECT COUNT(*) INTO v_cuenta FROM TDA_TIPOS_PAGO_X_GRUPO WHERE GRUPO_PAGO = p_grupo AND TIPO_PAGO = p_tipo;
+  RETURN CASE WHEN v_cuenta > 0 THEN 1 ELSE 0 END;
+END;
+//
+-- The Hacienda identification of a customer (p_socio), or with no customer the customer of an
+-- identification; a customer with no Hacienda customer gets his own code back.
+CREATE OR REPLACE FUNCTION FE_F_IDENTIFICACION_INST(p_socio VARCHAR2, p_identificacion VARCHAR2) RETURN VARCHAR2 AS
+  v_resultado VARCHAR2(40);
+BEGIN
+  IF p_socio IS NOT NULL AND p_socio <> '' AND p_socio <> 'NULL' THEN
+    SELECT MIN(IDENTIFICACION) INTO v_resultado FROM FE_CLIENTES WHERE SOCIO = p_socio;
+    RETURN NVL(v_resultado, p_socio);
+  END IF;
+  SELECT MIN(SOCIO) INTO v_resultado FROM FE_CLIENTES WHERE IDENTIFICACION = p_identificacion;
+  RETURN v_resultado;
+END;
+//
+DELIMITER ;
