@@ -9,7 +9,7 @@ using RallaTor.Tienda.MainForms.Forms;
 using RallaTor.POS.UseCase;
 using RallaTor.POS.POSInterface;
 using RallaTor.Model.PDV;
-using BLL;
+using RallaTor.Tienda.BLL;
 using RallaTor.POS;
 using RallaTor.POS.Factory;
 using RallaTor.POS.POSImplement;

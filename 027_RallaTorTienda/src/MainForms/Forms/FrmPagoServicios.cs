@@ -11,7 +11,7 @@ using RallaTor.Controls;
 using RallaTor.Tienda.cr.fi.bncr.wservices;
 using LARO.PagoServ.Cliente;
 using DevExpress.XtraEditors;
-using Reports;
+using RallaTor.Tienda.Reports;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using System.Data;

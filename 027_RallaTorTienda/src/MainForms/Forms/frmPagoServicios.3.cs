@@ -12,7 +12,7 @@ using RallaTor.Model;
 
 using RallaTor.Tienda.Convenio;
 using DevExpress.XtraGrid;
-using Convenio;
+using RallaTor.Tienda.Convenio;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Utils.Drawing;

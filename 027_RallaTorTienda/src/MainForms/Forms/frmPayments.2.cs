@@ -33,7 +33,7 @@ using RallaTor.Exceptions;
 using LaroFidelidadFarmacia.Poslib;
 using EVERTECEPS;
 using RallaTor.Tienda.MainForms;
-using BLL;
+using RallaTor.Tienda.BLL;
 using RallaTor.Tienda.MainForms.Forms;
 using RallaTor.Tienda.MainForms.Controles;
 using RallaTor.Tienda.MainForms.Views;

@@ -24,7 +24,7 @@ using PELNODEX.Authorizer.Framework.XmlOperator;
 using RallaTor.Model.Historico;
 using System.Threading;
 using QuaroZo.Model.Messages;
-using Tienda.Forms;
+using RallaTor.Tienda.Forms;
 using System.Diagnostics;
 using RallaTor.Model.General;
 using RallaTor.Model.Main;
