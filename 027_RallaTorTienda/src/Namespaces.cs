@@ -27,7 +27,6 @@ namespace RallaTor.GUI.ResultForms { }
 namespace RallaTor.GUI.UserControls { }
 namespace RallaTor.GUI.Utilities { }
 namespace RallaTor.GUI.Utils { }
-namespace RallaTor.Impresion { }
 namespace RallaTor.Interface { }
 namespace RallaTor.Interface.Forms { }
 namespace RallaTor.Logging { }

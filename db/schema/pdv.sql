@@ -226,14 +226,9 @@ ALTER TABLE DOC_VALES ADD COLUMN IF NOT EXISTS DOCUMENTO NUMBER(18);
 -- gift lists, and the Hacienda identification of the customers.
 CREATE SEQUENCE IF NOT EXISTS WMS_S_DOCUMENTO START WITH 1;
 
+-- The currencies a payment takes, with their rate to the base currency (FACTOR).
 CREATE OR REPLACE VIEW TDA_V_MONEDAS AS
-  SELECT MONEDA, DESCRIPCION, SIMBOLO, NVL(FACTOR, 1) FACTOR, CLUB FROM CG_MONEDAS;
-
--- The payment types the store takes: the domain "TIPO PAGO" (RV_LOW_VALUE the TIPO_PAGO, RV_MEANING its
--- name); RV_HIGH_VALUE 'N' keeps a type out.
-CREATE OR REPLACE VIEW TDA_V_TIPOS_PAGO AS
-  SELECT RV_LOW_VALUE TIPO, RV_MEANING DESCRIPCION FROM CG_REF_CODES
-   WHERE RV_DOMAIN = 'TIPO PAGO' AND NVL(RV_HIGH_VALUE, 'S') <> 'N';
+  SELECT MONEDA, DESCRIPCION, SIMBOLO, NVL(TASA_CAMBIO, 1) FACTOR, CLUB FROM CG_MONEDAS;
 
 -- The payment types an association payment group (FrmOpcGrupoPago.eTipoPago) takes; a group with no
 -- rows takes them all.
@@ -352,12 +347,12 @@ CREATE TABLE IF NOT EXISTS CBB_ARTICULOS_LISTA (
 );
 
 DELIMITER //
--- 1 when the payment type's button shows: the store takes the type and, for an association sale, its
--- payment group takes it too (a group with no types listed takes them all).
+-- 1 when the payment type's button shows: the store takes the type (WMS_TIPOS_PAGO) and, for an
+-- association sale, its payment group takes it too (a group with no types listed takes them all).
 CREATE OR REPLACE FUNCTION POS_F_BOTON_HABILITADO(p_tipo VARCHAR2, p_documento NUMBER, p_grupo VARCHAR2) RETURN NUMBER AS
   v_cuenta NUMBER;
 BEGIN
-  SELECT COUNT(*) INTO v_cuenta FROM TDA_V_TIPOS_PAGO WHERE TIPO = p_tipo;
+  SELECT COUNT(*) INTO v_cuenta FROM WMS_TIPOS_PAGO WHERE TIPO = p_tipo;
   IF v_cuenta = 0 THEN
     RETURN 0;
   END IF;

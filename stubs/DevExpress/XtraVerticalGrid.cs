@@ -190,6 +190,10 @@ namespace DevExpress.XtraVerticalGrid
 
         private int LineHeight => Font.Height + 10;
 
+        /// <summary>The height of a line in an appearance's own font (0 when it keeps the grid's).</summary>
+        private static int FontHeight(AppearanceObject appearance) =>
+            appearance.Options.UseFont && appearance.Font != null ? appearance.Font.Height + 10 : 0;
+
         private int CellWidth(int records)
         {
             int available = content.ClientSize.Width - RowHeaderWidth - 2;
@@ -205,19 +209,21 @@ namespace DevExpress.XtraVerticalGrid
                 var label = new Label
                 {
                     Text = row.Properties.Caption, Location = new Point(0, y), AutoSize = false, BackColor = SystemColors.ControlLight,
-                    Size = new Size(RowHeaderWidth + width * records, LineHeight), TextAlign = ContentAlignment.MiddleLeft,
+                    Size = new Size(RowHeaderWidth + width * records, Math.Max(LineHeight, FontHeight(Appearance.Category))), TextAlign = ContentAlignment.MiddleLeft,
                     Font = Appearance.Category.Options.UseFont ? Appearance.Category.Font : new Font(Font, FontStyle.Bold),
                 };
                 label.Click += (s, e) => OnClick(e);
                 content.Controls.Add(label);
                 captions[row] = label;
-                y += LineHeight;
+                y += label.Height;
             }
             else
             {
                 List<RowProperties> parts = row.AllProperties;
-                // A line is as high as the biggest font of its editors needs.
+                // A line is as high as the biggest font of its caption and editors needs.
                 int height = LineHeight;
+                height = Math.Max(height, FontHeight(Appearance.RowHeaderPanel));
+                height = Math.Max(height, FontHeight(Appearance.RecordValue));
                 foreach (RowProperties p in parts)
                     if (p.RowEdit != null && p.RowEdit.Appearance.Options.UseFont) height = Math.Max(height, p.RowEdit.Appearance.Font.Height + 10);
                 var caption = new Label

@@ -32,10 +32,10 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnAprobada = new DevExpress.XtraEditors.SimpleButton();
             this.btnReversada = new DevExpress.XtraEditors.SimpleButton();
             this.btnDenegada = new DevExpress.XtraEditors.SimpleButton();
-            ((System.ComponentModel.ISupportInitialize)(this.txtTarjeta)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtAutorizacion)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtReferencia)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtMotivo)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtTarjeta.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtAutorizacion.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtReferencia.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtMotivo.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // lbCaption
@@ -221,10 +221,10 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.Text = "Banco de Costa Rica";
             this.Load += new System.EventHandler(this.FrmBCR_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmBCR_KeyDown);
-            ((System.ComponentModel.ISupportInitialize)(this.txtTarjeta)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtAutorizacion)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtReferencia)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtMotivo)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtTarjeta.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtAutorizacion.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtReferencia.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtMotivo.Properties)).EndInit();
             this.ResumeLayout(false);
         }
 

@@ -22,7 +22,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.lueBeneficiario = new DevExpress.XtraEditors.LookUpEdit();
             this.btnAceptar = new DevExpress.XtraEditors.SimpleButton();
             this.btnCancelar = new DevExpress.XtraEditors.SimpleButton();
-            ((System.ComponentModel.ISupportInitialize)(this.lueBeneficiario)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lueBeneficiario.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // lbCaption
@@ -103,7 +103,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.Text = "Donación";
             this.Load += new System.EventHandler(this.dlgDonaciones_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dlgDonaciones_KeyDown);
-            ((System.ComponentModel.ISupportInitialize)(this.lueBeneficiario)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lueBeneficiario.Properties)).EndInit();
             this.ResumeLayout(false);
         }
 

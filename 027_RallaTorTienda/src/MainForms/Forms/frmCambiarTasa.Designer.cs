@@ -24,7 +24,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.NuevaTasa = new DevExpress.XtraEditors.SpinEdit();
             this.btnAceptar = new DevExpress.XtraEditors.SimpleButton();
             this.btnCancelar = new DevExpress.XtraEditors.SimpleButton();
-            ((System.ComponentModel.ISupportInitialize)(this.NuevaTasa)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.NuevaTasa.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // lbCaption
@@ -123,7 +123,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.Name = "frmCambiarTasa";
             this.Text = "Tasa de Cambio";
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmCambiarTasa_KeyDown);
-            ((System.ComponentModel.ISupportInitialize)(this.NuevaTasa)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.NuevaTasa.Properties)).EndInit();
             this.ResumeLayout(false);
         }
 

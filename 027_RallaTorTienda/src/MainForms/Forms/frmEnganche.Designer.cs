@@ -24,7 +24,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.txtEnganche = new DevExpress.XtraEditors.TextEdit();
             this.btnAceptar = new DevExpress.XtraEditors.SimpleButton();
             this.btnCancelar = new DevExpress.XtraEditors.SimpleButton();
-            ((System.ComponentModel.ISupportInitialize)(this.txtEnganche)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtEnganche.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // lbCaption
@@ -126,7 +126,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.Name = "frmEnganche";
             this.Text = "Enganche";
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmEnganche_KeyDown);
-            ((System.ComponentModel.ISupportInitialize)(this.txtEnganche)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtEnganche.Properties)).EndInit();
             this.ResumeLayout(false);
         }
 

@@ -31,7 +31,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnCancelar = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.gcGarantias)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvGarantias)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.comboBoxEdit1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.comboBoxEdit1.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // lbCaption
@@ -184,7 +184,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmGarantias_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.gcGarantias)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvGarantias)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.comboBoxEdit1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.comboBoxEdit1.Properties)).EndInit();
             this.ResumeLayout(false);
         }
 

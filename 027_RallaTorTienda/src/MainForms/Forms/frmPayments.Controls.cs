@@ -7,7 +7,7 @@ using RallaTor.Model.Despachos;
 namespace RallaTor.Tienda.MainForms.Forms
 {
     /// <summary>
-    /// The controls of the payment screen: the tender buttons on the left, the totals grid, the panel that
+    /// The controls of the payment screen: the tender buttons on the left (only the tenders the store takes show, one after another), the totals grid, the panel that
     /// holds the open tender's payment control and the list of payments on the right, the action buttons
     /// and options below, and the datasets of the order, the invoice, the receipt and its vouchers.
     /// </summary>
@@ -30,7 +30,7 @@ namespace RallaTor.Tienda.MainForms.Forms
         {
             this.pnCaption = new DevExpress.XtraEditors.PanelControl();
             this.lbCaption = new System.Windows.Forms.Label();
-            this.pnTenders = new DevExpress.XtraEditors.PanelControl();
+            this.pnTenders = new System.Windows.Forms.FlowLayoutPanel();
             this.btnCash = new DevExpress.XtraEditors.SimpleButton();
             this.btnCreditCard = new DevExpress.XtraEditors.SimpleButton();
             this.btnCheck = new DevExpress.XtraEditors.SimpleButton();
@@ -91,11 +91,10 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.dsRepGarantia1 = new DsRepGarantia();
             this.dsDespachos1 = new DsDespachos();
             ((System.ComponentModel.ISupportInitialize)(this.pnCaption)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pnTenders)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pnActions)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.chkFacturaElect)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.chkDonarVuelto)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.chkAsociarCorreo)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chkFacturaElect.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chkDonarVuelto.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chkAsociarCorreo.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pnMain)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.vgcTotales)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repMontos)).BeginInit();
@@ -142,32 +141,33 @@ namespace RallaTor.Tienda.MainForms.Forms
             // 
             // pnTenders
             // 
-            this.pnTenders.Controls.Add(this.btnTasaCambio);
-            this.pnTenders.Controls.Add(this.btnObservacion);
-            this.pnTenders.Controls.Add(this.btnFactManual);
-            this.pnTenders.Controls.Add(this.btnZunify);
-            this.pnTenders.Controls.Add(this.btnSINPE);
-            this.pnTenders.Controls.Add(this.btnFlexi);
-            this.pnTenders.Controls.Add(this.btnCredCuotsEk);
-            this.pnTenders.Controls.Add(this.btnMonederoAlo);
-            this.pnTenders.Controls.Add(this.btnCredix);
-            this.pnTenders.Controls.Add(this.btnAsociaciones);
-            this.pnTenders.Controls.Add(this.btnGiftCard);
-            this.pnTenders.Controls.Add(this.btnPoints);
-            this.pnTenders.Controls.Add(this.btnApartado);
-            this.pnTenders.Controls.Add(this.btnTransferencia);
-            this.pnTenders.Controls.Add(this.btnProntoPago);
-            this.pnTenders.Controls.Add(this.btnEnganche);
-            this.pnTenders.Controls.Add(this.btnDepositos);
-            this.pnTenders.Controls.Add(this.btnVale);
-            this.pnTenders.Controls.Add(this.btnExencion);
-            this.pnTenders.Controls.Add(this.btnAnticipos);
-            this.pnTenders.Controls.Add(this.btnCredit);
-            this.pnTenders.Controls.Add(this.btnCheck);
-            this.pnTenders.Controls.Add(this.btnCreditCard);
             this.pnTenders.Controls.Add(this.btnCash);
+            this.pnTenders.Controls.Add(this.btnCreditCard);
+            this.pnTenders.Controls.Add(this.btnCheck);
+            this.pnTenders.Controls.Add(this.btnCredit);
+            this.pnTenders.Controls.Add(this.btnAnticipos);
+            this.pnTenders.Controls.Add(this.btnExencion);
+            this.pnTenders.Controls.Add(this.btnVale);
+            this.pnTenders.Controls.Add(this.btnDepositos);
+            this.pnTenders.Controls.Add(this.btnEnganche);
+            this.pnTenders.Controls.Add(this.btnProntoPago);
+            this.pnTenders.Controls.Add(this.btnTransferencia);
+            this.pnTenders.Controls.Add(this.btnApartado);
+            this.pnTenders.Controls.Add(this.btnPoints);
+            this.pnTenders.Controls.Add(this.btnGiftCard);
+            this.pnTenders.Controls.Add(this.btnAsociaciones);
+            this.pnTenders.Controls.Add(this.btnCredix);
+            this.pnTenders.Controls.Add(this.btnMonederoAlo);
+            this.pnTenders.Controls.Add(this.btnCredCuotsEk);
+            this.pnTenders.Controls.Add(this.btnFlexi);
+            this.pnTenders.Controls.Add(this.btnSINPE);
+            this.pnTenders.Controls.Add(this.btnZunify);
+            this.pnTenders.Controls.Add(this.btnFactManual);
+            this.pnTenders.Controls.Add(this.btnObservacion);
+            this.pnTenders.Controls.Add(this.btnTasaCambio);
             this.pnTenders.Dock = System.Windows.Forms.DockStyle.Left;
             this.pnTenders.Location = new System.Drawing.Point(0, 44);
+            this.pnTenders.Padding = new System.Windows.Forms.Padding(3);
             this.pnTenders.Name = "pnTenders";
             this.pnTenders.Size = new System.Drawing.Size(470, 566);
             this.pnTenders.TabIndex = 1;
@@ -178,7 +178,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnCash.Appearance.Options.UseFont = true;
             this.btnCash.Appearance.Options.UseTextOptions = true;
             this.btnCash.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.btnCash.Location = new System.Drawing.Point(6, 6);
+            this.btnCash.Margin = new System.Windows.Forms.Padding(3);
             this.btnCash.Name = "btnCash";
             this.btnCash.Size = new System.Drawing.Size(224, 40);
             this.btnCash.TabIndex = 0;
@@ -193,7 +193,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnCreditCard.Appearance.Options.UseFont = true;
             this.btnCreditCard.Appearance.Options.UseTextOptions = true;
             this.btnCreditCard.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.btnCreditCard.Location = new System.Drawing.Point(236, 6);
+            this.btnCreditCard.Margin = new System.Windows.Forms.Padding(3);
             this.btnCreditCard.Name = "btnCreditCard";
             this.btnCreditCard.Size = new System.Drawing.Size(224, 40);
             this.btnCreditCard.TabIndex = 1;
@@ -208,7 +208,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnCheck.Appearance.Options.UseFont = true;
             this.btnCheck.Appearance.Options.UseTextOptions = true;
             this.btnCheck.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.btnCheck.Location = new System.Drawing.Point(6, 52);
+            this.btnCheck.Margin = new System.Windows.Forms.Padding(3);
             this.btnCheck.Name = "btnCheck";
             this.btnCheck.Size = new System.Drawing.Size(224, 40);
             this.btnCheck.TabIndex = 2;
@@ -223,7 +223,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnCredit.Appearance.Options.UseFont = true;
             this.btnCredit.Appearance.Options.UseTextOptions = true;
             this.btnCredit.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.btnCredit.Location = new System.Drawing.Point(236, 52);
+            this.btnCredit.Margin = new System.Windows.Forms.Padding(3);
             this.btnCredit.Name = "btnCredit";
             this.btnCredit.Size = new System.Drawing.Size(224, 40);
             this.btnCredit.TabIndex = 3;
@@ -238,7 +238,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnAnticipos.Appearance.Options.UseFont = true;
             this.btnAnticipos.Appearance.Options.UseTextOptions = true;
             this.btnAnticipos.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.btnAnticipos.Location = new System.Drawing.Point(6, 98);
+            this.btnAnticipos.Margin = new System.Windows.Forms.Padding(3);
             this.btnAnticipos.Name = "btnAnticipos";
             this.btnAnticipos.Size = new System.Drawing.Size(224, 40);
             this.btnAnticipos.TabIndex = 4;
@@ -253,7 +253,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnExencion.Appearance.Options.UseFont = true;
             this.btnExencion.Appearance.Options.UseTextOptions = true;
             this.btnExencion.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.btnExencion.Location = new System.Drawing.Point(236, 98);
+            this.btnExencion.Margin = new System.Windows.Forms.Padding(3);
             this.btnExencion.Name = "btnExencion";
             this.btnExencion.Size = new System.Drawing.Size(224, 40);
             this.btnExencion.TabIndex = 5;
@@ -268,7 +268,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnVale.Appearance.Options.UseFont = true;
             this.btnVale.Appearance.Options.UseTextOptions = true;
             this.btnVale.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.btnVale.Location = new System.Drawing.Point(6, 144);
+            this.btnVale.Margin = new System.Windows.Forms.Padding(3);
             this.btnVale.Name = "btnVale";
             this.btnVale.Size = new System.Drawing.Size(224, 40);
             this.btnVale.TabIndex = 6;
@@ -283,7 +283,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnDepositos.Appearance.Options.UseFont = true;
             this.btnDepositos.Appearance.Options.UseTextOptions = true;
             this.btnDepositos.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.btnDepositos.Location = new System.Drawing.Point(236, 144);
+            this.btnDepositos.Margin = new System.Windows.Forms.Padding(3);
             this.btnDepositos.Name = "btnDepositos";
             this.btnDepositos.Size = new System.Drawing.Size(224, 40);
             this.btnDepositos.TabIndex = 7;
@@ -298,7 +298,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnEnganche.Appearance.Options.UseFont = true;
             this.btnEnganche.Appearance.Options.UseTextOptions = true;
             this.btnEnganche.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.btnEnganche.Location = new System.Drawing.Point(6, 190);
+            this.btnEnganche.Margin = new System.Windows.Forms.Padding(3);
             this.btnEnganche.Name = "btnEnganche";
             this.btnEnganche.Size = new System.Drawing.Size(224, 40);
             this.btnEnganche.TabIndex = 8;
@@ -313,7 +313,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnProntoPago.Appearance.Options.UseFont = true;
             this.btnProntoPago.Appearance.Options.UseTextOptions = true;
             this.btnProntoPago.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.btnProntoPago.Location = new System.Drawing.Point(236, 190);
+            this.btnProntoPago.Margin = new System.Windows.Forms.Padding(3);
             this.btnProntoPago.Name = "btnProntoPago";
             this.btnProntoPago.Size = new System.Drawing.Size(224, 40);
             this.btnProntoPago.TabIndex = 9;
@@ -328,7 +328,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnTransferencia.Appearance.Options.UseFont = true;
             this.btnTransferencia.Appearance.Options.UseTextOptions = true;
             this.btnTransferencia.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.btnTransferencia.Location = new System.Drawing.Point(6, 236);
+            this.btnTransferencia.Margin = new System.Windows.Forms.Padding(3);
             this.btnTransferencia.Name = "btnTransferencia";
             this.btnTransferencia.Size = new System.Drawing.Size(224, 40);
             this.btnTransferencia.TabIndex = 10;
@@ -343,7 +343,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnApartado.Appearance.Options.UseFont = true;
             this.btnApartado.Appearance.Options.UseTextOptions = true;
             this.btnApartado.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.btnApartado.Location = new System.Drawing.Point(236, 236);
+            this.btnApartado.Margin = new System.Windows.Forms.Padding(3);
             this.btnApartado.Name = "btnApartado";
             this.btnApartado.Size = new System.Drawing.Size(224, 40);
             this.btnApartado.TabIndex = 11;
@@ -358,7 +358,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnPoints.Appearance.Options.UseFont = true;
             this.btnPoints.Appearance.Options.UseTextOptions = true;
             this.btnPoints.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.btnPoints.Location = new System.Drawing.Point(6, 282);
+            this.btnPoints.Margin = new System.Windows.Forms.Padding(3);
             this.btnPoints.Name = "btnPoints";
             this.btnPoints.Size = new System.Drawing.Size(224, 40);
             this.btnPoints.TabIndex = 12;
@@ -373,7 +373,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnGiftCard.Appearance.Options.UseFont = true;
             this.btnGiftCard.Appearance.Options.UseTextOptions = true;
             this.btnGiftCard.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.btnGiftCard.Location = new System.Drawing.Point(236, 282);
+            this.btnGiftCard.Margin = new System.Windows.Forms.Padding(3);
             this.btnGiftCard.Name = "btnGiftCard";
             this.btnGiftCard.Size = new System.Drawing.Size(224, 40);
             this.btnGiftCard.TabIndex = 13;
@@ -388,7 +388,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnAsociaciones.Appearance.Options.UseFont = true;
             this.btnAsociaciones.Appearance.Options.UseTextOptions = true;
             this.btnAsociaciones.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.btnAsociaciones.Location = new System.Drawing.Point(6, 328);
+            this.btnAsociaciones.Margin = new System.Windows.Forms.Padding(3);
             this.btnAsociaciones.Name = "btnAsociaciones";
             this.btnAsociaciones.Size = new System.Drawing.Size(224, 40);
             this.btnAsociaciones.TabIndex = 14;
@@ -403,7 +403,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnCredix.Appearance.Options.UseFont = true;
             this.btnCredix.Appearance.Options.UseTextOptions = true;
             this.btnCredix.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.btnCredix.Location = new System.Drawing.Point(236, 328);
+            this.btnCredix.Margin = new System.Windows.Forms.Padding(3);
             this.btnCredix.Name = "btnCredix";
             this.btnCredix.Size = new System.Drawing.Size(224, 40);
             this.btnCredix.TabIndex = 15;
@@ -418,7 +418,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnMonederoAlo.Appearance.Options.UseFont = true;
             this.btnMonederoAlo.Appearance.Options.UseTextOptions = true;
             this.btnMonederoAlo.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.btnMonederoAlo.Location = new System.Drawing.Point(6, 374);
+            this.btnMonederoAlo.Margin = new System.Windows.Forms.Padding(3);
             this.btnMonederoAlo.Name = "btnMonederoAlo";
             this.btnMonederoAlo.Size = new System.Drawing.Size(224, 40);
             this.btnMonederoAlo.TabIndex = 16;
@@ -433,7 +433,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnCredCuotsEk.Appearance.Options.UseFont = true;
             this.btnCredCuotsEk.Appearance.Options.UseTextOptions = true;
             this.btnCredCuotsEk.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.btnCredCuotsEk.Location = new System.Drawing.Point(236, 374);
+            this.btnCredCuotsEk.Margin = new System.Windows.Forms.Padding(3);
             this.btnCredCuotsEk.Name = "btnCredCuotsEk";
             this.btnCredCuotsEk.Size = new System.Drawing.Size(224, 40);
             this.btnCredCuotsEk.TabIndex = 17;
@@ -448,7 +448,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnFlexi.Appearance.Options.UseFont = true;
             this.btnFlexi.Appearance.Options.UseTextOptions = true;
             this.btnFlexi.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.btnFlexi.Location = new System.Drawing.Point(6, 420);
+            this.btnFlexi.Margin = new System.Windows.Forms.Padding(3);
             this.btnFlexi.Name = "btnFlexi";
             this.btnFlexi.Size = new System.Drawing.Size(224, 40);
             this.btnFlexi.TabIndex = 18;
@@ -463,7 +463,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnSINPE.Appearance.Options.UseFont = true;
             this.btnSINPE.Appearance.Options.UseTextOptions = true;
             this.btnSINPE.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.btnSINPE.Location = new System.Drawing.Point(236, 420);
+            this.btnSINPE.Margin = new System.Windows.Forms.Padding(3);
             this.btnSINPE.Name = "btnSINPE";
             this.btnSINPE.Size = new System.Drawing.Size(224, 40);
             this.btnSINPE.TabIndex = 19;
@@ -478,7 +478,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnZunify.Appearance.Options.UseFont = true;
             this.btnZunify.Appearance.Options.UseTextOptions = true;
             this.btnZunify.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.btnZunify.Location = new System.Drawing.Point(6, 466);
+            this.btnZunify.Margin = new System.Windows.Forms.Padding(3);
             this.btnZunify.Name = "btnZunify";
             this.btnZunify.Size = new System.Drawing.Size(224, 40);
             this.btnZunify.TabIndex = 20;
@@ -493,7 +493,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnFactManual.Appearance.Options.UseFont = true;
             this.btnFactManual.Appearance.Options.UseTextOptions = true;
             this.btnFactManual.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.btnFactManual.Location = new System.Drawing.Point(236, 466);
+            this.btnFactManual.Margin = new System.Windows.Forms.Padding(3);
             this.btnFactManual.Name = "btnFactManual";
             this.btnFactManual.Size = new System.Drawing.Size(224, 40);
             this.btnFactManual.TabIndex = 21;
@@ -507,7 +507,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnObservacion.Appearance.Options.UseFont = true;
             this.btnObservacion.Appearance.Options.UseTextOptions = true;
             this.btnObservacion.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.btnObservacion.Location = new System.Drawing.Point(6, 512);
+            this.btnObservacion.Margin = new System.Windows.Forms.Padding(3);
             this.btnObservacion.Name = "btnObservacion";
             this.btnObservacion.Size = new System.Drawing.Size(224, 40);
             this.btnObservacion.TabIndex = 22;
@@ -521,7 +521,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnTasaCambio.Appearance.Options.UseFont = true;
             this.btnTasaCambio.Appearance.Options.UseTextOptions = true;
             this.btnTasaCambio.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.btnTasaCambio.Location = new System.Drawing.Point(236, 512);
+            this.btnTasaCambio.Margin = new System.Windows.Forms.Padding(3);
             this.btnTasaCambio.Name = "btnTasaCambio";
             this.btnTasaCambio.Size = new System.Drawing.Size(224, 40);
             this.btnTasaCambio.TabIndex = 23;
@@ -879,11 +879,10 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.Load += new System.EventHandler(this.frmPayments_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmPayments_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.pnCaption)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pnTenders)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pnActions)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.chkFacturaElect)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.chkDonarVuelto)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.chkAsociarCorreo)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chkFacturaElect.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chkDonarVuelto.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chkAsociarCorreo.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pnMain)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.vgcTotales)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repMontos)).EndInit();
@@ -913,7 +912,7 @@ namespace RallaTor.Tienda.MainForms.Forms
 
         private DevExpress.XtraEditors.PanelControl pnCaption;
         private System.Windows.Forms.Label lbCaption;
-        private DevExpress.XtraEditors.PanelControl pnTenders;
+        private System.Windows.Forms.FlowLayoutPanel pnTenders;
         public DevExpress.XtraEditors.SimpleButton btnCash;
         public DevExpress.XtraEditors.SimpleButton btnCreditCard;
         public DevExpress.XtraEditors.SimpleButton btnCheck;

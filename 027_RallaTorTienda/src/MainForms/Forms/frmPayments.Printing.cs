@@ -130,7 +130,7 @@ namespace RallaTor.Tienda.MainForms.Forms
         /// <summary>The invoice as a ticket; a Ticket\Factura printer in the registry wins.</summary>
         private static void imprimirFacturaTicket(long documento, string impresora, int copias, long formato)
         {
-            Impresion.Impresion impresion = new Impresion.Impresion();
+            global::Impresion.Impresion impresion = new global::Impresion.Impresion();
             impresion.Conexion = CApp.bll.ConnectionString;
             MensajeImpresion mensaje = new MensajeImpresion();
 
@@ -186,7 +186,7 @@ namespace RallaTor.Tienda.MainForms.Forms
 
         private static void imprimirReciboTicket(long documento, string impresora, int copias, long formato)
         {
-            Impresion.Impresion impresion = new Impresion.Impresion();
+            global::Impresion.Impresion impresion = new global::Impresion.Impresion();
             impresion.Conexion = CApp.bll.ConnectionString;
             MensajeImpresion mensaje = new MensajeImpresion();
 

@@ -263,7 +263,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             // The tender controls belong to one order (the cash and Zunify controls keep its document),
             // so a new payment starts with none.
             panelControl3.Controls.Clear();
-            foreach (Control c in new Control[] { csh, crd, chk, vtr, exImp, pga, dep, dpp, cBanktranfer, cPoints,
+            foreach (System.Windows.Forms.Control c in new System.Windows.Forms.Control[] { csh, crd, chk, vtr, exImp, pga, dep, dpp, cBanktranfer, cPoints,
                 cAsociaciones, cGiftCard, cMonederoAlo, cCredix, cCredCuotsEk, cFlexi, cSinpeMovil, cZunify, df })
                 if (c != null) c.Dispose();
             csh = null; crd = null; chk = null; vtr = null; exImp = null; pga = null; dep = null; dpp = null;
@@ -402,7 +402,7 @@ namespace RallaTor.Tienda.MainForms.Forms
         /// (rowMONTO), and keeps that amount in the control's OriginalValue, which caps what a payment
         /// of the control applies.
         /// </summary>
-        private void InitializeControl(Control control, VGridControl vgc, ref decimal? originalValue)
+        private void InitializeControl(System.Windows.Forms.Control control, VGridControl vgc, ref decimal? originalValue)
         {
             panelControl3.Controls.Clear();
             control.Parent = panelControl3;

@@ -23,7 +23,7 @@ namespace RallaTor.Tienda.MainForms.Forms.GiftCard
             this.lblSaldo = new System.Windows.Forms.Label();
             this.btnConsultar = new DevExpress.XtraEditors.SimpleButton();
             this.btnSalir = new DevExpress.XtraEditors.SimpleButton();
-            ((System.ComponentModel.ISupportInitialize)(this.txtTarjeta)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtTarjeta.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // lbCaption
@@ -113,7 +113,7 @@ namespace RallaTor.Tienda.MainForms.Forms.GiftCard
             this.Text = "Gift Card";
             this.Load += new System.EventHandler(this.FrmNumGiftCard_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmNumGiftCard_KeyDown);
-            ((System.ComponentModel.ISupportInitialize)(this.txtTarjeta)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtTarjeta.Properties)).EndInit();
             this.ResumeLayout(false);
         }
 

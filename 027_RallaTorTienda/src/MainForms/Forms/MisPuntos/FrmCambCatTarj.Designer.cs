@@ -25,7 +25,7 @@ namespace RallaTor.Tienda.MainForms.Forms.MisPuntos
             this.txtTarjetaNueva = new DevExpress.XtraEditors.TextEdit();
             this.btnAceptar = new DevExpress.XtraEditors.SimpleButton();
             this.btnSalir = new DevExpress.XtraEditors.SimpleButton();
-            ((System.ComponentModel.ISupportInitialize)(this.txtTarjetaNueva)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtTarjetaNueva.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // lbCaption
@@ -136,7 +136,7 @@ namespace RallaTor.Tienda.MainForms.Forms.MisPuntos
             this.Text = "Mis Puntos";
             this.Load += new System.EventHandler(this.FrmCambCatTarj_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmCambCatTarj_KeyDown);
-            ((System.ComponentModel.ISupportInitialize)(this.txtTarjetaNueva)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtTarjetaNueva.Properties)).EndInit();
             this.ResumeLayout(false);
         }
 
