@@ -125,7 +125,9 @@ namespace DevExpress.XtraEditors
         protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); properties.RaiseKeyDown(this, e); }
         // Entering the hosted control can raise Enter a second time on some runtimes; it is raised once.
         protected override void OnEnter(EventArgs e) { if (entered) return; entered = true; base.OnEnter(e); properties.RaiseEnter(this); }
-        protected override void OnLeave(EventArgs e) { if (!entered) return; entered = false; base.OnLeave(e); properties.RaiseLeave(this); }
+        // An editor that is being disposed (a grid cell laid out again) is not left by the user, so its
+        // repository item hears nothing.
+        protected override void OnLeave(EventArgs e) { if (!entered) return; entered = false; base.OnLeave(e); if (!Disposing && !IsDisposed) properties.RaiseLeave(this); }
 
         protected override void OnValidating(CancelEventArgs e)
         {

@@ -79,7 +79,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             {
                 // The cash control gets this screen's order document, or none when the order has
                 // no rows.
-                if (DsPedido.WMS_DOCUMENTOS.Count() > 0)
+                if (DsPedido.WMS_DOCUMENTOS.Count > 0)
                 {
                     csh = new ctlCash(DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO.ToString());
                 }

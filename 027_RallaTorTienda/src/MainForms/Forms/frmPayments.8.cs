@@ -40,7 +40,7 @@ namespace RallaTor.Tienda.MainForms.Forms
 
             // The payment control shown in the panel decides which rate is changed; the panel is
             // expected to hold at least one control here, and the first one is taken.
-            Control formaPago = (Control)panelControl3.Controls[0];
+            System.Windows.Forms.Control formaPago = (System.Windows.Forms.Control)panelControl3.Controls[0];
 
             switch (formaPago.Name)
             {
@@ -867,7 +867,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                 if (cZunify == null)
                 {
                     //Se verifica si hay pedido nuevo ya que sin pedido no se puede iniciar la forma de pago
-                    if (DsPedido.WMS_DOCUMENTOS.Count() > 0)
+                    if (DsPedido.WMS_DOCUMENTOS.Count > 0)
                     {
                         cZunify = new RallaTor.Tienda.MainForms.Controls.ctlZunify(DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO.ToString());
                     }
