@@ -32,8 +32,8 @@ namespace RallaTor.Tienda.MainForms.Forms
         private void frmGarantias_Load(object sender, EventArgs e)
         {
             comboBoxEdit1.SelectedIndex = 0;
-            DataSet ds = CApp.bll.getDataSet("PDV", "GarantiasDocumento", parametros ?? new QueryParams());
-            garantias = ds.Tables.Count > 0 ? ds.Tables[0] : new DataTable();
+            DataSet ds = parametros == null ? null : CApp.bll.getDataSet("PDV", "GarantiasDocumento", parametros);
+            garantias = ds != null && ds.Tables.Count > 0 ? ds.Tables[0] : new DataTable();
             gcGarantias.DataSource = garantias;
         }
 
