@@ -6,7 +6,6 @@ namespace PELNODEX.Authorizer.Framework.StreamFormats.Messages { }
 namespace PELNODEX.Authorizer.Framework.XmlOperator.Pinpad { }
 namespace RallaTor.Authorizer { }
 namespace RallaTor.Authorizer.EcclConnection { }
-namespace RallaTor.Control { }
 namespace RallaTor.DALEngine { }
 namespace RallaTor.Data { }
 namespace RallaTor.Data.BLL { }
@@ -27,7 +26,6 @@ namespace RallaTor.GUI.ResultForms { }
 namespace RallaTor.GUI.UserControls { }
 namespace RallaTor.GUI.Utilities { }
 namespace RallaTor.GUI.Utils { }
-namespace RallaTor.Impresion { }
 namespace RallaTor.Interface { }
 namespace RallaTor.Interface.Forms { }
 namespace RallaTor.Logging { }

@@ -13,7 +13,7 @@ namespace RallaTor.Tienda.MainForms
     using RallaTor.Tienda.Dialogs.Refunds;
    
     using RallaTor.Utils;
-    using RallaTor.Control;
+    using RallaTor.Controls;
     using RallaTor.GUI;
     using RallaTor.Reports;
     using RallaTor.Tienda.Reportes;

@@ -45,8 +45,8 @@ namespace RallaTor.DAL.Oracle.PDV
             adpDOC_ABONO_DOCUMENTOS = TableAdapters.Create(cnn, "DOC_ABONO_DOCUMENTOS", new string[] { "RECIBO", "DOCUMENTO" }, new string[] {
                 "RECIBO", "DOCUMENTO", "VALOR", "TIPO_DOCUMENTO" });
             adpWMS_PAGO_DOCUMENTOS = TableAdapters.Create(cnn, "WMS_PAGO_DOCUMENTOS", new string[] { "DOCUMENTO", "LINEA" }, new string[] {
-                "DOCUMENTO", "TIPO_PAGO", "LINEA", "VALOR", "PAGADO", "TASA_CAMBIO", "MONEDA", "VALOR_MONEDA",
-                "FECHA", "BENEFICIARIO_DONACION", "DONADO", "MBASE" });
+                "DOCUMENTO", "LINEA", "TIPO_PAGO", "VALOR", "EMISOR", "TARJETA", "AUTORIZACION", "PAGADO", "TASA_CAMBIO",
+                "MONEDA", "VALOR_MONEDA", "FECHA", "BENEFICIARIO_DONACION", "DONADO", "MBASE", "VALE" });
             adpDOC_VALES = TableAdapters.Create(cnn, "DOC_VALES", new string[] { "VALE" }, new string[] {
                 "VALE", "VENCE_EL", "TIPO", "MONTO", "SKU", "ESTADO", "FACTURA_COBRO", "MODIFICADO_POR" });
         }

@@ -25,7 +25,7 @@ using RallaTor.Model.Constants;
 using RallaTor.GUI;
 using RallaTor.GUI.BaseReportPreview;
 using GUICtrlBases.TreeUtils;
-using RallaTor.Impresion;
+using Impresion;
 using Logistika.GUIControls;
 using Logistika.GUIControls.DevexpressGrid;
 using Logistika.GUIControls.DevexpressTreeList;
