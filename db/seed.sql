@@ -7,3 +7,32 @@ INSERT IGNORE INTO CG_USUARIOS (USUARIO, NOMBRE, PASSWORD) VALUES ('ADMIN', 'Adm
 INSERT IGNORE INTO CG_MODULOS (MODULO, PADRE, DESCRIPCION) VALUES ('RALLATOR_TIENDA', NULL, 'Punto de venta');
 INSERT IGNORE INTO CG_USUARIOS_X_MODULO (USUARIO, MODULO) VALUES ('ADMIN', 'RALLATOR_TIENDA');
 INSERT IGNORE INTO sfa_idiomas (IDIOMA, NOMBRE) VALUES (1, 'es');
+
+-- login: what the start and the log-in read. The parameters (CG_PARAMETERS) at their plainest: the shift
+-- is looked up by user and register (VJSC N), a shift of another day only warns (MMJF NO), the session
+-- stays logged in after entering (DASO N), the billing option set of frmMainPOS (MAFD 1), the voucher and
+-- tax-exemption buttons shown in billing (FOVC, FOEI D), points enabled (DPTS N), no logo (LOGO, LOG1).
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
+('VJSC', 'N', 'Jornada por usuario sin caja (S) o por usuario y caja'),
+('MAFD', '1', 'Modo de facturacion'),
+('FOVC', 'D', 'Vales y cupones en facturacion (D) o en pagos (P)'),
+('FOEI', 'D', 'Exencion de impuestos en facturacion (D) o en pagos (P)'),
+('DASO', 'N', 'Cerrar la sesion al entrar a una opcion (X)'),
+('MMJF', 'NO', 'Jornada de otro dia: SI impide facturar, VA advierte'),
+('DPTS', 'N', 'Deshabilitar puntos (S)'),
+('LOGO', '', 'Logo de la pantalla de ingreso'),
+('LOG1', '', 'Logo alterno de la pantalla de ingreso');
+-- The regular expressions the screens check their entries with.
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
+('EXPRESIONES REGULARES', 'DEFAULT', '[a-zA-Z0-9() @.ñÑáéíóúÁÉÍÓÚ,"/#_-]+'),
+('EXPRESIONES REGULARES', 'NIT', '[a-zA-Z0-9-]+'),
+('EXPRESIONES REGULARES', 'DIRECCION', '[a-zA-Z0-9() @.ñÑáéíóúÁÉÍÓÚ,"/#_-]+'),
+('EXPRESIONES REGULARES', 'EMAIL', '[a-zA-Z0-9._%+-]+@[a-zA-Z0-9.-]+[.][a-zA-Z]{2,}'),
+('EXPRESIONES REGULARES', 'TELEFONO', '[0-9 ()+-]+'),
+('EXPRESIONES REGULARES', 'TARJETA', '[0-9]{13,19}'),
+('EXPRESIONES REGULARES', 'CHEQUE', '[0-9]+');
+-- Register 1 (the registry's Caja), the version of the POS it runs (the version the log-in shows), the
+-- company, and the module whose holders have a shift (Program.Jornada reads TDA_Payments).
+INSERT IGNORE INTO TDA_CAJAS (CAJA, DESCRIPCION, VERSION_POS) VALUES (1, 'Caja 1', '8.0.0');
+INSERT IGNORE INTO WMS_EMPRESAS (EMPRESA, NOMBRE, NIT, DIRECCION, TELEFONO) VALUES (1, 'Tienda', '0000000000', 'San Jose', '0000-0000');
+INSERT IGNORE INTO CG_MODULOS (MODULO, PADRE, DESCRIPCION) VALUES ('TDA_Payments', 'RALLATOR_TIENDA', 'Pagos');

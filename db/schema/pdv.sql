@@ -218,3 +218,160 @@ ALTER TABLE WMS_SKUS_X_DOCUMENTO ADD COLUMN IF NOT EXISTS IMPRESO VARCHAR2(1);
 
 ALTER TABLE DOC_VALES ADD COLUMN IF NOT EXISTS SOCIO NUMBER(18);
 ALTER TABLE DOC_VALES ADD COLUMN IF NOT EXISTS DOCUMENTO NUMBER(18);
+
+-- login: the start and the log-in screen with the screens it opens. The registers (TDA_CAJAS, with the
+-- POS version each must run), the cash shifts (TDA_JORNADAS: 'A' open, 'C' closed; BLOQUEADA 'S' when
+-- the POS functions are locked), the company (WMS_EMPRESAS), the attendance marks (TDA_MARCAS), the
+-- product code and price (WMS_SKUS), the exchange rate of each currency (CG_MONEDAS).
+CREATE TABLE IF NOT EXISTS TDA_CAJAS (
+  CAJA NUMBER(18) NOT NULL PRIMARY KEY,
+  DESCRIPCION VARCHAR2(100),
+  VERSION_POS VARCHAR2(30)
+);
+
+CREATE TABLE IF NOT EXISTS TDA_JORNADAS (
+  JORNADA NUMBER(18) NOT NULL PRIMARY KEY,
+  CAJA NUMBER(18) NOT NULL,
+  USUARIO VARCHAR2(30) NOT NULL,
+  FECHA_APERTURA DATE NOT NULL,
+  MONTO_APERTURA NUMBER(18,4),
+  FECHA_CIERRE DATE,
+  ESTADO VARCHAR2(1) NOT NULL,
+  BLOQUEADA VARCHAR2(1)
+);
+CREATE SEQUENCE IF NOT EXISTS TDA_S_JORNADA;
+CREATE SEQUENCE IF NOT EXISTS WMS_S_DOCUMENTO;
+
+CREATE TABLE IF NOT EXISTS WMS_EMPRESAS (
+  EMPRESA NUMBER(18) NOT NULL PRIMARY KEY,
+  NOMBRE VARCHAR2(200),
+  NIT VARCHAR2(50),
+  DIRECCION VARCHAR2(200),
+  TELEFONO VARCHAR2(50)
+);
+
+CREATE TABLE IF NOT EXISTS TDA_MARCAS (
+  CONSECUTIVO NUMBER(18) NOT NULL PRIMARY KEY,
+  USUARIO VARCHAR2(30) NOT NULL,
+  ENTRADA DATE NOT NULL,
+  SALIDA DATE,
+  OBSERVACIONES VARCHAR2(200)
+);
+CREATE SEQUENCE IF NOT EXISTS TDA_S_MARCA;
+
+ALTER TABLE WMS_SKUS ADD COLUMN IF NOT EXISTS SKU_ALTERNO VARCHAR2(50);
+ALTER TABLE WMS_SKUS ADD COLUMN IF NOT EXISTS PRECIO NUMBER(18,4);
+ALTER TABLE CG_MONEDAS ADD COLUMN IF NOT EXISTS TASA_CAMBIO NUMBER(18,4);
+-- The consolidated invoice (FC) that an invoice was gathered into.
+ALTER TABLE WMS_DOCUMENTOS ADD COLUMN IF NOT EXISTS FACTURA_CONSOLIDADA NUMBER(18);
+
+-- The cashier register of a shift: each payment line of the documents of the shift.
+CREATE OR REPLACE VIEW WMS_V_REGISTRO_CAJEROS AS
+SELECT D.JORNADA, D.CAJA, D.CREADO_POR USUARIO, D.DOCUMENTO, D.TIPO_DOCUMENTO, D.SERIE, D.NO_DOCUMENTO,
+       D.FECHA_EMISION, D.SITUACION, P.LINEA, P.TIPO_PAGO, P.MONEDA, P.VALOR, P.VALOR_MONEDA
+  FROM WMS_DOCUMENTOS D, WMS_PAGO_DOCUMENTOS P
+ WHERE P.DOCUMENTO = D.DOCUMENTO;
+
+DELIMITER //
+-- 'S' when the shift's POS functions are locked, else 'N' (also for an unknown shift).
+CREATE OR REPLACE FUNCTION IXSAVIO_F_BLOQUEAR_POS(p_jornada VARCHAR2) RETURN VARCHAR2 AS
+  v_bloqueada VARCHAR2(1);
+BEGIN
+  SELECT MAX(BLOQUEADA) INTO v_bloqueada FROM TDA_JORNADAS WHERE CAST(JORNADA AS VARCHAR2(30)) = p_jornada;
+  RETURN NVL(v_bloqueada, 'N');
+END;
+//
+-- 'S' when the register may run this version of the POS: it has no version set, or the same one.
+CREATE OR REPLACE FUNCTION IXSAVIO_F_VERSION_POS_CORRECTA(p_caja VARCHAR2, p_version VARCHAR2) RETURN VARCHAR2 AS
+  v_version VARCHAR2(30);
+BEGIN
+  SELECT MAX(VERSION_POS) INTO v_version FROM TDA_CAJAS WHERE CAST(CAJA AS VARCHAR2(30)) = p_caja;
+  IF v_version IS NULL OR v_version = '' OR v_version = p_version THEN
+    RETURN 'S';
+  END IF;
+  RETURN 'N';
+END;
+//
+-- A receipt (R) of the shift that pays p_monto in cash (payment type 3) of a credit invoice, up to its
+-- balance; the invoice's balance goes down by what was paid.
+CREATE OR REPLACE PROCEDURE POS_P_COBRO_CREDITO(p_documento NUMBER, p_monto NUMBER, p_usuario VARCHAR2,
+                                                p_caja NUMBER, p_jornada NUMBER) AS
+  v_socio NUMBER;
+  v_saldo NUMBER;
+  v_valor NUMBER;
+  v_recibo NUMBER;
+BEGIN
+  SELECT SOCIO, NVL(SALDO, 0) INTO v_socio, v_saldo FROM WMS_DOCUMENTOS WHERE DOCUMENTO = p_documento;
+  v_valor := LEAST(p_monto, v_saldo);
+  IF v_valor <= 0 THEN
+    RETURN;
+  END IF;
+  v_recibo := WMS_S_DOCUMENTO.NEXTVAL;
+  INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, TIPO_DOCUMENTO, SITUACION, TOTAL, DOCUMENTO_PADRE, FECHA_EMISION,
+                              USUARIO1, CREADO_POR, CAJA, JORNADA)
+  VALUES (v_recibo, v_socio, 'R', 3, v_valor, p_documento, SYSDATE, p_usuario, p_usuario, p_caja, p_jornada);
+  INSERT INTO DOC_ABONO_DOCUMENTOS (RECIBO, DOCUMENTO, VALOR, TIPO_DOCUMENTO) VALUES (v_recibo, p_documento, v_valor, 'F');
+  INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, TIPO_PAGO, LINEA, VALOR, PAGADO, TASA_CAMBIO, VALOR_MONEDA, FECHA)
+  VALUES (v_recibo, 3, 1, v_valor, v_valor, 1, v_valor, SYSDATE);
+  UPDATE WMS_DOCUMENTOS SET SALDO = NVL(SALDO, 0) - v_valor WHERE DOCUMENTO = p_documento;
+END;
+//
+-- A prepayment: a receipt (R) of the shift with no invoice, paid in cash, whose balance is the amount.
+CREATE OR REPLACE PROCEDURE POS_P_PAGO_ANTICIPADO(p_socio NUMBER, p_monto NUMBER, p_usuario VARCHAR2,
+                                                  p_caja NUMBER, p_jornada NUMBER) AS
+  v_recibo NUMBER;
+BEGIN
+  v_recibo := WMS_S_DOCUMENTO.NEXTVAL;
+  INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, TIPO_DOCUMENTO, SITUACION, TOTAL, SALDO, FECHA_EMISION,
+                              USUARIO1, CREADO_POR, CAJA, JORNADA)
+  VALUES (v_recibo, p_socio, 'R', 3, p_monto, p_monto, SYSDATE, p_usuario, p_usuario, p_caja, p_jornada);
+  INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, TIPO_PAGO, LINEA, VALOR, PAGADO, TASA_CAMBIO, VALOR_MONEDA, FECHA)
+  VALUES (v_recibo, 3, 1, p_monto, p_monto, 1, p_monto, SYSDATE);
+END;
+//
+-- A credit note (N) of the shift against an invoice, for at most what the invoice still has not been
+-- credited.
+CREATE OR REPLACE PROCEDURE POS_P_CREAR_NOTA_CREDITO(p_documento NUMBER, p_monto NUMBER, p_observaciones VARCHAR2,
+                                                     p_usuario VARCHAR2, p_caja NUMBER, p_jornada NUMBER) AS
+  v_socio NUMBER;
+  v_vendedor VARCHAR2(200);
+  v_disponible NUMBER;
+  v_nota NUMBER;
+BEGIN
+  SELECT D.SOCIO, D.USUARIO1,
+         D.TOTAL - NVL((SELECT SUM(N.TOTAL) FROM WMS_DOCUMENTOS N
+                         WHERE N.DOCUMENTO_PADRE = D.DOCUMENTO AND N.TIPO_DOCUMENTO = 'N' AND N.SITUACION = 3), 0)
+    INTO v_socio, v_vendedor, v_disponible
+    FROM WMS_DOCUMENTOS D WHERE D.DOCUMENTO = p_documento;
+  IF p_monto <= 0 OR p_monto > v_disponible THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'El monto de la nota excede lo disponible de la factura';
+  END IF;
+  v_nota := WMS_S_DOCUMENTO.NEXTVAL;
+  INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, TIPO_DOCUMENTO, SITUACION, TOTAL, DOCUMENTO_PADRE, FECHA_EMISION,
+                              OBSERVACIONES, USUARIO1, CREADO_POR, CAJA, JORNADA)
+  VALUES (v_nota, v_socio, 'N', 3, p_monto, p_documento, SYSDATE, p_observaciones, v_vendedor, p_usuario, p_caja, p_jornada);
+END;
+//
+-- A consolidated invoice (FC) of a customer's invoices between two dates that are in no other one: its
+-- total is theirs (dates as YYYY-MM-DD) and each invoice keeps its number. Nothing is made when there is none.
+CREATE OR REPLACE PROCEDURE POS_P_CONSOLIDAR_FACTURAS(p_socio NUMBER, p_desde VARCHAR2, p_hasta VARCHAR2, p_usuario VARCHAR2,
+                                                      p_caja NUMBER, p_jornada NUMBER) AS
+  v_total NUMBER;
+  v_consolidada NUMBER;
+BEGIN
+  SELECT SUM(TOTAL) INTO v_total FROM WMS_DOCUMENTOS
+   WHERE SOCIO = p_socio AND TIPO_DOCUMENTO = 'F' AND SITUACION = 3 AND FACTURA_CONSOLIDADA IS NULL
+     AND TO_CHAR(FECHA_EMISION, 'YYYY-MM-DD') BETWEEN p_desde AND p_hasta;
+  IF v_total IS NULL THEN
+    RETURN;
+  END IF;
+  v_consolidada := WMS_S_DOCUMENTO.NEXTVAL;
+  INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, TIPO_DOCUMENTO, SITUACION, TOTAL, NO_DOCUMENTO, FECHA_EMISION,
+                              CREADO_POR, CAJA, JORNADA)
+  VALUES (v_consolidada, p_socio, 'FC', 3, v_total, CAST(v_consolidada AS VARCHAR2(30)), SYSDATE, p_usuario, p_caja, p_jornada);
+  UPDATE WMS_DOCUMENTOS SET FACTURA_CONSOLIDADA = v_consolidada
+   WHERE SOCIO = p_socio AND TIPO_DOCUMENTO = 'F' AND SITUACION = 3 AND FACTURA_CONSOLIDADA IS NULL
+     AND TO_CHAR(FECHA_EMISION, 'YYYY-MM-DD') BETWEEN p_desde AND p_hasta;
+END;
+//
+DELIMITER ;
