@@ -25,3 +25,5 @@ SQL
 for f in schema/*.sql queries/*.sql seed.sql; do
     mariadb -u root rallator < "$f"
 done
+# The registry values the program reads at its start (Caja, Conexion).
+bash registry.sh
