@@ -220,8 +220,8 @@ ALTER TABLE DOC_VALES ADD COLUMN IF NOT EXISTS SOCIO NUMBER(18);
 ALTER TABLE DOC_VALES ADD COLUMN IF NOT EXISTS DOCUMENTO NUMBER(18);
 
 -- login: the start and the log-in screen with the screens it opens. The registers (TDA_CAJAS, with the
--- POS version each must run), the cash shifts (TDA_JORNADAS: 'A' open, 'C' closed; BLOQUEADA 'S' when
--- the POS functions are locked), the company (WMS_EMPRESAS), the attendance marks (TDA_MARCAS), the
+-- POS version each must run), the cash shifts (TDA_JORNADAS: 'A' open, 'C' closed; CONTADOR_BLOQUEO counts
+-- the warnings of too much cash in the till), the company (WMS_EMPRESAS), the attendance marks (TDA_MARCAS), the
 -- product code and price (WMS_SKUS), the exchange rate of each currency (CG_MONEDAS).
 CREATE TABLE IF NOT EXISTS TDA_CAJAS (
   CAJA NUMBER(18) NOT NULL PRIMARY KEY,
@@ -232,13 +232,13 @@ CREATE TABLE IF NOT EXISTS TDA_CAJAS (
 CREATE TABLE IF NOT EXISTS TDA_JORNADAS (
   JORNADA NUMBER(18) NOT NULL PRIMARY KEY,
   CAJA NUMBER(18) NOT NULL,
-  USUARIO VARCHAR2(30) NOT NULL,
-  FECHA_APERTURA DATE NOT NULL,
-  MONTO_APERTURA NUMBER(18,4),
-  FECHA_CIERRE DATE,
-  ESTADO VARCHAR2(1) NOT NULL,
-  BLOQUEADA VARCHAR2(1)
+  USUARIO VARCHAR2(30) NOT NULL
 );
+ALTER TABLE TDA_JORNADAS ADD COLUMN IF NOT EXISTS MONTO_APERTURA NUMBER(18,4);
+ALTER TABLE TDA_JORNADAS ADD COLUMN IF NOT EXISTS FECHA_APERTURA DATE;
+ALTER TABLE TDA_JORNADAS ADD COLUMN IF NOT EXISTS FECHA_CIERRE DATE;
+ALTER TABLE TDA_JORNADAS ADD COLUMN IF NOT EXISTS ESTADO VARCHAR2(1) DEFAULT 'A';
+ALTER TABLE TDA_JORNADAS ADD COLUMN IF NOT EXISTS CONTADOR_BLOQUEO NUMBER(4) DEFAULT 0;
 CREATE SEQUENCE IF NOT EXISTS TDA_S_JORNADA;
 CREATE SEQUENCE IF NOT EXISTS WMS_S_DOCUMENTO;
 
@@ -273,12 +273,18 @@ SELECT D.JORNADA, D.CAJA, D.CREADO_POR USUARIO, D.DOCUMENTO, D.TIPO_DOCUMENTO, D
  WHERE P.DOCUMENTO = D.DOCUMENTO;
 
 DELIMITER //
--- 'S' when the shift's POS functions are locked, else 'N' (also for an unknown shift).
+-- 'S' when the shift's POS functions are locked: its warnings of too much cash reached the limit of the
+-- parameter MORE (none when MORE is missing or 0); else 'N', also for an unknown shift.
 CREATE OR REPLACE FUNCTION IXSAVIO_F_BLOQUEAR_POS(p_jornada VARCHAR2) RETURN VARCHAR2 AS
-  v_bloqueada VARCHAR2(1);
+  v_limite NUMBER;
+  v_contador NUMBER;
 BEGIN
-  SELECT MAX(BLOQUEADA) INTO v_bloqueada FROM TDA_JORNADAS WHERE CAST(JORNADA AS VARCHAR2(30)) = p_jornada;
-  RETURN NVL(v_bloqueada, 'N');
+  SELECT MAX(VALOR) + 0 INTO v_limite FROM CG_PARAMETERS WHERE PARAMETRO = 'MORE';
+  SELECT MAX(CONTADOR_BLOQUEO) INTO v_contador FROM TDA_JORNADAS WHERE CAST(JORNADA AS VARCHAR2(30)) = p_jornada;
+  IF NVL(v_limite, 0) > 0 AND NVL(v_contador, 0) >= v_limite THEN
+    RETURN 'S';
+  END IF;
+  RETURN 'N';
 END;
 //
 -- 'S' when the register may run this version of the POS: it has no version set, or the same one.
