@@ -104,8 +104,7 @@ namespace RallaTor.Tienda.Dialogs.ChangeRate
             dsTasas = CApp.bll.getDataSet("General", "TasasCambio");
             foreach (DataColumn column in dsTasas.Tables[0].Columns)
                 column.ReadOnly = column.ColumnName != "TASA_CAMBIO";
-            gcTasas.DataSource = dsTasas;
-            gcTasas.DataMember = dsTasas.Tables[0].TableName;
+            gcTasas.DataSource = dsTasas.Tables[0];
         }
 
         /// <summary>Saves the rates changed; a rate must be a number above zero.</summary>
@@ -113,7 +112,7 @@ namespace RallaTor.Tienda.Dialogs.ChangeRate
         {
             try
             {
-                gcTasas.BindingContext[dsTasas, dsTasas.Tables[0].TableName].EndCurrentEdit();
+                gcTasas.BindingContext[dsTasas.Tables[0]].EndCurrentEdit();
                 DataTable cambios = dsTasas.Tables[0].GetChanges(DataRowState.Modified);
                 if (cambios != null)
                     foreach (DataRow row in cambios.Rows)

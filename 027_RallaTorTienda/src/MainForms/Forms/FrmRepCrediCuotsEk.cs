@@ -109,8 +109,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             QueryParams qp = new QueryParams();
             qp.AddReplaceParam("JORNADA", jornada.HasValue ? jornada.Value.ToString(CultureInfo.InvariantCulture) : "NULL");
             dsPagos = CApp.bll.getDataSet("PDV", "RepCrediCuotsEk", qp);
-            gcPagos.DataSource = dsPagos;
-            gcPagos.DataMember = dsPagos.Tables[0].TableName;
+            gcPagos.DataSource = dsPagos.Tables[0];
             decimal total = 0;
             foreach (DataRow row in dsPagos.Tables[0].Rows)
                 total += row["VALOR"] is DBNull ? 0 : Convert.ToDecimal(row["VALOR"]);

@@ -135,8 +135,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             QueryParams qp = new QueryParams();
             qp.AddReplaceParam("FILTRO", Helpers.ObjToStr(txtFiltro.EditValue).Trim().Replace("'", "''"));
             dsVales = CApp.bll.getDataSet("PDV", "ConsultaVales", qp);
-            gcVales.DataSource = dsVales;
-            gcVales.DataMember = dsVales.Tables[0].TableName;
+            gcVales.DataSource = dsVales.Tables[0];
         }
 
         private void btnBuscar_Click(object sender, EventArgs e)

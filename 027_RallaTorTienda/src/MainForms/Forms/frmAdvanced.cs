@@ -106,8 +106,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             dsParametros.Tables[0].Columns["PARAMETRO"].ReadOnly = true;
             dsParametros.Tables[0].Columns["DESCRIPCION"].ReadOnly = true;
             dsParametros.AcceptChanges();
-            gcParametros.DataSource = dsParametros;
-            gcParametros.DataMember = dsParametros.Tables[0].TableName;
+            gcParametros.DataSource = dsParametros.Tables[0];
         }
 
         /// <summary>Saves each value changed through CApp.SetParam.</summary>
@@ -115,7 +114,7 @@ namespace RallaTor.Tienda.MainForms.Forms
         {
             try
             {
-                gcParametros.BindingContext[dsParametros, dsParametros.Tables[0].TableName].EndCurrentEdit();
+                gcParametros.BindingContext[dsParametros.Tables[0]].EndCurrentEdit();
                 DataTable cambios = dsParametros.Tables[0].GetChanges(DataRowState.Modified);
                 if (cambios != null)
                     foreach (DataRow row in cambios.Rows)

@@ -168,8 +168,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             qp.AddReplaceParam("JORNADA", jornada.HasValue ? jornada.Value.ToString(CultureInfo.InvariantCulture) : "NULL");
             qp.AddReplaceParam("FILTRO", Helpers.ObjToStr(txtFiltro.EditValue).Trim().Replace("'", "''"));
             dsFacturas = CApp.bll.getDataSet("PDV", "FacturasAnular", qp);
-            gcFacturas.DataSource = dsFacturas;
-            gcFacturas.DataMember = dsFacturas.Tables[0].TableName;
+            gcFacturas.DataSource = dsFacturas.Tables[0];
         }
 
         private void btnBuscar_Click(object sender, EventArgs e)

@@ -195,8 +195,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             QueryParams qp = new QueryParams();
             qp.AddReplaceParam("FILTRO", Helpers.ObjToStr(txtFiltro.EditValue).Trim().Replace("'", "''"));
             dsFacturas = CApp.bll.getDataSet("PDV", "FacturasNotaCredito", qp);
-            gcFacturas.DataSource = dsFacturas;
-            gcFacturas.DataMember = dsFacturas.Tables[0].TableName;
+            gcFacturas.DataSource = dsFacturas.Tables[0];
         }
 
         private void btnBuscar_Click(object sender, EventArgs e)

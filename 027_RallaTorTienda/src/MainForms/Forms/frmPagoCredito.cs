@@ -66,12 +66,12 @@ namespace RallaTor.Tienda.MainForms.Forms
             // 
             this.lblFiltro.Location = new Point(12, 14);
             this.lblFiltro.Name = "lblFiltro";
-            this.lblFiltro.Size = new Size(160, 16);
+            this.lblFiltro.Size = new Size(180, 16);
             this.lblFiltro.Text = "Cliente (NIT o nombre) o factura";
             // 
             // txtFiltro
             // 
-            this.txtFiltro.Location = new Point(178, 11);
+            this.txtFiltro.Location = new Point(200, 11);
             this.txtFiltro.Name = "txtFiltro";
             this.txtFiltro.Size = new Size(300, 20);
             this.txtFiltro.TabIndex = 0;
@@ -79,7 +79,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             // 
             // btnBuscar
             // 
-            this.btnBuscar.Location = new Point(486, 8);
+            this.btnBuscar.Location = new Point(508, 8);
             this.btnBuscar.Name = "btnBuscar";
             this.btnBuscar.Size = new Size(90, 26);
             this.btnBuscar.TabIndex = 1;
@@ -176,8 +176,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             QueryParams qp = new QueryParams();
             qp.AddReplaceParam("FILTRO", Helpers.ObjToStr(txtFiltro.EditValue).Trim().Replace("'", "''"));
             dsFacturas = CApp.bll.getDataSet("PDV", "FacturasCredito", qp);
-            gcFacturas.DataSource = dsFacturas;
-            gcFacturas.DataMember = dsFacturas.Tables[0].TableName;
+            gcFacturas.DataSource = dsFacturas.Tables[0];
             MostrarSaldo();
         }
 

@@ -197,8 +197,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             QueryParams qp = new QueryParams();
             qp.AddReplaceParam("FILTRO", Helpers.ObjToStr(txtFiltro.EditValue).Trim().Replace("'", "''"));
             dsPagos = CApp.bll.getDataSet("PDV", "PagosAnticipados", qp);
-            gcPagos.DataSource = dsPagos;
-            gcPagos.DataMember = dsPagos.Tables[0].TableName;
+            gcPagos.DataSource = dsPagos.Tables[0];
         }
 
         private void btnBuscar_Click(object sender, EventArgs e)

@@ -156,8 +156,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             QueryParams qp = new QueryParams();
             qp.AddReplaceParam("FILTRO", Helpers.ObjToStr(txtFiltro.EditValue).Trim().Replace("'", "''"));
             dsProductos = CApp.bll.getDataSet("PDV", "ConsultaPrecios", qp);
-            gcProductos.DataSource = dsProductos;
-            gcProductos.DataMember = dsProductos.Tables[0].TableName;
+            gcProductos.DataSource = dsProductos.Tables[0];
         }
 
         private void btnBuscar_Click(object sender, EventArgs e)

@@ -168,8 +168,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             qp.AddReplaceParam("DESDE", desde.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
             qp.AddReplaceParam("HASTA", hasta.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
             dsVentas = CApp.bll.getDataSet("PDV", "VentasPorVendedor", qp);
-            gcVentas.DataSource = dsVentas;
-            gcVentas.DataMember = dsVentas.Tables[0].TableName;
+            gcVentas.DataSource = dsVentas.Tables[0];
         }
 
         private void btnBuscar_Click(object sender, EventArgs e)

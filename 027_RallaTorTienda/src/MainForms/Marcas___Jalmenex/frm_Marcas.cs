@@ -145,8 +145,7 @@ namespace RallaTor.Tienda.MainForms.Marcas___Jalmenex
             try
             {
                 dsMarcas = CApp.bll.getDataSet("PDV", "MarcasDia");
-                gcMarcas.DataSource = dsMarcas;
-                gcMarcas.DataMember = dsMarcas.Tables[0].TableName;
+                gcMarcas.DataSource = dsMarcas.Tables[0];
             }
             catch (Exception ex)
             {

@@ -144,8 +144,7 @@ namespace RallaTor.Tienda.MainForms.Forms.CierreConsol
                 QueryParams qp = new QueryParams();
                 qp.AddReplaceParam("JORNADA", jornada.Value.ToString(CultureInfo.InvariantCulture));
                 dsResumen = CApp.bll.getDataSet("PDV", "ResumenJornada", qp);
-                gcResumen.DataSource = dsResumen;
-                gcResumen.DataMember = dsResumen.Tables[0].TableName;
+                gcResumen.DataSource = dsResumen.Tables[0];
                 decimal total = 0;
                 foreach (DataRow row in dsResumen.Tables[0].Rows)
                     total += row["VALOR"] is DBNull ? 0 : Convert.ToDecimal(row["VALOR"]);

@@ -199,8 +199,7 @@ namespace RallaTor.Tienda.MainForms.Forms.CierreConsol
             socio = Convert.ToDecimal(valor);
             QueryParams qp = Fechas();
             dsFacturas = CApp.bll.getDataSet("PDV", "FacturasConsolidar", qp);
-            gcFacturas.DataSource = dsFacturas;
-            gcFacturas.DataMember = dsFacturas.Tables[0].TableName;
+            gcFacturas.DataSource = dsFacturas.Tables[0];
         }
 
         /// <summary>The customer and the two dates (each as YYYY-MM-DD).</summary>
