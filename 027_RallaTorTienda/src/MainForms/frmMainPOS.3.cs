@@ -597,7 +597,7 @@ namespace RallaTor.Tienda.MainForms
 
                 // This is the ListaPrecios dlgEfectivoEmpresa, not the Discounts one; the full
                 // name avoids the clash.
-                RallaTor.Tienda.Dialogs.ListaPrecios.dlgEfectivoEmpresa dlg = new RallaTor.Tienda.Dialogs.ListaPrecios.dlgEfectivoEmpresa(Helpers.pdocumento, Hab);
+                RallaTor.Tienda.Dialogs.Discounts.dlgEfectivoEmpresa dlg = new RallaTor.Tienda.Dialogs.Discounts.dlgEfectivoEmpresa(Helpers.pdocumento, Hab);
                 dlg.ShowDialog();
             }
         }

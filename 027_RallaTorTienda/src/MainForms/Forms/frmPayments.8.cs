@@ -521,7 +521,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             #endregion
 
             //Creando form donde se colocara la observacion
-            Tienda.Dialogs.Observations.dlgEfectivoEmpresa dlg;
+            Tienda.Dialogs.Discounts.dlgEfectivoEmpresa dlg;
             // The document number is set on Helpers first, and the lookup below reads it from
             // there.
             Helpers.pdocumento = DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO.ToString();
@@ -540,7 +540,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             }
             catch { }
 
-            dlg = new Tienda.Dialogs.Observations.dlgEfectivoEmpresa(observacion);
+            dlg = new Tienda.Dialogs.Discounts.dlgEfectivoEmpresa(observacion);
             // The text is read before the dialog opens, so it stays as it was if the dialog is not
             // accepted with OK.
             observacion = dlg.Observacion();

@@ -1,0 +1,154 @@
+namespace RallaTor.Tienda.Dialogs.Discounts
+{
+    partial class dlgEfectivoEmpresa
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.pnCaption = new DevExpress.XtraEditors.PanelControl();
+            this.lbCaption = new System.Windows.Forms.Label();
+            this.pnButtons = new DevExpress.XtraEditors.PanelControl();
+            this.btnCancelar = new DevExpress.XtraEditors.SimpleButton();
+            this.btnAceptar = new DevExpress.XtraEditors.SimpleButton();
+            this.lblValor = new System.Windows.Forms.Label();
+            this.txtMonto = new DevExpress.XtraEditors.TextEdit();
+            this.txtObservacion = new DevExpress.XtraEditors.MemoEdit();
+            this.lkLista = new DevExpress.XtraEditors.LookUpEdit();
+            this.pnCaption.SuspendLayout();
+            this.pnButtons.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // pnCaption
+            // 
+            this.pnCaption.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnCaption.Size = new System.Drawing.Size(480, 44);
+            this.pnCaption.Name = "pnCaption";
+            // 
+            // lbCaption
+            // 
+            this.lbCaption.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lbCaption.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold);
+            this.lbCaption.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lbCaption.Text = "Recepción Efectivo Empresa";
+            this.lbCaption.Name = "lbCaption";
+            // 
+            // pnButtons
+            // 
+            this.pnButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnButtons.Size = new System.Drawing.Size(480, 56);
+            this.pnButtons.Name = "pnButtons";
+            // 
+            // btnCancelar
+            // 
+            this.btnCancelar.Location = new System.Drawing.Point(338, 10);
+            this.btnCancelar.Size = new System.Drawing.Size(130, 36);
+            this.btnCancelar.Text = "Cancelar";
+            this.btnCancelar.Name = "btnCancelar";
+            this.btnCancelar.TabIndex = 4;
+            // 
+            // btnAceptar
+            // 
+            this.btnAceptar.Location = new System.Drawing.Point(198, 10);
+            this.btnAceptar.Size = new System.Drawing.Size(130, 36);
+            this.btnAceptar.Text = "Aceptar";
+            this.btnAceptar.Name = "btnAceptar";
+            this.btnAceptar.TabIndex = 3;
+            // 
+            // lblValor
+            // 
+            this.lblValor.Location = new System.Drawing.Point(20, 60);
+            this.lblValor.Size = new System.Drawing.Size(440, 24);
+            this.lblValor.Name = "lblValor";
+            // 
+            // txtMonto
+            // 
+            this.txtMonto.Location = new System.Drawing.Point(20, 90);
+            this.txtMonto.Size = new System.Drawing.Size(200, 26);
+            this.txtMonto.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            this.txtMonto.Properties.Mask.EditMask = "n2";
+            this.txtMonto.Visible = false;
+            this.txtMonto.Name = "txtMonto";
+            this.txtMonto.TabIndex = 0;
+            // 
+            // txtObservacion
+            // 
+            this.txtObservacion.Location = new System.Drawing.Point(20, 90);
+            this.txtObservacion.Size = new System.Drawing.Size(440, 120);
+            this.txtObservacion.Properties.MaxLength = 200;
+            this.txtObservacion.Visible = false;
+            this.txtObservacion.Name = "txtObservacion";
+            this.txtObservacion.TabIndex = 1;
+            // 
+            // lkLista
+            // 
+            this.lkLista.Location = new System.Drawing.Point(20, 90);
+            this.lkLista.Size = new System.Drawing.Size(440, 26);
+            this.lkLista.Visible = false;
+            this.lkLista.Name = "lkLista";
+            this.lkLista.TabIndex = 2;
+            this.btnAceptar.Click += new System.EventHandler(this.btnAceptar_Click);
+            this.btnCancelar.Click += new System.EventHandler(this.btnCancelar_Click);
+            // 
+            // dlgEfectivoEmpresa
+            // 
+            this.CancelButton = this.btnCancelar;
+            this.ClientSize = new System.Drawing.Size(480, 280);
+            this.ControlBox = false;
+            this.pnCaption.Controls.Add(this.lbCaption);
+            this.pnButtons.Controls.Add(this.btnCancelar);
+            this.pnButtons.Controls.Add(this.btnAceptar);
+            this.Controls.Add(this.lblValor);
+            this.Controls.Add(this.txtMonto);
+            this.Controls.Add(this.txtObservacion);
+            this.Controls.Add(this.lkLista);
+            this.Controls.Add(this.pnButtons);
+            this.Controls.Add(this.pnCaption);
+            this.Font = new System.Drawing.Font("Arial", 12F);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "dlgEfectivoEmpresa";
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Recepción Efectivo Empresa";
+            this.pnCaption.ResumeLayout(false);
+            this.pnButtons.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        private DevExpress.XtraEditors.PanelControl pnCaption;
+        public System.Windows.Forms.Label lbCaption;
+        private DevExpress.XtraEditors.PanelControl pnButtons;
+        private DevExpress.XtraEditors.SimpleButton btnCancelar;
+        private DevExpress.XtraEditors.SimpleButton btnAceptar;
+        private System.Windows.Forms.Label lblValor;
+        private DevExpress.XtraEditors.TextEdit txtMonto;
+        private DevExpress.XtraEditors.MemoEdit txtObservacion;
+        private DevExpress.XtraEditors.LookUpEdit lkLista;
+    }
+}

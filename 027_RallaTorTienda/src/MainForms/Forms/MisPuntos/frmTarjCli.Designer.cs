@@ -1,0 +1,141 @@
+namespace RallaTor.Tienda.MainForms.Forms.MisPuntos
+{
+    partial class frmTarjCli
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.pnCaption = new DevExpress.XtraEditors.PanelControl();
+            this.lbCaption = new System.Windows.Forms.Label();
+            this.pnButtons = new DevExpress.XtraEditors.PanelControl();
+            this.btnCancelar = new DevExpress.XtraEditors.SimpleButton();
+            this.btnAceptar = new DevExpress.XtraEditors.SimpleButton();
+            this.lblTarjeta = new System.Windows.Forms.Label();
+            this.txtTarjeta = new DevExpress.XtraEditors.TextEdit();
+            this.lblActual = new System.Windows.Forms.Label();
+            this.pnCaption.SuspendLayout();
+            this.pnButtons.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // pnCaption
+            // 
+            this.pnCaption.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnCaption.Size = new System.Drawing.Size(480, 44);
+            this.pnCaption.Name = "pnCaption";
+            // 
+            // lbCaption
+            // 
+            this.lbCaption.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lbCaption.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold);
+            this.lbCaption.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lbCaption.Text = "Cliente Frecuente";
+            this.lbCaption.Name = "lbCaption";
+            // 
+            // pnButtons
+            // 
+            this.pnButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnButtons.Size = new System.Drawing.Size(480, 56);
+            this.pnButtons.Name = "pnButtons";
+            // 
+            // btnCancelar
+            // 
+            this.btnCancelar.Location = new System.Drawing.Point(338, 10);
+            this.btnCancelar.Size = new System.Drawing.Size(130, 36);
+            this.btnCancelar.Text = "Cancelar";
+            this.btnCancelar.Name = "btnCancelar";
+            this.btnCancelar.TabIndex = 2;
+            // 
+            // btnAceptar
+            // 
+            this.btnAceptar.Location = new System.Drawing.Point(198, 10);
+            this.btnAceptar.Size = new System.Drawing.Size(130, 36);
+            this.btnAceptar.Text = "Aceptar";
+            this.btnAceptar.Name = "btnAceptar";
+            this.btnAceptar.TabIndex = 1;
+            // 
+            // lblTarjeta
+            // 
+            this.lblTarjeta.Location = new System.Drawing.Point(20, 64);
+            this.lblTarjeta.Size = new System.Drawing.Size(100, 24);
+            this.lblTarjeta.Text = "Tarjeta";
+            this.lblTarjeta.Name = "lblTarjeta";
+            // 
+            // txtTarjeta
+            // 
+            this.txtTarjeta.Location = new System.Drawing.Point(120, 60);
+            this.txtTarjeta.Size = new System.Drawing.Size(340, 26);
+            this.txtTarjeta.Properties.MaxLength = 40;
+            this.txtTarjeta.Name = "txtTarjeta";
+            this.txtTarjeta.TabIndex = 0;
+            // 
+            // lblActual
+            // 
+            this.lblActual.Location = new System.Drawing.Point(20, 100);
+            this.lblActual.Size = new System.Drawing.Size(440, 60);
+            this.lblActual.Name = "lblActual";
+            this.btnAceptar.Click += new System.EventHandler(this.btnAceptar_Click);
+            this.btnCancelar.Click += new System.EventHandler(this.btnCancelar_Click);
+            this.Load += new System.EventHandler(this.frmTarjCli_Load);
+            // 
+            // frmTarjCli
+            // 
+            this.AcceptButton = this.btnAceptar;
+            this.CancelButton = this.btnCancelar;
+            this.ClientSize = new System.Drawing.Size(480, 240);
+            this.ControlBox = false;
+            this.pnCaption.Controls.Add(this.lbCaption);
+            this.pnButtons.Controls.Add(this.btnCancelar);
+            this.pnButtons.Controls.Add(this.btnAceptar);
+            this.Controls.Add(this.lblTarjeta);
+            this.Controls.Add(this.txtTarjeta);
+            this.Controls.Add(this.lblActual);
+            this.Controls.Add(this.pnButtons);
+            this.Controls.Add(this.pnCaption);
+            this.Font = new System.Drawing.Font("Arial", 12F);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frmTarjCli";
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Cliente Frecuente";
+            this.pnCaption.ResumeLayout(false);
+            this.pnButtons.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        private DevExpress.XtraEditors.PanelControl pnCaption;
+        private System.Windows.Forms.Label lbCaption;
+        private DevExpress.XtraEditors.PanelControl pnButtons;
+        private DevExpress.XtraEditors.SimpleButton btnCancelar;
+        private DevExpress.XtraEditors.SimpleButton btnAceptar;
+        private System.Windows.Forms.Label lblTarjeta;
+        private DevExpress.XtraEditors.TextEdit txtTarjeta;
+        private System.Windows.Forms.Label lblActual;
+    }
+}
