@@ -251,6 +251,14 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
 
         protected override Size DefaultSize => new Size(100, 96);
+
+        // Mono's text box takes a single line's height when its window is made; the box is laid out
+        // again once it has one, so that it fills the editor.
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            PerformLayout();
+        }
     }
 
     public class ButtonEdit : TextEdit

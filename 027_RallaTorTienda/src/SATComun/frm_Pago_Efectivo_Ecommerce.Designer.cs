@@ -137,6 +137,7 @@ namespace RallaTor.Tienda.SATComun
             // frm_Pago_Efectivo_Ecommerce
             // 
             this.CancelButton = this.btnCerrar;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.ClientSize = new System.Drawing.Size(520, 360);
             this.ControlBox = false;
             this.pnCaption.Controls.Add(this.lbCaption);
@@ -152,7 +153,6 @@ namespace RallaTor.Tienda.SATComun
             this.Controls.Add(this.pnButtons);
             this.Controls.Add(this.pnCaption);
             this.Font = new System.Drawing.Font("Arial", 12F);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frm_Pago_Efectivo_Ecommerce";
@@ -160,8 +160,10 @@ namespace RallaTor.Tienda.SATComun
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Pago en Efectivo E-commerce";
             this.pnCaption.ResumeLayout(false);
+            this.pnCaption.PerformLayout();
             this.pnButtons.ResumeLayout(false);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion

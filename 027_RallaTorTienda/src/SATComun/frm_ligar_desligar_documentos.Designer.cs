@@ -115,6 +115,7 @@ namespace RallaTor.Tienda.SATComun
             // frm_ligar_desligar_documentos
             // 
             this.CancelButton = this.btnCerrar;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.ClientSize = new System.Drawing.Size(520, 260);
             this.ControlBox = false;
             this.pnCaption.Controls.Add(this.lbCaption);
@@ -127,7 +128,6 @@ namespace RallaTor.Tienda.SATComun
             this.Controls.Add(this.pnButtons);
             this.Controls.Add(this.pnCaption);
             this.Font = new System.Drawing.Font("Arial", 12F);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frm_ligar_desligar_documentos";
@@ -135,8 +135,10 @@ namespace RallaTor.Tienda.SATComun
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Ligar / Desligar Documentos";
             this.pnCaption.ResumeLayout(false);
+            this.pnCaption.PerformLayout();
             this.pnButtons.ResumeLayout(false);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion

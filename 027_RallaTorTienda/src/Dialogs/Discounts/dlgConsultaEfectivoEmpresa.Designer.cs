@@ -76,6 +76,7 @@ namespace RallaTor.Tienda.Dialogs.Discounts
             // 
             this.AcceptButton = this.btnAceptar;
             this.CancelButton = this.btnAceptar;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.ClientSize = new System.Drawing.Size(480, 200);
             this.ControlBox = false;
             this.pnCaption.Controls.Add(this.lblCaption);
@@ -84,7 +85,6 @@ namespace RallaTor.Tienda.Dialogs.Discounts
             this.Controls.Add(this.pnButtons);
             this.Controls.Add(this.pnCaption);
             this.Font = new System.Drawing.Font("Arial", 12F);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "dlgConsultaEfectivoEmpresa";
@@ -92,8 +92,10 @@ namespace RallaTor.Tienda.Dialogs.Discounts
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Consulta Efectivo Empresa";
             this.pnCaption.ResumeLayout(false);
+            this.pnCaption.PerformLayout();
             this.pnButtons.ResumeLayout(false);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion

@@ -115,6 +115,7 @@ namespace RallaTor.Tienda.Dialogs.Discounts
             // dlgEfectivoEmpresa
             // 
             this.CancelButton = this.btnCancelar;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.ClientSize = new System.Drawing.Size(480, 280);
             this.ControlBox = false;
             this.pnCaption.Controls.Add(this.lbCaption);
@@ -127,7 +128,6 @@ namespace RallaTor.Tienda.Dialogs.Discounts
             this.Controls.Add(this.pnButtons);
             this.Controls.Add(this.pnCaption);
             this.Font = new System.Drawing.Font("Arial", 12F);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "dlgEfectivoEmpresa";
@@ -135,8 +135,10 @@ namespace RallaTor.Tienda.Dialogs.Discounts
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Recepción Efectivo Empresa";
             this.pnCaption.ResumeLayout(false);
+            this.pnCaption.PerformLayout();
             this.pnButtons.ResumeLayout(false);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion

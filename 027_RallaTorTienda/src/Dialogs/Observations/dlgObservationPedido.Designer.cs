@@ -87,6 +87,7 @@ namespace RallaTor.Tienda.Dialogs.Observations
             // dlgObservationPedido
             // 
             this.CancelButton = this.btnCancelar;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.ClientSize = new System.Drawing.Size(520, 300);
             this.ControlBox = false;
             this.pnCaption.Controls.Add(this.lbCaption);
@@ -96,7 +97,6 @@ namespace RallaTor.Tienda.Dialogs.Observations
             this.Controls.Add(this.pnButtons);
             this.Controls.Add(this.pnCaption);
             this.Font = new System.Drawing.Font("Arial", 12F);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "dlgObservationPedido";
@@ -104,8 +104,10 @@ namespace RallaTor.Tienda.Dialogs.Observations
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Observaciones del Pedido";
             this.pnCaption.ResumeLayout(false);
+            this.pnCaption.PerformLayout();
             this.pnButtons.ResumeLayout(false);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion

@@ -161,6 +161,7 @@ namespace RallaTor.Tienda.Dialogs.Series
             // frmSeries
             // 
             this.CancelButton = this.btnCancelar;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.ClientSize = new System.Drawing.Size(560, 480);
             this.ControlBox = false;
             this.pnCaption.Controls.Add(this.lbCaption);
@@ -176,7 +177,6 @@ namespace RallaTor.Tienda.Dialogs.Series
             this.Controls.Add(this.pnButtons);
             this.Controls.Add(this.pnCaption);
             this.Font = new System.Drawing.Font("Arial", 12F);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frmSeries";
@@ -184,8 +184,10 @@ namespace RallaTor.Tienda.Dialogs.Series
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Series";
             this.pnCaption.ResumeLayout(false);
+            this.pnCaption.PerformLayout();
             this.pnButtons.ResumeLayout(false);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion

@@ -171,6 +171,7 @@ namespace RallaTor.Tienda.MainForms.Finders
             // frmFindCustomerFEAssociation
             // 
             this.CancelButton = this.btnCancelar;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.ClientSize = new System.Drawing.Size(760, 480);
             this.ControlBox = false;
             this.pnCaption.Controls.Add(this.lbCaption);
@@ -183,7 +184,6 @@ namespace RallaTor.Tienda.MainForms.Finders
             this.Controls.Add(this.pnButtons);
             this.Controls.Add(this.pnCaption);
             this.Font = new System.Drawing.Font("Arial", 12F);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frmFindCustomerFEAssociation";
@@ -191,8 +191,10 @@ namespace RallaTor.Tienda.MainForms.Finders
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Búsqueda de Clientes";
             this.pnCaption.ResumeLayout(false);
+            this.pnCaption.PerformLayout();
             this.pnButtons.ResumeLayout(false);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion

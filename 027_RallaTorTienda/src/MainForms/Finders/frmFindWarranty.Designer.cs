@@ -195,6 +195,7 @@ namespace RallaTor.Tienda.MainForms.Finders
             // frmFindWarranty
             // 
             this.CancelButton = this.btnCerrar;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.ClientSize = new System.Drawing.Size(860, 480);
             this.ControlBox = false;
             this.pnCaption.Controls.Add(this.lbCaption);
@@ -206,7 +207,6 @@ namespace RallaTor.Tienda.MainForms.Finders
             this.Controls.Add(this.pnButtons);
             this.Controls.Add(this.pnCaption);
             this.Font = new System.Drawing.Font("Arial", 12F);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frmFindWarranty";
@@ -214,8 +214,10 @@ namespace RallaTor.Tienda.MainForms.Finders
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Consulta de Garantías";
             this.pnCaption.ResumeLayout(false);
+            this.pnCaption.PerformLayout();
             this.pnButtons.ResumeLayout(false);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion

@@ -97,6 +97,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             // 
             this.AcceptButton = this.btnAceptar;
             this.CancelButton = this.btnCancelar;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.ClientSize = new System.Drawing.Size(440, 220);
             this.ControlBox = false;
             this.pnCaption.Controls.Add(this.lbCaption);
@@ -107,7 +108,6 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.Controls.Add(this.pnButtons);
             this.Controls.Add(this.pnCaption);
             this.Font = new System.Drawing.Font("Arial", 12F);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "FrmDonacion";
@@ -115,8 +115,10 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Donación";
             this.pnCaption.ResumeLayout(false);
+            this.pnCaption.PerformLayout();
             this.pnButtons.ResumeLayout(false);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion

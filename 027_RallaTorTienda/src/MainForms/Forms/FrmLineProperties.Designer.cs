@@ -151,6 +151,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             // FrmLineProperties
             // 
             this.CancelButton = this.btnCancelar;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.ClientSize = new System.Drawing.Size(560, 420);
             this.ControlBox = false;
             this.pnCaption.Controls.Add(this.lbCaption);
@@ -168,7 +169,6 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.Controls.Add(this.pnButtons);
             this.Controls.Add(this.pnCaption);
             this.Font = new System.Drawing.Font("Arial", 12F);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "FrmLineProperties";
@@ -176,8 +176,10 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Datos de la Línea";
             this.pnCaption.ResumeLayout(false);
+            this.pnCaption.PerformLayout();
             this.pnButtons.ResumeLayout(false);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion

@@ -85,6 +85,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             // FrmMensaje
             // 
             this.AcceptButton = this.btnAceptar;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.ClientSize = new System.Drawing.Size(480, 240);
             this.ControlBox = false;
             this.pnCaption.Controls.Add(this.lbCaption);
@@ -94,7 +95,6 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.Controls.Add(this.pnButtons);
             this.Controls.Add(this.pnCaption);
             this.Font = new System.Drawing.Font("Arial", 12F);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "FrmMensaje";
@@ -102,8 +102,10 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "PIN de Autorización";
             this.pnCaption.ResumeLayout(false);
+            this.pnCaption.PerformLayout();
             this.pnButtons.ResumeLayout(false);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion

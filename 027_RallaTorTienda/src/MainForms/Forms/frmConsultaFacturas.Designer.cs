@@ -289,6 +289,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             // frmConsultaFacturas
             // 
             this.CancelButton = this.btnCerrar;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.ClientSize = new System.Drawing.Size(860, 600);
             this.ControlBox = false;
             this.pnCaption.Controls.Add(this.lbCaption);
@@ -304,7 +305,6 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.Controls.Add(this.pnButtons);
             this.Controls.Add(this.pnCaption);
             this.Font = new System.Drawing.Font("Arial", 12F);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frmConsultaFacturas";
@@ -312,8 +312,10 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Consulta de Facturas";
             this.pnCaption.ResumeLayout(false);
+            this.pnCaption.PerformLayout();
             this.pnButtons.ResumeLayout(false);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion

@@ -167,6 +167,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             // frmDevolFONABE
             // 
             this.CancelButton = this.btnCerrar;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.ClientSize = new System.Drawing.Size(800, 460);
             this.ControlBox = false;
             this.pnCaption.Controls.Add(this.lbCaption);
@@ -176,7 +177,6 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.Controls.Add(this.pnButtons);
             this.Controls.Add(this.pnCaption);
             this.Font = new System.Drawing.Font("Arial", 12F);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frmDevolFONABE";
@@ -184,8 +184,10 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Devoluciones FONABE";
             this.pnCaption.ResumeLayout(false);
+            this.pnCaption.PerformLayout();
             this.pnButtons.ResumeLayout(false);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion

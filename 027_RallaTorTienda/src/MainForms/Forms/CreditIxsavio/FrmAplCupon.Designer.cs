@@ -103,6 +103,7 @@ namespace RallaTor.Tienda.MainForms.Forms.CreditIxsavio
             // 
             this.AcceptButton = this.btnAplicar;
             this.CancelButton = this.btnCancelar;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.ClientSize = new System.Drawing.Size(480, 260);
             this.ControlBox = false;
             this.pnCaption.Controls.Add(this.lbCaption);
@@ -114,7 +115,6 @@ namespace RallaTor.Tienda.MainForms.Forms.CreditIxsavio
             this.Controls.Add(this.pnButtons);
             this.Controls.Add(this.pnCaption);
             this.Font = new System.Drawing.Font("Arial", 12F);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "FrmAplCupon";
@@ -122,8 +122,10 @@ namespace RallaTor.Tienda.MainForms.Forms.CreditIxsavio
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Aplicar Cupón PelroTra";
             this.pnCaption.ResumeLayout(false);
+            this.pnCaption.PerformLayout();
             this.pnButtons.ResumeLayout(false);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion

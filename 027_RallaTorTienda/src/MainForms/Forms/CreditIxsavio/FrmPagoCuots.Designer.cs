@@ -212,6 +212,7 @@ namespace RallaTor.Tienda.MainForms.Forms.CreditIxsavio
             // FrmPagoCuots
             // 
             this.CancelButton = this.btnCerrar;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.ClientSize = new System.Drawing.Size(760, 520);
             this.ControlBox = false;
             this.pnCaption.Controls.Add(this.lbCaption);
@@ -227,7 +228,6 @@ namespace RallaTor.Tienda.MainForms.Forms.CreditIxsavio
             this.Controls.Add(this.pnButtons);
             this.Controls.Add(this.pnCaption);
             this.Font = new System.Drawing.Font("Arial", 12F);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "FrmPagoCuots";
@@ -235,8 +235,10 @@ namespace RallaTor.Tienda.MainForms.Forms.CreditIxsavio
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Pago Cuotas Crédito Brateto";
             this.pnCaption.ResumeLayout(false);
+            this.pnCaption.PerformLayout();
             this.pnButtons.ResumeLayout(false);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion

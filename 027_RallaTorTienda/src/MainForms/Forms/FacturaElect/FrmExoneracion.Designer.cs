@@ -162,6 +162,7 @@ namespace RallaTor.Tienda.MainForms.Forms.FacturaElect
             // FrmExoneracion
             // 
             this.CancelButton = this.btnCancelar;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.ClientSize = new System.Drawing.Size(560, 360);
             this.ControlBox = false;
             this.pnCaption.Controls.Add(this.lbCaption);
@@ -180,7 +181,6 @@ namespace RallaTor.Tienda.MainForms.Forms.FacturaElect
             this.Controls.Add(this.pnButtons);
             this.Controls.Add(this.pnCaption);
             this.Font = new System.Drawing.Font("Arial", 12F);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "FrmExoneracion";
@@ -188,8 +188,10 @@ namespace RallaTor.Tienda.MainForms.Forms.FacturaElect
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Exoneración";
             this.pnCaption.ResumeLayout(false);
+            this.pnCaption.PerformLayout();
             this.pnButtons.ResumeLayout(false);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion

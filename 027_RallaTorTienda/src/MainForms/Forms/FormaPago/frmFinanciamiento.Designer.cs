@@ -176,6 +176,7 @@ namespace RallaTor.Tienda.MainForms.Forms.FormaPago
             // frmFinanciamiento
             // 
             this.CancelButton = this.btnCancelar;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.ClientSize = new System.Drawing.Size(640, 440);
             this.ControlBox = false;
             this.pnCaption.Controls.Add(this.lbCaption);
@@ -189,7 +190,6 @@ namespace RallaTor.Tienda.MainForms.Forms.FormaPago
             this.Controls.Add(this.pnButtons);
             this.Controls.Add(this.pnCaption);
             this.Font = new System.Drawing.Font("Arial", 12F);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frmFinanciamiento";
@@ -197,8 +197,10 @@ namespace RallaTor.Tienda.MainForms.Forms.FormaPago
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Financiamiento y Recargos";
             this.pnCaption.ResumeLayout(false);
+            this.pnCaption.PerformLayout();
             this.pnButtons.ResumeLayout(false);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion

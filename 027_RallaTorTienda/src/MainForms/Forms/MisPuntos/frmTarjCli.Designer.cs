@@ -104,6 +104,7 @@ namespace RallaTor.Tienda.MainForms.Forms.MisPuntos
             // 
             this.AcceptButton = this.btnAceptar;
             this.CancelButton = this.btnCancelar;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.ClientSize = new System.Drawing.Size(480, 240);
             this.ControlBox = false;
             this.pnCaption.Controls.Add(this.lbCaption);
@@ -115,7 +116,6 @@ namespace RallaTor.Tienda.MainForms.Forms.MisPuntos
             this.Controls.Add(this.pnButtons);
             this.Controls.Add(this.pnCaption);
             this.Font = new System.Drawing.Font("Arial", 12F);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frmTarjCli";
@@ -123,8 +123,10 @@ namespace RallaTor.Tienda.MainForms.Forms.MisPuntos
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Cliente Frecuente";
             this.pnCaption.ResumeLayout(false);
+            this.pnCaption.PerformLayout();
             this.pnButtons.ResumeLayout(false);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion

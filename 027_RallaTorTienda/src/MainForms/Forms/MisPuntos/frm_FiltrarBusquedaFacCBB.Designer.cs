@@ -206,6 +206,7 @@ namespace RallaTor.Tienda.MainForms.Forms.MisPuntos
             // frm_FiltrarBusquedaFacCBB
             // 
             this.CancelButton = this.btnCerrar;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.ClientSize = new System.Drawing.Size(780, 480);
             this.ControlBox = false;
             this.pnCaption.Controls.Add(this.lbCaption);
@@ -221,7 +222,6 @@ namespace RallaTor.Tienda.MainForms.Forms.MisPuntos
             this.Controls.Add(this.pnButtons);
             this.Controls.Add(this.pnCaption);
             this.Font = new System.Drawing.Font("Arial", 12F);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frm_FiltrarBusquedaFacCBB";
@@ -229,8 +229,10 @@ namespace RallaTor.Tienda.MainForms.Forms.MisPuntos
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Facturas por Tarjeta";
             this.pnCaption.ResumeLayout(false);
+            this.pnCaption.PerformLayout();
             this.pnButtons.ResumeLayout(false);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion

@@ -169,6 +169,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Orders
             // frmSavedOrders
             // 
             this.CancelButton = this.btnCancelar;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.ClientSize = new System.Drawing.Size(760, 460);
             this.ControlBox = false;
             this.pnCaption.Controls.Add(this.lbCaption);
@@ -178,7 +179,6 @@ namespace RallaTor.Tienda.MainForms.Forms.Orders
             this.Controls.Add(this.pnButtons);
             this.Controls.Add(this.pnCaption);
             this.Font = new System.Drawing.Font("Arial", 12F);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frmSavedOrders";
@@ -186,8 +186,10 @@ namespace RallaTor.Tienda.MainForms.Forms.Orders
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Pedidos Grabados";
             this.pnCaption.ResumeLayout(false);
+            this.pnCaption.PerformLayout();
             this.pnButtons.ResumeLayout(false);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion
