@@ -1,0 +1,182 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Mask;
+using RallaTor.GUI;
+using RallaTor.Model.PDV;
+using RallaTor.Tienda.MainForms.Forms;
+using RallaTor.Utils;
+
+namespace RallaTor.Tienda.MainForms.Controls
+{
+    /// <summary>
+    /// Card payment. frmPayments fills it from the bank terminal's answer (issuer, card, authorization
+    /// and amount) and adds the payment itself, or shows it empty for a charge made on another
+    /// terminal, where the cashier types what the voucher says.
+    /// </summary>
+    public partial class ctlCreditCard : UserControl
+    {
+        public decimal? OriginalValue;
+
+        public decimal Rate = 1;
+        public decimal? Currency;
+        public event CancelEventHandler BeforePayWithCreditCard;
+        public event EventHandler PayWithCreditCard;
+
+        private readonly bool ingresoManual;
+
+        /// <summary>
+        /// pIngresoManual: the cashier enters a transaction that no terminal of this till reported,
+        /// so the card number is asked for too.
+        /// </summary>
+        public ctlCreditCard(bool pIngresoManual)
+        {
+            InitializeComponent();
+
+            ingresoManual = pIngresoManual;
+
+            if (!DesignMode)
+            {
+                Helpers.Merge(CApp.bll.getTypedDataSet(dsPDV1.GetType(), dsPDV1.TDA_V_MONEDAS.TableName), dsPDV1);
+                rowMONEDA.Properties.Value = CApp.bll.GetSingleValue("MonedaBase", "General");
+
+                QueryParams qp = new QueryParams();
+                qp.AddReplaceParam("RV_DOMAIN", "EMISORES TARJETA");
+                Helpers.Merge(CApp.bll.getTypedDataSet(cgRefCodes1.GetType(), cgRefCodes1.DOMAINS.TableName, qp), cgRefCodes1);
+
+                // The card number takes the pattern the log-in read from the regular expressions.
+                if (!string.IsNullOrEmpty(Program.regexTarjeta))
+                {
+                    txtTarjeta.Mask.MaskType = MaskType.RegEx;
+                    txtTarjeta.Mask.EditMask = Program.regexTarjeta;
+                }
+            }
+            CApp.TraducirForm(this);
+        }
+
+        public bool IngresoManual
+        {
+            get { return ingresoManual; }
+        }
+
+        /// <summary>
+        /// Clears what an earlier card payment left in the control, which frmPayments reuses for
+        /// the next one. The amount and the currency are set afterwards by the screen.
+        /// </summary>
+        public void BeginInit()
+        {
+            rowEMISOR.Properties.Value = null;
+            rowTARJETA.Properties.Value = null;
+            rowAUTORIZACION.Properties.Value = null;
+        }
+
+        /// <summary>
+        /// First card payment of the receipt: the currency row shows the control's currency (the
+        /// base currency the screen sets) and the cursor goes to the first row to type.
+        /// </summary>
+        public void Init()
+        {
+            if (Currency != null)
+                rowMONEDA.Properties.Value = Currency;
+
+            Vgc.FocusedRow = rowEMISOR;
+        }
+
+        private void ctlCreditCard_Load(object sender, EventArgs e)
+        {
+            Vgc.FocusedRow = rowEMISOR;
+        }
+
+        public void AgregarPago(string pAutorizacion)
+        {
+            string titulo = catCreditCard.Properties.Caption.ToString();
+
+            if (Helpers.ObjToStr(pAutorizacion).Trim() == string.Empty)
+            {
+                CApp.ShowMessage(CApp.TraducirPalabra("Ingrese el número de autorización"), titulo, false);
+                Vgc.FocusedRow = rowAUTORIZACION;
+                return;
+            }
+
+            if (ingresoManual && LineaPago.Texto(rowTARJETA.Properties.Value) == string.Empty)
+            {
+                CApp.ShowMessage(CApp.TraducirPalabra("Ingrese el número de tarjeta"), titulo, false);
+                Vgc.FocusedRow = rowTARJETA;
+                return;
+            }
+
+            CancelEventArgs ae = new CancelEventArgs();
+            if (BeforePayWithCreditCard != null)
+                BeforePayWithCreditCard(this, ae);
+
+            if (ae.Cancel) return;
+
+            decimal monto = LineaPago.Monto(rowMONTO.Properties.Value);
+
+            // A card is charged exactly: no change is given, so the amount may not pass the balance.
+            if (!LineaPago.MontoValido(monto * Rate, OriginalValue, titulo))
+            {
+                Vgc.FocusedRow = rowMONTO;
+                return;
+            }
+
+            frmPayments f = LineaPago.Pantalla(this);
+
+            DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, 1, monto * Rate, monto * Rate, Rate, Currency, monto);
+            if (rowPagos == null) return;
+
+            string emisor = LineaPago.Texto(rowEMISOR.Properties.Value);
+            if (emisor != string.Empty)
+                rowPagos.EMISOR = Convert.ToDecimal(emisor);
+            rowPagos.TARJETA = LineaPago.Texto(rowTARJETA.Properties.Value);
+            rowPagos.AUTORIZACION = pAutorizacion.Trim();
+
+            LineaPago.Agregar(f, rowPagos);
+
+            if (PayWithCreditCard != null)
+                PayWithCreditCard(this, null);
+        }
+
+        public void RecalcularMonto()
+        {
+            // Shows the balance in the chosen currency, as ctlCash does.
+            rowMONTO.Properties.Value = OriginalValue / Rate;
+            rowMONEDA.Properties.Value = Currency;
+
+            Vgc.FocusedRow = rowMONTO;
+            Vgc.ShowEditor();
+        }
+
+        private void lueMoneda_EditValueChanged(object sender, EventArgs e)
+        {
+            // Rate and Currency follow the chosen row of the currency list; a value that is not in
+            // the list (or none) leaves them as they are.
+            DevExpress.XtraEditors.LookUpEdit l = (DevExpress.XtraEditors.LookUpEdit)sender;
+            object factor = l.GetColumnValue("FACTOR");
+            object moneda = l.GetColumnValue("MONEDA");
+            if (factor == null || factor == DBNull.Value || moneda == null || moneda == DBNull.Value) return;
+
+            decimal nuevaMoneda = Convert.ToDecimal(moneda);
+            if (Currency == nuevaMoneda) return;
+
+            Rate = Convert.ToDecimal(factor);
+            Currency = nuevaMoneda;
+            RecalcularMonto();
+        }
+
+        private void txtMonto_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                Vgc.PostEditor();
+                Vgc.UpdateFocusedRecord();
+                AgregarPago(Helpers.ObjToStr(rowAUTORIZACION.Properties.Value));
+            }
+        }
+
+        private void Vgc_FocusedRecordCellChanged(object sender, DevExpress.XtraVerticalGrid.Events.IndexChangedEventArgs e)
+        {
+            Vgc.ShowEditor();
+        }
+    }
+}
