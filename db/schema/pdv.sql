@@ -218,3 +218,81 @@ ALTER TABLE WMS_SKUS_X_DOCUMENTO ADD COLUMN IF NOT EXISTS IMPRESO VARCHAR2(1);
 
 ALTER TABLE DOC_VALES ADD COLUMN IF NOT EXISTS SOCIO NUMBER(18);
 ALTER TABLE DOC_VALES ADD COLUMN IF NOT EXISTS DOCUMENTO NUMBER(18);
+
+-- Payment controls of the payment screen (payments2).
+-- The currencies the payments take, with their rate to the base currency (TDA_V_MONEDAS).
+CREATE OR REPLACE VIEW TDA_V_MONEDAS AS
+  SELECT MONEDA, DESCRIPCION, NVL(FACTOR, 1) FACTOR, BASE FROM CG_MONEDAS;
+
+-- What a payment line keeps of the payment besides its amounts: the card issuer or the bank
+-- (EMISOR), the card, account, phone or identification (TARJETA), the authorization, check, slip,
+-- voucher or certificate number (AUTORIZACION) and the voucher it redeems (VALE).
+ALTER TABLE WMS_PAGO_DOCUMENTOS ADD COLUMN IF NOT EXISTS EMISOR NUMBER(18);
+ALTER TABLE WMS_PAGO_DOCUMENTOS ADD COLUMN IF NOT EXISTS TARJETA VARCHAR2(100);
+ALTER TABLE WMS_PAGO_DOCUMENTOS ADD COLUMN IF NOT EXISTS AUTORIZACION VARCHAR2(100);
+ALTER TABLE WMS_PAGO_DOCUMENTOS ADD COLUMN IF NOT EXISTS VALE NUMBER(18);
+
+-- The vouchers issued for what is left of a voucher (dlgGiftCard), and the VAT percentage of a
+-- product (GetIVA), with which a voucher of type A becomes a credit note.
+CREATE SEQUENCE IF NOT EXISTS DOC_S_VALE;
+ALTER TABLE WMS_SKUS ADD COLUMN IF NOT EXISTS PORCENTAJE_IVA NUMBER(18,4);
+
+-- The CrediCuotas EK purchases of a receipt, under the reference that the invoicing charges them by
+-- (CCREDCUOTSEK); SUCURSAL is the CrediCuotas branch, when one is configured.
+CREATE SEQUENCE IF NOT EXISTS TDA_S_CREDICUOTSEK;
+CREATE TABLE IF NOT EXISTS TDA_PAGOS_CREDICUOTSEK (
+  ID NUMBER(18) NOT NULL PRIMARY KEY,
+  REFERENCIA VARCHAR2(30) NOT NULL,
+  SUCURSAL VARCHAR2(30),
+  IDENTIFICACION VARCHAR2(30),
+  MONTO NUMBER(18,4),
+  FECHA DATE,
+  DOCUMENTO NUMBER(18),
+  USUARIO VARCHAR2(30)
+);
+
+-- The SINPE Móvil payments: the payer and the amount, under the order or the documents a receipt
+-- pays, which the invoicing reads back (ObtCliente) to link the payment at the SINPE service.
+CREATE SEQUENCE IF NOT EXISTS TDA_S_PAGOS_SINPE;
+CREATE TABLE IF NOT EXISTS TDA_PAGOS_SINPE (
+  ID NUMBER(18) NOT NULL PRIMARY KEY,
+  DOCUMENTO VARCHAR2(2000) NOT NULL,
+  CEDULA VARCHAR2(30),
+  MONTO NUMBER(18,4),
+  FECHA DATE,
+  USUARIO VARCHAR2(30)
+);
+
+DELIMITER //
+-- 1 when cash in the currency may be taken from the customer: the currency is one the store takes
+-- (it has a rate, or is the base currency); 0 otherwise.
+CREATE OR REPLACE FUNCTION POS_F_VALIDA_EFECTIVO(p_moneda NUMBER, p_socio NUMBER) RETURN NUMBER AS
+  n NUMBER;
+BEGIN
+  SELECT COUNT(*) INTO n FROM CG_MONEDAS
+   WHERE MONEDA = p_moneda AND (FACTOR IS NOT NULL OR BASE = 'S');
+  IF n > 0 THEN
+    RETURN 1;
+  END IF;
+  RETURN 0;
+END;
+//
+-- Takes an amount paid with advances off the customer's advances (receipts with an open balance and
+-- no parent document), the oldest first; the customer is the one of the invoice paid.
+CREATE OR REPLACE PROCEDURE POS_P_COBRAR_ANTICIPO(p_factura NUMBER, p_monto NUMBER) AS
+  resto NUMBER := p_monto;
+  v_socio NUMBER;
+  parte NUMBER;
+BEGIN
+  SELECT MAX(SOCIO) INTO v_socio FROM WMS_DOCUMENTOS WHERE DOCUMENTO = p_factura;
+  FOR a IN (SELECT DOCUMENTO, SALDO FROM WMS_DOCUMENTOS
+             WHERE SOCIO = v_socio AND TIPO_DOCUMENTO = 'R' AND DOCUMENTO_PADRE IS NULL AND SALDO > 0
+             ORDER BY FECHA_EMISION, DOCUMENTO) LOOP
+    EXIT WHEN resto <= 0;
+    parte := LEAST(a.SALDO, resto);
+    UPDATE WMS_DOCUMENTOS SET SALDO = SALDO - parte WHERE DOCUMENTO = a.DOCUMENTO;
+    resto := resto - parte;
+  END LOOP;
+END;
+//
+DELIMITER ;
