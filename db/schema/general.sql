@@ -69,9 +69,3 @@ CREATE TABLE IF NOT EXISTS CG_USER_FILTERS (
   FILTER_DATA BLOB,
   PRIMARY KEY (FILTER_NAME, MODULE_NAME, USER_ID)
 );
-
--- Payment controls of the payment screen (payments2): the exchange rate of each currency to the base
--- currency (FACTOR, 1 for the base one) and the base currency itself (BASE = 'S'), which the currency
--- lists of the cash, card and check payments show and convert with.
-ALTER TABLE CG_MONEDAS ADD COLUMN IF NOT EXISTS FACTOR NUMBER(18,6);
-ALTER TABLE CG_MONEDAS ADD COLUMN IF NOT EXISTS BASE VARCHAR2(1);

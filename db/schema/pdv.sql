@@ -220,10 +220,6 @@ ALTER TABLE DOC_VALES ADD COLUMN IF NOT EXISTS SOCIO NUMBER(18);
 ALTER TABLE DOC_VALES ADD COLUMN IF NOT EXISTS DOCUMENTO NUMBER(18);
 
 -- Payment controls of the payment screen (payments2).
--- The currencies the payments take, with their rate to the base currency (TDA_V_MONEDAS).
-CREATE OR REPLACE VIEW TDA_V_MONEDAS AS
-  SELECT MONEDA, DESCRIPCION, NVL(FACTOR, 1) FACTOR, BASE FROM CG_MONEDAS;
-
 -- What a payment line keeps of the payment besides its amounts: the card issuer or the bank
 -- (EMISOR), the card, account, phone or identification (TARJETA), the authorization, check, slip,
 -- voucher or certificate number (AUTORIZACION) and the voucher it redeems (VALE).
@@ -251,32 +247,21 @@ CREATE TABLE IF NOT EXISTS TDA_PAGOS_CREDICUOTSEK (
   USUARIO VARCHAR2(30)
 );
 
--- The SINPE Móvil payments: the payer and the amount, under the order or the documents a receipt
--- pays, which the invoicing reads back (ObtCliente) to link the payment at the SINPE service.
-CREATE SEQUENCE IF NOT EXISTS TDA_S_PAGOS_SINPE;
-CREATE TABLE IF NOT EXISTS TDA_PAGOS_SINPE (
+-- The SINPE Móvil transfers, ESTADO 'V' once linked to a document (SINPE_P_VINCULA_PAGO); the
+-- SINPE Móvil payment control records each payment taken as a pending one (ESTADO 'P') under the
+-- order or the document a receipt pays, which the invoicing reads back (ObtCliente) to link it.
+CREATE TABLE IF NOT EXISTS SINPE_PAGOS (
   ID NUMBER(18) NOT NULL PRIMARY KEY,
-  DOCUMENTO VARCHAR2(2000) NOT NULL,
-  CEDULA VARCHAR2(30),
+  CEDULA VARCHAR2(40),
   MONTO NUMBER(18,4),
-  FECHA DATE,
-  USUARIO VARCHAR2(30)
+  DOCUMENTO NUMBER(18),
+  ESTADO VARCHAR2(1),
+  VINCULADO_POR VARCHAR2(30),
+  FECHA_VINCULO DATE
 );
+CREATE SEQUENCE IF NOT EXISTS SINPE_S_PAGOS;
 
 DELIMITER //
--- 1 when cash in the currency may be taken from the customer: the currency is one the store takes
--- (it has a rate, or is the base currency); 0 otherwise.
-CREATE OR REPLACE FUNCTION POS_F_VALIDA_EFECTIVO(p_moneda NUMBER, p_socio NUMBER) RETURN NUMBER AS
-  n NUMBER;
-BEGIN
-  SELECT COUNT(*) INTO n FROM CG_MONEDAS
-   WHERE MONEDA = p_moneda AND (FACTOR IS NOT NULL OR BASE = 'S');
-  IF n > 0 THEN
-    RETURN 1;
-  END IF;
-  RETURN 0;
-END;
-//
 -- Takes an amount paid with advances off the customer's advances (receipts with an open balance and
 -- no parent document), the oldest first; the customer is the one of the invoice paid.
 CREATE OR REPLACE PROCEDURE POS_P_COBRAR_ANTICIPO(p_factura NUMBER, p_monto NUMBER) AS

@@ -13,7 +13,8 @@ namespace RallaTor.Tienda.MainForms.Controls
     /// ctlCash builds its own: the receipt's next line, the payment type, the value applied to the
     /// debt (VALOR), what was received in base currency (PAGADO), the rate, the currency and the
     /// amount in that currency. The payment type is the number of TDA_V_TIPOS_PAGO that the screen
-    /// shows the control's button for (1 card, 3 cash, 4 check, 8 prompt payment, 10 deposit, ...).
+    /// shows the control's button for: (int)PaymentType.X for most tenders, while cash, card, check
+    /// and transfer lines carry 3, 1, 4 and 25 (their PaymentType numbers the screen's buttons).
     /// </summary>
     internal static class LineaPago
     {

@@ -28,8 +28,6 @@ namespace RallaTor.Tienda.MainForms.Controls
             // 
             // Vgc
             // 
-            this.Vgc.Appearance.Category.Font = new System.Drawing.Font("Arial", 20.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.Vgc.Appearance.Category.Options.UseFont = true;
             this.Vgc.Appearance.FocusedRow.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Vgc.Appearance.FocusedRow.Options.UseFont = true;
             this.Vgc.Appearance.RecordValue.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -54,12 +52,16 @@ namespace RallaTor.Tienda.MainForms.Controls
             // 
             // txtBoleta
             // 
+            this.txtBoleta.Appearance.Font = new System.Drawing.Font("Arial", 18F);
+            this.txtBoleta.Appearance.Options.UseFont = true;
             this.txtBoleta.AutoHeight = false;
             this.txtBoleta.MaxLength = 30;
             this.txtBoleta.Name = "txtBoleta";
             // 
             // txtMonto
             // 
+            this.txtMonto.Appearance.Font = new System.Drawing.Font("Arial", 18F);
+            this.txtMonto.Appearance.Options.UseFont = true;
             this.txtMonto.AutoHeight = false;
             this.txtMonto.Mask.EditMask = "n2";
             this.txtMonto.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;

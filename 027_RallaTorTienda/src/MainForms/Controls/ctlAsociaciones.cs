@@ -62,7 +62,7 @@ namespace RallaTor.Tienda.MainForms.Controls
 
             frmPayments f = LineaPago.Pantalla(this);
 
-            DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, 31, monto * Rate, monto * Rate, Rate, Currency, monto);
+            DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, (int)PaymentType.Asociacion, monto * Rate, monto * Rate, Rate, Currency, monto);
             if (rowPagos == null) return;
 
             rowPagos.AUTORIZACION = pBoleta.Trim();

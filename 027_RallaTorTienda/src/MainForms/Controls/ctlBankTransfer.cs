@@ -67,6 +67,7 @@ namespace RallaTor.Tienda.MainForms.Controls
 
             frmPayments f = LineaPago.Pantalla(this);
 
+            // A transfer payment line carries TIPO_PAGO 25 (PaymentType.TransfBank numbers the screen's button).
             DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, 25, monto * Rate, monto * Rate, Rate, Currency, monto);
             if (rowPagos == null) return;
 

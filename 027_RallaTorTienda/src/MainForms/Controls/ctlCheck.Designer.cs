@@ -41,8 +41,6 @@ namespace RallaTor.Tienda.MainForms.Controls
             // 
             // Vgc
             // 
-            this.Vgc.Appearance.Category.Font = new System.Drawing.Font("Arial", 20.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.Vgc.Appearance.Category.Options.UseFont = true;
             this.Vgc.Appearance.FocusedRow.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Vgc.Appearance.FocusedRow.Options.UseFont = true;
             this.Vgc.Appearance.RecordValue.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -118,18 +116,24 @@ namespace RallaTor.Tienda.MainForms.Controls
             // 
             // txtCuenta
             // 
+            this.txtCuenta.Appearance.Font = new System.Drawing.Font("Arial", 18F);
+            this.txtCuenta.Appearance.Options.UseFont = true;
             this.txtCuenta.AutoHeight = false;
             this.txtCuenta.MaxLength = 30;
             this.txtCuenta.Name = "txtCuenta";
             // 
             // txtCheque
             // 
+            this.txtCheque.Appearance.Font = new System.Drawing.Font("Arial", 18F);
+            this.txtCheque.Appearance.Options.UseFont = true;
             this.txtCheque.AutoHeight = false;
             this.txtCheque.MaxLength = 30;
             this.txtCheque.Name = "txtCheque";
             // 
             // txtMonto
             // 
+            this.txtMonto.Appearance.Font = new System.Drawing.Font("Arial", 18F);
+            this.txtMonto.Appearance.Options.UseFont = true;
             this.txtMonto.AutoHeight = false;
             this.txtMonto.Mask.EditMask = "n2";
             this.txtMonto.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;

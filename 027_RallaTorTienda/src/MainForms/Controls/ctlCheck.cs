@@ -79,6 +79,7 @@ namespace RallaTor.Tienda.MainForms.Controls
 
             frmPayments f = LineaPago.Pantalla(this);
 
+            // A check payment line carries TIPO_PAGO 4 (PaymentType.Check numbers the screen's button).
             DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, 4, monto * Rate, monto * Rate, Rate, Currency, monto);
             if (rowPagos == null) return;
 

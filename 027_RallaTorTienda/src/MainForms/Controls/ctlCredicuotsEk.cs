@@ -71,10 +71,10 @@ namespace RallaTor.Tienda.MainForms.Controls
 
             // A receipt without CrediCuotas payments yet starts a new reference; later ones of the
             // same receipt join it, so that the invoicing charges them all.
-            if (ref_sec == string.Empty || f.DsRecibo.WMS_PAGO_DOCUMENTOS.Select("TIPO_PAGO = 34").Length == 0)
+            if (ref_sec == string.Empty || f.DsRecibo.WMS_PAGO_DOCUMENTOS.Select("TIPO_PAGO = " + (int)PaymentType.CredicuotsEk).Length == 0)
                 ref_sec = Helpers.ObjToStr(CApp.GetSecuence("TDA_S_CREDICUOTSEK"));
 
-            DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, 34, monto, monto, Rate, Currency, pCurrencyValue);
+            DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, (int)PaymentType.CredicuotsEk, monto, monto, Rate, Currency, pCurrencyValue);
             if (rowPagos == null) return;
 
             QueryParams qp = new QueryParams();

@@ -122,6 +122,7 @@ namespace RallaTor.Tienda.MainForms.Controls
 
             frmPayments f = LineaPago.Pantalla(this);
 
+            // A card payment line carries TIPO_PAGO 1 (PaymentType.CreditCard numbers the screen's button).
             DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, 1, monto * Rate, monto * Rate, Rate, Currency, monto);
             if (rowPagos == null) return;
 

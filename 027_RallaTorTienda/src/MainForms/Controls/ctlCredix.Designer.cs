@@ -31,8 +31,6 @@ namespace RallaTor.Tienda.MainForms.Controls
             // 
             // Vgc
             // 
-            this.Vgc.Appearance.Category.Font = new System.Drawing.Font("Arial", 20.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.Vgc.Appearance.Category.Options.UseFont = true;
             this.Vgc.Appearance.FocusedRow.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Vgc.Appearance.FocusedRow.Options.UseFont = true;
             this.Vgc.Appearance.RecordValue.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -58,18 +56,24 @@ namespace RallaTor.Tienda.MainForms.Controls
             // 
             // txtCedula
             // 
+            this.txtCedula.Appearance.Font = new System.Drawing.Font("Arial", 18F);
+            this.txtCedula.Appearance.Options.UseFont = true;
             this.txtCedula.AutoHeight = false;
             this.txtCedula.MaxLength = 30;
             this.txtCedula.Name = "txtCedula";
             // 
             // txtAutorizacion
             // 
+            this.txtAutorizacion.Appearance.Font = new System.Drawing.Font("Arial", 18F);
+            this.txtAutorizacion.Appearance.Options.UseFont = true;
             this.txtAutorizacion.AutoHeight = false;
             this.txtAutorizacion.MaxLength = 30;
             this.txtAutorizacion.Name = "txtAutorizacion";
             // 
             // txtMonto
             // 
+            this.txtMonto.Appearance.Font = new System.Drawing.Font("Arial", 18F);
+            this.txtMonto.Appearance.Options.UseFont = true;
             this.txtMonto.AutoHeight = false;
             this.txtMonto.Mask.EditMask = "n2";
             this.txtMonto.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;

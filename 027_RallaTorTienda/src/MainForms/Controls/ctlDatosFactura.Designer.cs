@@ -31,8 +31,6 @@ namespace RallaTor.Tienda.MainForms.Controls
             // 
             // Vgc
             // 
-            this.Vgc.Appearance.Category.Font = new System.Drawing.Font("Arial", 20.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.Vgc.Appearance.Category.Options.UseFont = true;
             this.Vgc.Appearance.FocusedRow.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Vgc.Appearance.FocusedRow.Options.UseFont = true;
             this.Vgc.Appearance.RecordValue.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -58,18 +56,24 @@ namespace RallaTor.Tienda.MainForms.Controls
             // 
             // txtSerie
             // 
+            this.txtSerie.Appearance.Font = new System.Drawing.Font("Arial", 18F);
+            this.txtSerie.Appearance.Options.UseFont = true;
             this.txtSerie.AutoHeight = false;
             this.txtSerie.MaxLength = 20;
             this.txtSerie.Name = "txtSerie";
             // 
             // txtFactura
             // 
+            this.txtFactura.Appearance.Font = new System.Drawing.Font("Arial", 18F);
+            this.txtFactura.Appearance.Options.UseFont = true;
             this.txtFactura.AutoHeight = false;
             this.txtFactura.MaxLength = 30;
             this.txtFactura.Name = "txtFactura";
             // 
             // dteEmision
             // 
+            this.dteEmision.Appearance.Font = new System.Drawing.Font("Arial", 18F);
+            this.dteEmision.Appearance.Options.UseFont = true;
             this.dteEmision.AutoHeight = false;
             this.dteEmision.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});

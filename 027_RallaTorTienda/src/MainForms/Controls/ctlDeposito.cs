@@ -67,7 +67,7 @@ namespace RallaTor.Tienda.MainForms.Controls
 
             frmPayments f = LineaPago.Pantalla(this);
 
-            DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, 10, monto * Rate, monto * Rate, Rate, Currency, monto);
+            DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, (int)PaymentType.Deposit, monto * Rate, monto * Rate, Rate, Currency, monto);
             if (rowPagos == null) return;
 
             string banco = LineaPago.Texto(rowEMISOR.Properties.Value);

@@ -60,7 +60,7 @@ namespace RallaTor.Tienda.MainForms.Controls
 
             frmPayments f = LineaPago.Pantalla(this);
 
-            DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, 12, monto * Rate, monto * Rate, Rate, Currency, monto);
+            DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, (int)PaymentType.ExencionImpuesto, monto * Rate, monto * Rate, Rate, Currency, monto);
             if (rowPagos == null) return;
 
             rowPagos.AUTORIZACION = constancia;

@@ -28,8 +28,6 @@ namespace RallaTor.Tienda.MainForms.Controls
             // 
             // vGridControl
             // 
-            this.vGridControl.Appearance.Category.Font = new System.Drawing.Font("Arial", 20.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.vGridControl.Appearance.Category.Options.UseFont = true;
             this.vGridControl.Appearance.FocusedRow.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.vGridControl.Appearance.FocusedRow.Options.UseFont = true;
             this.vGridControl.Appearance.RecordValue.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -54,12 +52,16 @@ namespace RallaTor.Tienda.MainForms.Controls
             // 
             // txtVoucher
             // 
+            this.txtVoucher.Appearance.Font = new System.Drawing.Font("Arial", 18F);
+            this.txtVoucher.Appearance.Options.UseFont = true;
             this.txtVoucher.AutoHeight = false;
             this.txtVoucher.MaxLength = 30;
             this.txtVoucher.Name = "txtVoucher";
             // 
             // txtMonto
             // 
+            this.txtMonto.Appearance.Font = new System.Drawing.Font("Arial", 18F);
+            this.txtMonto.Appearance.Options.UseFont = true;
             this.txtMonto.AutoHeight = false;
             this.txtMonto.Mask.EditMask = "n2";
             this.txtMonto.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;

@@ -61,7 +61,7 @@ namespace RallaTor.Tienda.MainForms.Controls
 
             frmPayments f = LineaPago.Pantalla(this);
 
-            DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, 35, monto, monto, Rate, Currency, pCurrencyValue);
+            DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, (int)PaymentType.Flexi, monto, monto, Rate, Currency, pCurrencyValue);
             if (rowPagos == null) return;
 
             rowPagos.AUTORIZACION = voucher;

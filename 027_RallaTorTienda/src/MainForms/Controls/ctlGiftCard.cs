@@ -69,7 +69,7 @@ namespace RallaTor.Tienda.MainForms.Controls
 
             frmPayments f = LineaPago.Pantalla(this);
 
-            DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, 14, monto, monto, Rate, Currency, pCurrencyValue);
+            DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, (int)PaymentType.GiftCard, monto, monto, Rate, Currency, pCurrencyValue);
             if (rowPagos == null) return;
 
             rowPagos.TARJETA = pTarjeta.Trim();

@@ -93,7 +93,7 @@ namespace RallaTor.Tienda.MainForms.Controls
 
             frmPayments f = LineaPago.Pantalla(this);
 
-            DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, 15, monto, monto, Rate, Currency, pCurrencyValue);
+            DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, (int)PaymentType.Prepayments, monto, monto, Rate, Currency, pCurrencyValue);
             if (rowPagos == null) return;
 
             // The advance is taken from the customer against the invoice. The billing reads only

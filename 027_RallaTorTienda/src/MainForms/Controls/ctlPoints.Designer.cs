@@ -28,8 +28,6 @@ namespace RallaTor.Tienda.MainForms.Controls
             // 
             // Vgc
             // 
-            this.Vgc.Appearance.Category.Font = new System.Drawing.Font("Arial", 20.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.Vgc.Appearance.Category.Options.UseFont = true;
             this.Vgc.Appearance.FocusedRow.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Vgc.Appearance.FocusedRow.Options.UseFont = true;
             this.Vgc.Appearance.RecordValue.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -54,6 +52,8 @@ namespace RallaTor.Tienda.MainForms.Controls
             // 
             // txtSaldo
             // 
+            this.txtSaldo.Appearance.Font = new System.Drawing.Font("Arial", 18F);
+            this.txtSaldo.Appearance.Options.UseFont = true;
             this.txtSaldo.AutoHeight = false;
             this.txtSaldo.Mask.EditMask = "n2";
             this.txtSaldo.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
@@ -62,6 +62,8 @@ namespace RallaTor.Tienda.MainForms.Controls
             // 
             // txtMonto
             // 
+            this.txtMonto.Appearance.Font = new System.Drawing.Font("Arial", 18F);
+            this.txtMonto.Appearance.Options.UseFont = true;
             this.txtMonto.AutoHeight = false;
             this.txtMonto.Mask.EditMask = "n2";
             this.txtMonto.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;

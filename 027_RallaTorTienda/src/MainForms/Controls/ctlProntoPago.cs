@@ -55,7 +55,7 @@ namespace RallaTor.Tienda.MainForms.Controls
 
             frmPayments f = LineaPago.Pantalla(this);
 
-            DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, 8, monto * Rate, monto * Rate, Rate, Currency, monto);
+            DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, (int)PaymentType.ProntoPago, monto * Rate, monto * Rate, Rate, Currency, monto);
             if (rowPagos == null) return;
 
             LineaPago.Agregar(f, rowPagos);

@@ -11,9 +11,9 @@ namespace RallaTor.Tienda.MainForms.Controls
 {
     /// <summary>
     /// Payment by SINPE Móvil. The control takes the payer's identification and the amount and
-    /// records them for the order (or for the documents a receipt pays); when the invoice is made,
-    /// frmPayments reads that record (ObtCliente), asks the SINPE service for a token and links the
-    /// payment to it.
+    /// records them as a pending SINPE payment of the order (or of the documents a receipt pays);
+    /// when the invoice is made, frmPayments reads it back (ObtCliente), asks the SINPE service for
+    /// a token and links the payment with it.
     /// </summary>
     public partial class ctlSinpeMovil : UserControl
     {
@@ -67,20 +67,23 @@ namespace RallaTor.Tienda.MainForms.Controls
 
             frmPayments f = LineaPago.Pantalla(this);
 
-            DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, 37, monto, monto, Rate, Currency, pCurrencyValue);
+            DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, (int)PaymentType.SinpeMovil, monto, monto, Rate, Currency, pCurrencyValue);
             if (rowPagos == null) return;
 
-            // The record is kept under the key the invoicing looks it up by: the order, or the
-            // documents of the receipt.
-            string documento = p_documentos;
-            if (documento == null)
-                documento = f.DsPedido.WMS_DOCUMENTOS.Count > 0 ? f.DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO.ToString() : rowPagos.DOCUMENTO.ToString();
+            // The payment is recorded, pending, under the key the invoicing looks it up by: the
+            // order, or the (first) document of those a receipt pays.
+            string documento;
+            if (Helpers.ObjToStr(p_documentos).Trim() != string.Empty)
+                documento = p_documentos.Split(',')[0].Trim();
+            else if (f.DsPedido.WMS_DOCUMENTOS.Count > 0)
+                documento = f.DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO.ToString();
+            else
+                documento = rowPagos.DOCUMENTO.ToString();
 
             QueryParams qp = new QueryParams();
-            qp.AddReplaceParam("DOCUMENTO", documento.Replace("'", "''"));
+            qp.AddReplaceParam("DOCUMENTO", Helpers.StringToLong(documento).ToString());
             qp.AddReplaceParam("CEDULA", cedula.Replace("'", "''"));
             qp.AddReplaceParam("MONTO", monto.ToString(CultureInfo.InvariantCulture));
-            qp.AddReplaceParam("USUARIO", CApp.usuario);
             CApp.bll.ExecuteSql("RegistrarPagoSinpe", qp, "PDV");
 
             rowPagos.TARJETA = cedula;
