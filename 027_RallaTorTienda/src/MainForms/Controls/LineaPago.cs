@@ -22,7 +22,7 @@ namespace RallaTor.Tienda.MainForms.Controls
         /// The payment screen that hosts the control. Like ctlCash, the control only works placed
         /// in frmPayments' payment panel.
         /// </summary>
-        public static frmPayments Pantalla(Control pControl)
+        public static frmPayments Pantalla(System.Windows.Forms.Control pControl)
         {
             return (frmPayments)pControl.FindForm();
         }
