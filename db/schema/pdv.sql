@@ -512,3 +512,65 @@ CREATE TABLE IF NOT EXISTS EC_PAGOS_EFECTIVO (
   USUARIO VARCHAR2(200),
   FECHA DATE
 );
+-- Payment controls of the payment screen (payments2).
+-- What a payment line keeps of the payment besides its amounts: the card issuer or the bank
+-- (EMISOR), the card, account, phone or identification (TARJETA), the authorization, check, slip,
+-- voucher or certificate number (AUTORIZACION) and the voucher it redeems (VALE).
+ALTER TABLE WMS_PAGO_DOCUMENTOS ADD COLUMN IF NOT EXISTS EMISOR NUMBER(18);
+ALTER TABLE WMS_PAGO_DOCUMENTOS ADD COLUMN IF NOT EXISTS TARJETA VARCHAR2(100);
+ALTER TABLE WMS_PAGO_DOCUMENTOS ADD COLUMN IF NOT EXISTS AUTORIZACION VARCHAR2(100);
+ALTER TABLE WMS_PAGO_DOCUMENTOS ADD COLUMN IF NOT EXISTS VALE NUMBER(18);
+
+-- The vouchers issued for what is left of a voucher (dlgGiftCard), and the VAT percentage of a
+-- product (GetIVA), with which a voucher of type A becomes a credit note.
+CREATE SEQUENCE IF NOT EXISTS DOC_S_VALE;
+ALTER TABLE WMS_SKUS ADD COLUMN IF NOT EXISTS PORCENTAJE_IVA NUMBER(18,4);
+
+-- The CrediCuotas EK purchases of a receipt, under the reference that the invoicing charges them by
+-- (CCREDCUOTSEK); SUCURSAL is the CrediCuotas branch, when one is configured.
+CREATE SEQUENCE IF NOT EXISTS TDA_S_CREDICUOTSEK;
+CREATE TABLE IF NOT EXISTS TDA_PAGOS_CREDICUOTSEK (
+  ID NUMBER(18) NOT NULL PRIMARY KEY,
+  REFERENCIA VARCHAR2(30) NOT NULL,
+  SUCURSAL VARCHAR2(30),
+  IDENTIFICACION VARCHAR2(30),
+  MONTO NUMBER(18,4),
+  FECHA DATE,
+  DOCUMENTO NUMBER(18),
+  USUARIO VARCHAR2(30)
+);
+
+-- The SINPE Móvil transfers, ESTADO 'V' once linked to a document (SINPE_P_VINCULA_PAGO); the
+-- SINPE Móvil payment control records each payment taken as a pending one (ESTADO 'P') under the
+-- order or the document a receipt pays, which the invoicing reads back (ObtCliente) to link it.
+CREATE TABLE IF NOT EXISTS SINPE_PAGOS (
+  ID NUMBER(18) NOT NULL PRIMARY KEY,
+  CEDULA VARCHAR2(40),
+  MONTO NUMBER(18,4),
+  DOCUMENTO NUMBER(18),
+  ESTADO VARCHAR2(1),
+  VINCULADO_POR VARCHAR2(30),
+  FECHA_VINCULO DATE
+);
+CREATE SEQUENCE IF NOT EXISTS SINPE_S_PAGOS;
+
+DELIMITER //
+-- Takes an amount paid with advances off the customer's advances (receipts with an open balance and
+-- no parent document), the oldest first; the customer is the one of the invoice paid.
+CREATE OR REPLACE PROCEDURE POS_P_COBRAR_ANTICIPO(p_factura NUMBER, p_monto NUMBER) AS
+  resto NUMBER := p_monto;
+  v_socio NUMBER;
+  parte NUMBER;
+BEGIN
+  SELECT MAX(SOCIO) INTO v_socio FROM WMS_DOCUMENTOS WHERE DOCUMENTO = p_factura;
+  FOR a IN (SELECT DOCUMENTO, SALDO FROM WMS_DOCUMENTOS
+             WHERE SOCIO = v_socio AND TIPO_DOCUMENTO = 'R' AND DOCUMENTO_PADRE IS NULL AND SALDO > 0
+             ORDER BY FECHA_EMISION, DOCUMENTO) LOOP
+    EXIT WHEN resto <= 0;
+    parte := LEAST(a.SALDO, resto);
+    UPDATE WMS_DOCUMENTOS SET SALDO = SALDO - parte WHERE DOCUMENTO = a.DOCUMENTO;
+    resto := resto - parte;
+  END LOOP;
+END;
+//
+DELIMITER ;
