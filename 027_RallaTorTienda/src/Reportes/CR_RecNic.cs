@@ -1,0 +1,57 @@
+namespace RallaTor.Tienda.Reportes
+{
+    using System.ComponentModel;
+    using CrystalDecisions.CrystalReports.Engine;
+
+    /// <summary>
+    /// Typed wrapper over the CR_RecNic.rpt layout: the shift report of the Claro Nicaragua top-ups of a shift (dsArqRecNic).
+    /// The caller loads the layout from its path and hands the data set over with SetDataSource.
+    /// </summary>
+    public class CR_RecNic : ReportClass
+    {
+        public CR_RecNic()
+        {
+        }
+
+        /// <summary>
+        /// Setters are empty so the resource names stay fixed; assigning them has no effect.
+        /// </summary>
+        public override string ResourceName
+        {
+            get => "CR_RecNic.rpt";
+            set { }
+        }
+
+        public override bool NewGenerator
+        {
+            get => true;
+            set { }
+        }
+
+        public override string FullResourceName
+        {
+            get => "RallaTor.Tienda.Reportes.CR_RecNic.rpt";
+            set { }
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Section Section1 => base.ReportDefinition.Sections[0];
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Section Section2 => base.ReportDefinition.Sections[1];
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Section Section3 => base.ReportDefinition.Sections[2];
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Section Section4 => base.ReportDefinition.Sections[3];
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Section Section5 => base.ReportDefinition.Sections[4];
+    }
+}
