@@ -476,7 +476,7 @@ namespace RallaTor.Tienda.MainForms.Forms.OtrosServ.RapiBAC
             }
             // Card data is copied only when the read ends with TRX_NONE. On failure the port is
             // left open and the earlier card values are kept.
-            if (vPinpad.rCardResult == TrxError.TRX_NONE)
+            if (vPinpad.rCardResult == TrxError.NO_ERROR)
             {
                 // The pin block is stored with the key serial number appended, and the serial
                 // number is also kept by itself.

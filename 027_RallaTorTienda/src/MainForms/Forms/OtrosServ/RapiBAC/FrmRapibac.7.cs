@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using RallaTor.Tienda.RapiBac2;
 using System.Data.OleDb;
 using RallaTor.Utils;
-using RallaTor.Tienda.RapiBac2.ClientTerminalServiceClient;
+using static RallaTor.Tienda.RapiBac2.ClientTerminalServiceClient;
 using System.ServiceModel;
 using RallaTor.GUI;
 
