@@ -331,8 +331,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Express
 
         private void tsbtnRefrescar_Click(object sender, EventArgs e)
         {
-            cbxOpcionesBusqueda.SelectedIndex = -1;
-            txtBusqueda.Text = string.Empty;
+            // The search (by order or by guide) is run again.
             mBuscarNumOrden();
         }
 

@@ -1078,6 +1078,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Express
             this.cbxOpcionesBusqueda.Name = "cbxOpcionesBusqueda";
             this.cbxOpcionesBusqueda.Size = new System.Drawing.Size(120, 25);
             this.cbxOpcionesBusqueda.Items.AddRange(new object[] { "IDORDEN", "GUIA" });
+            this.cbxOpcionesBusqueda.SelectedIndex = 0;
             // 
             // txtBusqueda
             // 
