@@ -395,15 +395,15 @@ namespace RallaTor.Tienda.MainForms.Forms.Express
             // 
             // iCbxProv
             // 
-            this.iCbxProv.Location = new System.Drawing.Point(130, 100);
+            this.iCbxProv.Location = new System.Drawing.Point(90, 100);
             this.iCbxProv.Name = "iCbxProv";
-            this.iCbxProv.Size = new System.Drawing.Size(200, 26);
+            this.iCbxProv.Size = new System.Drawing.Size(150, 26);
             this.iCbxProv.TabIndex = 27;
             this.iCbxProv.Enabled = false;
             // 
             // lblCanton
             // 
-            this.lblCanton.Location = new System.Drawing.Point(340, 104);
+            this.lblCanton.Location = new System.Drawing.Point(250, 104);
             this.lblCanton.Name = "lblCanton";
             this.lblCanton.TabIndex = 28;
             this.lblCanton.Text = "Cantón";
@@ -411,15 +411,15 @@ namespace RallaTor.Tienda.MainForms.Forms.Express
             // 
             // iCbxCanton
             // 
-            this.iCbxCanton.Location = new System.Drawing.Point(460, 100);
+            this.iCbxCanton.Location = new System.Drawing.Point(320, 100);
             this.iCbxCanton.Name = "iCbxCanton";
-            this.iCbxCanton.Size = new System.Drawing.Size(180, 26);
+            this.iCbxCanton.Size = new System.Drawing.Size(150, 26);
             this.iCbxCanton.TabIndex = 29;
             this.iCbxCanton.Enabled = false;
             // 
             // lblDist
             // 
-            this.lblDist.Location = new System.Drawing.Point(650, 104);
+            this.lblDist.Location = new System.Drawing.Point(480, 104);
             this.lblDist.Name = "lblDist";
             this.lblDist.TabIndex = 30;
             this.lblDist.Text = "Distrito";
@@ -427,9 +427,9 @@ namespace RallaTor.Tienda.MainForms.Forms.Express
             // 
             // iCbxDistrito
             // 
-            this.iCbxDistrito.Location = new System.Drawing.Point(770, 100);
+            this.iCbxDistrito.Location = new System.Drawing.Point(550, 100);
             this.iCbxDistrito.Name = "iCbxDistrito";
-            this.iCbxDistrito.Size = new System.Drawing.Size(180, 26);
+            this.iCbxDistrito.Size = new System.Drawing.Size(150, 26);
             this.iCbxDistrito.TabIndex = 31;
             this.iCbxDistrito.Enabled = false;
             // 
@@ -445,7 +445,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Express
             // 
             this.rTxtBoxDirec.Location = new System.Drawing.Point(130, 134);
             this.rTxtBoxDirec.Name = "rTxtBoxDirec";
-            this.rTxtBoxDirec.Size = new System.Drawing.Size(700, 50);
+            this.rTxtBoxDirec.Size = new System.Drawing.Size(620, 50);
             this.rTxtBoxDirec.TabIndex = 33;
             this.rTxtBoxDirec.Enabled = false;
             // 

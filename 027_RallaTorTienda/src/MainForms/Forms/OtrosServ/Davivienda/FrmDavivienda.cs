@@ -82,6 +82,18 @@ namespace RallaTor.Tienda.MainForms.Forms.OtrosServ.Davivienda
                 this.lblComentario, this.txtComentario });
             this.pnDatos.Dock = DockStyle.Fill;
             this.pnDatos.Name = "pnDatos";
+            this.lblTipo.Name = "lblTipo";
+            this.cboTipo.Name = "cboTipo";
+            this.lblCedula.Name = "lblCedula";
+            this.txtCedula.Name = "txtCedula";
+            this.lblProducto.Name = "lblProducto";
+            this.txtProducto.Name = "txtProducto";
+            this.lblMoneda.Name = "lblMoneda";
+            this.cboMoneda.Name = "cboMoneda";
+            this.lblMonto.Name = "lblMonto";
+            this.txtMonto.Name = "txtMonto";
+            this.lblComentario.Name = "lblComentario";
+            this.txtComentario.Name = "txtComentario";
             Ubicar(this.lblTipo, this.cboTipo, "Transacción", 10);
             Ubicar(this.lblCedula, this.txtCedula, "Cédula", 44);
             Ubicar(this.lblProducto, this.txtProducto, "Número de tarjeta", 78);

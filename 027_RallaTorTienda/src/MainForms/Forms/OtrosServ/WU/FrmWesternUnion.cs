@@ -90,6 +90,18 @@ namespace RallaTor.Tienda.MainForms.Forms.OtrosServ.WU
             this.rbPago.Name = "rbPago";
             this.rbPago.Size = new Size(120, 24);
             this.rbPago.Text = "Pago";
+            this.lblMTCN.Name = "lblMTCN";
+            this.txtMTCN.Name = "txtMTCN";
+            this.lblRemitente.Name = "lblRemitente";
+            this.txtRemitente.Name = "txtRemitente";
+            this.lblBeneficiario.Name = "lblBeneficiario";
+            this.txtBeneficiario.Name = "txtBeneficiario";
+            this.lblPais.Name = "lblPais";
+            this.txtPais.Name = "txtPais";
+            this.lblMonto.Name = "lblMonto";
+            this.txtMonto.Name = "txtMonto";
+            this.lblCargos.Name = "lblCargos";
+            this.txtCargos.Name = "txtCargos";
             Ubicar(this.lblMTCN, this.txtMTCN, "MTCN", 44);
             Ubicar(this.lblRemitente, this.txtRemitente, "Remitente", 78);
             Ubicar(this.lblBeneficiario, this.txtBeneficiario, "Beneficiario", 112);
