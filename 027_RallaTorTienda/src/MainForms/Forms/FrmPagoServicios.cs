@@ -396,7 +396,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                 // After a confirmed entry, focus moves to the next control in tab order within
                 // layoutControl1, so fields can be filled one after another. When there is no next
                 // control, focus stays put.
-                System.Windows.Forms.Control next = this.layoutControl1.GetNextControl(ctrl.Control, true);
+                Control next = this.layoutControl1.GetNextControl(ctrl.Control, true);
                 if (next != null)
                     next.Focus();
             }
