@@ -162,7 +162,7 @@ namespace RallaTor.Tienda
                 // answers anything but Yes, the dialog stays open.
                 if (string.IsNullOrEmpty(this.vIdentificacion))
                 {
-                    if (CApp.ShowMessage("No ha seleccionado un registro, ¿desea salir de todas formas?", "Buscar Proveedor - Factura Electrónica", true, true) == System.Windows.Forms.DialogResult.Yes)
+                    if (CApp.ShowMessage("No ha seleccionado un registro, ¿desea salir de todas formas?", "Buscar Proveedor - Factura Electrónica", true, true) == System.Windows.Forms.DialogResult.OK)
                     {
                         this.DialogResult = System.Windows.Forms.DialogResult.OK;
                     }
