@@ -749,7 +749,7 @@ namespace RallaTor.BLL
             else
                 throw new Exception("No hay conexión por default");
         }
-        public DataSet getTypedDataSet(Type dsType, String[] tableNames)
+        public DataSet getTypedDataSet(Type dsType, params String[] tableNames)
         {
             if (defaultConnName != null)
             {

@@ -615,7 +615,7 @@ namespace RallaTor.Tienda.MainForms.Forms
         if (sender == null)
             row = GetCustomer(nitButtonEdit.Text);
         else
-            row = GetCustomer(((ButtonEdit)sender).Text);
+            row = GetCustomer(((DevExpress.XtraEditors.ButtonEdit)sender).Text);
         LoadObject(null, row);
         if (e != null && (e.KeyCode == Keys.Return || e.KeyCode == Keys.Tab && e.Modifiers == Keys.None))
             clienteButtonEdit.Focus();
