@@ -727,11 +727,11 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.lueEstado.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.lueEstado.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
-            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("CODE", "Código", 80, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near),
-            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("NAME", "Estado", 220, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near)});
-            this.lueEstado.Properties.DisplayMember = "NAME";
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("ESTADO", "Código", 80, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near),
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("DESCRIPCION", "Estado", 220, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near)});
+            this.lueEstado.Properties.DisplayMember = "DESCRIPCION";
             this.lueEstado.Properties.NullText = "";
-            this.lueEstado.Properties.ValueMember = "CODE";
+            this.lueEstado.Properties.ValueMember = "ESTADO";
             this.lueEstado.Size = new System.Drawing.Size(530, 20);
             this.lueEstado.TabIndex = 17;
             // 
