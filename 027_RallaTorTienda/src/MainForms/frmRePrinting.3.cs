@@ -70,7 +70,7 @@ namespace RallaTor.Tienda.MainForms
         }
 
         /// <summary>
-        /// Reads the document of the given type (F invoice, N credit note, C consolidated invoice, R
+        /// Reads the document of the given type (F invoice, N credit note, FC consolidated invoice, R
         /// receipt) with that series and number into TDA_V_FACTURAS, and its lines into
         /// TDA_DETALLE_PEDIDO. False when there is none.
         /// </summary>
@@ -118,7 +118,7 @@ namespace RallaTor.Tienda.MainForms
 
         private bool FindFacturaCons(string serie, decimal documento)
         {
-            bool encontrada = FindDocumento("C", serie, documento);
+            bool encontrada = FindDocumento("FC", serie, documento);
             if (encontrada)
                 HabilitarBotones(btnImprimirFC);
             return encontrada;
