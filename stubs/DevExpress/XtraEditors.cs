@@ -768,7 +768,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class SimpleButton : Button
+    public class SimpleButton : Button, IButtonControl
     {
         private BorderStyles buttonStyle;
 
@@ -803,6 +803,18 @@ namespace DevExpress.XtraEditors
             get => GetStyle(ControlStyles.Selectable);
             set { SetStyle(ControlStyles.Selectable, value); if (!value) TabStop = false; }
         }
+
+        /// <summary>
+        /// Clicks the button when it is enabled and shown, also when it never takes the focus
+        /// (Button.PerformClick does nothing for a control that cannot be selected).
+        /// </summary>
+        public new void PerformClick()
+        {
+            if (Enabled && Visible)
+                OnClick(EventArgs.Empty);
+        }
+
+        void IButtonControl.PerformClick() { PerformClick(); }
 
         private void ApplyAppearance()
         {

@@ -220,7 +220,7 @@ namespace RallaTor.Tienda.MainForms
             this.pnCaption.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnCaption.Location = new System.Drawing.Point(0, 0);
             this.pnCaption.Name = "pnCaption";
-            this.pnCaption.Size = new System.Drawing.Size(900, 40);
+            this.pnCaption.Size = new System.Drawing.Size(860, 40);
             this.pnCaption.TabIndex = 0;
             // 
             // lbCaption
@@ -231,7 +231,7 @@ namespace RallaTor.Tienda.MainForms
             this.lbCaption.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(66)))), ((int)(((byte)(139)))));
             this.lbCaption.Location = new System.Drawing.Point(2, 2);
             this.lbCaption.Name = "lbCaption";
-            this.lbCaption.Size = new System.Drawing.Size(896, 36);
+            this.lbCaption.Size = new System.Drawing.Size(856, 36);
             this.lbCaption.TabIndex = 0;
             this.lbCaption.Text = "Consola de ReImpresiones";
             this.lbCaption.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -242,7 +242,7 @@ namespace RallaTor.Tienda.MainForms
             this.xtraTabControl2.Location = new System.Drawing.Point(0, 40);
             this.xtraTabControl2.Name = "xtraTabControl2";
             this.xtraTabControl2.SelectedTabPage = this.xtraTabPage1;
-            this.xtraTabControl2.Size = new System.Drawing.Size(900, 480);
+            this.xtraTabControl2.Size = new System.Drawing.Size(860, 440);
             this.xtraTabControl2.TabIndex = 1;
             this.xtraTabControl2.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
             this.xtraTabPage1,
@@ -263,7 +263,7 @@ namespace RallaTor.Tienda.MainForms
             this.xtraTabPage1.Controls.Add(this.btnImprimirG);
             this.xtraTabPage1.Controls.Add(this.btnNotaCred);
             this.xtraTabPage1.Name = "xtraTabPage1";
-            this.xtraTabPage1.Size = new System.Drawing.Size(894, 452);
+            this.xtraTabPage1.Size = new System.Drawing.Size(854, 412);
             this.xtraTabPage1.Text = "[F7] Factura";
             // 
             // xtraTabPage2
@@ -271,7 +271,7 @@ namespace RallaTor.Tienda.MainForms
             this.xtraTabPage2.Controls.Add(this.vGridControl2);
             this.xtraTabPage2.Controls.Add(this.btnImprimirNC);
             this.xtraTabPage2.Name = "xtraTabPage2";
-            this.xtraTabPage2.Size = new System.Drawing.Size(894, 452);
+            this.xtraTabPage2.Size = new System.Drawing.Size(854, 412);
             this.xtraTabPage2.Text = "[F8] Nota de Crédito";
             // 
             // xtraTabPage3
@@ -279,7 +279,7 @@ namespace RallaTor.Tienda.MainForms
             this.xtraTabPage3.Controls.Add(this.vGridControl3);
             this.xtraTabPage3.Controls.Add(this.btnImprimirFC);
             this.xtraTabPage3.Name = "xtraTabPage3";
-            this.xtraTabPage3.Size = new System.Drawing.Size(894, 452);
+            this.xtraTabPage3.Size = new System.Drawing.Size(854, 412);
             this.xtraTabPage3.Text = "[F9] Factura Consolidada";
             // 
             // xtraTabPage4
@@ -287,7 +287,7 @@ namespace RallaTor.Tienda.MainForms
             this.xtraTabPage4.Controls.Add(this.btnReciboPago);
             this.xtraTabPage4.Controls.Add(this.label1);
             this.xtraTabPage4.Name = "xtraTabPage4";
-            this.xtraTabPage4.Size = new System.Drawing.Size(894, 452);
+            this.xtraTabPage4.Size = new System.Drawing.Size(854, 412);
             this.xtraTabPage4.Text = "Recibos de Pago";
             // 
             // xtraTabPage5
@@ -295,7 +295,7 @@ namespace RallaTor.Tienda.MainForms
             this.xtraTabPage5.Controls.Add(this.vGridControl4);
             this.xtraTabPage5.Controls.Add(this.btnRecibo);
             this.xtraTabPage5.Name = "xtraTabPage5";
-            this.xtraTabPage5.Size = new System.Drawing.Size(894, 452);
+            this.xtraTabPage5.Size = new System.Drawing.Size(854, 412);
             this.xtraTabPage5.Text = "[F10] Recibos";
             // 
             // xtraTabPage6
@@ -306,7 +306,7 @@ namespace RallaTor.Tienda.MainForms
             this.xtraTabPage6.Controls.Add(this.lblTipoGarantia);
             this.xtraTabPage6.Controls.Add(this.comboBoxEdit1);
             this.xtraTabPage6.Name = "xtraTabPage6";
-            this.xtraTabPage6.Size = new System.Drawing.Size(894, 452);
+            this.xtraTabPage6.Size = new System.Drawing.Size(854, 412);
             this.xtraTabPage6.Text = "[F11] Garantías";
             // 
             // xtraTabPage7
@@ -318,7 +318,7 @@ namespace RallaTor.Tienda.MainForms
             this.xtraTabPage7.Controls.Add(this.lblVoucher);
             this.xtraTabPage7.Controls.Add(this.txtVoucher);
             this.xtraTabPage7.Name = "xtraTabPage7";
-            this.xtraTabPage7.Size = new System.Drawing.Size(894, 452);
+            this.xtraTabPage7.Size = new System.Drawing.Size(854, 412);
             this.xtraTabPage7.Text = "[Alt+V] Vouchers";
             // 
             // vGridControl1
@@ -337,7 +337,7 @@ namespace RallaTor.Tienda.MainForms
             this.rowCliente,
             this.rowNit,
             this.rowTotal});
-            this.vGridControl1.Size = new System.Drawing.Size(600, 130);
+            this.vGridControl1.Size = new System.Drawing.Size(570, 130);
             this.vGridControl1.TabIndex = 0;
             // 
             // mrowFactura
@@ -385,7 +385,7 @@ namespace RallaTor.Tienda.MainForms
             this.rowClienteNC,
             this.rowNitNC,
             this.rowTotalNC});
-            this.vGridControl2.Size = new System.Drawing.Size(600, 130);
+            this.vGridControl2.Size = new System.Drawing.Size(570, 130);
             this.vGridControl2.TabIndex = 0;
             // 
             // multiEditorRow1
@@ -431,7 +431,7 @@ namespace RallaTor.Tienda.MainForms
             this.vGridControl3.Rows.AddRange(new DevExpress.XtraVerticalGrid.Rows.BaseRow[] {
             this.multiEditorRow2,
             this.rowTotalFC});
-            this.vGridControl3.Size = new System.Drawing.Size(600, 70);
+            this.vGridControl3.Size = new System.Drawing.Size(570, 70);
             this.vGridControl3.TabIndex = 0;
             // 
             // multiEditorRow2
@@ -467,7 +467,7 @@ namespace RallaTor.Tienda.MainForms
             this.rowClienteR,
             this.rowNitR,
             this.rowTotalR});
-            this.vGridControl4.Size = new System.Drawing.Size(600, 130);
+            this.vGridControl4.Size = new System.Drawing.Size(570, 130);
             this.vGridControl4.TabIndex = 0;
             // 
             // rowRecibo
@@ -512,7 +512,7 @@ namespace RallaTor.Tienda.MainForms
             this.vGridControl5.RowHeaderWidth = 200;
             this.vGridControl5.Rows.AddRange(new DevExpress.XtraVerticalGrid.Rows.BaseRow[] {
             this.merFactura});
-            this.vGridControl5.Size = new System.Drawing.Size(600, 40);
+            this.vGridControl5.Size = new System.Drawing.Size(570, 40);
             this.vGridControl5.TabIndex = 0;
             // 
             // merFactura
@@ -623,7 +623,7 @@ namespace RallaTor.Tienda.MainForms
             this.gridControl1.Location = new System.Drawing.Point(10, 150);
             this.gridControl1.MainView = this.gridView1;
             this.gridControl1.Name = "gridControl1";
-            this.gridControl1.Size = new System.Drawing.Size(600, 280);
+            this.gridControl1.Size = new System.Drawing.Size(570, 240);
             this.gridControl1.TabIndex = 1;
             this.gridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.gridView1});
@@ -683,7 +683,7 @@ namespace RallaTor.Tienda.MainForms
             this.gridControl5.Location = new System.Drawing.Point(10, 100);
             this.gridControl5.MainView = this.gridView5;
             this.gridControl5.Name = "gridControl5";
-            this.gridControl5.Size = new System.Drawing.Size(600, 330);
+            this.gridControl5.Size = new System.Drawing.Size(570, 290);
             this.gridControl5.TabIndex = 1;
             this.gridControl5.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.gridView5});
@@ -729,9 +729,9 @@ namespace RallaTor.Tienda.MainForms
             this.btnImprimirF.Appearance.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Bold);
             this.btnImprimirF.Appearance.Options.UseFont = true;
             this.btnImprimirF.Enabled = false;
-            this.btnImprimirF.Location = new System.Drawing.Point(630, 10);
+            this.btnImprimirF.Location = new System.Drawing.Point(596, 10);
             this.btnImprimirF.Name = "btnImprimirF";
-            this.btnImprimirF.Size = new System.Drawing.Size(250, 44);
+            this.btnImprimirF.Size = new System.Drawing.Size(250, 40);
             this.btnImprimirF.TabIndex = 2;
             this.btnImprimirF.Text = "[F3] Factura";
             this.btnImprimirF.Click += new System.EventHandler(this.btnImprimirF_Click);
@@ -742,9 +742,9 @@ namespace RallaTor.Tienda.MainForms
             this.btnImprimirP.Appearance.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Bold);
             this.btnImprimirP.Appearance.Options.UseFont = true;
             this.btnImprimirP.Enabled = false;
-            this.btnImprimirP.Location = new System.Drawing.Point(630, 62);
+            this.btnImprimirP.Location = new System.Drawing.Point(596, 62);
             this.btnImprimirP.Name = "btnImprimirP";
-            this.btnImprimirP.Size = new System.Drawing.Size(250, 44);
+            this.btnImprimirP.Size = new System.Drawing.Size(250, 40);
             this.btnImprimirP.TabIndex = 3;
             this.btnImprimirP.Text = "[F4] Pagaré";
             this.btnImprimirP.Click += new System.EventHandler(this.btnImprimirP_Click);
@@ -755,9 +755,9 @@ namespace RallaTor.Tienda.MainForms
             this.btnImprimirG.Appearance.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Bold);
             this.btnImprimirG.Appearance.Options.UseFont = true;
             this.btnImprimirG.Enabled = false;
-            this.btnImprimirG.Location = new System.Drawing.Point(630, 114);
+            this.btnImprimirG.Location = new System.Drawing.Point(596, 114);
             this.btnImprimirG.Name = "btnImprimirG";
-            this.btnImprimirG.Size = new System.Drawing.Size(250, 44);
+            this.btnImprimirG.Size = new System.Drawing.Size(250, 40);
             this.btnImprimirG.TabIndex = 4;
             this.btnImprimirG.Text = "[F5] Garantía";
             this.btnImprimirG.Click += new System.EventHandler(this.btnImprimirG_Click);
@@ -768,9 +768,9 @@ namespace RallaTor.Tienda.MainForms
             this.btnNotaCred.Appearance.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Bold);
             this.btnNotaCred.Appearance.Options.UseFont = true;
             this.btnNotaCred.Enabled = false;
-            this.btnNotaCred.Location = new System.Drawing.Point(630, 166);
+            this.btnNotaCred.Location = new System.Drawing.Point(596, 166);
             this.btnNotaCred.Name = "btnNotaCred";
-            this.btnNotaCred.Size = new System.Drawing.Size(250, 44);
+            this.btnNotaCred.Size = new System.Drawing.Size(250, 40);
             this.btnNotaCred.TabIndex = 5;
             this.btnNotaCred.Text = "[F6] Notas de Crédito";
             this.btnNotaCred.Click += new System.EventHandler(this.btnNotaCred_Click);
@@ -781,9 +781,9 @@ namespace RallaTor.Tienda.MainForms
             this.btnImprimirNC.Appearance.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Bold);
             this.btnImprimirNC.Appearance.Options.UseFont = true;
             this.btnImprimirNC.Enabled = false;
-            this.btnImprimirNC.Location = new System.Drawing.Point(630, 10);
+            this.btnImprimirNC.Location = new System.Drawing.Point(596, 10);
             this.btnImprimirNC.Name = "btnImprimirNC";
-            this.btnImprimirNC.Size = new System.Drawing.Size(250, 44);
+            this.btnImprimirNC.Size = new System.Drawing.Size(250, 40);
             this.btnImprimirNC.TabIndex = 2;
             this.btnImprimirNC.Text = "Imprimir";
             this.btnImprimirNC.Click += new System.EventHandler(this.btnImprimirNC_Click);
@@ -794,9 +794,9 @@ namespace RallaTor.Tienda.MainForms
             this.btnImprimirFC.Appearance.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Bold);
             this.btnImprimirFC.Appearance.Options.UseFont = true;
             this.btnImprimirFC.Enabled = false;
-            this.btnImprimirFC.Location = new System.Drawing.Point(630, 10);
+            this.btnImprimirFC.Location = new System.Drawing.Point(596, 10);
             this.btnImprimirFC.Name = "btnImprimirFC";
-            this.btnImprimirFC.Size = new System.Drawing.Size(250, 44);
+            this.btnImprimirFC.Size = new System.Drawing.Size(250, 40);
             this.btnImprimirFC.TabIndex = 2;
             this.btnImprimirFC.Text = "Imprimir";
             this.btnImprimirFC.Click += new System.EventHandler(this.btnImprimirFC_Click);
@@ -806,9 +806,9 @@ namespace RallaTor.Tienda.MainForms
             this.btnReciboPago.AllowFocus = false;
             this.btnReciboPago.Appearance.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Bold);
             this.btnReciboPago.Appearance.Options.UseFont = true;
-            this.btnReciboPago.Location = new System.Drawing.Point(630, 10);
+            this.btnReciboPago.Location = new System.Drawing.Point(596, 10);
             this.btnReciboPago.Name = "btnReciboPago";
-            this.btnReciboPago.Size = new System.Drawing.Size(250, 44);
+            this.btnReciboPago.Size = new System.Drawing.Size(250, 40);
             this.btnReciboPago.TabIndex = 2;
             this.btnReciboPago.Text = "Recibo de Pago";
             this.btnReciboPago.Click += new System.EventHandler(this.btnReciboPago_Click);
@@ -819,9 +819,9 @@ namespace RallaTor.Tienda.MainForms
             this.btnRecibo.Appearance.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Bold);
             this.btnRecibo.Appearance.Options.UseFont = true;
             this.btnRecibo.Enabled = false;
-            this.btnRecibo.Location = new System.Drawing.Point(630, 10);
+            this.btnRecibo.Location = new System.Drawing.Point(596, 10);
             this.btnRecibo.Name = "btnRecibo";
-            this.btnRecibo.Size = new System.Drawing.Size(250, 44);
+            this.btnRecibo.Size = new System.Drawing.Size(250, 40);
             this.btnRecibo.TabIndex = 2;
             this.btnRecibo.Text = "Imprimir";
             this.btnRecibo.Click += new System.EventHandler(this.btnRecibo_Click);
@@ -831,9 +831,9 @@ namespace RallaTor.Tienda.MainForms
             this.btnPrintWarranty.AllowFocus = false;
             this.btnPrintWarranty.Appearance.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Bold);
             this.btnPrintWarranty.Appearance.Options.UseFont = true;
-            this.btnPrintWarranty.Location = new System.Drawing.Point(630, 10);
+            this.btnPrintWarranty.Location = new System.Drawing.Point(596, 10);
             this.btnPrintWarranty.Name = "btnPrintWarranty";
-            this.btnPrintWarranty.Size = new System.Drawing.Size(250, 44);
+            this.btnPrintWarranty.Size = new System.Drawing.Size(250, 40);
             this.btnPrintWarranty.TabIndex = 2;
             this.btnPrintWarranty.Text = "Imprimir Garantía";
             this.btnPrintWarranty.Click += new System.EventHandler(this.btnPrintWarranty_Click);
@@ -843,9 +843,9 @@ namespace RallaTor.Tienda.MainForms
             this.sbtnVouchers.AllowFocus = false;
             this.sbtnVouchers.Appearance.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Bold);
             this.sbtnVouchers.Appearance.Options.UseFont = true;
-            this.sbtnVouchers.Location = new System.Drawing.Point(630, 50);
+            this.sbtnVouchers.Location = new System.Drawing.Point(596, 50);
             this.sbtnVouchers.Name = "sbtnVouchers";
-            this.sbtnVouchers.Size = new System.Drawing.Size(250, 44);
+            this.sbtnVouchers.Size = new System.Drawing.Size(250, 40);
             this.sbtnVouchers.TabIndex = 2;
             this.sbtnVouchers.Text = "[Alt+B] Voucher Tarjeta";
             this.sbtnVouchers.Click += new System.EventHandler(this.sbtnVouchers_Click);
@@ -855,9 +855,9 @@ namespace RallaTor.Tienda.MainForms
             this.sBtnCredix.AllowFocus = false;
             this.sBtnCredix.Appearance.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Bold);
             this.sBtnCredix.Appearance.Options.UseFont = true;
-            this.sBtnCredix.Location = new System.Drawing.Point(630, 102);
+            this.sBtnCredix.Location = new System.Drawing.Point(596, 102);
             this.sBtnCredix.Name = "sBtnCredix";
-            this.sBtnCredix.Size = new System.Drawing.Size(250, 44);
+            this.sBtnCredix.Size = new System.Drawing.Size(250, 40);
             this.sBtnCredix.TabIndex = 3;
             this.sBtnCredix.Text = "[Alt+C] Voucher Credix";
             this.sBtnCredix.Click += new System.EventHandler(this.sBtnCredix_Click);
@@ -867,9 +867,9 @@ namespace RallaTor.Tienda.MainForms
             this.sBtnMonedAlo.AllowFocus = false;
             this.sBtnMonedAlo.Appearance.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Bold);
             this.sBtnMonedAlo.Appearance.Options.UseFont = true;
-            this.sBtnMonedAlo.Location = new System.Drawing.Point(630, 154);
+            this.sBtnMonedAlo.Location = new System.Drawing.Point(596, 154);
             this.sBtnMonedAlo.Name = "sBtnMonedAlo";
-            this.sBtnMonedAlo.Size = new System.Drawing.Size(250, 44);
+            this.sBtnMonedAlo.Size = new System.Drawing.Size(250, 40);
             this.sBtnMonedAlo.TabIndex = 4;
             this.sBtnMonedAlo.Text = "[Alt+M] Voucher Monedero Alo";
             this.sBtnMonedAlo.Click += new System.EventHandler(this.sBtnMonedAlo_Click);
@@ -879,9 +879,9 @@ namespace RallaTor.Tienda.MainForms
             this.btnCredCuotsEk.AllowFocus = false;
             this.btnCredCuotsEk.Appearance.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Bold);
             this.btnCredCuotsEk.Appearance.Options.UseFont = true;
-            this.btnCredCuotsEk.Location = new System.Drawing.Point(630, 206);
+            this.btnCredCuotsEk.Location = new System.Drawing.Point(596, 206);
             this.btnCredCuotsEk.Name = "btnCredCuotsEk";
-            this.btnCredCuotsEk.Size = new System.Drawing.Size(250, 44);
+            this.btnCredCuotsEk.Size = new System.Drawing.Size(250, 40);
             this.btnCredCuotsEk.TabIndex = 5;
             this.btnCredCuotsEk.Text = "[Alt+E] Voucher CrediCuotas EK";
             this.btnCredCuotsEk.Click += new System.EventHandler(this.btnCredCuotsEk_Click);
@@ -934,7 +934,7 @@ namespace RallaTor.Tienda.MainForms
             this.label1.Font = new System.Drawing.Font("Arial", 12F);
             this.label1.Location = new System.Drawing.Point(12, 16);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(600, 60);
+            this.label1.Size = new System.Drawing.Size(570, 60);
             this.label1.TabIndex = 0;
             this.label1.Text = "Recibo de pago del documento";
             this.label1.Click += new System.EventHandler(this.label1_Click);
@@ -945,7 +945,7 @@ namespace RallaTor.Tienda.MainForms
             this.pnButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnButtons.Location = new System.Drawing.Point(0, 520);
             this.pnButtons.Name = "pnButtons";
-            this.pnButtons.Size = new System.Drawing.Size(900, 60);
+            this.pnButtons.Size = new System.Drawing.Size(860, 60);
             this.pnButtons.TabIndex = 2;
             // 
             // btnAceptarF
@@ -953,7 +953,7 @@ namespace RallaTor.Tienda.MainForms
             this.btnAceptarF.AllowFocus = false;
             this.btnAceptarF.Appearance.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
             this.btnAceptarF.Appearance.Options.UseFont = true;
-            this.btnAceptarF.Location = new System.Drawing.Point(690, 9);
+            this.btnAceptarF.Location = new System.Drawing.Point(656, 9);
             this.btnAceptarF.Name = "btnAceptarF";
             this.btnAceptarF.Size = new System.Drawing.Size(196, 42);
             this.btnAceptarF.TabIndex = 0;
@@ -984,7 +984,7 @@ namespace RallaTor.Tienda.MainForms
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(900, 580);
+            this.ClientSize = new System.Drawing.Size(860, 540);
             this.Controls.Add(this.xtraTabControl2);
             this.Controls.Add(this.pnButtons);
             this.Controls.Add(this.pnCaption);

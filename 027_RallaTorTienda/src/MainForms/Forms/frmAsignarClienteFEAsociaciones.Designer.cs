@@ -149,7 +149,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.dsTipoFactura = new RallaTor.Model.General.CgRefCodes();
             this.dsTipoProveedor = new RallaTor.Model.General.CgRefCodes();
             this.dsFormatoNC = new RallaTor.Model.General.CgRefCodes();
-            this.cDatosDocumentoBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.cDatosDocumentoBindingSource = new RallaTor.Tienda.MainForms.Forms.DatosDocumentoBindingSource(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.pnCaption)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pnArea)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl1)).BeginInit();
@@ -300,7 +300,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.pnCaption.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnCaption.Location = new System.Drawing.Point(0, 0);
             this.pnCaption.Name = "pnCaption";
-            this.pnCaption.Size = new System.Drawing.Size(900, 40);
+            this.pnCaption.Size = new System.Drawing.Size(860, 40);
             this.pnCaption.TabIndex = 0;
             // 
             // lbCaption
@@ -311,7 +311,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.lbCaption.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(66)))), ((int)(((byte)(139)))));
             this.lbCaption.Location = new System.Drawing.Point(2, 2);
             this.lbCaption.Name = "lbCaption";
-            this.lbCaption.Size = new System.Drawing.Size(896, 36);
+            this.lbCaption.Size = new System.Drawing.Size(856, 36);
             this.lbCaption.TabIndex = 0;
             this.lbCaption.Text = "Datos del Documento";
             this.lbCaption.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -324,7 +324,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.pnArea.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnArea.Location = new System.Drawing.Point(0, 40);
             this.pnArea.Name = "pnArea";
-            this.pnArea.Size = new System.Drawing.Size(900, 500);
+            this.pnArea.Size = new System.Drawing.Size(860, 460);
             this.pnArea.TabIndex = 1;
             // 
             // xtraTabControl1
@@ -333,7 +333,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.xtraTabControl1.Location = new System.Drawing.Point(2, 2);
             this.xtraTabControl1.Name = "xtraTabControl1";
             this.xtraTabControl1.SelectedTabPage = this.pgGenerales;
-            this.xtraTabControl1.Size = new System.Drawing.Size(716, 496);
+            this.xtraTabControl1.Size = new System.Drawing.Size(696, 456);
             this.xtraTabControl1.TabIndex = 0;
             this.xtraTabControl1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
             this.pgGenerales});
@@ -342,7 +342,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             // 
             this.pgGenerales.Controls.Add(this.layoutControl1);
             this.pgGenerales.Name = "pgGenerales";
-            this.pgGenerales.Size = new System.Drawing.Size(710, 468);
+            this.pgGenerales.Size = new System.Drawing.Size(690, 428);
             this.pgGenerales.Text = "Datos del cliente";
             // 
             // layoutControl1
@@ -405,18 +405,20 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.layoutControl1.Location = new System.Drawing.Point(0, 0);
             this.layoutControl1.Name = "layoutControl1";
             this.layoutControl1.Root = this.layoutControlGroup1;
-            this.layoutControl1.Size = new System.Drawing.Size(710, 468);
+            this.layoutControl1.Size = new System.Drawing.Size(690, 428);
             this.layoutControl1.TabIndex = 0;
             this.layoutControl1.Enter += new System.EventHandler(this.layoutControl1_Enter);
             // 
             // nitButtonEdit
             // 
             this.nitButtonEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Nit", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.nitButtonEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.nitButtonEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.nitButtonEdit.Location = new System.Drawing.Point(160, 12);
             this.nitButtonEdit.Name = "nitButtonEdit";
             this.nitButtonEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-            this.nitButtonEdit.Size = new System.Drawing.Size(530, 20);
+            this.nitButtonEdit.Size = new System.Drawing.Size(480, 20);
             this.nitButtonEdit.TabIndex = 0;
             this.nitButtonEdit.Properties.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.repNIT_ButtonClick);
             this.nitButtonEdit.Properties.KeyDown += new System.Windows.Forms.KeyEventHandler(this.repNIT_KeyDown);
@@ -427,11 +429,13 @@ namespace RallaTor.Tienda.MainForms.Forms
             // clienteButtonEdit
             // 
             this.clienteButtonEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Cliente", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.clienteButtonEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.clienteButtonEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.clienteButtonEdit.Location = new System.Drawing.Point(160, 38);
             this.clienteButtonEdit.Name = "clienteButtonEdit";
             this.clienteButtonEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-            this.clienteButtonEdit.Size = new System.Drawing.Size(530, 20);
+            this.clienteButtonEdit.Size = new System.Drawing.Size(480, 20);
             this.clienteButtonEdit.TabIndex = 1;
             this.clienteButtonEdit.KeyDown += new System.Windows.Forms.KeyEventHandler(this.clienteButtonEdit_KeyDown);
             // 
@@ -443,13 +447,15 @@ namespace RallaTor.Tienda.MainForms.Forms
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Delete)});
             this.beSocioFactura.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.beSocioFactura.Size = new System.Drawing.Size(530, 20);
+            this.beSocioFactura.Size = new System.Drawing.Size(480, 20);
             this.beSocioFactura.TabIndex = 2;
             this.beSocioFactura.Properties.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.beSocioFactura_Properties_ButtonClick);
             // 
             // vendedorLookUpEdit
             // 
             this.vendedorLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Vendedor", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.vendedorLookUpEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.vendedorLookUpEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.vendedorLookUpEdit.Location = new System.Drawing.Point(160, 90);
             this.vendedorLookUpEdit.Name = "vendedorLookUpEdit";
             this.vendedorLookUpEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -460,74 +466,90 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.vendedorLookUpEdit.Properties.DisplayMember = "NOMBRE";
             this.vendedorLookUpEdit.Properties.NullText = "";
             this.vendedorLookUpEdit.Properties.ValueMember = "USUARIO";
-            this.vendedorLookUpEdit.Size = new System.Drawing.Size(530, 20);
+            this.vendedorLookUpEdit.Size = new System.Drawing.Size(480, 20);
             this.vendedorLookUpEdit.TabIndex = 3;
             this.vendedorLookUpEdit.EditValueChanged += new System.EventHandler(this.vendedorLookUpEdit_EditValueChanged);
             // 
             // codigoTextEdit
             // 
             this.codigoTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Codigo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.codigoTextEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.codigoTextEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.codigoTextEdit.Location = new System.Drawing.Point(160, 116);
             this.codigoTextEdit.Name = "codigoTextEdit";
-            this.codigoTextEdit.Size = new System.Drawing.Size(530, 20);
+            this.codigoTextEdit.Size = new System.Drawing.Size(480, 20);
             this.codigoTextEdit.TabIndex = 4;
             // 
             // razonSocialTextEdit
             // 
             this.razonSocialTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "RazonSocial", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.razonSocialTextEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.razonSocialTextEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.razonSocialTextEdit.Location = new System.Drawing.Point(160, 142);
             this.razonSocialTextEdit.Name = "razonSocialTextEdit";
-            this.razonSocialTextEdit.Size = new System.Drawing.Size(530, 20);
+            this.razonSocialTextEdit.Size = new System.Drawing.Size(480, 20);
             this.razonSocialTextEdit.TabIndex = 5;
             // 
             // txtRegistroFiscal
             // 
             this.txtRegistroFiscal.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "RegistroFiscal", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.txtRegistroFiscal.DataBindings["EditValue"].FormattingEnabled = true;
+            this.txtRegistroFiscal.DataBindings["EditValue"].DataSourceNullValue = null;
             this.txtRegistroFiscal.Location = new System.Drawing.Point(160, 168);
             this.txtRegistroFiscal.Name = "txtRegistroFiscal";
-            this.txtRegistroFiscal.Size = new System.Drawing.Size(530, 20);
+            this.txtRegistroFiscal.Size = new System.Drawing.Size(480, 20);
             this.txtRegistroFiscal.TabIndex = 6;
             // 
             // telefonoTextEdit
             // 
             this.telefonoTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Telefono", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.telefonoTextEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.telefonoTextEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.telefonoTextEdit.Location = new System.Drawing.Point(160, 194);
             this.telefonoTextEdit.Name = "telefonoTextEdit";
-            this.telefonoTextEdit.Size = new System.Drawing.Size(530, 20);
+            this.telefonoTextEdit.Size = new System.Drawing.Size(480, 20);
             this.telefonoTextEdit.TabIndex = 7;
             // 
             // celularTextEdit
             // 
             this.celularTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Celular", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.celularTextEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.celularTextEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.celularTextEdit.Location = new System.Drawing.Point(160, 220);
             this.celularTextEdit.Name = "celularTextEdit";
-            this.celularTextEdit.Size = new System.Drawing.Size(530, 20);
+            this.celularTextEdit.Size = new System.Drawing.Size(480, 20);
             this.celularTextEdit.TabIndex = 8;
             // 
             // correoElectronicoTextEdit
             // 
             this.correoElectronicoTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "CorreoElectronico", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.correoElectronicoTextEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.correoElectronicoTextEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.correoElectronicoTextEdit.Location = new System.Drawing.Point(160, 246);
             this.correoElectronicoTextEdit.Name = "correoElectronicoTextEdit";
-            this.correoElectronicoTextEdit.Size = new System.Drawing.Size(530, 20);
+            this.correoElectronicoTextEdit.Size = new System.Drawing.Size(480, 20);
             this.correoElectronicoTextEdit.TabIndex = 9;
             // 
             // direccionTextEdit
             // 
             this.direccionTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Direccion", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.direccionTextEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.direccionTextEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.direccionTextEdit.Location = new System.Drawing.Point(160, 272);
             this.direccionTextEdit.Name = "direccionTextEdit";
-            this.direccionTextEdit.Size = new System.Drawing.Size(530, 20);
+            this.direccionTextEdit.Size = new System.Drawing.Size(480, 20);
             this.direccionTextEdit.TabIndex = 10;
             // 
             // regionButtonEdit
             // 
             this.regionButtonEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Region", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.regionButtonEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.regionButtonEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.regionButtonEdit.Location = new System.Drawing.Point(160, 298);
             this.regionButtonEdit.Name = "regionButtonEdit";
             this.regionButtonEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-            this.regionButtonEdit.Size = new System.Drawing.Size(530, 20);
+            this.regionButtonEdit.Size = new System.Drawing.Size(480, 20);
             this.regionButtonEdit.TabIndex = 11;
             this.regionButtonEdit.Properties.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.repRegion_ButtonClick);
             this.regionButtonEdit.EditValueChanged += new System.EventHandler(this.regionButtonEdit_EditValueChanged);
@@ -535,46 +557,58 @@ namespace RallaTor.Tienda.MainForms.Forms
             // descRegionTextEdit
             // 
             this.descRegionTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "DescRegion", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.descRegionTextEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.descRegionTextEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.descRegionTextEdit.Location = new System.Drawing.Point(160, 324);
             this.descRegionTextEdit.Name = "descRegionTextEdit";
-            this.descRegionTextEdit.Size = new System.Drawing.Size(530, 20);
+            this.descRegionTextEdit.Size = new System.Drawing.Size(480, 20);
             this.descRegionTextEdit.TabIndex = 12;
             // 
             // tarjetaTextEdit
             // 
             this.tarjetaTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Tarjeta", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.tarjetaTextEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.tarjetaTextEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.tarjetaTextEdit.Location = new System.Drawing.Point(160, 350);
             this.tarjetaTextEdit.Name = "tarjetaTextEdit";
-            this.tarjetaTextEdit.Size = new System.Drawing.Size(530, 20);
+            this.tarjetaTextEdit.Size = new System.Drawing.Size(480, 20);
             this.tarjetaTextEdit.TabIndex = 13;
             // 
             // direccionOficinaTextEdit
             // 
             this.direccionOficinaTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "DireccionOficina", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.direccionOficinaTextEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.direccionOficinaTextEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.direccionOficinaTextEdit.Location = new System.Drawing.Point(160, 376);
             this.direccionOficinaTextEdit.Name = "direccionOficinaTextEdit";
-            this.direccionOficinaTextEdit.Size = new System.Drawing.Size(530, 20);
+            this.direccionOficinaTextEdit.Size = new System.Drawing.Size(480, 20);
             this.direccionOficinaTextEdit.TabIndex = 14;
             // 
             // telefonoOficinaTextEdit
             // 
             this.telefonoOficinaTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "TelefonoOficina", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.telefonoOficinaTextEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.telefonoOficinaTextEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.telefonoOficinaTextEdit.Location = new System.Drawing.Point(160, 402);
             this.telefonoOficinaTextEdit.Name = "telefonoOficinaTextEdit";
-            this.telefonoOficinaTextEdit.Size = new System.Drawing.Size(530, 20);
+            this.telefonoOficinaTextEdit.Size = new System.Drawing.Size(480, 20);
             this.telefonoOficinaTextEdit.TabIndex = 15;
             // 
             // codigoPostalTextEdit
             // 
             this.codigoPostalTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "CodigoPostal", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.codigoPostalTextEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.codigoPostalTextEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.codigoPostalTextEdit.Location = new System.Drawing.Point(160, 428);
             this.codigoPostalTextEdit.Name = "codigoPostalTextEdit";
-            this.codigoPostalTextEdit.Size = new System.Drawing.Size(530, 20);
+            this.codigoPostalTextEdit.Size = new System.Drawing.Size(480, 20);
             this.codigoPostalTextEdit.TabIndex = 16;
             // 
             // lueEstado
             // 
             this.lueEstado.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Estado", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.lueEstado.DataBindings["EditValue"].FormattingEnabled = true;
+            this.lueEstado.DataBindings["EditValue"].DataSourceNullValue = null;
             this.lueEstado.Location = new System.Drawing.Point(160, 454);
             this.lueEstado.Name = "lueEstado";
             this.lueEstado.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -585,44 +619,54 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.lueEstado.Properties.DisplayMember = "DESCRIPCION";
             this.lueEstado.Properties.NullText = "";
             this.lueEstado.Properties.ValueMember = "ESTADO";
-            this.lueEstado.Size = new System.Drawing.Size(530, 20);
+            this.lueEstado.Size = new System.Drawing.Size(480, 20);
             this.lueEstado.TabIndex = 17;
             // 
             // txtCiudad
             // 
             this.txtCiudad.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Ciudad", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.txtCiudad.DataBindings["EditValue"].FormattingEnabled = true;
+            this.txtCiudad.DataBindings["EditValue"].DataSourceNullValue = null;
             this.txtCiudad.Location = new System.Drawing.Point(160, 480);
             this.txtCiudad.Name = "txtCiudad";
-            this.txtCiudad.Size = new System.Drawing.Size(530, 20);
+            this.txtCiudad.Size = new System.Drawing.Size(480, 20);
             this.txtCiudad.TabIndex = 18;
             // 
             // txtBlock
             // 
             this.txtBlock.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Block", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.txtBlock.DataBindings["EditValue"].FormattingEnabled = true;
+            this.txtBlock.DataBindings["EditValue"].DataSourceNullValue = null;
             this.txtBlock.Location = new System.Drawing.Point(160, 506);
             this.txtBlock.Name = "txtBlock";
-            this.txtBlock.Size = new System.Drawing.Size(530, 20);
+            this.txtBlock.Size = new System.Drawing.Size(480, 20);
             this.txtBlock.TabIndex = 19;
             // 
             // txtCalle
             // 
             this.txtCalle.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Calle", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.txtCalle.DataBindings["EditValue"].FormattingEnabled = true;
+            this.txtCalle.DataBindings["EditValue"].DataSourceNullValue = null;
             this.txtCalle.Location = new System.Drawing.Point(160, 532);
             this.txtCalle.Name = "txtCalle";
-            this.txtCalle.Size = new System.Drawing.Size(530, 20);
+            this.txtCalle.Size = new System.Drawing.Size(480, 20);
             this.txtCalle.TabIndex = 20;
             // 
             // fechaNacimientoDateEdit
             // 
             this.fechaNacimientoDateEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "FechaNacimiento", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.fechaNacimientoDateEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.fechaNacimientoDateEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.fechaNacimientoDateEdit.Location = new System.Drawing.Point(160, 558);
             this.fechaNacimientoDateEdit.Name = "fechaNacimientoDateEdit";
-            this.fechaNacimientoDateEdit.Size = new System.Drawing.Size(530, 20);
+            this.fechaNacimientoDateEdit.Size = new System.Drawing.Size(480, 20);
             this.fechaNacimientoDateEdit.TabIndex = 21;
             // 
             // sexoLookUpEdit
             // 
             this.sexoLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Sexo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.sexoLookUpEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.sexoLookUpEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.sexoLookUpEdit.Location = new System.Drawing.Point(160, 584);
             this.sexoLookUpEdit.Name = "sexoLookUpEdit";
             this.sexoLookUpEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -633,12 +677,14 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.sexoLookUpEdit.Properties.DisplayMember = "RV_MEANING";
             this.sexoLookUpEdit.Properties.NullText = "";
             this.sexoLookUpEdit.Properties.ValueMember = "RV_LOW_VALUE";
-            this.sexoLookUpEdit.Size = new System.Drawing.Size(530, 20);
+            this.sexoLookUpEdit.Size = new System.Drawing.Size(480, 20);
             this.sexoLookUpEdit.TabIndex = 22;
             // 
             // estadoCivilLookUpEdit
             // 
             this.estadoCivilLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "EstadoCivil", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.estadoCivilLookUpEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.estadoCivilLookUpEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.estadoCivilLookUpEdit.Location = new System.Drawing.Point(160, 610);
             this.estadoCivilLookUpEdit.Name = "estadoCivilLookUpEdit";
             this.estadoCivilLookUpEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -649,12 +695,14 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.estadoCivilLookUpEdit.Properties.DisplayMember = "RV_MEANING";
             this.estadoCivilLookUpEdit.Properties.NullText = "";
             this.estadoCivilLookUpEdit.Properties.ValueMember = "RV_LOW_VALUE";
-            this.estadoCivilLookUpEdit.Size = new System.Drawing.Size(530, 20);
+            this.estadoCivilLookUpEdit.Size = new System.Drawing.Size(480, 20);
             this.estadoCivilLookUpEdit.TabIndex = 23;
             // 
             // ocupacionLookUpEdit
             // 
             this.ocupacionLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Ocupacion", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.ocupacionLookUpEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.ocupacionLookUpEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.ocupacionLookUpEdit.Location = new System.Drawing.Point(160, 636);
             this.ocupacionLookUpEdit.Name = "ocupacionLookUpEdit";
             this.ocupacionLookUpEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -665,44 +713,54 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.ocupacionLookUpEdit.Properties.DisplayMember = "RV_MEANING";
             this.ocupacionLookUpEdit.Properties.NullText = "";
             this.ocupacionLookUpEdit.Properties.ValueMember = "RV_LOW_VALUE";
-            this.ocupacionLookUpEdit.Size = new System.Drawing.Size(530, 20);
+            this.ocupacionLookUpEdit.Size = new System.Drawing.Size(480, 20);
             this.ocupacionLookUpEdit.TabIndex = 24;
             // 
             // conyugueTextEdit
             // 
             this.conyugueTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Conyugue", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.conyugueTextEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.conyugueTextEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.conyugueTextEdit.Location = new System.Drawing.Point(160, 662);
             this.conyugueTextEdit.Name = "conyugueTextEdit";
-            this.conyugueTextEdit.Size = new System.Drawing.Size(530, 20);
+            this.conyugueTextEdit.Size = new System.Drawing.Size(480, 20);
             this.conyugueTextEdit.TabIndex = 25;
             // 
             // numeroHijosSpinEdit
             // 
             this.numeroHijosSpinEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "NumeroHijos", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.numeroHijosSpinEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.numeroHijosSpinEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.numeroHijosSpinEdit.Location = new System.Drawing.Point(160, 688);
             this.numeroHijosSpinEdit.Name = "numeroHijosSpinEdit";
-            this.numeroHijosSpinEdit.Size = new System.Drawing.Size(530, 20);
+            this.numeroHijosSpinEdit.Size = new System.Drawing.Size(480, 20);
             this.numeroHijosSpinEdit.TabIndex = 26;
             // 
             // fechaAniversarioDateEdit
             // 
             this.fechaAniversarioDateEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "FechaAniversario", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.fechaAniversarioDateEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.fechaAniversarioDateEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.fechaAniversarioDateEdit.Location = new System.Drawing.Point(160, 714);
             this.fechaAniversarioDateEdit.Name = "fechaAniversarioDateEdit";
-            this.fechaAniversarioDateEdit.Size = new System.Drawing.Size(530, 20);
+            this.fechaAniversarioDateEdit.Size = new System.Drawing.Size(480, 20);
             this.fechaAniversarioDateEdit.TabIndex = 27;
             // 
             // observacionesClienteMemoEdit
             // 
             this.observacionesClienteMemoEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "ObservacionesCliente", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.observacionesClienteMemoEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.observacionesClienteMemoEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.observacionesClienteMemoEdit.Location = new System.Drawing.Point(160, 740);
             this.observacionesClienteMemoEdit.Name = "observacionesClienteMemoEdit";
-            this.observacionesClienteMemoEdit.Size = new System.Drawing.Size(530, 60);
+            this.observacionesClienteMemoEdit.Size = new System.Drawing.Size(480, 60);
             this.observacionesClienteMemoEdit.TabIndex = 28;
             // 
             // lueClas1
             // 
             this.lueClas1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Clasificacion1", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.lueClas1.DataBindings["EditValue"].FormattingEnabled = true;
+            this.lueClas1.DataBindings["EditValue"].DataSourceNullValue = null;
             this.lueClas1.Location = new System.Drawing.Point(160, 766);
             this.lueClas1.Name = "lueClas1";
             this.lueClas1.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -713,12 +771,14 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.lueClas1.Properties.DisplayMember = "DESCRIPCION";
             this.lueClas1.Properties.NullText = "";
             this.lueClas1.Properties.ValueMember = "CLASIFICACION";
-            this.lueClas1.Size = new System.Drawing.Size(530, 20);
+            this.lueClas1.Size = new System.Drawing.Size(480, 20);
             this.lueClas1.TabIndex = 29;
             // 
             // lueClas2
             // 
             this.lueClas2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Clasificacion2", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.lueClas2.DataBindings["EditValue"].FormattingEnabled = true;
+            this.lueClas2.DataBindings["EditValue"].DataSourceNullValue = null;
             this.lueClas2.Location = new System.Drawing.Point(160, 792);
             this.lueClas2.Name = "lueClas2";
             this.lueClas2.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -729,12 +789,14 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.lueClas2.Properties.DisplayMember = "DESCRIPCION";
             this.lueClas2.Properties.NullText = "";
             this.lueClas2.Properties.ValueMember = "CLASIFICACION";
-            this.lueClas2.Size = new System.Drawing.Size(530, 20);
+            this.lueClas2.Size = new System.Drawing.Size(480, 20);
             this.lueClas2.TabIndex = 30;
             // 
             // lueClas3
             // 
             this.lueClas3.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Clasificacion3", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.lueClas3.DataBindings["EditValue"].FormattingEnabled = true;
+            this.lueClas3.DataBindings["EditValue"].DataSourceNullValue = null;
             this.lueClas3.Location = new System.Drawing.Point(160, 818);
             this.lueClas3.Name = "lueClas3";
             this.lueClas3.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -745,12 +807,14 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.lueClas3.Properties.DisplayMember = "DESCRIPCION";
             this.lueClas3.Properties.NullText = "";
             this.lueClas3.Properties.ValueMember = "CLASIFICACION";
-            this.lueClas3.Size = new System.Drawing.Size(530, 20);
+            this.lueClas3.Size = new System.Drawing.Size(480, 20);
             this.lueClas3.TabIndex = 31;
             // 
             // lueClas4
             // 
             this.lueClas4.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Clasificacion4", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.lueClas4.DataBindings["EditValue"].FormattingEnabled = true;
+            this.lueClas4.DataBindings["EditValue"].DataSourceNullValue = null;
             this.lueClas4.Location = new System.Drawing.Point(160, 844);
             this.lueClas4.Name = "lueClas4";
             this.lueClas4.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -761,12 +825,14 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.lueClas4.Properties.DisplayMember = "DESCRIPCION";
             this.lueClas4.Properties.NullText = "";
             this.lueClas4.Properties.ValueMember = "CLASIFICACION";
-            this.lueClas4.Size = new System.Drawing.Size(530, 20);
+            this.lueClas4.Size = new System.Drawing.Size(480, 20);
             this.lueClas4.TabIndex = 32;
             // 
             // lueClas5
             // 
             this.lueClas5.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Clasificacion5", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.lueClas5.DataBindings["EditValue"].FormattingEnabled = true;
+            this.lueClas5.DataBindings["EditValue"].DataSourceNullValue = null;
             this.lueClas5.Location = new System.Drawing.Point(160, 870);
             this.lueClas5.Name = "lueClas5";
             this.lueClas5.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -777,84 +843,104 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.lueClas5.Properties.DisplayMember = "DESCRIPCION";
             this.lueClas5.Properties.NullText = "";
             this.lueClas5.Properties.ValueMember = "CLASIFICACION";
-            this.lueClas5.Size = new System.Drawing.Size(530, 20);
+            this.lueClas5.Size = new System.Drawing.Size(480, 20);
             this.lueClas5.TabIndex = 33;
             // 
             // txtCustom1
             // 
             this.txtCustom1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Custom1", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.txtCustom1.DataBindings["EditValue"].FormattingEnabled = true;
+            this.txtCustom1.DataBindings["EditValue"].DataSourceNullValue = null;
             this.txtCustom1.Location = new System.Drawing.Point(160, 896);
             this.txtCustom1.Name = "txtCustom1";
-            this.txtCustom1.Size = new System.Drawing.Size(530, 20);
+            this.txtCustom1.Size = new System.Drawing.Size(480, 20);
             this.txtCustom1.TabIndex = 34;
             // 
             // txtCustom2
             // 
             this.txtCustom2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Custom2", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.txtCustom2.DataBindings["EditValue"].FormattingEnabled = true;
+            this.txtCustom2.DataBindings["EditValue"].DataSourceNullValue = null;
             this.txtCustom2.Location = new System.Drawing.Point(160, 922);
             this.txtCustom2.Name = "txtCustom2";
-            this.txtCustom2.Size = new System.Drawing.Size(530, 20);
+            this.txtCustom2.Size = new System.Drawing.Size(480, 20);
             this.txtCustom2.TabIndex = 35;
             // 
             // txtCustom3
             // 
             this.txtCustom3.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Custom3", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.txtCustom3.DataBindings["EditValue"].FormattingEnabled = true;
+            this.txtCustom3.DataBindings["EditValue"].DataSourceNullValue = null;
             this.txtCustom3.Location = new System.Drawing.Point(160, 948);
             this.txtCustom3.Name = "txtCustom3";
-            this.txtCustom3.Size = new System.Drawing.Size(530, 20);
+            this.txtCustom3.Size = new System.Drawing.Size(480, 20);
             this.txtCustom3.TabIndex = 36;
             // 
             // txtCustom4
             // 
             this.txtCustom4.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Custom4", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.txtCustom4.DataBindings["EditValue"].FormattingEnabled = true;
+            this.txtCustom4.DataBindings["EditValue"].DataSourceNullValue = null;
             this.txtCustom4.Location = new System.Drawing.Point(160, 974);
             this.txtCustom4.Name = "txtCustom4";
-            this.txtCustom4.Size = new System.Drawing.Size(530, 20);
+            this.txtCustom4.Size = new System.Drawing.Size(480, 20);
             this.txtCustom4.TabIndex = 37;
             // 
             // txtCustom5
             // 
             this.txtCustom5.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Custom5", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.txtCustom5.DataBindings["EditValue"].FormattingEnabled = true;
+            this.txtCustom5.DataBindings["EditValue"].DataSourceNullValue = null;
             this.txtCustom5.Location = new System.Drawing.Point(160, 1000);
             this.txtCustom5.Name = "txtCustom5";
-            this.txtCustom5.Size = new System.Drawing.Size(530, 20);
+            this.txtCustom5.Size = new System.Drawing.Size(480, 20);
             this.txtCustom5.TabIndex = 38;
             // 
             // txtCustom6
             // 
             this.txtCustom6.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Custom6", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.txtCustom6.DataBindings["EditValue"].FormattingEnabled = true;
+            this.txtCustom6.DataBindings["EditValue"].DataSourceNullValue = null;
             this.txtCustom6.Location = new System.Drawing.Point(160, 1026);
             this.txtCustom6.Name = "txtCustom6";
-            this.txtCustom6.Size = new System.Drawing.Size(530, 20);
+            this.txtCustom6.Size = new System.Drawing.Size(480, 20);
             this.txtCustom6.TabIndex = 39;
             // 
             // txtCustom7
             // 
             this.txtCustom7.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Custom7", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.txtCustom7.DataBindings["EditValue"].FormattingEnabled = true;
+            this.txtCustom7.DataBindings["EditValue"].DataSourceNullValue = null;
             this.txtCustom7.Location = new System.Drawing.Point(160, 1052);
             this.txtCustom7.Name = "txtCustom7";
-            this.txtCustom7.Size = new System.Drawing.Size(530, 20);
+            this.txtCustom7.Size = new System.Drawing.Size(480, 20);
             this.txtCustom7.TabIndex = 40;
             // 
             // txtCustom8
             // 
             this.txtCustom8.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Custom8", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.txtCustom8.DataBindings["EditValue"].FormattingEnabled = true;
+            this.txtCustom8.DataBindings["EditValue"].DataSourceNullValue = null;
             this.txtCustom8.Location = new System.Drawing.Point(160, 1078);
             this.txtCustom8.Name = "txtCustom8";
-            this.txtCustom8.Size = new System.Drawing.Size(530, 20);
+            this.txtCustom8.Size = new System.Drawing.Size(480, 20);
             this.txtCustom8.TabIndex = 41;
             // 
             // txtCustom9
             // 
             this.txtCustom9.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Custom9", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.txtCustom9.DataBindings["EditValue"].FormattingEnabled = true;
+            this.txtCustom9.DataBindings["EditValue"].DataSourceNullValue = null;
             this.txtCustom9.Location = new System.Drawing.Point(160, 1104);
             this.txtCustom9.Name = "txtCustom9";
-            this.txtCustom9.Size = new System.Drawing.Size(530, 20);
+            this.txtCustom9.Size = new System.Drawing.Size(480, 20);
             this.txtCustom9.TabIndex = 42;
             // 
             // lueTipoFactura
             // 
             this.lueTipoFactura.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "TipoFactura", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.lueTipoFactura.DataBindings["EditValue"].FormattingEnabled = true;
+            this.lueTipoFactura.DataBindings["EditValue"].DataSourceNullValue = null;
             this.lueTipoFactura.Location = new System.Drawing.Point(160, 1130);
             this.lueTipoFactura.Name = "lueTipoFactura";
             this.lueTipoFactura.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -865,12 +951,14 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.lueTipoFactura.Properties.DisplayMember = "RV_MEANING";
             this.lueTipoFactura.Properties.NullText = "";
             this.lueTipoFactura.Properties.ValueMember = "RV_LOW_VALUE";
-            this.lueTipoFactura.Size = new System.Drawing.Size(530, 20);
+            this.lueTipoFactura.Size = new System.Drawing.Size(480, 20);
             this.lueTipoFactura.TabIndex = 43;
             // 
             // tipoProveedorLookUpEdit
             // 
             this.tipoProveedorLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "TipoProveedor", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.tipoProveedorLookUpEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.tipoProveedorLookUpEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.tipoProveedorLookUpEdit.Location = new System.Drawing.Point(160, 1156);
             this.tipoProveedorLookUpEdit.Name = "tipoProveedorLookUpEdit";
             this.tipoProveedorLookUpEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -881,12 +969,14 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.tipoProveedorLookUpEdit.Properties.DisplayMember = "RV_MEANING";
             this.tipoProveedorLookUpEdit.Properties.NullText = "";
             this.tipoProveedorLookUpEdit.Properties.ValueMember = "RV_LOW_VALUE";
-            this.tipoProveedorLookUpEdit.Size = new System.Drawing.Size(530, 20);
+            this.tipoProveedorLookUpEdit.Size = new System.Drawing.Size(480, 20);
             this.tipoProveedorLookUpEdit.TabIndex = 44;
             // 
             // formatoNotaCreditoLookUpEdit
             // 
             this.formatoNotaCreditoLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "FormatoNotaCredito", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.formatoNotaCreditoLookUpEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.formatoNotaCreditoLookUpEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.formatoNotaCreditoLookUpEdit.Location = new System.Drawing.Point(160, 1182);
             this.formatoNotaCreditoLookUpEdit.Name = "formatoNotaCreditoLookUpEdit";
             this.formatoNotaCreditoLookUpEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -897,20 +987,24 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.formatoNotaCreditoLookUpEdit.Properties.DisplayMember = "RV_MEANING";
             this.formatoNotaCreditoLookUpEdit.Properties.NullText = "";
             this.formatoNotaCreditoLookUpEdit.Properties.ValueMember = "RV_LOW_VALUE";
-            this.formatoNotaCreditoLookUpEdit.Size = new System.Drawing.Size(530, 20);
+            this.formatoNotaCreditoLookUpEdit.Size = new System.Drawing.Size(480, 20);
             this.formatoNotaCreditoLookUpEdit.TabIndex = 45;
             // 
             // impuestoSpinEdit
             // 
             this.impuestoSpinEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Impuesto", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.impuestoSpinEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.impuestoSpinEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.impuestoSpinEdit.Location = new System.Drawing.Point(160, 1208);
             this.impuestoSpinEdit.Name = "impuestoSpinEdit";
-            this.impuestoSpinEdit.Size = new System.Drawing.Size(530, 20);
+            this.impuestoSpinEdit.Size = new System.Drawing.Size(480, 20);
             this.impuestoSpinEdit.TabIndex = 46;
             // 
             // vendedorAsignadoLookUpEdit
             // 
             this.vendedorAsignadoLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "VendedorAsignado", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.vendedorAsignadoLookUpEdit.DataBindings["EditValue"].FormattingEnabled = true;
+            this.vendedorAsignadoLookUpEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.vendedorAsignadoLookUpEdit.Location = new System.Drawing.Point(160, 1234);
             this.vendedorAsignadoLookUpEdit.Name = "vendedorAsignadoLookUpEdit";
             this.vendedorAsignadoLookUpEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -921,61 +1015,71 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.vendedorAsignadoLookUpEdit.Properties.DisplayMember = "NOMBRE";
             this.vendedorAsignadoLookUpEdit.Properties.NullText = "";
             this.vendedorAsignadoLookUpEdit.Properties.ValueMember = "USUARIO";
-            this.vendedorAsignadoLookUpEdit.Size = new System.Drawing.Size(530, 20);
+            this.vendedorAsignadoLookUpEdit.Size = new System.Drawing.Size(480, 20);
             this.vendedorAsignadoLookUpEdit.TabIndex = 47;
             // 
             // txtTarjeta1
             // 
             this.txtTarjeta1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Tarjeta1", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.txtTarjeta1.DataBindings["EditValue"].FormattingEnabled = true;
+            this.txtTarjeta1.DataBindings["EditValue"].DataSourceNullValue = null;
             this.txtTarjeta1.Location = new System.Drawing.Point(160, 1260);
             this.txtTarjeta1.Name = "txtTarjeta1";
-            this.txtTarjeta1.Size = new System.Drawing.Size(530, 20);
+            this.txtTarjeta1.Size = new System.Drawing.Size(480, 20);
             this.txtTarjeta1.TabIndex = 48;
             this.txtTarjeta1.Validating += new System.ComponentModel.CancelEventHandler(this.txtTarjeta1_Validating);
             // 
             // txtTarjeta2
             // 
             this.txtTarjeta2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Tarjeta2", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.txtTarjeta2.DataBindings["EditValue"].FormattingEnabled = true;
+            this.txtTarjeta2.DataBindings["EditValue"].DataSourceNullValue = null;
             this.txtTarjeta2.Location = new System.Drawing.Point(160, 1286);
             this.txtTarjeta2.Name = "txtTarjeta2";
-            this.txtTarjeta2.Size = new System.Drawing.Size(530, 20);
+            this.txtTarjeta2.Size = new System.Drawing.Size(480, 20);
             this.txtTarjeta2.TabIndex = 49;
             // 
             // datVencimiento
             // 
             this.datVencimiento.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "VencimientoTarjeta", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.datVencimiento.DataBindings["EditValue"].FormattingEnabled = true;
+            this.datVencimiento.DataBindings["EditValue"].DataSourceNullValue = null;
             this.datVencimiento.Location = new System.Drawing.Point(160, 1312);
             this.datVencimiento.Name = "datVencimiento";
-            this.datVencimiento.Size = new System.Drawing.Size(530, 20);
+            this.datVencimiento.Size = new System.Drawing.Size(480, 20);
             this.datVencimiento.TabIndex = 50;
             // 
             // txtLimiteCredito
             // 
-            this.txtLimiteCredito.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.cDatosDocumentoBindingSource, "Limite_credito", true));
+            this.txtLimiteCredito.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.cDatosDocumentoBindingSource, "Limite_credito", true, System.Windows.Forms.DataSourceUpdateMode.Never, ""));
+            this.txtLimiteCredito.DataBindings["Text"].FormattingEnabled = true;
             this.txtLimiteCredito.Location = new System.Drawing.Point(160, 1338);
             this.txtLimiteCredito.Name = "txtLimiteCredito";
             this.txtLimiteCredito.ReadOnly = true;
             this.txtLimiteCredito.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtLimiteCredito.Size = new System.Drawing.Size(530, 20);
+            this.txtLimiteCredito.Size = new System.Drawing.Size(480, 20);
             this.txtLimiteCredito.TabIndex = 51;
             // 
             // txtDisponible
             // 
-            this.txtDisponible.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.cDatosDocumentoBindingSource, "Disponible", true));
+            this.txtDisponible.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.cDatosDocumentoBindingSource, "Disponible", true, System.Windows.Forms.DataSourceUpdateMode.Never, ""));
+            this.txtDisponible.DataBindings["Text"].FormattingEnabled = true;
             this.txtDisponible.Location = new System.Drawing.Point(160, 1364);
             this.txtDisponible.Name = "txtDisponible";
             this.txtDisponible.ReadOnly = true;
             this.txtDisponible.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtDisponible.Size = new System.Drawing.Size(530, 20);
+            this.txtDisponible.Size = new System.Drawing.Size(480, 20);
             this.txtDisponible.TabIndex = 52;
             // 
             // txtPuntos
             // 
             this.txtPuntos.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.cDatosDocumentoBindingSource, "Puntos", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.txtPuntos.DataBindings["EditValue"].FormattingEnabled = true;
+            this.txtPuntos.DataBindings["EditValue"].DataSourceNullValue = null;
             this.txtPuntos.Location = new System.Drawing.Point(160, 1390);
             this.txtPuntos.Name = "txtPuntos";
             this.txtPuntos.Properties.ReadOnly = true;
-            this.txtPuntos.Size = new System.Drawing.Size(530, 20);
+            this.txtPuntos.Size = new System.Drawing.Size(480, 20);
             this.txtPuntos.TabIndex = 53;
             // 
             // layoutControlGroup1
@@ -1559,9 +1663,9 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.panelControl1.Controls.Add(this.btnCF);
             this.panelControl1.Controls.Add(this.btnTeclado);
             this.panelControl1.Dock = System.Windows.Forms.DockStyle.Right;
-            this.panelControl1.Location = new System.Drawing.Point(718, 2);
+            this.panelControl1.Location = new System.Drawing.Point(698, 2);
             this.panelControl1.Name = "panelControl1";
-            this.panelControl1.Size = new System.Drawing.Size(180, 496);
+            this.panelControl1.Size = new System.Drawing.Size(160, 456);
             this.panelControl1.TabIndex = 1;
             // 
             // btnBuscar
@@ -1571,7 +1675,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnBuscar.Appearance.Options.UseFont = true;
             this.btnBuscar.Location = new System.Drawing.Point(8, 8);
             this.btnBuscar.Name = "btnBuscar";
-            this.btnBuscar.Size = new System.Drawing.Size(164, 44);
+            this.btnBuscar.Size = new System.Drawing.Size(144, 40);
             this.btnBuscar.TabIndex = 0;
             this.btnBuscar.Text = "[F2] Buscar";
             this.btnBuscar.Click += new System.EventHandler(this.btnBuscar_Click);
@@ -1581,9 +1685,9 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnNuevo.AllowFocus = false;
             this.btnNuevo.Appearance.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Bold);
             this.btnNuevo.Appearance.Options.UseFont = true;
-            this.btnNuevo.Location = new System.Drawing.Point(8, 60);
+            this.btnNuevo.Location = new System.Drawing.Point(8, 56);
             this.btnNuevo.Name = "btnNuevo";
-            this.btnNuevo.Size = new System.Drawing.Size(164, 44);
+            this.btnNuevo.Size = new System.Drawing.Size(144, 40);
             this.btnNuevo.TabIndex = 1;
             this.btnNuevo.Text = "[F3] Nuevo";
             this.btnNuevo.Click += new System.EventHandler(this.btnNuevo_Click);
@@ -1593,9 +1697,9 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.simpleButton1.AllowFocus = false;
             this.simpleButton1.Appearance.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Bold);
             this.simpleButton1.Appearance.Options.UseFont = true;
-            this.simpleButton1.Location = new System.Drawing.Point(8, 112);
+            this.simpleButton1.Location = new System.Drawing.Point(8, 104);
             this.simpleButton1.Name = "simpleButton1";
-            this.simpleButton1.Size = new System.Drawing.Size(164, 44);
+            this.simpleButton1.Size = new System.Drawing.Size(144, 40);
             this.simpleButton1.TabIndex = 2;
             this.simpleButton1.Text = "[F9] Historial";
             this.simpleButton1.Click += new System.EventHandler(this.simpleButton1_Click);
@@ -1605,9 +1709,9 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnGrabar.AllowFocus = false;
             this.btnGrabar.Appearance.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Bold);
             this.btnGrabar.Appearance.Options.UseFont = true;
-            this.btnGrabar.Location = new System.Drawing.Point(8, 164);
+            this.btnGrabar.Location = new System.Drawing.Point(8, 152);
             this.btnGrabar.Name = "btnGrabar";
-            this.btnGrabar.Size = new System.Drawing.Size(164, 44);
+            this.btnGrabar.Size = new System.Drawing.Size(144, 40);
             this.btnGrabar.TabIndex = 3;
             this.btnGrabar.Text = "[F10] Grabar";
             this.btnGrabar.Click += new System.EventHandler(this.btnSocioFactura_Click);
@@ -1617,9 +1721,9 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnCF.AllowFocus = false;
             this.btnCF.Appearance.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Bold);
             this.btnCF.Appearance.Options.UseFont = true;
-            this.btnCF.Location = new System.Drawing.Point(8, 216);
+            this.btnCF.Location = new System.Drawing.Point(8, 200);
             this.btnCF.Name = "btnCF";
-            this.btnCF.Size = new System.Drawing.Size(164, 44);
+            this.btnCF.Size = new System.Drawing.Size(144, 40);
             this.btnCF.TabIndex = 4;
             this.btnCF.Text = "[F11] Consumidor Final";
             this.btnCF.Click += new System.EventHandler(this.btnCF_Click);
@@ -1629,9 +1733,9 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnTeclado.AllowFocus = false;
             this.btnTeclado.Appearance.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Bold);
             this.btnTeclado.Appearance.Options.UseFont = true;
-            this.btnTeclado.Location = new System.Drawing.Point(8, 268);
+            this.btnTeclado.Location = new System.Drawing.Point(8, 248);
             this.btnTeclado.Name = "btnTeclado";
-            this.btnTeclado.Size = new System.Drawing.Size(164, 44);
+            this.btnTeclado.Size = new System.Drawing.Size(144, 40);
             this.btnTeclado.TabIndex = 5;
             this.btnTeclado.Text = "Teclado";
             this.btnTeclado.Click += new System.EventHandler(this.btnTeclado_Click);
@@ -1641,9 +1745,9 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.pnButtons.Controls.Add(this.btnAceptar);
             this.pnButtons.Controls.Add(this.btnCancelar);
             this.pnButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.pnButtons.Location = new System.Drawing.Point(0, 540);
+            this.pnButtons.Location = new System.Drawing.Point(0, 500);
             this.pnButtons.Name = "pnButtons";
-            this.pnButtons.Size = new System.Drawing.Size(900, 60);
+            this.pnButtons.Size = new System.Drawing.Size(860, 60);
             this.pnButtons.TabIndex = 2;
             // 
             // btnAceptar
@@ -1651,7 +1755,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnAceptar.AllowFocus = false;
             this.btnAceptar.Appearance.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
             this.btnAceptar.Appearance.Options.UseFont = true;
-            this.btnAceptar.Location = new System.Drawing.Point(494, 9);
+            this.btnAceptar.Location = new System.Drawing.Point(456, 9);
             this.btnAceptar.Name = "btnAceptar";
             this.btnAceptar.Size = new System.Drawing.Size(196, 42);
             this.btnAceptar.TabIndex = 0;
@@ -1663,7 +1767,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnCancelar.AllowFocus = false;
             this.btnCancelar.Appearance.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
             this.btnCancelar.Appearance.Options.UseFont = true;
-            this.btnCancelar.Location = new System.Drawing.Point(696, 9);
+            this.btnCancelar.Location = new System.Drawing.Point(656, 9);
             this.btnCancelar.Name = "btnCancelar";
             this.btnCancelar.Size = new System.Drawing.Size(196, 42);
             this.btnCancelar.TabIndex = 1;
@@ -1723,7 +1827,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(900, 600);
+            this.ClientSize = new System.Drawing.Size(860, 560);
             this.ControlBox = false;
             this.Controls.Add(this.pnArea);
             this.Controls.Add(this.pnButtons);

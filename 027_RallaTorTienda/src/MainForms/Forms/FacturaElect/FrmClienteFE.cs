@@ -73,7 +73,10 @@ namespace RallaTor.Tienda.MainForms.Forms.FacturaElect
         /// <summary>The identification type of the code selected in the combo (01 to 04).</summary>
         private string TipoSeleccionado()
         {
-            return Helpers.ObjToStr(cbxTipoIdentificacion.SelectedItem).Substring(0, 2);
+            int indice = cbxTipoIdentificacion.SelectedIndex;
+            if (indice < 0)
+                return "01";
+            return cbxTipoIdentificacion.Items[indice].ToString().Substring(0, 2);
         }
 
         private void SeleccionarTipo(string tipo)
