@@ -433,8 +433,6 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.clienteButtonEdit.DataBindings["EditValue"].DataSourceNullValue = null;
             this.clienteButtonEdit.Location = new System.Drawing.Point(160, 38);
             this.clienteButtonEdit.Name = "clienteButtonEdit";
-            this.clienteButtonEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-            new DevExpress.XtraEditors.Controls.EditorButton()});
             this.clienteButtonEdit.Size = new System.Drawing.Size(480, 20);
             this.clienteButtonEdit.TabIndex = 1;
             this.clienteButtonEdit.KeyDown += new System.Windows.Forms.KeyEventHandler(this.clienteButtonEdit_KeyDown);
