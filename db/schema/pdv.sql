@@ -494,6 +494,188 @@ CREATE TABLE IF NOT EXISTS CR_PAGOS_CUOTAS (
 );
 
 -- E-commerce orders (as FrmListaEcom shows them) and the cash taken for them in the store.
+-- ---------------------------------------------------------------------------------------------------
+-- Part "customer" (folder 027): the customer-data screens and their dialogs, Mis Puntos enrollment,
+-- the reprint console, the e-commerce orders, the store's deposits.
+
+-- A value of CG_PARAMETERS (the generic statements of the customer screens name parameters this way).
+DELIMITER //
+CREATE OR REPLACE FUNCTION CG_F_PARAMETER_VALUE(p_parametro VARCHAR2) RETURN VARCHAR2 AS
+  v_valor VARCHAR2(4000);
+BEGIN
+  SELECT MAX(VALOR) INTO v_valor FROM CG_PARAMETERS WHERE PARAMETRO = p_parametro;
+  RETURN v_valor;
+END;
+//
+-- 1 when the card number passes its check digit (Luhn), else 0.
+CREATE OR REPLACE FUNCTION CG_F_DIGITO_VERIFICADOR(p_tarjeta VARCHAR2) RETURN NUMBER AS
+  v_suma NUMBER := 0;
+  v_digito NUMBER;
+  v_par NUMBER := 0;
+  i NUMBER;
+BEGIN
+  IF p_tarjeta IS NULL OR LENGTH(p_tarjeta) < 2 OR p_tarjeta REGEXP '[^0-9]' THEN
+    RETURN 0;
+  END IF;
+  i := LENGTH(p_tarjeta);
+  WHILE i > 0 LOOP
+    v_digito := TO_NUMBER(SUBSTR(p_tarjeta, i, 1));
+    IF v_par = 1 THEN
+      v_digito := v_digito * 2;
+      IF v_digito > 9 THEN
+        v_digito := v_digito - 9;
+      END IF;
+    END IF;
+    v_suma := v_suma + v_digito;
+    v_par := 1 - v_par;
+    i := i - 1;
+  END LOOP;
+  IF MOD(v_suma, 10) = 0 THEN
+    RETURN 1;
+  END IF;
+  RETURN 0;
+END;
+//
+DELIMITER ;
+
+-- The customers' columns that the customer screens read and write.
+ALTER TABLE WMS_SOCIOS ADD COLUMN IF NOT EXISTS LIMITE_CREDITO NUMBER(18,4);
+ALTER TABLE WMS_SOCIOS ADD COLUMN IF NOT EXISTS DISPONIBLE NUMBER(18,4);
+ALTER TABLE WMS_SOCIOS ADD COLUMN IF NOT EXISTS PUNTOS NUMBER(18,4);
+
+-- The geographic regions of customers and addresses (frmRegionGeografica).
+CREATE TABLE IF NOT EXISTS WMS_REGIONES_GEOGRAFICAS (
+  REGION NUMBER(18) NOT NULL PRIMARY KEY,
+  DESCRIPCION VARCHAR2(200),
+  REGION_PADRE NUMBER(18)
+);
+
+-- A customer's classifications, one row per catalogue (the customer screens keep them beside CLAS1..5).
+CREATE TABLE IF NOT EXISTS WMS_SOCIOS_X_CLASIFICACION (
+  SOCIO NUMBER(18) NOT NULL,
+  CLASIFICACION NUMBER(18) NOT NULL,
+  CATALOGO NUMBER(18)
+);
+
+-- The receivers of the electronic invoice as Hacienda knows them (FrmClienteFE) and the store customer
+-- each one is (the customer whose NIT, without dashes, is the identification).
+CREATE TABLE IF NOT EXISTS FE_CLIENTES (
+  IDENTIFICACION VARCHAR2(40) NOT NULL PRIMARY KEY,
+  SOCIO NUMBER(18),
+  NOMBRE VARCHAR2(200),
+  CORREO VARCHAR2(200)
+);
+ALTER TABLE FE_CLIENTES ADD COLUMN IF NOT EXISTS TIPO_IDENTIFICACION VARCHAR2(2);
+ALTER TABLE FE_CLIENTES ADD COLUMN IF NOT EXISTS TELEFONO VARCHAR2(20);
+ALTER TABLE FE_CLIENTES ADD COLUMN IF NOT EXISTS CREADO_POR VARCHAR2(30);
+ALTER TABLE FE_CLIENTES ADD COLUMN IF NOT EXISTS FECHA_CREACION DATE;
+ALTER TABLE FE_CLIENTES ADD COLUMN IF NOT EXISTS MODIFICADO_POR VARCHAR2(30);
+ALTER TABLE FE_CLIENTES ADD COLUMN IF NOT EXISTS FECHA_MODIFICACION DATE;
+
+-- The Hacienda identification of a customer (p_socio), or with no customer the customer of an
+-- identification; a customer with no Hacienda customer gets his own code back.
+DELIMITER //
+CREATE OR REPLACE FUNCTION FE_F_IDENTIFICACION_INST(p_socio VARCHAR2, p_identificacion VARCHAR2) RETURN VARCHAR2 AS
+  v_resultado VARCHAR2(40);
+BEGIN
+  IF p_socio IS NOT NULL AND p_socio <> '' AND p_socio <> 'NULL' THEN
+    SELECT MIN(IDENTIFICACION) INTO v_resultado FROM FE_CLIENTES WHERE SOCIO = p_socio;
+    RETURN NVL(v_resultado, p_socio);
+  END IF;
+  SELECT MIN(SOCIO) INTO v_resultado FROM FE_CLIENTES WHERE IDENTIFICACION = p_identificacion;
+  RETURN v_resultado;
+END;
+//
+DELIMITER ;
+
+-- The documents as the reprint console and a customer's history show them.
+CREATE OR REPLACE VIEW TDA_V_FACTURAS AS
+  SELECT D.DOCUMENTO, D.TIPO_DOCUMENTO, D.SUBTIPO_DOCUMENTO, D.SERIE, D.NO_DOCUMENTO, D.FECHA_EMISION,
+         D.SOCIO, S.NOMBRE, S.NIT, D.TOTAL, D.SALDO, D.SITUACION
+  FROM WMS_DOCUMENTOS D LEFT JOIN WMS_SOCIOS S ON S.SOCIO = D.SOCIO;
+
+-- Who reprinted which document when (frmRePrinting).
+CREATE TABLE IF NOT EXISTS TDA_BITACORA_REIMPRESION (
+  DOCUMENTO NUMBER(18) NOT NULL,
+  USUARIO VARCHAR2(30),
+  FECHA DATE
+);
+
+-- Gives an invoice (p_tipo 'F') or a consolidated invoice ('FC') another series and number; the new pair
+-- must not be another document's of that type.
+DELIMITER //
+CREATE OR REPLACE PROCEDURE TDA_P_ACTUALIZAR_FACTURA(p_tipo VARCHAR2, p_serie VARCHAR2, p_numero VARCHAR2,
+                                                     p_nserie VARCHAR2, p_nnumero VARCHAR2) AS
+  v_cuenta NUMBER;
+BEGIN
+  SELECT COUNT(1) INTO v_cuenta FROM WMS_DOCUMENTOS
+   WHERE TIPO_DOCUMENTO = p_tipo AND NVL(SERIE, ' ') = NVL(NULLIF(p_nserie, ''), ' ') AND NO_DOCUMENTO = p_nnumero
+     AND NOT (NVL(SERIE, ' ') = NVL(NULLIF(p_serie, ''), ' ') AND NO_DOCUMENTO = p_numero);
+  IF v_cuenta > 0 THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'El número de factura ya pertenece a otro documento';
+  END IF;
+  UPDATE WMS_DOCUMENTOS SET SERIE = NULLIF(p_nserie, ''), NO_DOCUMENTO = p_nnumero
+   WHERE TIPO_DOCUMENTO = p_tipo AND NVL(SERIE, ' ') = NVL(NULLIF(p_serie, ''), ' ') AND NO_DOCUMENTO = p_numero;
+END;
+//
+DELIMITER ;
+
+-- Mis Puntos: the card holders enrolled at this store (frmAfiliacion), the card types, the calls of the
+-- points service that failed and how long the calls took.
+CREATE TABLE IF NOT EXISTS WMS_CLIENTES_MIS_PUNTOS (
+  TARJETA VARCHAR2(30) NOT NULL PRIMARY KEY,
+  CEDULA VARCHAR2(30),
+  NOMBRE VARCHAR2(100),
+  APELLIDO1 VARCHAR2(100),
+  APELLIDO2 VARCHAR2(100),
+  TELEFONO1 VARCHAR2(20),
+  TELEFONO2 VARCHAR2(20),
+  EMAIL VARCHAR2(160),
+  FECHA_NAC VARCHAR2(20),
+  GENERO VARCHAR2(20),
+  PROVINCIA VARCHAR2(60),
+  CANTON VARCHAR2(60),
+  DISTRITO VARCHAR2(60),
+  PERTENECE_A VARCHAR2(20),
+  TIPO_TARJETA NUMBER(18),
+  CAJERO VARCHAR2(30),
+  FECHA_CREACION DATE,
+  FECHA_MODIFICACION DATE
+);
+
+CREATE TABLE IF NOT EXISTS PTS_TIPOS_TARJETA (
+  TIPO_TARJETA NUMBER(18) NOT NULL PRIMARY KEY,
+  DESCRIPCION VARCHAR2(100),
+  TIPO_SIGUIENTE NUMBER(18)
+);
+
+-- The cards of the baby club (Club del Bebé) and their holders.
+CREATE TABLE IF NOT EXISTS CBB_CLIENTES (
+  CEDULA VARCHAR2(30) NOT NULL,
+  TARJETA VARCHAR2(30),
+  ESTADO VARCHAR2(1),
+  FECHA_CREACION DATE
+);
+
+CREATE TABLE IF NOT EXISTS WMS_BITACORA_ERRORES_AFIL (
+  FECHA DATE,
+  ERROR VARCHAR2(4000),
+  WSERV VARCHAR2(300),
+  USUARIO VARCHAR2(30)
+);
+
+CREATE SEQUENCE IF NOT EXISTS WMS_S_BITACORA_TIEMPO;
+
+CREATE TABLE IF NOT EXISTS WMS_BITACORA_TIEMPOS (
+  ID_INT NUMBER(18) NOT NULL PRIMARY KEY,
+  DOCUMENTO VARCHAR2(100),
+  WS VARCHAR2(200),
+  INICIO DATETIME(3),
+  FIN DATETIME(3)
+);
+
+-- The e-commerce orders (EC_ORDENES, as FrmListaEcom lists them) and their articles. CCOD_ESTADO 'EI':
+-- in the store, 'EC': delivered to the customer.
 CREATE TABLE IF NOT EXISTS EC_ORDENES (
   CNUM_ORDEN VARCHAR2(50) NOT NULL PRIMARY KEY
 );
@@ -574,3 +756,55 @@ BEGIN
 END;
 //
 DELIMITER ;
+ALTER TABLE EC_ORDENES ADD COLUMN IF NOT EXISTS NSHIPPING NUMBER(18,4);
+ALTER TABLE EC_ORDENES ADD COLUMN IF NOT EXISTS CUSUARIO_ENTREGA VARCHAR2(30);
+ALTER TABLE EC_ORDENES ADD COLUMN IF NOT EXISTS DFECHA_ENTREGA DATE;
+ALTER TABLE EC_ORDENES ADD COLUMN IF NOT EXISTS CUSUARIO_REVERSA VARCHAR2(30);
+ALTER TABLE EC_ORDENES ADD COLUMN IF NOT EXISTS DFECHA_REVERSA DATE;
+
+CREATE TABLE IF NOT EXISTS EC_ORDENES_DETALLE (
+  CNUM_ORDEN VARCHAR2(50) NOT NULL,
+  NLINEA NUMBER(18) NOT NULL,
+  NSKU NUMBER(18),
+  CCOLOR VARCHAR2(60),
+  CTALLA VARCHAR2(30),
+  NCANTIDAD NUMBER(18,4),
+  PRIMARY KEY (CNUM_ORDEN, NLINEA)
+);
+
+DELIMITER //
+-- Delivers the order to the customer: 'S' when it was delivered now, 'N' when it already had been.
+CREATE OR REPLACE FUNCTION EC_F_ENTREGAR_CLIENTE(p_orden VARCHAR2, p_usuario VARCHAR2) RETURN VARCHAR2 AS
+  v_cuenta NUMBER;
+BEGIN
+  SELECT COUNT(1) INTO v_cuenta FROM EC_ORDENES WHERE CNUM_ORDEN = p_orden AND NVL(CCOD_ESTADO, ' ') <> 'EC';
+  IF v_cuenta = 0 THEN
+    RETURN 'N';
+  END IF;
+  UPDATE EC_ORDENES SET CCOD_ESTADO = 'EC', CESTADO = 'ENTREGADA A CLIENTE', CUSUARIO_ENTREGA = p_usuario,
+         DFECHA_ENTREGA = SYSDATE
+   WHERE CNUM_ORDEN = p_orden;
+  RETURN 'S';
+END;
+//
+-- Takes a delivery back: the order is in the store again.
+CREATE OR REPLACE PROCEDURE EC_P_REVERSAR_ENTREGA(p_orden VARCHAR2, p_usuario VARCHAR2) AS
+BEGIN
+  UPDATE EC_ORDENES SET CCOD_ESTADO = 'EI', CESTADO = 'EN TIENDA', CUSUARIO_REVERSA = p_usuario,
+         DFECHA_REVERSA = SYSDATE, CUSUARIO_ENTREGA = NULL, DFECHA_ENTREGA = NULL
+   WHERE CNUM_ORDEN = p_orden AND CCOD_ESTADO = 'EC';
+END;
+//
+DELIMITER ;
+
+-- The cash the store deposited in the bank, by shift (FrmDepositos).
+CREATE TABLE IF NOT EXISTS TDA_DEPOSITOS (
+  NO_DEPOSITO VARCHAR2(50) NOT NULL,
+  JORNADA NUMBER(18),
+  CAJA NUMBER(18),
+  MONEDA NUMBER(18),
+  MONTO NUMBER(18,4),
+  TASA_CAMBIO NUMBER(18,6),
+  FECHA DATE,
+  USUARIO VARCHAR2(30)
+);
