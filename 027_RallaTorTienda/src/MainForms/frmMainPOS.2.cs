@@ -310,7 +310,7 @@ namespace RallaTor.Tienda.MainForms
             {
                 RallaTor.Utils.QueryParams query = new RallaTor.Utils.QueryParams();
                 query.AddReplaceParam("CLASIFICACION", p_codigolistaPrecio);
-                string lista = RallaTor.GUI.CApp.bll.GetSingleValue("DescripcionClasificacion", query).ToString();
+                string lista = RallaTor.GUI.CApp.bll.GetSingleValue("DescripcionClasificacion", query, "PDV").ToString();
                 string fecha = Program.fecha.ToShortDateString();
                 user_pos = "";
                 user_pos = RallaTor.GUI.CApp.usuario.ToString();
@@ -384,7 +384,7 @@ namespace RallaTor.Tienda.MainForms
                         // pending deletions.
                         Program.FrmMainPos.DsVale.DOC_VALES.AcceptChanges();
                         query.AddReplaceParam("VALE", VALE);
-                        RallaTor.GUI.CApp.bll.ExecuteSql("AnulaVale", query);
+                        RallaTor.GUI.CApp.bll.ExecuteSql("AnulaVale", query, "PDV");
                     }
                     DeleteOrderLine(linea);
                 }
@@ -413,7 +413,7 @@ namespace RallaTor.Tienda.MainForms
                 query.AddReplaceParam("TIPO_ANULACION", "null");
                 query.AddReplaceParam("DOCUMENTO", Order.ToString());
                 query.AddReplaceParam("LINEA", pLinea.ToString());
-                RallaTor.GUI.CApp.bll.ExecuteSql("wms_p_delete_lines", query);
+                RallaTor.GUI.CApp.bll.ExecuteSql("wms_p_delete_lines", query, "PDV");
                 // The server deletes the line first, then the local dataset is saved and reloaded
                 // through RefreshData.
                 RallaTor.GUI.CApp.bll.updateDataSet(DsPedido);
@@ -445,11 +445,11 @@ namespace RallaTor.Tienda.MainForms
                     query.AddReplaceParam("DOCUMENTO", Program.FrmMainPos.Order.ToString());
                     // A positive surcharge total asks for confirmation, because offers may drop
                     // surcharges. Cancel returns before focus is reset.
-                    if (Convert.ToDecimal(RallaTor.GUI.CApp.bll.GetSingleValue("TotalRecargo", query)) > 0.0M)
+                    if (Convert.ToDecimal(RallaTor.GUI.CApp.bll.GetSingleValue("TotalRecargo", query, "PDV")) > 0.0M)
                     {
                         if (RallaTor.GUI.CApp.ShowMessage("Los recargos efectuados previamente pueden perderse al aplicar ofertas, ¿desea continuar?", "Ofertas", true, true) == DialogResult.Cancel) return;
                     }
-                    RallaTor.GUI.CApp.bll.ExecuteSql("ApplyOfferToDocument", query);
+                    RallaTor.GUI.CApp.bll.ExecuteSql("ApplyOfferToDocument", query, "PDV");
                     RefreshData();
                 }
             }
@@ -550,15 +550,15 @@ namespace RallaTor.Tienda.MainForms
                     // vouchers are voided and the warranty step runs, all before the local tables
                     // are cleared.
                     queryCupon.AddReplaceParam("pDocumento", Order.ToString());
-                    RallaTor.GUI.CApp.bll.ExecuteSql("ElimCupon", queryCupon);
+                    RallaTor.GUI.CApp.bll.ExecuteSql("ElimCupon", queryCupon, "PDV");
                     #region ANULAR PEDIDO
 
                     QueryParams query = new QueryParams();
                     query.AddReplaceParam("DOCUMENTO", Order.ToString());
                     query.AddReplaceParam("SITUACION", "11");
-                    RallaTor.GUI.CApp.bll.ExecuteSql("ActualizarSituacion", query);
-                    RallaTor.GUI.CApp.bll.ExecuteSql("AnularValesxPedido", query);
-                    RallaTor.GUI.CApp.bll.ExecuteSql("EmitirGarantiaXAnulacion", query);
+                    RallaTor.GUI.CApp.bll.ExecuteSql("ActualizarSituacion", query, "PDV");
+                    RallaTor.GUI.CApp.bll.ExecuteSql("AnularValesxPedido", query, "PDV");
+                    RallaTor.GUI.CApp.bll.ExecuteSql("EmitirGarantiaXAnulacion", query, "PDV");
                     pos.ctlAddSkus1.Total = string.Empty;
                     // Clearing these tables, resetting the exemption flags and zeroing the total
                     // leaves the next order starting empty.
@@ -602,14 +602,14 @@ namespace RallaTor.Tienda.MainForms
         {
             QueryParams query = new QueryParams();
             query.AddReplaceParam("P_DOCUMENTO", Order.ToString());
-            string sValidacion = RallaTor.GUI.CApp.bll.GetSingleValue("VALIDATECNOLOGIA", query).ToString();
+            string sValidacion = RallaTor.GUI.CApp.bll.GetSingleValue("VALIDATECNOLOGIA", query, "PDV").ToString();
                 if (sValidacion == "1")
                 {
                     RallaTor.GUI.CApp.ShowMessage("El vendedor no puede ser el mismo que el cajero", "Cobrar / Liquidar", true);
                     return;
                 }
 
-            string PLUSSNVALIDATION = RallaTor.GUI.CApp.bll.GetSingleValue("VALIDAPLUSPEDIDO", query).ToString();
+            string PLUSSNVALIDATION = RallaTor.GUI.CApp.bll.GetSingleValue("VALIDAPLUSPEDIDO", query, "PDV").ToString();
                 if (PLUSSNVALIDATION != "0")
                 {
                     RallaTor.GUI.CApp.ShowMessage("El pedido no debe contener pagos de Membresía y otras categorías", "Cobrar / Liquidar", true);
@@ -617,7 +617,7 @@ namespace RallaTor.Tienda.MainForms
                 }
 
 
-            string sVALIDAVIAJES = RallaTor.GUI.CApp.bll.GetSingleValue("VALIDAVIAJESPEDIDO", query).ToString();
+            string sVALIDAVIAJES = RallaTor.GUI.CApp.bll.GetSingleValue("VALIDAVIAJESPEDIDO", query, "PDV").ToString();
                 if (sVALIDAVIAJES != "0")
                 {
                     RallaTor.GUI.CApp.ShowMessage("El pedido no debe contener artículos de Club de Viajes y otras categorías", "Cobrar / Liquidar", true);
@@ -628,7 +628,7 @@ namespace RallaTor.Tienda.MainForms
             QueryParams queryuno = new QueryParams();
             queryuno.AddReplaceParam("P_DOCUMENTO", Order.ToString());
             queryuno.AddReplaceParam("P_TIPO", "0");
-            string sVALIDARECORRIDO = RallaTor.GUI.CApp.bll.GetSingleValue("VALIDAAEROPOSTPEDIDO", queryuno).ToString();
+            string sVALIDARECORRIDO = RallaTor.GUI.CApp.bll.GetSingleValue("VALIDAAEROPOSTPEDIDO", queryuno, "PDV").ToString();
                // VALIDAAEROPOSTPEDIDO with P_TIPO "0": "1" blocks checkout, "0" additionally
                // requires a loyalty customer, and any other value skips both checks.
                if (sVALIDARECORRIDO.Equals("1"))
@@ -641,7 +641,7 @@ namespace RallaTor.Tienda.MainForms
             {
                 QueryParams queryuno1 = new QueryParams();
                 queryuno1.AddReplaceParam("P_DOCUMENTO", Order.ToString());
-                string sVALIDACLIENTEFIDELIZADO = RallaTor.GUI.CApp.bll.GetSingleValue("VALIDACLIENTEFIDELIZADO", queryuno1).ToString();
+                string sVALIDACLIENTEFIDELIZADO = RallaTor.GUI.CApp.bll.GetSingleValue("VALIDACLIENTEFIDELIZADO", queryuno1, "PDV").ToString();
                    if (sVALIDACLIENTEFIDELIZADO.Equals("0"))
                    {
                        RallaTor.GUI.CApp.ShowMessage("Cliente debe ser fidelizado para facturar EBOX", "Cobrar / Liquidar", true);
@@ -651,7 +651,7 @@ namespace RallaTor.Tienda.MainForms
 
                // When the order holds travel items, checkout continues only if the customer form
                // sets continuar. Closing it any other way stops here.
-               string sCantViajes = RallaTor.GUI.CApp.bll.GetSingleValue("CANTVIAJESPEDIDO", query).ToString();
+               string sCantViajes = RallaTor.GUI.CApp.bll.GetSingleValue("CANTVIAJESPEDIDO", query, "PDV").ToString();
                if (sCantViajes != "0")
                {
                    bool lbPaso = false;
@@ -668,7 +668,7 @@ namespace RallaTor.Tienda.MainForms
                queryElimDesc.AddReplaceParam("pDOCUMENTO", Order.ToString());
                // ELIDESCDON runs only after all rules above pass, but before relocation and stock
                // checks. It is not reversed when a stock shortage later stops billing.
-               RallaTor.GUI.CApp.bll.ExecuteSql("ELIDESCDON", queryElimDesc);
+               RallaTor.GUI.CApp.bll.ExecuteSql("ELIDESCDON", queryElimDesc, "PDV");
             #region FACTURACION
 
                 QueryParams queryFact = new QueryParams();
@@ -679,14 +679,14 @@ namespace RallaTor.Tienda.MainForms
                 queryFact.AddReplaceParam("DOCUMENTO", Order.ToString());
                 // Relocation runs before the stock check, so the stock queries see the relocated
                 // order. queryFact is then rebuilt, so DOCUMENTO is added again in each case.
-                RallaTor.GUI.CApp.bll.ExecuteSql("ReubicAut", queryFact);
+                RallaTor.GUI.CApp.bll.ExecuteSql("ReubicAut", queryFact, "PDV");
                 queryFact = new QueryParams();
                 //validacion de existencia
                 switch (Helpers.ObjToStr(RallaTor.GUI.CApp.GetParam("VEPF")))
                 {
                     case "V":
                         queryFact.AddReplaceParam("DOCUMENTO", Order.ToString());
-                        Condicion = RallaTor.GUI.CApp.bll.GetSingleValue("ValidarExistenciaFacturar", queryFact).ToString();
+                        Condicion = RallaTor.GUI.CApp.bll.GetSingleValue("ValidarExistenciaFacturar", queryFact, "PDV").ToString();
                         if (Condicion != "")
                         {
                             RallaTor.GUI.CApp.ShowMessage("No hay existencia suficiente para el producto " + Condicion, "Validación de Existencia", true);
@@ -695,17 +695,17 @@ namespace RallaTor.Tienda.MainForms
                         // Under "V" a supply shortage shows the message and skips billing without
                         // returning, so the DBOP step below still runs. The shortage at the
                         // earlier check returns and skips it.
-                        Condicion = RallaTor.GUI.CApp.bll.GetSingleValue("ValidarExistInsumos", queryFact).ToString();
+                        Condicion = RallaTor.GUI.CApp.bll.GetSingleValue("ValidarExistInsumos", queryFact, "PDV").ToString();
                         if (Condicion != "")
                             RallaTor.GUI.CApp.ShowMessage("No hay existencia suficiente para el producto " + Condicion, "Validación de Existencia", true);
                         else facturar();
                         break;
                     case "A":
                         queryFact.AddReplaceParam("DOCUMENTO", Order.ToString());
-                        Condicion = RallaTor.GUI.CApp.bll.GetSingleValue("ValidarExistenciaFacturar", queryFact).ToString();
+                        Condicion = RallaTor.GUI.CApp.bll.GetSingleValue("ValidarExistenciaFacturar", queryFact, "PDV").ToString();
                         if (Condicion != "")
                             RallaTor.GUI.CApp.ShowMessage("No hay existencia suficiente para el producto " + Condicion, "Validación de Existencia", true);
-                        Condicion = RallaTor.GUI.CApp.bll.GetSingleValue("ValidarExistInsumos", queryFact).ToString();
+                        Condicion = RallaTor.GUI.CApp.bll.GetSingleValue("ValidarExistInsumos", queryFact, "PDV").ToString();
                         if (Condicion != "")
                             RallaTor.GUI.CApp.ShowMessage("No hay existencia suficiente para el producto " + Condicion, "Validación de Existencia", true);
                         facturar();

@@ -18,7 +18,7 @@ using RallaTor.Tienda.SATComun;
 
 namespace RallaTor.Tienda.MainForms
 {
-    public partial class frmMainPOS : FormBases.frmBase
+    public partial class frmMainPOS : RallaTor.GUI.FormBases.frmBase
     {
         private void btnExonerar_Click(object sender, EventArgs e)
         {
