@@ -112,9 +112,11 @@ namespace RallaTor.Tienda.MainForms.Controls
         /// <summary>
         /// Adds one line of the product whose code (alternate code or SKU) is given: the quantity
         /// with the sign of the entry mode, the price given (tax included) or the product's own, and
-        /// the voucher the line stands for. Returns false when nothing was added.
+        /// the voucher the line stands for, and for a return the line of the invoice it returns
+        /// (DOCUMENTO_PADRE3, LINEA_PADRE3). Returns false when nothing was added.
         /// </summary>
-        internal bool AgregarSku(string pCodigo, decimal pCantidad, decimal? pPrecio, decimal? pVale)
+        internal bool AgregarSku(string pCodigo, decimal pCantidad, decimal? pPrecio, decimal? pVale,
+            decimal? pDocumentoPadre = null, decimal? pLineaPadre = null)
         {
             if (Helpers.ObjToStr(pCodigo).Trim() == string.Empty)
                 return false;
@@ -169,6 +171,11 @@ namespace RallaTor.Tienda.MainForms.Controls
                 row.CREADO_POR = CApp.usuario;
                 if (pVale.HasValue)
                     row.VALE = pVale.Value;
+                if (pDocumentoPadre.HasValue && pLineaPadre.HasValue)
+                {
+                    row.DOCUMENTO_PADRE3 = pDocumentoPadre.Value;
+                    row.LINEA_PADRE3 = pLineaPadre.Value;
+                }
                 ds.WMS_SKUS_X_DOCUMENTO.AddWMS_SKUS_X_DOCUMENTORow(row);
                 CApp.bll.updateDataSet(ds, ds.WMS_SKUS_X_DOCUMENTO.TableName);
 
