@@ -320,3 +320,16 @@ BEGIN
 END;
 //
 DELIMITER ;
+-- The customers' classifications (levels 1 to 5 of the customer screens' lists).
+CREATE TABLE IF NOT EXISTS WMS_CLASIFICACIONES (
+  NIVEL NUMBER(1) NOT NULL,
+  CLASIFICACION NUMBER(18) NOT NULL,
+  DESCRIPCION VARCHAR2(200),
+  PRIMARY KEY (NIVEL, CLASIFICACION)
+);
+
+-- The payment types that the store takes (the payment screen shows a button for each).
+CREATE TABLE IF NOT EXISTS WMS_TIPOS_PAGO (
+  TIPO VARCHAR2(10) NOT NULL PRIMARY KEY,
+  DESCRIPCION VARCHAR2(200)
+);
