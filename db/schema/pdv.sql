@@ -219,10 +219,25 @@ ALTER TABLE WMS_SKUS_X_DOCUMENTO ADD COLUMN IF NOT EXISTS IMPRESO VARCHAR2(1);
 ALTER TABLE DOC_VALES ADD COLUMN IF NOT EXISTS SOCIO NUMBER(18);
 ALTER TABLE DOC_VALES ADD COLUMN IF NOT EXISTS DOCUMENTO NUMBER(18);
 
--- The billing screen (frmMainPOS and its order tab and dialogs): what a product sells at, the order's lines and data as the screen shows them, the traveller of a Club de Viajes
+-- The billing screen (frmMainPOS and its order tab and dialogs): the cashier's shifts, what a product
+-- sells at, the order's lines and data as the screen shows them, the traveller of a Club de Viajes
 -- order, the e-commerce orders, and the return of an order.
 CREATE SEQUENCE IF NOT EXISTS WMS_S_DOCUMENTO;
 CREATE SEQUENCE IF NOT EXISTS WMS_S_VALE;
+CREATE SEQUENCE IF NOT EXISTS TDA_S_JORNADA;
+
+-- A shift (jornada) of a cashier on a till, open ('A') until it is closed ('C'); CONTADOR_BLOQUEO counts
+-- its warnings of too much cash in the till (IXSAVIO_P_CONTADOR_BLOQUEO).
+CREATE TABLE IF NOT EXISTS TDA_JORNADAS (
+  JORNADA NUMBER(18) NOT NULL PRIMARY KEY,
+  CAJA NUMBER(18) NOT NULL,
+  USUARIO VARCHAR2(30) NOT NULL
+);
+ALTER TABLE TDA_JORNADAS ADD COLUMN IF NOT EXISTS MONTO_APERTURA NUMBER(18,4);
+ALTER TABLE TDA_JORNADAS ADD COLUMN IF NOT EXISTS FECHA_APERTURA DATE;
+ALTER TABLE TDA_JORNADAS ADD COLUMN IF NOT EXISTS FECHA_CIERRE DATE;
+ALTER TABLE TDA_JORNADAS ADD COLUMN IF NOT EXISTS ESTADO VARCHAR2(1) DEFAULT 'A';
+ALTER TABLE TDA_JORNADAS ADD COLUMN IF NOT EXISTS CONTADOR_BLOQUEO NUMBER(4) DEFAULT 0;
 
 -- A product: its code on the label (SKU_ALTERNO), price with tax, tax percentage, the highest discount
 -- percentage it takes, whether it takes series and whether it is a Club de Viajes product; ESTADO 'A'
@@ -235,13 +250,6 @@ ALTER TABLE WMS_SKUS ADD COLUMN IF NOT EXISTS DESCUENTO_MAXIMO NUMBER(8,4);
 ALTER TABLE WMS_SKUS ADD COLUMN IF NOT EXISTS MANEJA_SERIES VARCHAR2(1);
 ALTER TABLE WMS_SKUS ADD COLUMN IF NOT EXISTS CLUB_VIAJES VARCHAR2(1);
 ALTER TABLE WMS_SKUS ADD COLUMN IF NOT EXISTS ESTADO VARCHAR2(1) DEFAULT 'A';
-
--- The classifications of customers (CLAS1..5 of WMS_SOCIOS; CLAS1 is the price list).
-CREATE TABLE IF NOT EXISTS WMS_CLASIFICACIONES (
-  CLASIFICACION NUMBER(18) NOT NULL PRIMARY KEY,
-  CATALOGO NUMBER(18),
-  DESCRIPCION VARCHAR2(200)
-);
 
 -- The lines of an order as its grid shows them: price with tax, the line's total after its discount.
 CREATE OR REPLACE VIEW TDA_DETALLE_PEDIDO AS

@@ -192,7 +192,6 @@ namespace RallaTor.Tienda.Dialogs.Discounts
             qp.AddReplaceParam("SPIV", Helpers.scm(Helpers.ObjToStr(CApp.GetParam("SPIV"))));
             qp.AddReplaceParam("SPIC", Helpers.scm(Helpers.ObjToStr(CApp.GetParam("SPIC"))));
             qp.AddReplaceParam("PORCENTAJE", porcentaje.ToString(CultureInfo.InvariantCulture));
-            qp.AddReplaceParam("USUARIO", Helpers.scm(CApp.usuario));
             CApp.bll.ExecuteSql("DescuentoPedido", qp, "PDV");
             Program.FrmMainPos.RefreshData();
             DialogResult = DialogResult.OK;

@@ -199,7 +199,6 @@ namespace RallaTor.Tienda.Dialogs.Discounts
             qp.AddReplaceParam("DOCUMENTO", Program.FrmMainPos.Order.ToString());
             qp.AddReplaceParam("LINEA", linea.ToString(CultureInfo.InvariantCulture));
             qp.AddReplaceParam("PORCENTAJE", porcentaje.ToString(CultureInfo.InvariantCulture));
-            qp.AddReplaceParam("USUARIO", Helpers.scm(CApp.usuario));
             CApp.bll.ExecuteSql("DescuentoLinea", qp, "PDV");
             Program.FrmMainPos.RefreshData();
             DialogResult = DialogResult.OK;
