@@ -38,13 +38,13 @@ namespace RallaTor.Tienda.MainForms.Controls
             this.txtSku.Font = new System.Drawing.Font("Tahoma", 15.75F, System.Drawing.FontStyle.Bold);
             this.txtSku.Location = new System.Drawing.Point(8, 26);
             this.txtSku.Name = "txtSku";
-            this.txtSku.Size = new System.Drawing.Size(300, 32);
+            this.txtSku.Size = new System.Drawing.Size(200, 32);
             this.txtSku.TabIndex = 1;
             this.txtSku.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtSku_KeyPress);
             // 
             // lblCantidad
             // 
-            this.lblCantidad.Location = new System.Drawing.Point(318, 8);
+            this.lblCantidad.Location = new System.Drawing.Point(214, 8);
             this.lblCantidad.Name = "lblCantidad";
             this.lblCantidad.TabIndex = 2;
             this.lblCantidad.Text = "Cantidad";
@@ -53,9 +53,9 @@ namespace RallaTor.Tienda.MainForms.Controls
             // 
             this.txtCantidad.EditValue = "1";
             this.txtCantidad.Font = new System.Drawing.Font("Tahoma", 15.75F, System.Drawing.FontStyle.Bold);
-            this.txtCantidad.Location = new System.Drawing.Point(318, 26);
+            this.txtCantidad.Location = new System.Drawing.Point(214, 26);
             this.txtCantidad.Name = "txtCantidad";
-            this.txtCantidad.Size = new System.Drawing.Size(90, 32);
+            this.txtCantidad.Size = new System.Drawing.Size(60, 32);
             this.txtCantidad.TabIndex = 3;
             this.txtCantidad.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtCantidad_KeyPress);
             // 
@@ -65,7 +65,7 @@ namespace RallaTor.Tienda.MainForms.Controls
             this.lblModo.Appearance.ForeColor = System.Drawing.Color.Red;
             this.lblModo.Appearance.Options.UseFont = true;
             this.lblModo.Appearance.Options.UseForeColor = true;
-            this.lblModo.Location = new System.Drawing.Point(420, 32);
+            this.lblModo.Location = new System.Drawing.Point(8, 62);
             this.lblModo.Name = "lblModo";
             this.lblModo.TabIndex = 4;
             this.lblModo.Text = "DEVOLUCIÓN";
@@ -76,7 +76,7 @@ namespace RallaTor.Tienda.MainForms.Controls
             this.lblTotalCaption.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.lblTotalCaption.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
             this.lblTotalCaption.Appearance.Options.UseFont = true;
-            this.lblTotalCaption.Location = new System.Drawing.Point(540, 8);
+            this.lblTotalCaption.Location = new System.Drawing.Point(290, 8);
             this.lblTotalCaption.Name = "lblTotalCaption";
             this.lblTotalCaption.TabIndex = 5;
             this.lblTotalCaption.Text = "Total";
@@ -91,9 +91,9 @@ namespace RallaTor.Tienda.MainForms.Controls
             this.lblTotal.Appearance.Options.UseTextOptions = true;
             this.lblTotal.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.lblTotal.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.lblTotal.Location = new System.Drawing.Point(540, 24);
+            this.lblTotal.Location = new System.Drawing.Point(280, 26);
             this.lblTotal.Name = "lblTotal";
-            this.lblTotal.Size = new System.Drawing.Size(212, 44);
+            this.lblTotal.Size = new System.Drawing.Size(164, 44);
             this.lblTotal.TabIndex = 6;
             // 
             // ctlAddSkus
@@ -108,7 +108,7 @@ namespace RallaTor.Tienda.MainForms.Controls
             this.Controls.Add(this.txtSku);
             this.Controls.Add(this.lblSku);
             this.Name = "ctlAddSkus";
-            this.Size = new System.Drawing.Size(760, 72);
+            this.Size = new System.Drawing.Size(450, 84);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

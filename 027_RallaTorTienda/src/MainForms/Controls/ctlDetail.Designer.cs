@@ -54,7 +54,6 @@ namespace RallaTor.Tienda.MainForms.Controls
             this.bgvDetail.GridControl = this.gdDetail;
             this.bgvDetail.Name = "bgvDetail";
             this.bgvDetail.OptionsBehavior.Editable = false;
-            this.bgvDetail.OptionsView.ShowFooter = true;
             this.bgvDetail.OptionsView.ShowGroupPanel = false;
             // 
             // colSKU_ALTERNO
@@ -121,9 +120,6 @@ namespace RallaTor.Tienda.MainForms.Controls
             this.colTOTAL.FieldName = "TOTAL";
             this.colTOTAL.Name = "colTOTAL";
             this.colTOTAL.OptionsColumn.AllowEdit = false;
-            this.colTOTAL.SummaryItem.DisplayFormat = "{0:n2}";
-            this.colTOTAL.SummaryItem.FieldName = "TOTAL";
-            this.colTOTAL.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
             this.colTOTAL.Visible = true;
             this.colTOTAL.VisibleIndex = 5;
             this.colTOTAL.Width = 100;

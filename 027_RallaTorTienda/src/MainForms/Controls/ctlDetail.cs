@@ -18,13 +18,19 @@ namespace RallaTor.Tienda.MainForms.Controls
         }
 
         /// <summary>
-        /// Binds the grid to the order lines of the billing screen; the grid follows them as
-        /// RefreshData reloads the table.
+        /// Binds the grid to the order lines of the billing screen (the table itself, which the grid
+        /// follows as RefreshData reloads it). The code on the label and the price with tax come with
+        /// the lines besides the typed columns; they are put in the table first, so that the grid
+        /// shows them from the start.
         /// </summary>
         public void Init(RallaTor.Model.PDV.DsPDV pPedido)
         {
-            gdDetail.DataMember = "TDA_DETALLE_PEDIDO";
-            gdDetail.DataSource = pPedido;
+            System.Data.DataTable lineas = pPedido.TDA_DETALLE_PEDIDO;
+            if (!lineas.Columns.Contains("SKU_ALTERNO"))
+                lineas.Columns.Add("SKU_ALTERNO", typeof(string));
+            if (!lineas.Columns.Contains("PRECIO"))
+                lineas.Columns.Add("PRECIO", typeof(decimal));
+            gdDetail.DataSource = lineas;
         }
 
         private void gdDetail_KeyDown(object sender, KeyEventArgs e)

@@ -26,22 +26,22 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.ctlAddSkus1.Dock = System.Windows.Forms.DockStyle.Top;
             this.ctlAddSkus1.Location = new System.Drawing.Point(0, 0);
             this.ctlAddSkus1.Name = "ctlAddSkus1";
-            this.ctlAddSkus1.Size = new System.Drawing.Size(760, 72);
+            this.ctlAddSkus1.Size = new System.Drawing.Size(450, 84);
             this.ctlAddSkus1.TabIndex = 0;
             // 
             // ctlDetail1
             // 
             this.ctlDetail1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.ctlDetail1.Location = new System.Drawing.Point(0, 72);
+            this.ctlDetail1.Location = new System.Drawing.Point(0, 84);
             this.ctlDetail1.Name = "ctlDetail1";
-            this.ctlDetail1.Size = new System.Drawing.Size(760, 428);
+            this.ctlDetail1.Size = new System.Drawing.Size(450, 416);
             this.ctlDetail1.TabIndex = 1;
             // 
             // frmOrderDetail
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(760, 500);
+            this.ClientSize = new System.Drawing.Size(450, 500);
             this.ControlBox = false;
             this.Controls.Add(this.ctlDetail1);
             this.Controls.Add(this.ctlAddSkus1);
