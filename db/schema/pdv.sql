@@ -282,17 +282,12 @@ CREATE TABLE IF NOT EXISTS TDA_CV_CLIENTES (
   FECHA_CREACION DATE
 );
 
--- An order of the e-commerce shop and the invoice (NDOCUMENTO) that billed it.
+-- An order of the e-commerce shop and the invoice (NDOCUMENTO) that billed it, which its return
+-- (FrmDevolEcom) gives back.
 CREATE TABLE IF NOT EXISTS EC_ORDENES (
-  CNUM_ORDEN VARCHAR2(50) NOT NULL PRIMARY KEY,
-  NDOCUMENTO NUMBER(18),
-  CFACTURA VARCHAR2(50),
-  NTOTAL NUMBER(18,4),
-  DFECHA DATE,
-  CESTADO VARCHAR2(100),
-  CCOD_ESTADO VARCHAR2(10),
-  NSHIPPING NUMBER(18,4)
+  CNUM_ORDEN VARCHAR2(50) NOT NULL PRIMARY KEY
 );
+ALTER TABLE EC_ORDENES ADD COLUMN IF NOT EXISTS NDOCUMENTO NUMBER(18);
 
 DELIMITER //
 -- The return of an order (dlgRefundType): a credit note ('N', processed) of the order's returned lines
