@@ -36,3 +36,22 @@ INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
 INSERT IGNORE INTO TDA_CAJAS (CAJA, DESCRIPCION, VERSION_POS) VALUES (1, 'Caja 1', '8.0.0');
 INSERT IGNORE INTO WMS_EMPRESAS (EMPRESA, NOMBRE, NIT, DIRECCION, TELEFONO) VALUES (1, 'Tienda', '0000000000', 'San Jose', '0000-0000');
 INSERT IGNORE INTO CG_MODULOS (MODULO, PADRE, DESCRIPCION) VALUES ('TDA_Payments', 'RALLATOR_TIENDA', 'Pagos');
+-- The billing screen (frmMainPOS): the parameters its opening reads (TPEE the name of company cash, PCCP
+-- "X" to ask the customer's data at each new order, BEBF "N" to hide the FONABE returns), the customer
+-- of a new order (NSCF, the final consumer), the state of a new line (TDDF, 1 automatic dispatch), the
+-- gift-certificate product (SPIV) that vouchers and gift certificates are sold and redeemed as, and the
+-- refund types of a return.
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
+('TPEE', 'Efectivo Empresa', 'Nombre del efectivo empresa'),
+('PCCP', 'N', 'X: pide los datos del cliente al empezar un pedido'),
+('BEBF', 'S', 'N: oculta las devoluciones FONABE'),
+('NSCF', '1', 'Socio consumidor final'),
+('TDDF', '1', 'Situación de una línea nueva'),
+('SPIV', '900001', 'Producto certificado de regalo');
+INSERT IGNORE INTO WMS_SOCIOS (SOCIO, NOMBRE, NIT, CLIENTE) VALUES (1, 'CONSUMIDOR FINAL', 'CF', 'S');
+INSERT IGNORE INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, PRECIO, PORC_IMPUESTO, DESCUENTO_MAXIMO, ESTADO)
+VALUES (900001, '900001', 'CERTIFICADO DE REGALO', 0, 0, 0, 'A');
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
+('TIPO DEVOLUCION', 'EF', 'Efectivo'),
+('TIPO DEVOLUCION', 'NC', 'Nota de Crédito'),
+('TIPO DEVOLUCION', 'VA', 'Vale');
