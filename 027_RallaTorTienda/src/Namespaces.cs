@@ -6,7 +6,6 @@ namespace PELNODEX.Authorizer.Framework.StreamFormats.Messages { }
 namespace PELNODEX.Authorizer.Framework.XmlOperator.Pinpad { }
 namespace RallaTor.Authorizer { }
 namespace RallaTor.Authorizer.EcclConnection { }
-namespace RallaTor.Control { }
 namespace RallaTor.DALEngine { }
 namespace RallaTor.Data { }
 namespace RallaTor.Data.BLL { }

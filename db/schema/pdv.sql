@@ -378,6 +378,107 @@ BEGIN
   END IF;
   SELECT MIN(SOCIO) INTO v_resultado FROM FE_CLIENTES WHERE IDENTIFICACION = p_identificacion;
   RETURN v_resultado;
+-- The billing screen (frmMainPOS and its order tab and dialogs): the cashier's shifts, what a product
+-- sells at, the order's lines and data as the screen shows them, the traveller of a Club de Viajes
+-- order, the e-commerce orders, and the return of an order.
+CREATE SEQUENCE IF NOT EXISTS WMS_S_DOCUMENTO;
+CREATE SEQUENCE IF NOT EXISTS WMS_S_VALE;
+CREATE SEQUENCE IF NOT EXISTS TDA_S_JORNADA;
+
+-- A shift (jornada) of a cashier on a till, open ('A') until it is closed ('C'); CONTADOR_BLOQUEO counts
+-- its warnings of too much cash in the till (IXSAVIO_P_CONTADOR_BLOQUEO).
+CREATE TABLE IF NOT EXISTS TDA_JORNADAS (
+  JORNADA NUMBER(18) NOT NULL PRIMARY KEY,
+  CAJA NUMBER(18) NOT NULL,
+  USUARIO VARCHAR2(30) NOT NULL
+);
+ALTER TABLE TDA_JORNADAS ADD COLUMN IF NOT EXISTS MONTO_APERTURA NUMBER(18,4);
+ALTER TABLE TDA_JORNADAS ADD COLUMN IF NOT EXISTS FECHA_APERTURA DATE;
+ALTER TABLE TDA_JORNADAS ADD COLUMN IF NOT EXISTS FECHA_CIERRE DATE;
+ALTER TABLE TDA_JORNADAS ADD COLUMN IF NOT EXISTS ESTADO VARCHAR2(1) DEFAULT 'A';
+ALTER TABLE TDA_JORNADAS ADD COLUMN IF NOT EXISTS CONTADOR_BLOQUEO NUMBER(4) DEFAULT 0;
+
+-- A product: its code on the label (SKU_ALTERNO), price with tax, tax percentage, the highest discount
+-- percentage it takes, whether it takes series and whether it is a Club de Viajes product; ESTADO 'A'
+-- while it is sold.
+ALTER TABLE WMS_SKUS ADD COLUMN IF NOT EXISTS SKU_ALTERNO VARCHAR2(50);
+ALTER TABLE WMS_SKUS ADD COLUMN IF NOT EXISTS PRECIO NUMBER(18,4);
+ALTER TABLE WMS_SKUS ADD COLUMN IF NOT EXISTS PORC_IMPUESTO NUMBER(8,4);
+ALTER TABLE WMS_SKUS ADD COLUMN IF NOT EXISTS COSTO_PROMEDIO NUMBER(18,4);
+ALTER TABLE WMS_SKUS ADD COLUMN IF NOT EXISTS DESCUENTO_MAXIMO NUMBER(8,4);
+ALTER TABLE WMS_SKUS ADD COLUMN IF NOT EXISTS MANEJA_SERIES VARCHAR2(1);
+ALTER TABLE WMS_SKUS ADD COLUMN IF NOT EXISTS CLUB_VIAJES VARCHAR2(1);
+ALTER TABLE WMS_SKUS ADD COLUMN IF NOT EXISTS ESTADO VARCHAR2(1) DEFAULT 'A';
+
+-- The lines of an order as its grid shows them: price with tax, the line's total after its discount.
+CREATE OR REPLACE VIEW TDA_DETALLE_PEDIDO AS
+  SELECT L.DOCUMENTO, L.LINEA, L.LINEA_PADRE, L.SKU, K.SKU_ALTERNO, K.DESCRIPCION, L.CANTIDAD,
+         NVL(L.PRECIO_UNITARIO, 0) + NVL(L.IMPUESTO, 0) PRECIO, L.PRECIO_UNITARIO, L.IMPUESTO,
+         NVL(L.DESCUENTO, 0) DESCUENTO, NVL(L.PORCENTAJE1, 0) PORCENTAJE1,
+         ROUND(NVL(L.CANTIDAD, 0) * (NVL(L.PRECIO_UNITARIO, 0) + NVL(L.IMPUESTO, 0)) - NVL(L.DESCUENTO, 0), 2) TOTAL,
+         L.SITUACION_SKU, K.MANEJA_SERIES, L.VALE, L.DOCUMENTO_PADRE3, L.LINEA_PADRE3
+  FROM WMS_SKUS_X_DOCUMENTO L LEFT JOIN WMS_SKUS K ON K.SKU = L.SKU;
+
+-- An order's data: customer, seller and amounts. The billing screen reads the total as the eighth
+-- column (TDA_DATOS_DOCUMENTO.Rows[0].ItemArray[7]), so TOTAL stays in that place.
+CREATE OR REPLACE VIEW TDA_DATOS_DOCUMENTO AS
+  SELECT D.DOCUMENTO, D.SOCIO, S.NOMBRE, S.NIT, D.USUARIO1 VENDEDOR,
+         (SELECT ROUND(NVL(SUM(NVL(L.CANTIDAD, 0) * NVL(L.PRECIO_UNITARIO, 0)), 0), 2) FROM WMS_SKUS_X_DOCUMENTO L WHERE L.DOCUMENTO = D.DOCUMENTO) SUBTOTAL,
+         (SELECT ROUND(NVL(SUM(NVL(L.CANTIDAD, 0) * NVL(L.IMPUESTO, 0)), 0), 2) FROM WMS_SKUS_X_DOCUMENTO L WHERE L.DOCUMENTO = D.DOCUMENTO) IMPUESTO,
+         NVL(D.TOTAL, 0) TOTAL,
+         (SELECT NVL(SUM(NVL(L.DESCUENTO, 0)), 0) FROM WMS_SKUS_X_DOCUMENTO L WHERE L.DOCUMENTO = D.DOCUMENTO) DESCUENTO,
+         (SELECT COUNT(1) FROM WMS_SKUS_X_DOCUMENTO L WHERE L.DOCUMENTO = D.DOCUMENTO) LINEAS
+  FROM WMS_DOCUMENTOS D LEFT JOIN WMS_SOCIOS S ON S.SOCIO = D.SOCIO;
+
+-- The customer who travels on an order with Club de Viajes products (FrmCVClientes).
+CREATE TABLE IF NOT EXISTS TDA_CV_CLIENTES (
+  DOCUMENTO NUMBER(18) NOT NULL PRIMARY KEY,
+  IDENTIFICACION VARCHAR2(30) NOT NULL,
+  NOMBRE VARCHAR2(200) NOT NULL,
+  TELEFONO VARCHAR2(30),
+  CORREO VARCHAR2(100),
+  CREADO_POR VARCHAR2(30),
+  FECHA_CREACION DATE
+);
+
+-- An order of the e-commerce shop and the invoice (NDOCUMENTO) that billed it, which its return
+-- (FrmDevolEcom) gives back.
+CREATE TABLE IF NOT EXISTS EC_ORDENES (
+  CNUM_ORDEN VARCHAR2(50) NOT NULL PRIMARY KEY
+);
+ALTER TABLE EC_ORDENES ADD COLUMN IF NOT EXISTS NDOCUMENTO NUMBER(18);
+
+DELIMITER //
+-- The return of an order (dlgRefundType): a credit note ('N', processed) of the order's returned lines
+-- (negative quantities) for the amount the order owes the customer, tied to the invoice the lines came
+-- from; the refund type goes in its TIPO_PAGO, and a refund as a voucher ('VA') issues the voucher of
+-- that amount, valid one year. The order is then processed (SITUACION 3).
+CREATE OR REPLACE PROCEDURE WMS_P_DEVOLUCION(p_documento NUMBER, p_tipo VARCHAR2, p_usuario VARCHAR2,
+                                             p_caja NUMBER, p_jornada NUMBER) AS
+  v_nota NUMBER;
+  v_total NUMBER;
+  v_socio NUMBER;
+  v_vendedor VARCHAR2(200);
+  v_factura NUMBER;
+BEGIN
+  SELECT ABS(NVL(TOTAL, 0)), SOCIO, USUARIO1 INTO v_total, v_socio, v_vendedor
+    FROM WMS_DOCUMENTOS WHERE DOCUMENTO = p_documento;
+  SELECT MAX(DOCUMENTO_PADRE3) INTO v_factura
+    FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = p_documento AND CANTIDAD < 0;
+  v_nota := WMS_S_DOCUMENTO.NEXTVAL;
+  INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, USUARIO1, TOTAL, IMPRESIONES, DOCUMENTO_PADRE, FECHA_EMISION,
+                              TIPO_DOCUMENTO, SITUACION, CREADO_POR, CAJA, JORNADA, TIPO_PAGO)
+  VALUES (v_nota, v_socio, v_vendedor, v_total, 0, v_factura, SYSDATE, 'N', 3, p_usuario, p_caja, p_jornada, p_tipo);
+  INSERT INTO WMS_SKUS_X_DOCUMENTO (DOCUMENTO, LINEA, SKU, COSTO_PROMEDIO, PRECIO_UNITARIO, IMPUESTO, CANTIDAD,
+                                    SITUACION_SKU, DESCUENTO, CREADO_POR, DOCUMENTO_PADRE3, LINEA_PADRE3)
+  SELECT v_nota, LINEA, SKU, COSTO_PROMEDIO, PRECIO_UNITARIO, IMPUESTO, ABS(CANTIDAD), SITUACION_SKU,
+         ABS(NVL(DESCUENTO, 0)), p_usuario, DOCUMENTO_PADRE3, LINEA_PADRE3
+    FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = p_documento AND CANTIDAD < 0;
+  IF p_tipo = 'VA' THEN
+    INSERT INTO DOC_VALES (VALE, VENCE_EL, TIPO, MONTO, ESTADO, MODIFICADO_POR, SOCIO, DOCUMENTO)
+    VALUES (WMS_S_VALE.NEXTVAL, ADD_MONTHS(SYSDATE, 12), 'D', v_total, 'A', p_usuario, v_socio, v_nota);
+  END IF;
+  UPDATE WMS_DOCUMENTOS SET SITUACION = 3 WHERE DOCUMENTO = p_documento;
 END;
 //
 DELIMITER ;
@@ -393,4 +494,580 @@ CREATE TABLE IF NOT EXISTS WMS_CLASIFICACIONES (
 CREATE TABLE IF NOT EXISTS WMS_TIPOS_PAGO (
   TIPO VARCHAR2(10) NOT NULL PRIMARY KEY,
   DESCRIPCION VARCHAR2(200)
+);
+
+-- What a payment line captured: the issuer or bank, the card, account or phone, the authorization, check or
+-- slip number, and the voucher it redeemed.
+ALTER TABLE WMS_PAGO_DOCUMENTOS ADD COLUMN IF NOT EXISTS EMISOR NUMBER(18);
+ALTER TABLE WMS_PAGO_DOCUMENTOS ADD COLUMN IF NOT EXISTS TARJETA VARCHAR2(200);
+ALTER TABLE WMS_PAGO_DOCUMENTOS ADD COLUMN IF NOT EXISTS AUTORIZACION VARCHAR2(200);
+ALTER TABLE WMS_PAGO_DOCUMENTOS ADD COLUMN IF NOT EXISTS VALE NUMBER(18);
+-- login: the start and the log-in screen with the screens it opens. The registers (TDA_CAJAS, with the
+-- POS version each must run), the cash shifts (TDA_JORNADAS: 'A' open, 'C' closed; CONTADOR_BLOQUEO counts
+-- the warnings of too much cash in the till), the company (WMS_EMPRESAS), the attendance marks (TDA_MARCAS), the
+-- product code and price (WMS_SKUS), the exchange rate of each currency (CG_MONEDAS).
+CREATE TABLE IF NOT EXISTS TDA_CAJAS (
+  CAJA NUMBER(18) NOT NULL PRIMARY KEY,
+  DESCRIPCION VARCHAR2(100),
+  VERSION_POS VARCHAR2(30)
+);
+
+CREATE TABLE IF NOT EXISTS TDA_JORNADAS (
+  JORNADA NUMBER(18) NOT NULL PRIMARY KEY,
+  CAJA NUMBER(18) NOT NULL,
+  USUARIO VARCHAR2(30) NOT NULL
+);
+ALTER TABLE TDA_JORNADAS ADD COLUMN IF NOT EXISTS MONTO_APERTURA NUMBER(18,4);
+ALTER TABLE TDA_JORNADAS ADD COLUMN IF NOT EXISTS FECHA_APERTURA DATE;
+ALTER TABLE TDA_JORNADAS ADD COLUMN IF NOT EXISTS FECHA_CIERRE DATE;
+ALTER TABLE TDA_JORNADAS ADD COLUMN IF NOT EXISTS ESTADO VARCHAR2(1) DEFAULT 'A';
+ALTER TABLE TDA_JORNADAS ADD COLUMN IF NOT EXISTS CONTADOR_BLOQUEO NUMBER(4) DEFAULT 0;
+CREATE SEQUENCE IF NOT EXISTS TDA_S_JORNADA;
+CREATE SEQUENCE IF NOT EXISTS WMS_S_DOCUMENTO;
+
+CREATE TABLE IF NOT EXISTS WMS_EMPRESAS (
+  EMPRESA NUMBER(18) NOT NULL PRIMARY KEY,
+  NOMBRE VARCHAR2(200),
+  NIT VARCHAR2(50),
+  DIRECCION VARCHAR2(200),
+  TELEFONO VARCHAR2(50)
+);
+
+CREATE TABLE IF NOT EXISTS TDA_MARCAS (
+  CONSECUTIVO NUMBER(18) NOT NULL PRIMARY KEY,
+  USUARIO VARCHAR2(30) NOT NULL,
+  ENTRADA DATE NOT NULL,
+  SALIDA DATE,
+  OBSERVACIONES VARCHAR2(200)
+);
+CREATE SEQUENCE IF NOT EXISTS TDA_S_MARCA;
+
+ALTER TABLE WMS_SKUS ADD COLUMN IF NOT EXISTS SKU_ALTERNO VARCHAR2(50);
+ALTER TABLE WMS_SKUS ADD COLUMN IF NOT EXISTS PRECIO NUMBER(18,4);
+ALTER TABLE CG_MONEDAS ADD COLUMN IF NOT EXISTS TASA_CAMBIO NUMBER(18,4);
+-- The consolidated invoice (FC) that an invoice was gathered into.
+ALTER TABLE WMS_DOCUMENTOS ADD COLUMN IF NOT EXISTS FACTURA_CONSOLIDADA NUMBER(18);
+
+-- The cashier register of a shift: each payment line of the documents of the shift.
+CREATE OR REPLACE VIEW WMS_V_REGISTRO_CAJEROS AS
+SELECT D.JORNADA, D.CAJA, D.CREADO_POR USUARIO, D.DOCUMENTO, D.TIPO_DOCUMENTO, D.SERIE, D.NO_DOCUMENTO,
+       D.FECHA_EMISION, D.SITUACION, P.LINEA, P.TIPO_PAGO, P.MONEDA, P.VALOR, P.VALOR_MONEDA
+  FROM WMS_DOCUMENTOS D, WMS_PAGO_DOCUMENTOS P
+ WHERE P.DOCUMENTO = D.DOCUMENTO;
+
+DELIMITER //
+-- 'S' when the shift's POS functions are locked: its warnings of too much cash reached the limit of the
+-- parameter MORE (none when MORE is missing or 0); else 'N', also for an unknown shift.
+CREATE OR REPLACE FUNCTION IXSAVIO_F_BLOQUEAR_POS(p_jornada VARCHAR2) RETURN VARCHAR2 AS
+  v_limite NUMBER;
+  v_contador NUMBER;
+BEGIN
+  SELECT MAX(VALOR) + 0 INTO v_limite FROM CG_PARAMETERS WHERE PARAMETRO = 'MORE';
+  SELECT MAX(CONTADOR_BLOQUEO) INTO v_contador FROM TDA_JORNADAS WHERE CAST(JORNADA AS VARCHAR2(30)) = p_jornada;
+  IF NVL(v_limite, 0) > 0 AND NVL(v_contador, 0) >= v_limite THEN
+    RETURN 'S';
+  END IF;
+  RETURN 'N';
+END;
+//
+-- 'S' when the register may run this version of the POS: it has no version set, or the same one.
+CREATE OR REPLACE FUNCTION IXSAVIO_F_VERSION_POS_CORRECTA(p_caja VARCHAR2, p_version VARCHAR2) RETURN VARCHAR2 AS
+  v_version VARCHAR2(30);
+BEGIN
+  SELECT MAX(VERSION_POS) INTO v_version FROM TDA_CAJAS WHERE CAST(CAJA AS VARCHAR2(30)) = p_caja;
+  IF v_version IS NULL OR v_version = '' OR v_version = p_version THEN
+    RETURN 'S';
+  END IF;
+  RETURN 'N';
+END;
+//
+-- A receipt (R) of the shift that pays p_monto in cash (payment type 3) of a credit invoice, up to its
+-- balance; the invoice's balance goes down by what was paid.
+CREATE OR REPLACE PROCEDURE POS_P_COBRO_CREDITO(p_documento NUMBER, p_monto NUMBER, p_usuario VARCHAR2,
+                                                p_caja NUMBER, p_jornada NUMBER) AS
+  v_socio NUMBER;
+  v_saldo NUMBER;
+  v_valor NUMBER;
+  v_recibo NUMBER;
+BEGIN
+  SELECT SOCIO, NVL(SALDO, 0) INTO v_socio, v_saldo FROM WMS_DOCUMENTOS WHERE DOCUMENTO = p_documento;
+  v_valor := LEAST(p_monto, v_saldo);
+  IF v_valor <= 0 THEN
+    RETURN;
+  END IF;
+  v_recibo := WMS_S_DOCUMENTO.NEXTVAL;
+  INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, TIPO_DOCUMENTO, SITUACION, TOTAL, DOCUMENTO_PADRE, FECHA_EMISION,
+                              USUARIO1, CREADO_POR, CAJA, JORNADA)
+  VALUES (v_recibo, v_socio, 'R', 3, v_valor, p_documento, SYSDATE, p_usuario, p_usuario, p_caja, p_jornada);
+  INSERT INTO DOC_ABONO_DOCUMENTOS (RECIBO, DOCUMENTO, VALOR, TIPO_DOCUMENTO) VALUES (v_recibo, p_documento, v_valor, 'F');
+  INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, TIPO_PAGO, LINEA, VALOR, PAGADO, TASA_CAMBIO, VALOR_MONEDA, FECHA)
+  VALUES (v_recibo, 3, 1, v_valor, v_valor, 1, v_valor, SYSDATE);
+  UPDATE WMS_DOCUMENTOS SET SALDO = NVL(SALDO, 0) - v_valor WHERE DOCUMENTO = p_documento;
+END;
+//
+-- A prepayment: a receipt (R) of the shift with no invoice, paid in cash, whose balance is the amount.
+CREATE OR REPLACE PROCEDURE POS_P_PAGO_ANTICIPADO(p_socio NUMBER, p_monto NUMBER, p_usuario VARCHAR2,
+                                                  p_caja NUMBER, p_jornada NUMBER) AS
+  v_recibo NUMBER;
+BEGIN
+  v_recibo := WMS_S_DOCUMENTO.NEXTVAL;
+  INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, TIPO_DOCUMENTO, SITUACION, TOTAL, SALDO, FECHA_EMISION,
+                              USUARIO1, CREADO_POR, CAJA, JORNADA)
+  VALUES (v_recibo, p_socio, 'R', 3, p_monto, p_monto, SYSDATE, p_usuario, p_usuario, p_caja, p_jornada);
+  INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, TIPO_PAGO, LINEA, VALOR, PAGADO, TASA_CAMBIO, VALOR_MONEDA, FECHA)
+  VALUES (v_recibo, 3, 1, p_monto, p_monto, 1, p_monto, SYSDATE);
+END;
+//
+-- A credit note (N) of the shift against an invoice, for at most what the invoice still has not been
+-- credited.
+CREATE OR REPLACE PROCEDURE POS_P_CREAR_NOTA_CREDITO(p_documento NUMBER, p_monto NUMBER, p_observaciones VARCHAR2,
+                                                     p_usuario VARCHAR2, p_caja NUMBER, p_jornada NUMBER) AS
+  v_socio NUMBER;
+  v_vendedor VARCHAR2(200);
+  v_disponible NUMBER;
+  v_nota NUMBER;
+BEGIN
+  SELECT D.SOCIO, D.USUARIO1,
+         D.TOTAL - NVL((SELECT SUM(N.TOTAL) FROM WMS_DOCUMENTOS N
+                         WHERE N.DOCUMENTO_PADRE = D.DOCUMENTO AND N.TIPO_DOCUMENTO = 'N' AND N.SITUACION = 3), 0)
+    INTO v_socio, v_vendedor, v_disponible
+    FROM WMS_DOCUMENTOS D WHERE D.DOCUMENTO = p_documento;
+  IF p_monto <= 0 OR p_monto > v_disponible THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'El monto de la nota excede lo disponible de la factura';
+  END IF;
+  v_nota := WMS_S_DOCUMENTO.NEXTVAL;
+  INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, TIPO_DOCUMENTO, SITUACION, TOTAL, DOCUMENTO_PADRE, FECHA_EMISION,
+                              OBSERVACIONES, USUARIO1, CREADO_POR, CAJA, JORNADA)
+  VALUES (v_nota, v_socio, 'N', 3, p_monto, p_documento, SYSDATE, p_observaciones, v_vendedor, p_usuario, p_caja, p_jornada);
+END;
+//
+-- A consolidated invoice (FC) of a customer's invoices between two dates that are in no other one: its
+-- total is theirs (dates as YYYY-MM-DD) and each invoice keeps its number. Nothing is made when there is none.
+CREATE OR REPLACE PROCEDURE POS_P_CONSOLIDAR_FACTURAS(p_socio NUMBER, p_desde VARCHAR2, p_hasta VARCHAR2, p_usuario VARCHAR2,
+                                                      p_caja NUMBER, p_jornada NUMBER) AS
+  v_total NUMBER;
+  v_consolidada NUMBER;
+BEGIN
+  SELECT SUM(TOTAL) INTO v_total FROM WMS_DOCUMENTOS
+   WHERE SOCIO = p_socio AND TIPO_DOCUMENTO = 'F' AND SITUACION = 3 AND FACTURA_CONSOLIDADA IS NULL
+     AND TO_CHAR(FECHA_EMISION, 'YYYY-MM-DD') BETWEEN p_desde AND p_hasta;
+  IF v_total IS NULL THEN
+    RETURN;
+  END IF;
+  v_consolidada := WMS_S_DOCUMENTO.NEXTVAL;
+  INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, TIPO_DOCUMENTO, SITUACION, TOTAL, NO_DOCUMENTO, FECHA_EMISION,
+                              CREADO_POR, CAJA, JORNADA)
+  VALUES (v_consolidada, p_socio, 'FC', 3, v_total, CAST(v_consolidada AS VARCHAR2(30)), SYSDATE, p_usuario, p_caja, p_jornada);
+  UPDATE WMS_DOCUMENTOS SET FACTURA_CONSOLIDADA = v_consolidada
+   WHERE SOCIO = p_socio AND TIPO_DOCUMENTO = 'F' AND SITUACION = 3 AND FACTURA_CONSOLIDADA IS NULL
+     AND TO_CHAR(FECHA_EMISION, 'YYYY-MM-DD') BETWEEN p_desde AND p_hasta;
+END;
+//
+DELIMITER ;
+-- mainpos2: the dialogs opened from billing (frmMainPOS.3/.4): company cash, saved orders, serial
+-- numbers, financing plans, coupons, applied warranties, exonerations of the electronic invoice,
+-- new customers, FONABE sales, credit instalments and e-commerce orders paid in cash.
+ALTER TABLE WMS_DOCUMENTOS ADD COLUMN IF NOT EXISTS EFECTIVO_EMPRESA NUMBER(18,4);
+ALTER TABLE WMS_DOCUMENTOS ADD COLUMN IF NOT EXISTS GRABADO VARCHAR2(1);
+ALTER TABLE WMS_DOCUMENTOS ADD COLUMN IF NOT EXISTS FECHA_GRABADO DATE;
+
+ALTER TABLE WMS_GARANTIAS ADD COLUMN IF NOT EXISTS VENCIMIENTO DATE;
+
+CREATE SEQUENCE IF NOT EXISTS WMS_S_SOCIOS START WITH 1000;
+
+CREATE TABLE IF NOT EXISTS WMS_SERIES_X_DOCUMENTO (
+  DOCUMENTO NUMBER(18) NOT NULL,
+  LINEA NUMBER(18) NOT NULL,
+  SERIE VARCHAR2(100) NOT NULL,
+  CREADO_POR VARCHAR2(200),
+  FECHA_CREACION DATE,
+  PRIMARY KEY (DOCUMENTO, LINEA, SERIE)
+);
+
+-- Plans of financing and card surcharge that an order can take.
+CREATE TABLE IF NOT EXISTS WMS_ESCENARIOS_FINANCIEROS (
+  ESCENARIO NUMBER(18) NOT NULL PRIMARY KEY,
+  DESCRIPCION VARCHAR2(200),
+  CUOTAS NUMBER(18),
+  PORCENTAJE_INTERES NUMBER(18,4),
+  ACTIVO VARCHAR2(1)
+);
+
+-- Coupons by kind (PELROTRA, APP); ESTADO D available, A applied to DOCUMENTO, C redeemed.
+CREATE TABLE IF NOT EXISTS TDA_CUPONES (
+  CUPON VARCHAR2(50) NOT NULL,
+  TIPO VARCHAR2(20) NOT NULL,
+  DESCRIPCION VARCHAR2(200),
+  MONTO NUMBER(18,4),
+  VENCE DATE,
+  ESTADO VARCHAR2(1),
+  DOCUMENTO NUMBER(18),
+  PRIMARY KEY (CUPON, TIPO)
+);
+
+-- Exoneration documents of the electronic invoice; ESTADO V in force, A annulled.
+CREATE TABLE IF NOT EXISTS FE_EXONERACIONES (
+  DOCUMENTO NUMBER(18) NOT NULL,
+  TIPO_DOCUMENTO VARCHAR2(200),
+  NUMERO_DOCUMENTO VARCHAR2(40),
+  INSTITUCION VARCHAR2(160),
+  FECHA_EMISION DATE,
+  PORCENTAJE NUMBER(5),
+  ESTADO VARCHAR2(1),
+  CREADO_POR VARCHAR2(200),
+  FECHA_CREACION DATE,
+  ANULADO_POR VARCHAR2(200),
+  FECHA_ANULACION DATE
+);
+
+-- FONABE sales of a shift; BIOMETRIA S when the student's check passed, ESTADO D returned.
+CREATE TABLE IF NOT EXISTS TDA_FONABE_VENTAS (
+  DOCUMENTO NUMBER(18) NOT NULL PRIMARY KEY,
+  JORNADA NUMBER(18),
+  ESTUDIANTE VARCHAR2(200),
+  MONTO NUMBER(18,4),
+  BIOMETRIA VARCHAR2(1),
+  ESTADO VARCHAR2(1),
+  DEVUELTO_POR VARCHAR2(200),
+  FECHA_DEVOLUCION DATE
+);
+
+-- Instalments of customers' credits by company (IXSAVIO, INSTACREDIT, VELRIVIA) and their payments.
+CREATE TABLE IF NOT EXISTS CR_CUOTAS (
+  EMPRESA VARCHAR2(20) NOT NULL,
+  CREDITO VARCHAR2(50) NOT NULL,
+  CUOTA NUMBER(18) NOT NULL,
+  IDENTIFICACION VARCHAR2(40),
+  NOMBRE VARCHAR2(200),
+  VENCIMIENTO DATE,
+  MONTO NUMBER(18,4),
+  SALDO NUMBER(18,4),
+  PRIMARY KEY (EMPRESA, CREDITO, CUOTA)
+);
+
+CREATE TABLE IF NOT EXISTS CR_PAGOS_CUOTAS (
+  EMPRESA VARCHAR2(20) NOT NULL,
+  CREDITO VARCHAR2(50) NOT NULL,
+  CUOTA NUMBER(18) NOT NULL,
+  MONTO NUMBER(18,4),
+  FECHA DATE,
+  CAJA NUMBER(18),
+  JORNADA NUMBER(18),
+  USUARIO VARCHAR2(200)
+);
+
+-- E-commerce orders (as FrmListaEcom shows them) and the cash taken for them in the store.
+-- ---------------------------------------------------------------------------------------------------
+-- Part "customer" (folder 027): the customer-data screens and their dialogs, Mis Puntos enrollment,
+-- the reprint console, the e-commerce orders, the store's deposits.
+
+-- A value of CG_PARAMETERS (the generic statements of the customer screens name parameters this way).
+DELIMITER //
+CREATE OR REPLACE FUNCTION CG_F_PARAMETER_VALUE(p_parametro VARCHAR2) RETURN VARCHAR2 AS
+  v_valor VARCHAR2(4000);
+BEGIN
+  SELECT MAX(VALOR) INTO v_valor FROM CG_PARAMETERS WHERE PARAMETRO = p_parametro;
+  RETURN v_valor;
+END;
+//
+-- 1 when the card number passes its check digit (Luhn), else 0.
+CREATE OR REPLACE FUNCTION CG_F_DIGITO_VERIFICADOR(p_tarjeta VARCHAR2) RETURN NUMBER AS
+  v_suma NUMBER := 0;
+  v_digito NUMBER;
+  v_par NUMBER := 0;
+  i NUMBER;
+BEGIN
+  IF p_tarjeta IS NULL OR LENGTH(p_tarjeta) < 2 OR p_tarjeta REGEXP '[^0-9]' THEN
+    RETURN 0;
+  END IF;
+  i := LENGTH(p_tarjeta);
+  WHILE i > 0 LOOP
+    v_digito := TO_NUMBER(SUBSTR(p_tarjeta, i, 1));
+    IF v_par = 1 THEN
+      v_digito := v_digito * 2;
+      IF v_digito > 9 THEN
+        v_digito := v_digito - 9;
+      END IF;
+    END IF;
+    v_suma := v_suma + v_digito;
+    v_par := 1 - v_par;
+    i := i - 1;
+  END LOOP;
+  IF MOD(v_suma, 10) = 0 THEN
+    RETURN 1;
+  END IF;
+  RETURN 0;
+END;
+//
+DELIMITER ;
+
+-- The customers' columns that the customer screens read and write.
+ALTER TABLE WMS_SOCIOS ADD COLUMN IF NOT EXISTS LIMITE_CREDITO NUMBER(18,4);
+ALTER TABLE WMS_SOCIOS ADD COLUMN IF NOT EXISTS DISPONIBLE NUMBER(18,4);
+ALTER TABLE WMS_SOCIOS ADD COLUMN IF NOT EXISTS PUNTOS NUMBER(18,4);
+
+-- The geographic regions of customers and addresses (frmRegionGeografica).
+CREATE TABLE IF NOT EXISTS WMS_REGIONES_GEOGRAFICAS (
+  REGION NUMBER(18) NOT NULL PRIMARY KEY,
+  DESCRIPCION VARCHAR2(200),
+  REGION_PADRE NUMBER(18)
+);
+
+-- A customer's classifications, one row per catalogue (the customer screens keep them beside CLAS1..5).
+CREATE TABLE IF NOT EXISTS WMS_SOCIOS_X_CLASIFICACION (
+  SOCIO NUMBER(18) NOT NULL,
+  CLASIFICACION NUMBER(18) NOT NULL,
+  CATALOGO NUMBER(18)
+);
+
+-- The receivers of the electronic invoice as Hacienda knows them (FrmClienteFE) and the store customer
+-- each one is (the customer whose NIT, without dashes, is the identification).
+CREATE TABLE IF NOT EXISTS FE_CLIENTES (
+  IDENTIFICACION VARCHAR2(40) NOT NULL PRIMARY KEY,
+  SOCIO NUMBER(18),
+  NOMBRE VARCHAR2(200),
+  CORREO VARCHAR2(200)
+);
+ALTER TABLE FE_CLIENTES ADD COLUMN IF NOT EXISTS TIPO_IDENTIFICACION VARCHAR2(2);
+ALTER TABLE FE_CLIENTES ADD COLUMN IF NOT EXISTS TELEFONO VARCHAR2(20);
+ALTER TABLE FE_CLIENTES ADD COLUMN IF NOT EXISTS CREADO_POR VARCHAR2(30);
+ALTER TABLE FE_CLIENTES ADD COLUMN IF NOT EXISTS FECHA_CREACION DATE;
+ALTER TABLE FE_CLIENTES ADD COLUMN IF NOT EXISTS MODIFICADO_POR VARCHAR2(30);
+ALTER TABLE FE_CLIENTES ADD COLUMN IF NOT EXISTS FECHA_MODIFICACION DATE;
+
+-- The Hacienda identification of a customer (p_socio), or with no customer the customer of an
+-- identification; a customer with no Hacienda customer gets his own code back.
+DELIMITER //
+CREATE OR REPLACE FUNCTION FE_F_IDENTIFICACION_INST(p_socio VARCHAR2, p_identificacion VARCHAR2) RETURN VARCHAR2 AS
+  v_resultado VARCHAR2(40);
+BEGIN
+  IF p_socio IS NOT NULL AND p_socio <> '' AND p_socio <> 'NULL' THEN
+    SELECT MIN(IDENTIFICACION) INTO v_resultado FROM FE_CLIENTES WHERE SOCIO = p_socio;
+    RETURN NVL(v_resultado, p_socio);
+  END IF;
+  SELECT MIN(SOCIO) INTO v_resultado FROM FE_CLIENTES WHERE IDENTIFICACION = p_identificacion;
+  RETURN v_resultado;
+END;
+//
+DELIMITER ;
+
+-- The documents as the reprint console and a customer's history show them.
+CREATE OR REPLACE VIEW TDA_V_FACTURAS AS
+  SELECT D.DOCUMENTO, D.TIPO_DOCUMENTO, D.SUBTIPO_DOCUMENTO, D.SERIE, D.NO_DOCUMENTO, D.FECHA_EMISION,
+         D.SOCIO, S.NOMBRE, S.NIT, D.TOTAL, D.SALDO, D.SITUACION
+  FROM WMS_DOCUMENTOS D LEFT JOIN WMS_SOCIOS S ON S.SOCIO = D.SOCIO;
+
+-- Who reprinted which document when (frmRePrinting).
+CREATE TABLE IF NOT EXISTS TDA_BITACORA_REIMPRESION (
+  DOCUMENTO NUMBER(18) NOT NULL,
+  USUARIO VARCHAR2(30),
+  FECHA DATE
+);
+
+-- Gives an invoice (p_tipo 'F') or a consolidated invoice ('FC') another series and number; the new pair
+-- must not be another document's of that type.
+DELIMITER //
+CREATE OR REPLACE PROCEDURE TDA_P_ACTUALIZAR_FACTURA(p_tipo VARCHAR2, p_serie VARCHAR2, p_numero VARCHAR2,
+                                                     p_nserie VARCHAR2, p_nnumero VARCHAR2) AS
+  v_cuenta NUMBER;
+BEGIN
+  SELECT COUNT(1) INTO v_cuenta FROM WMS_DOCUMENTOS
+   WHERE TIPO_DOCUMENTO = p_tipo AND NVL(SERIE, ' ') = NVL(NULLIF(p_nserie, ''), ' ') AND NO_DOCUMENTO = p_nnumero
+     AND NOT (NVL(SERIE, ' ') = NVL(NULLIF(p_serie, ''), ' ') AND NO_DOCUMENTO = p_numero);
+  IF v_cuenta > 0 THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'El número de factura ya pertenece a otro documento';
+  END IF;
+  UPDATE WMS_DOCUMENTOS SET SERIE = NULLIF(p_nserie, ''), NO_DOCUMENTO = p_nnumero
+   WHERE TIPO_DOCUMENTO = p_tipo AND NVL(SERIE, ' ') = NVL(NULLIF(p_serie, ''), ' ') AND NO_DOCUMENTO = p_numero;
+END;
+//
+DELIMITER ;
+
+-- Mis Puntos: the card holders enrolled at this store (frmAfiliacion), the card types, the calls of the
+-- points service that failed and how long the calls took.
+CREATE TABLE IF NOT EXISTS WMS_CLIENTES_MIS_PUNTOS (
+  TARJETA VARCHAR2(30) NOT NULL PRIMARY KEY,
+  CEDULA VARCHAR2(30),
+  NOMBRE VARCHAR2(100),
+  APELLIDO1 VARCHAR2(100),
+  APELLIDO2 VARCHAR2(100),
+  TELEFONO1 VARCHAR2(20),
+  TELEFONO2 VARCHAR2(20),
+  EMAIL VARCHAR2(160),
+  FECHA_NAC VARCHAR2(20),
+  GENERO VARCHAR2(20),
+  PROVINCIA VARCHAR2(60),
+  CANTON VARCHAR2(60),
+  DISTRITO VARCHAR2(60),
+  PERTENECE_A VARCHAR2(20),
+  TIPO_TARJETA NUMBER(18),
+  CAJERO VARCHAR2(30),
+  FECHA_CREACION DATE,
+  FECHA_MODIFICACION DATE
+);
+
+CREATE TABLE IF NOT EXISTS PTS_TIPOS_TARJETA (
+  TIPO_TARJETA NUMBER(18) NOT NULL PRIMARY KEY,
+  DESCRIPCION VARCHAR2(100),
+  TIPO_SIGUIENTE NUMBER(18)
+);
+
+-- The cards of the baby club (Club del Bebé) and their holders.
+CREATE TABLE IF NOT EXISTS CBB_CLIENTES (
+  CEDULA VARCHAR2(30) NOT NULL,
+  TARJETA VARCHAR2(30),
+  ESTADO VARCHAR2(1),
+  FECHA_CREACION DATE
+);
+
+CREATE TABLE IF NOT EXISTS WMS_BITACORA_ERRORES_AFIL (
+  FECHA DATE,
+  ERROR VARCHAR2(4000),
+  WSERV VARCHAR2(300),
+  USUARIO VARCHAR2(30)
+);
+
+CREATE SEQUENCE IF NOT EXISTS WMS_S_BITACORA_TIEMPO;
+
+CREATE TABLE IF NOT EXISTS WMS_BITACORA_TIEMPOS (
+  ID_INT NUMBER(18) NOT NULL PRIMARY KEY,
+  DOCUMENTO VARCHAR2(100),
+  WS VARCHAR2(200),
+  INICIO DATETIME(3),
+  FIN DATETIME(3)
+);
+
+-- The e-commerce orders (EC_ORDENES, as FrmListaEcom lists them) and their articles. CCOD_ESTADO 'EI':
+-- in the store, 'EC': delivered to the customer.
+CREATE TABLE IF NOT EXISTS EC_ORDENES (
+  CNUM_ORDEN VARCHAR2(50) NOT NULL PRIMARY KEY
+);
+ALTER TABLE EC_ORDENES ADD COLUMN IF NOT EXISTS NDOCUMENTO NUMBER(18);
+ALTER TABLE EC_ORDENES ADD COLUMN IF NOT EXISTS CFACTURA VARCHAR2(50);
+ALTER TABLE EC_ORDENES ADD COLUMN IF NOT EXISTS NTOTAL NUMBER(18,4);
+ALTER TABLE EC_ORDENES ADD COLUMN IF NOT EXISTS DFECHA DATE;
+ALTER TABLE EC_ORDENES ADD COLUMN IF NOT EXISTS CESTADO VARCHAR2(200);
+ALTER TABLE EC_ORDENES ADD COLUMN IF NOT EXISTS CCOD_ESTADO VARCHAR2(10);
+
+CREATE TABLE IF NOT EXISTS EC_PAGOS_EFECTIVO (
+  CNUM_ORDEN VARCHAR2(50) NOT NULL,
+  MONTO NUMBER(18,4),
+  CAJA NUMBER(18),
+  JORNADA NUMBER(18),
+  USUARIO VARCHAR2(200),
+  FECHA DATE
+);
+-- Payment controls of the payment screen (payments2).
+-- What a payment line keeps of the payment besides its amounts: the card issuer or the bank
+-- (EMISOR), the card, account, phone or identification (TARJETA), the authorization, check, slip,
+-- voucher or certificate number (AUTORIZACION) and the voucher it redeems (VALE).
+ALTER TABLE WMS_PAGO_DOCUMENTOS ADD COLUMN IF NOT EXISTS EMISOR NUMBER(18);
+ALTER TABLE WMS_PAGO_DOCUMENTOS ADD COLUMN IF NOT EXISTS TARJETA VARCHAR2(100);
+ALTER TABLE WMS_PAGO_DOCUMENTOS ADD COLUMN IF NOT EXISTS AUTORIZACION VARCHAR2(100);
+ALTER TABLE WMS_PAGO_DOCUMENTOS ADD COLUMN IF NOT EXISTS VALE NUMBER(18);
+
+-- The vouchers issued for what is left of a voucher (dlgGiftCard), and the VAT percentage of a
+-- product (GetIVA), with which a voucher of type A becomes a credit note.
+CREATE SEQUENCE IF NOT EXISTS DOC_S_VALE;
+ALTER TABLE WMS_SKUS ADD COLUMN IF NOT EXISTS PORCENTAJE_IVA NUMBER(18,4);
+
+-- The CrediCuotas EK purchases of a receipt, under the reference that the invoicing charges them by
+-- (CCREDCUOTSEK); SUCURSAL is the CrediCuotas branch, when one is configured.
+CREATE SEQUENCE IF NOT EXISTS TDA_S_CREDICUOTSEK;
+CREATE TABLE IF NOT EXISTS TDA_PAGOS_CREDICUOTSEK (
+  ID NUMBER(18) NOT NULL PRIMARY KEY,
+  REFERENCIA VARCHAR2(30) NOT NULL,
+  SUCURSAL VARCHAR2(30),
+  IDENTIFICACION VARCHAR2(30),
+  MONTO NUMBER(18,4),
+  FECHA DATE,
+  DOCUMENTO NUMBER(18),
+  USUARIO VARCHAR2(30)
+);
+
+-- The SINPE Móvil transfers, ESTADO 'V' once linked to a document (SINPE_P_VINCULA_PAGO); the
+-- SINPE Móvil payment control records each payment taken as a pending one (ESTADO 'P') under the
+-- order or the document a receipt pays, which the invoicing reads back (ObtCliente) to link it.
+CREATE TABLE IF NOT EXISTS SINPE_PAGOS (
+  ID NUMBER(18) NOT NULL PRIMARY KEY,
+  CEDULA VARCHAR2(40),
+  MONTO NUMBER(18,4),
+  DOCUMENTO NUMBER(18),
+  ESTADO VARCHAR2(1),
+  VINCULADO_POR VARCHAR2(30),
+  FECHA_VINCULO DATE
+);
+CREATE SEQUENCE IF NOT EXISTS SINPE_S_PAGOS;
+
+DELIMITER //
+-- Takes an amount paid with advances off the customer's advances (receipts with an open balance and
+-- no parent document), the oldest first; the customer is the one of the invoice paid.
+CREATE OR REPLACE PROCEDURE POS_P_COBRAR_ANTICIPO(p_factura NUMBER, p_monto NUMBER) AS
+  resto NUMBER := p_monto;
+  v_socio NUMBER;
+  parte NUMBER;
+BEGIN
+  SELECT MAX(SOCIO) INTO v_socio FROM WMS_DOCUMENTOS WHERE DOCUMENTO = p_factura;
+  FOR a IN (SELECT DOCUMENTO, SALDO FROM WMS_DOCUMENTOS
+             WHERE SOCIO = v_socio AND TIPO_DOCUMENTO = 'R' AND DOCUMENTO_PADRE IS NULL AND SALDO > 0
+             ORDER BY FECHA_EMISION, DOCUMENTO) LOOP
+    EXIT WHEN resto <= 0;
+    parte := LEAST(a.SALDO, resto);
+    UPDATE WMS_DOCUMENTOS SET SALDO = SALDO - parte WHERE DOCUMENTO = a.DOCUMENTO;
+    resto := resto - parte;
+  END LOOP;
+END;
+//
+DELIMITER ;
+ALTER TABLE EC_ORDENES ADD COLUMN IF NOT EXISTS NSHIPPING NUMBER(18,4);
+ALTER TABLE EC_ORDENES ADD COLUMN IF NOT EXISTS CUSUARIO_ENTREGA VARCHAR2(30);
+ALTER TABLE EC_ORDENES ADD COLUMN IF NOT EXISTS DFECHA_ENTREGA DATE;
+ALTER TABLE EC_ORDENES ADD COLUMN IF NOT EXISTS CUSUARIO_REVERSA VARCHAR2(30);
+ALTER TABLE EC_ORDENES ADD COLUMN IF NOT EXISTS DFECHA_REVERSA DATE;
+
+CREATE TABLE IF NOT EXISTS EC_ORDENES_DETALLE (
+  CNUM_ORDEN VARCHAR2(50) NOT NULL,
+  NLINEA NUMBER(18) NOT NULL,
+  NSKU NUMBER(18),
+  CCOLOR VARCHAR2(60),
+  CTALLA VARCHAR2(30),
+  NCANTIDAD NUMBER(18,4),
+  PRIMARY KEY (CNUM_ORDEN, NLINEA)
+);
+
+DELIMITER //
+-- Delivers the order to the customer: 'S' when it was delivered now, 'N' when it already had been.
+CREATE OR REPLACE FUNCTION EC_F_ENTREGAR_CLIENTE(p_orden VARCHAR2, p_usuario VARCHAR2) RETURN VARCHAR2 AS
+  v_cuenta NUMBER;
+BEGIN
+  SELECT COUNT(1) INTO v_cuenta FROM EC_ORDENES WHERE CNUM_ORDEN = p_orden AND NVL(CCOD_ESTADO, ' ') <> 'EC';
+  IF v_cuenta = 0 THEN
+    RETURN 'N';
+  END IF;
+  UPDATE EC_ORDENES SET CCOD_ESTADO = 'EC', CESTADO = 'ENTREGADA A CLIENTE', CUSUARIO_ENTREGA = p_usuario,
+         DFECHA_ENTREGA = SYSDATE
+   WHERE CNUM_ORDEN = p_orden;
+  RETURN 'S';
+END;
+//
+-- Takes a delivery back: the order is in the store again.
+CREATE OR REPLACE PROCEDURE EC_P_REVERSAR_ENTREGA(p_orden VARCHAR2, p_usuario VARCHAR2) AS
+BEGIN
+  UPDATE EC_ORDENES SET CCOD_ESTADO = 'EI', CESTADO = 'EN TIENDA', CUSUARIO_REVERSA = p_usuario,
+         DFECHA_REVERSA = SYSDATE, CUSUARIO_ENTREGA = NULL, DFECHA_ENTREGA = NULL
+   WHERE CNUM_ORDEN = p_orden AND CCOD_ESTADO = 'EC';
+END;
+//
+DELIMITER ;
+
+-- The cash the store deposited in the bank, by shift (FrmDepositos).
+CREATE TABLE IF NOT EXISTS TDA_DEPOSITOS (
+  NO_DEPOSITO VARCHAR2(50) NOT NULL,
+  JORNADA NUMBER(18),
+  CAJA NUMBER(18),
+  MONEDA NUMBER(18),
+  MONTO NUMBER(18,4),
+  TASA_CAMBIO NUMBER(18,6),
+  FECHA DATE,
+  USUARIO VARCHAR2(30)
 );

@@ -253,6 +253,14 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
 
         protected override Size DefaultSize => new Size(100, 96);
+
+        // Mono's text box takes a single line's height when its window is made; the box is laid out
+        // again once it has one, so that it fills the editor.
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            PerformLayout();
+        }
     }
 
     public class ButtonEdit : TextEdit
@@ -770,7 +778,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class SimpleButton : Button
+    public class SimpleButton : Button, IButtonControl
     {
         private BorderStyles buttonStyle;
 
@@ -805,6 +813,18 @@ namespace DevExpress.XtraEditors
             get => GetStyle(ControlStyles.Selectable);
             set { SetStyle(ControlStyles.Selectable, value); if (!value) TabStop = false; }
         }
+
+        /// <summary>
+        /// Clicks the button when it is enabled and shown, also when it never takes the focus
+        /// (Button.PerformClick does nothing for a control that cannot be selected).
+        /// </summary>
+        public new void PerformClick()
+        {
+            if (Enabled && Visible)
+                OnClick(EventArgs.Empty);
+        }
+
+        void IButtonControl.PerformClick() { PerformClick(); }
 
         private void ApplyAppearance()
         {
