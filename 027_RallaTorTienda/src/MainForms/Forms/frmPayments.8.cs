@@ -40,7 +40,7 @@ namespace RallaTor.Tienda.MainForms.Forms
 
             // The payment control shown in the panel decides which rate is changed; the panel is
             // expected to hold at least one control here, and the first one is taken.
-            System.Windows.Forms.Control formaPago = (System.Windows.Forms.Control)panelControl3.Controls[0];
+            Control formaPago = (Control)panelControl3.Controls[0];
 
             switch (formaPago.Name)
             {
