@@ -101,12 +101,6 @@ REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
  'SELECT TIPO, DESCRIPCION FROM WMS_TIPOS_PAGO ORDER BY TIPO'),
 ('PDV', 'DsGeneral.SBOEstados',
  'SELECT RV_LOW_VALUE ESTADO, RV_MEANING DESCRIPCION FROM CG_REF_CODES WHERE RV_DOMAIN = ''ESTADOS'' ORDER BY RV_LOW_VALUE');
-
--- payments1: the currencies of the tenders with each one's rate to the base currency (FACTOR), which the
--- cash tender's currency list shows and converts the amount paid with.
-REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
-('PDV', 'DsPDV.TDA_V_MONEDAS',
- 'SELECT MONEDA, DESCRIPCION, SIMBOLO, FACTOR FROM TDA_V_MONEDAS ORDER BY MONEDA');
 -- login: the start and the log-in screen with the screens it opens. Texts typed in a filter reach
 -- FILTRO with their quotes doubled; dates go as YYYY-MM-DD.
 REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES

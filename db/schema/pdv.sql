@@ -367,17 +367,8 @@ BEGIN
   RETURN CASE WHEN v_cuenta > 0 THEN 1 ELSE 0 END;
 END;
 //
--- The Hacienda identification of a customer (p_socio), or with no customer the customer of an
--- identification; a customer with no Hacienda customer gets his own code back.
-CREATE OR REPLACE FUNCTION FE_F_IDENTIFICACION_INST(p_socio VARCHAR2, p_identificacion VARCHAR2) RETURN VARCHAR2 AS
-  v_resultado VARCHAR2(40);
-BEGIN
-  IF p_socio IS NOT NULL AND p_socio <> '' AND p_socio <> 'NULL' THEN
-    SELECT MIN(IDENTIFICACION) INTO v_resultado FROM FE_CLIENTES WHERE SOCIO = p_socio;
-    RETURN NVL(v_resultado, p_socio);
-  END IF;
-  SELECT MIN(SOCIO) INTO v_resultado FROM FE_CLIENTES WHERE IDENTIFICACION = p_identificacion;
-  RETURN v_resultado;
+DELIMITER ;
+
 -- The billing screen (frmMainPOS and its order tab and dialogs): the cashier's shifts, what a product
 -- sells at, the order's lines and data as the screen shows them, the traveller of a Club de Viajes
 -- order, the e-commerce orders, and the return of an order.
