@@ -74,8 +74,11 @@ namespace RallaTor.Tienda.MainForms.Forms
         /// <summary>The amount proposed by the last tender opened with a computed amount.</summary>
         private decimal amountValue;
 
-        private bool prontoPagoEfectuado;
-        private bool exencionEfectuada;
+        /// <summary>A prompt payment discount is already on the receipt (its control marks it).</summary>
+        public bool prontoPagoEfectuado;
+
+        /// <summary>The tax exemption is already on the receipt (its control marks it).</summary>
+        public bool exencionEfectuada;
 
         #endregion
 
