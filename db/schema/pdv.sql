@@ -1062,3 +1062,6 @@ CREATE TABLE IF NOT EXISTS TDA_DEPOSITOS (
   FECHA DATE,
   USUARIO VARCHAR2(30)
 );
+
+-- A document's subtype is the customer's invoice type (C, T, E, ...), as the invoicing copies it.
+ALTER TABLE WMS_DOCUMENTOS MODIFY SUBTIPO_DOCUMENTO VARCHAR2(10);
