@@ -18,6 +18,7 @@ namespace Tests.GUI
     /// against the MariaDB that tests/run.sh prepares. Each test makes its own users, modules and phrases;
     /// the dialogs are answered on the UI thread as a user would.
     /// </summary>
+    [Collection("CApp")]
     public class FrameworkTests : IDisposable
     {
         private readonly string id = Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();

@@ -22,7 +22,6 @@ namespace Tests.Reports
 
         public XRBaseTests()
         {
-            CApp.ExeDir = Path.GetTempPath();
             CApp.bll.DefaultConnName = "Oracle.POS";
         }
 
@@ -52,7 +51,7 @@ namespace Tests.Reports
             XRBase report = new XRBase(info.BaseReport, info.CodeReport);
             report.Parametros = info;
             report.BllInstance = CApp.bll;
-            report.ExePath = CApp.ExeDir;
+            report.ExePath = Path.GetTempPath();
             report.Usuario = "ADMIN";
             report.ExecuteReport(XRExecution.Print, false, tablas);
 
