@@ -425,9 +425,8 @@ namespace RallaTor.Tienda.MainForms
         private void btnEfectivoEmpresa_Click(object sender, EventArgs e) {
             if (Program.FrmMainPos.DsPedido.TDA_DETALLE_PEDIDO.Count > 0) {
                 if (CApp.ValidateAccess("RecEfectivoEmpresa", "Recepcion Efectivo Empresa")) {
-                    // Fully qualified because the Discounts and ListaPrecios namespaces are both
-                    // imported and each has a dlgEfectivoEmpresa; the simple name would be
-                    // ambiguous.
+                    // Fully qualified: the one dlgEfectivoEmpresa stands in the Discounts
+                    // namespace, and serves the price list and the observations too.
                     RallaTor.Tienda.Dialogs.Discounts.dlgEfectivoEmpresa dlg = new RallaTor.Tienda.Dialogs.Discounts.dlgEfectivoEmpresa();
                     dlg.lbCaption.Text =string.Format("Recepción {0}", efectivoEmpresaCaption);
                     dlg.Init(); ;
@@ -595,8 +594,8 @@ namespace RallaTor.Tienda.MainForms
                 // Hab is true only when LinesDocto reports at least one line.
                 if (linea > 0) Hab = true; else Hab = false;
 
-                // This is the ListaPrecios dlgEfectivoEmpresa, not the Discounts one; the full
-                // name avoids the clash.
+                // The price-list form of dlgEfectivoEmpresa: the order and whether its list
+                // may change.
                 RallaTor.Tienda.Dialogs.Discounts.dlgEfectivoEmpresa dlg = new RallaTor.Tienda.Dialogs.Discounts.dlgEfectivoEmpresa(Helpers.pdocumento, Hab);
                 dlg.ShowDialog();
             }
