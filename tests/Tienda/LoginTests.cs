@@ -1,11 +1,9 @@
 using System;
-using System.Collections;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using RallaTor.BLL;
-using RallaTor.Controls;
 using RallaTor.DAL;
 using RallaTor.GUI;
 using RallaTor.GUI.Dialogs.MessageBoxes;
@@ -30,14 +28,7 @@ namespace Tests.Tienda
 
         public LoginTests()
         {
-            Directory.CreateDirectory(log);
-            CApp.ExeDir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
-            CApp.EventLog = new LLEventLog(log);
-            CApp.SolutionModule = "RALLATOR_TIENDA";
-            CApp.CreateModules = true;
-            CApp.ModulePrefix = "TDA_";
-            CApp.MainForm = null;
-            CApp.bll.DefaultConnName = "Oracle.POS";
+            Caja.Preparar(log);
         }
 
         public void Dispose()
@@ -45,60 +36,18 @@ namespace Tests.Tienda
             Directory.Delete(log, true);
         }
 
-        private static object Sql(string sql)
-        {
-            IDAL module = new RallaTor.DAL.Oracle.PDV.PDV();
-            Assert.True(module.Connect("Oracle.POS"));
-            return sql.StartsWith("SELECT") ? module.ExecuteScalar(sql) : module.ExecuteNonQuery(sql);
-        }
-
-        /// <summary>A cashier who holds the program's solution module, and so every module under it.</summary>
-        private string Cajero()
-        {
-            Sql("INSERT INTO CG_USUARIOS (USUARIO, NOMBRE, PASSWORD) VALUES ('L" + id + "', 'Cajero', SHA2('clave" + id + "', 256))");
-            Sql("INSERT INTO CG_USUARIOS_X_MODULO (USUARIO, MODULO) VALUES ('L" + id + "', 'RALLATOR_TIENDA')");
-            return "L" + id;
-        }
-
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        /// <summary>Types the password into the log-in screen and presses Enter, as the cashier does.</summary>
-        private static void Entrar(frmLogin login, string password)
-        {
-            Field<DevExpress.XtraEditors.TextEdit>(login, "txtPassword").Text = password;
-            login.GetType().GetMethod("txtPassword_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(login, new object[] { null, new KeyEventArgs(Keys.Return) });
-        }
-
-        private static frmLogin Login(string boton)
-        {
-            frmLogin login = new frmLogin();
-            login.Show();
-            login.ButtonPressed = boton;
-            return login;
-        }
-
-        private static void Cerrar()
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                f.Dispose();
-        }
-
         [Fact]
         public void LaClaveCorrectaEntraAlCajeroYAbreLaPantallaElegida()
         {
-            string cajero = Cajero();
+            string cajero = Caja.Cajero(id);
             string visto = null;
 
             Type abierta = Ui.Run(() =>
             {
-                frmLogin login = Login("Precios");
-                Entrar(login, "clave" + id);
+                frmLogin login = Caja.Login("Precios");
+                Caja.Entrar(login, "clave" + id);
                 Type pantalla = Application.OpenForms.OfType<frmPricesConsole>().FirstOrDefault()?.GetType();
-                Cerrar();
+                Caja.Cerrar();
                 return pantalla;
             }, f => { visto = f.GetType().Name + ": " + f.Text; f.Close(); });
 
@@ -115,10 +64,10 @@ namespace Tests.Tienda
 
             string campo = Ui.Run(() =>
             {
-                frmLogin login = Login("Precios");
-                Entrar(login, "errada" + id);
-                string texto = Field<DevExpress.XtraEditors.TextEdit>(login, "txtPassword").Text;
-                Cerrar();
+                frmLogin login = Caja.Login("Precios");
+                Caja.Entrar(login, "errada" + id);
+                string texto = Caja.Field<DevExpress.XtraEditors.TextEdit>(login, "txtPassword").Text;
+                Caja.Cerrar();
                 return texto;
             }, f =>
             {
@@ -135,16 +84,16 @@ namespace Tests.Tienda
         [Fact]
         public void LaJornadaEsLaAbiertaDelCajeroEnSuCaja()
         {
-            CApp.usuario = Cajero();
+            CApp.usuario = Caja.Cajero(id);
             PropertyInfo jornada = Program.GetProperty("Jornada", BindingFlags.Public | BindingFlags.Static);
 
             Assert.Null(jornada.GetValue(null));
 
             long numero = 900000000L + DateTime.Now.Ticks % 90000000L;
-            Sql("INSERT INTO TDA_JORNADAS (JORNADA, CAJA, USUARIO, ESTADO, FECHA_APERTURA) VALUES (" + numero + ", 1, '" + CApp.usuario + "', 'A', SYSDATE)");
+            Caja.Sql("INSERT INTO TDA_JORNADAS (JORNADA, CAJA, USUARIO, ESTADO, FECHA_APERTURA) VALUES (" + numero + ", 1, '" + CApp.usuario + "', 'A', SYSDATE)");
             Assert.Equal((decimal)numero, jornada.GetValue(null));
 
-            Sql("UPDATE TDA_JORNADAS SET ESTADO = 'C' WHERE JORNADA = " + numero);
+            Caja.Sql("UPDATE TDA_JORNADAS SET ESTADO = 'C' WHERE JORNADA = " + numero);
             Assert.Null(jornada.GetValue(null));
         }
 
@@ -163,7 +112,7 @@ namespace Tests.Tienda
         [Fact]
         public void UnaFechaDelServidorDistintaNoDejaEntrar()
         {
-            Cajero();
+            Caja.Cajero(id);
             BLLServer bll = CApp.bll;
             CApp.bll = new ServidorDeManana();
             string mensaje = null;
@@ -171,10 +120,10 @@ namespace Tests.Tienda
             {
                 Type abierta = Ui.Run(() =>
                 {
-                    frmLogin login = Login("Precios");
-                    Entrar(login, "clave" + id);
+                    frmLogin login = Caja.Login("Precios");
+                    Caja.Entrar(login, "clave" + id);
                     Type pantalla = Application.OpenForms.OfType<frmPricesConsole>().FirstOrDefault()?.GetType();
-                    Cerrar();
+                    Caja.Cerrar();
                     return pantalla;
                 }, f =>
                 {

@@ -1,0 +1,93 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using RallaTor.Controls;
+using RallaTor.DAL;
+using RallaTor.GUI;
+using RallaTor.Tienda.MainForms;
+using Xunit;
+
+namespace Tests.Tienda
+{
+    /// <summary>
+    /// The point-of-sale program as Program.Main sets it up (CApp, the register of db/registry.sh), its cashiers
+    /// and its screens driven through their own handlers: the log-in's Enter, a form's KeyDown. The calls that
+    /// show a screen run on the UI thread of Tests.SolveRo.Ui.
+    /// </summary>
+    internal static class Caja
+    {
+        public static void Preparar(string log)
+        {
+            System.IO.Directory.CreateDirectory(log);
+            CApp.ExeDir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
+            CApp.EventLog = new LLEventLog(log);
+            CApp.SolutionModule = "RALLATOR_TIENDA";
+            CApp.CreateModules = true;
+            CApp.ModulePrefix = "TDA_";
+            CApp.MainForm = null;
+            CApp.bll.DefaultConnName = "Oracle.POS";
+        }
+
+        public static object Sql(string sql)
+        {
+            IDAL module = new RallaTor.DAL.Oracle.PDV.PDV();
+            Assert.True(module.Connect("Oracle.POS"));
+            return sql.StartsWith("SELECT") ? module.ExecuteScalar(sql) : module.ExecuteNonQuery(sql);
+        }
+
+        /// <summary>A cashier L{id} (password clave{id}) who holds the program's solution module, and so every module under it.</summary>
+        public static string Cajero(string id)
+        {
+            Sql("INSERT INTO CG_USUARIOS (USUARIO, NOMBRE, PASSWORD) VALUES ('L" + id + "', 'Cajero', SHA2('clave" + id + "', 256))");
+            Sql("INSERT INTO CG_USUARIOS_X_MODULO (USUARIO, MODULO) VALUES ('L" + id + "', 'RALLATOR_TIENDA')");
+            return "L" + id;
+        }
+
+        public static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(form);
+        }
+
+        /// <summary>Types the password into the log-in screen and presses Enter, as the cashier does.</summary>
+        public static void Entrar(frmLogin login, string password)
+        {
+            Field<DevExpress.XtraEditors.TextEdit>(login, "txtPassword").Text = password;
+            login.GetType().GetMethod("txtPassword_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(login, new object[] { null, new KeyEventArgs(Keys.Return) });
+        }
+
+        public static frmLogin Login(string boton)
+        {
+            frmLogin login = new frmLogin();
+            login.Show();
+            login.ButtonPressed = boton;
+            return login;
+        }
+
+        /// <summary>
+        /// The billing screen of cashier L{id} with a shift open on register 1: the log-in with Facturación chosen.
+        /// </summary>
+        public static frmMainPOS Facturacion(string id)
+        {
+            long jornada = Convert.ToInt64(Sql("SELECT TDA_S_JORNADA.NEXTVAL FROM DUAL"));
+            Sql("INSERT INTO TDA_JORNADAS (JORNADA, CAJA, USUARIO, ESTADO, FECHA_APERTURA, MONTO_APERTURA) VALUES (" + jornada + ", 1, 'L" + id + "', 'A', SYSDATE, 0)");
+            Entrar(Login("Facturacion"), "clave" + id);
+            return Application.OpenForms.OfType<frmMainPOS>().Single();
+        }
+
+        /// <summary>Presses a key on a form, through the form's own KeyDown handler.</summary>
+        public static void Tecla(Form form, Keys key)
+        {
+            form.GetType().GetMethod(form.GetType().Name + "_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public)
+                .Invoke(form, new object[] { form, new KeyEventArgs(key) });
+        }
+
+        public static void Cerrar()
+        {
+            CApp.MainForm = null;
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                f.Dispose();
+        }
+    }
+}
