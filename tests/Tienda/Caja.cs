@@ -83,11 +83,27 @@ namespace Tests.Tienda
                 .Invoke(form, new object[] { form, new KeyEventArgs(key) });
         }
 
+        /// <summary>
+        /// Closes the program's forms (the UI thread is shared with the tests of other libraries) but CApp's one
+        /// message box, which CApp keeps for every message.
+        /// </summary>
         public static void Cerrar()
         {
             CApp.MainForm = null;
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Assembly == typeof(frmLogin).Assembly && f != CApp.messageBoxForm).ToArray())
                 f.Dispose();
         }
+    }
+}
+
+namespace Tests.Tienda
+{
+    /// <summary>
+    /// The tests that set CApp's static state run one at a time, and alone: the log-in may end the application's
+    /// message loops (Application.Exit), which closes every open form of the process.
+    /// </summary>
+    [CollectionDefinition("CApp", DisableParallelization = true)]
+    public class CAppCollection
+    {
     }
 }

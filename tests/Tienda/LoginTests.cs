@@ -120,9 +120,17 @@ namespace Tests.Tienda
             {
                 Type abierta = Ui.Run(() =>
                 {
+                    // The refusal ends the program (Application.Exit): a form that refuses to close cancels that,
+                    // so that the test process's message loops go on.
+                    Form otro = new Form { ShowInTaskbar = false };
+                    FormClosingEventHandler quedarse = (s, e) => e.Cancel = true;
+                    otro.FormClosing += quedarse;
+                    otro.Show();
                     frmLogin login = Caja.Login("Precios");
                     Caja.Entrar(login, "clave" + id);
                     Type pantalla = Application.OpenForms.OfType<frmPricesConsole>().FirstOrDefault()?.GetType();
+                    otro.FormClosing -= quedarse;
+                    otro.Dispose();
                     Caja.Cerrar();
                     return pantalla;
                 }, f =>
