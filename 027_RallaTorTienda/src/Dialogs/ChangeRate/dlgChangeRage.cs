@@ -26,7 +26,7 @@ namespace RallaTor.Tienda.Dialogs.ChangeRate
         }
 
         /// <summary>The currencies with their exchange rate; only the rate can be changed.</summary>
-        private void LlenarGrid()
+        protected override void LlenarGrid()
         {
             dsDatos = CApp.bll.getDataSet("General", "TasasCambio");
             foreach (DataColumn column in dsDatos.Tables[0].Columns)

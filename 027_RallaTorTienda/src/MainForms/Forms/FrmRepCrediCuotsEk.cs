@@ -28,18 +28,11 @@ namespace RallaTor.Tienda.MainForms.Forms
 
         private void FrmRepCrediCuotsEk_Load(object sender, EventArgs e)
         {
-            try
-            {
-                LlenarGrid();
-            }
-            catch (Exception ex)
-            {
-                CApp.ShowMessage(ex.Message, "Reporte CrediCuotas", true);
-            }
+            Buscar();
         }
 
         /// <summary>The CrediCuotas EK payments (payment type 34) of the cashier's open shift.</summary>
-        private void LlenarGrid()
+        protected override void LlenarGrid()
         {
             decimal? jornada = Program.Jornada;
             QueryParams qp = new QueryParams();

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Drawing;
-using System.Windows.Forms;
 using RallaTor.GUI;
 using RallaTor.Utils;
 
@@ -17,7 +16,7 @@ namespace RallaTor.Tienda.MainForms.Forms
         {
             CrearPantalla("frmAdvanced", "Parámetros", "Parametros", new Size(720, 420), true, true);
             this.Load += new EventHandler(this.frmAdvanced_Load);
-            this.FormClosing += new FormClosingEventHandler(this.frmAdvanced_FormClosing);
+            ocultarAlCerrar = true;
         }
 
         private void frmAdvanced_Load(object sender, EventArgs e)
@@ -26,7 +25,7 @@ namespace RallaTor.Tienda.MainForms.Forms
         }
 
         /// <summary>The parameters of the POS with their values; only the value can be changed.</summary>
-        private void LlenarGrid()
+        protected override void LlenarGrid()
         {
             dsDatos = CApp.bll.getDataSet("General", "Parametros");
             dsDatos.Tables[0].Columns["PARAMETRO"].ReadOnly = true;
@@ -44,16 +43,6 @@ namespace RallaTor.Tienda.MainForms.Forms
                 return true;
             }))
                 CApp.ShowMessage("Parámetros guardados", "Parámetros");
-        }
-
-        /// <summary>frmLogin keeps this screen to show it again: closing it by hand only hides it.</summary>
-        private void frmAdvanced_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            if (e.CloseReason == CloseReason.UserClosing && !Modal)
-            {
-                e.Cancel = true;
-                Program.CloseWindow(this);
-            }
         }
     }
 }
