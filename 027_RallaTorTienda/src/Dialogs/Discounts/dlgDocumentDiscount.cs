@@ -1,6 +1,3 @@
-using System;
-using System.Globalization;
-using System.Windows.Forms;
 using RallaTor.GUI;
 using RallaTor.Utils;
 
@@ -12,21 +9,12 @@ namespace RallaTor.Tienda.Dialogs.Discounts
     /// allow (DescuentoMaximoPedido); F12 applies it (DescuentoPedido) and reloads the order, Esc
     /// leaves it. A percentage of 0 takes the discounts off.
     /// </summary>
-    public class dlgDocumentDiscount : RallaTor.GUI.FormBases.frmBase
+    public class dlgDocumentDiscount : dlgDescuentoBase
     {
-        private DevExpress.XtraEditors.LabelControl lblPedido;
-        private DevExpress.XtraEditors.LabelControl lblMaximo;
-        private DevExpress.XtraEditors.LabelControl lblPorcentaje;
-        private DevExpress.XtraEditors.TextEdit txtPorcentaje;
-        private DevExpress.XtraEditors.SimpleButton btnAceptar;
-        private DevExpress.XtraEditors.SimpleButton btnCancelar;
-        private string mensaje = null;
-        private decimal maximo = 0;
-
         public dlgDocumentDiscount()
         {
-            InitializeComponent();
-            CApp.TraducirForm(this);
+            consultaDescuento = "DescuentoPedido";
+            CrearPantalla("dlgDocumentDiscount", "Descuento por Pedido", "lblPedido");
         }
 
         /// <summary>Takes the order and the discount its products allow.</summary>
@@ -45,161 +33,15 @@ namespace RallaTor.Tienda.Dialogs.Discounts
                 mensaje = "No se puede aplicar descuento a una devolución";
                 return;
             }
-
-            QueryParams qp = new QueryParams();
-            qp.AddReplaceParam("DOCUMENTO", pos.Order.ToString());
-            qp.AddReplaceParam("SPIV", Helpers.scm(Helpers.ObjToStr(CApp.GetParam("SPIV"))));
-            qp.AddReplaceParam("SPIC", Helpers.scm(Helpers.ObjToStr(CApp.GetParam("SPIC"))));
-            maximo = Convert.ToDecimal(Helpers.Nvl(CApp.bll.GetSingleValue("DescuentoMaximoPedido", qp, "PDV"), 0));
-
-            lblPedido.Text = string.Format(CApp.TraducirPalabra("Pedido {0}"), pos.Order);
-            lblMaximo.Text = string.Format(CApp.TraducirPalabra("Descuento máximo permitido: {0:n2}%"), maximo);
+            LeerMaximo("DescuentoMaximoPedido", string.Format(CApp.TraducirPalabra("Pedido {0}"), pos.Order));
             txtPorcentaje.EditValue = 0m;
         }
 
-        private void InitializeComponent()
+        /// <summary>The gift certificates' products take no discount.</summary>
+        protected override void ParametrosDescuento(QueryParams qp)
         {
-            this.lblPedido = new DevExpress.XtraEditors.LabelControl();
-            this.lblMaximo = new DevExpress.XtraEditors.LabelControl();
-            this.lblPorcentaje = new DevExpress.XtraEditors.LabelControl();
-            this.txtPorcentaje = new DevExpress.XtraEditors.TextEdit();
-            this.btnAceptar = new DevExpress.XtraEditors.SimpleButton();
-            this.btnCancelar = new DevExpress.XtraEditors.SimpleButton();
-            this.SuspendLayout();
-            // 
-            // lblPedido
-            // 
-            this.lblPedido.Appearance.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
-            this.lblPedido.Appearance.Options.UseFont = true;
-            this.lblPedido.Location = new System.Drawing.Point(12, 12);
-            this.lblPedido.Name = "lblPedido";
-            // 
-            // lblMaximo
-            // 
-            this.lblMaximo.Location = new System.Drawing.Point(12, 36);
-            this.lblMaximo.Name = "lblMaximo";
-            // 
-            // lblPorcentaje
-            // 
-            this.lblPorcentaje.Location = new System.Drawing.Point(12, 66);
-            this.lblPorcentaje.Name = "lblPorcentaje";
-            this.lblPorcentaje.Text = "Porcentaje de descuento";
-            // 
-            // txtPorcentaje
-            // 
-            this.txtPorcentaje.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
-            this.txtPorcentaje.Location = new System.Drawing.Point(160, 60);
-            this.txtPorcentaje.Name = "txtPorcentaje";
-            this.txtPorcentaje.Properties.Mask.EditMask = "n2";
-            this.txtPorcentaje.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
-            this.txtPorcentaje.Properties.Mask.UseMaskAsDisplayFormat = true;
-            this.txtPorcentaje.Size = new System.Drawing.Size(120, 26);
-            this.txtPorcentaje.TabIndex = 0;
-            this.txtPorcentaje.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtPorcentaje_KeyPress);
-            // 
-            // btnAceptar
-            // 
-            this.btnAceptar.AllowFocus = false;
-            this.btnAceptar.Location = new System.Drawing.Point(160, 100);
-            this.btnAceptar.Name = "btnAceptar";
-            this.btnAceptar.Size = new System.Drawing.Size(96, 30);
-            this.btnAceptar.Text = "[F12] Aceptar";
-            this.btnAceptar.Click += new System.EventHandler(this.btnAceptar_Click);
-            // 
-            // btnCancelar
-            // 
-            this.btnCancelar.AllowFocus = false;
-            this.btnCancelar.Location = new System.Drawing.Point(264, 100);
-            this.btnCancelar.Name = "btnCancelar";
-            this.btnCancelar.Size = new System.Drawing.Size(96, 30);
-            this.btnCancelar.Text = "[Esc] Cancelar";
-            this.btnCancelar.Click += new System.EventHandler(this.btnCancelar_Click);
-            // 
-            // dlgDocumentDiscount
-            // 
-            this.ClientSize = new System.Drawing.Size(372, 142);
-            this.Controls.Add(this.btnCancelar);
-            this.Controls.Add(this.btnAceptar);
-            this.Controls.Add(this.txtPorcentaje);
-            this.Controls.Add(this.lblPorcentaje);
-            this.Controls.Add(this.lblMaximo);
-            this.Controls.Add(this.lblPedido);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-            this.KeyPreview = true;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "dlgDocumentDiscount";
-            this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Descuento por Pedido";
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dlgDocumentDiscount_KeyDown);
-            this.Shown += new System.EventHandler(this.dlgDocumentDiscount_Shown);
-            this.ResumeLayout(false);
-            this.PerformLayout();
-        }
-
-        /// <summary>An order that takes no discount is told as the dialog opens, and the dialog closes.</summary>
-        private void dlgDocumentDiscount_Shown(object sender, EventArgs e)
-        {
-            if (mensaje != null)
-            {
-                CApp.ShowMessage(mensaje, Text, true);
-                DialogResult = DialogResult.Cancel;
-                return;
-            }
-            txtPorcentaje.Focus();
-        }
-
-        private void dlgDocumentDiscount_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.Modifiers != Keys.None) return;
-            if (e.KeyCode == Keys.F12)
-            {
-                e.Handled = true;
-                btnAceptar_Click(null, null);
-            }
-            else if (e.KeyCode == Keys.Escape)
-            {
-                e.Handled = true;
-                btnCancelar_Click(null, null);
-            }
-        }
-
-        private void txtPorcentaje_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            if (e.KeyChar == (char)Keys.Enter)
-            {
-                e.Handled = true;
-                btnAceptar_Click(null, null);
-            }
-        }
-
-        private void btnAceptar_Click(object sender, EventArgs e)
-        {
-            if (mensaje != null)
-                return;
-            txtPorcentaje.DoValidate();
-            decimal porcentaje = Convert.ToDecimal(Helpers.Nvl(txtPorcentaje.EditValue, 0m));
-            if (porcentaje < 0 || porcentaje > maximo)
-            {
-                CApp.ShowMessage(string.Format(CApp.TraducirPalabra("El descuento debe estar entre 0 y {0:n2}%"), maximo), Text, false);
-                txtPorcentaje.Focus();
-                return;
-            }
-
-            QueryParams qp = new QueryParams();
-            qp.AddReplaceParam("DOCUMENTO", Program.FrmMainPos.Order.ToString());
             qp.AddReplaceParam("SPIV", Helpers.scm(Helpers.ObjToStr(CApp.GetParam("SPIV"))));
             qp.AddReplaceParam("SPIC", Helpers.scm(Helpers.ObjToStr(CApp.GetParam("SPIC"))));
-            qp.AddReplaceParam("PORCENTAJE", porcentaje.ToString(CultureInfo.InvariantCulture));
-            CApp.bll.ExecuteSql("DescuentoPedido", qp, "PDV");
-            Program.FrmMainPos.RefreshData();
-            DialogResult = DialogResult.OK;
-        }
-
-        private void btnCancelar_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.Cancel;
         }
     }
 }
