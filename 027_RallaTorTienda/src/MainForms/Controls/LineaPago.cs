@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Globalization;
 using System.Windows.Forms;
 using RallaTor.GUI;
@@ -96,6 +97,99 @@ namespace RallaTor.Tienda.MainForms.Controls
         public static void Agregar(frmPayments pForm, DsPDV.WMS_PAGO_DOCUMENTOSRow pPago)
         {
             pForm.DsRecibo.WMS_PAGO_DOCUMENTOS.AddWMS_PAGO_DOCUMENTOSRow(pPago);
+        }
+
+        /// <summary>
+        /// A required value the control captured: when empty, says pMensaje and puts the cursor on
+        /// pRow (when given), and true comes back.
+        /// </summary>
+        public static bool Falta(string pValor, string pMensaje, string pTitulo, DevExpress.XtraVerticalGrid.VGridControl pVgc, DevExpress.XtraVerticalGrid.Rows.BaseRow pRow)
+        {
+            if (Helpers.ObjToStr(pValor).Trim() != string.Empty) return false;
+
+            CApp.ShowMessage(CApp.TraducirPalabra(pMensaje), pTitulo, false);
+            if (pRow != null)
+                pVgc.FocusedRow = pRow;
+            return true;
+        }
+
+        /// <summary>
+        /// What a control's AgregarPago does once it has checked what it captured: raises its
+        /// before-pay event (a cancel stops), checks the amount in base currency (pMontoMoneda at
+        /// pRate; a wrong one puts the cursor on pRowMonto), makes the line of pTipoPago, lets
+        /// pLlenar put in what identifies the payment, and adds it. True when the line was added,
+        /// for the control to raise its pay event.
+        /// </summary>
+        public static bool Pagar(Control pControl, object pSender, CancelEventHandler pAntes, string pTitulo, decimal? pLimite,
+            DevExpress.XtraVerticalGrid.VGridControl pVgc, DevExpress.XtraVerticalGrid.Rows.BaseRow pRowMonto,
+            decimal pTipoPago, decimal pMontoMoneda, decimal pRate, decimal? pCurrency, Action<DsPDV.WMS_PAGO_DOCUMENTOSRow> pLlenar)
+        {
+            CancelEventArgs ae = new CancelEventArgs();
+            if (pAntes != null)
+                pAntes(pSender, ae);
+
+            if (ae.Cancel) return false;
+
+            decimal monto = pMontoMoneda * pRate;
+
+            if (!MontoValido(monto, pLimite, pTitulo))
+            {
+                pVgc.FocusedRow = pRowMonto;
+                return false;
+            }
+
+            frmPayments f = Pantalla(pControl);
+
+            DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = Nueva(f, pTipoPago, monto, monto, pRate, pCurrency, pMontoMoneda);
+            if (rowPagos == null) return false;
+
+            pLlenar(rowPagos);
+
+            Agregar(f, rowPagos);
+            return true;
+        }
+
+        /// <summary>
+        /// The catalogues of a payment control that may be paid in another currency (ctlCheck,
+        /// ctlCreditCard): the currencies, with the base one shown in pRowMoneda, and the codes of
+        /// pDominio (banks, card issuers). The number typed in pNumero takes the pattern pRegex that
+        /// the log-in read from the regular expressions, when there is one.
+        /// </summary>
+        public static void Catalogos(DsPDV pDsPDV, RallaTor.Model.General.CgRefCodes pRefCodes, DevExpress.XtraVerticalGrid.Rows.EditorRow pRowMoneda,
+            string pDominio, DevExpress.XtraEditors.Repository.RepositoryItemTextEdit pNumero, string pRegex)
+        {
+            Helpers.Merge(CApp.bll.getTypedDataSet(pDsPDV.GetType(), pDsPDV.TDA_V_MONEDAS.TableName), pDsPDV);
+            pRowMoneda.Properties.Value = CApp.bll.GetSingleValue("MonedaBase", "General");
+
+            QueryParams qp = new QueryParams();
+            qp.AddReplaceParam("RV_DOMAIN", pDominio);
+            Helpers.Merge(CApp.bll.getTypedDataSet(pRefCodes.GetType(), pRefCodes.DOMAINS.TableName, qp), pRefCodes);
+
+            if (!string.IsNullOrEmpty(pRegex))
+            {
+                pNumero.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+                pNumero.Mask.EditMask = pRegex;
+            }
+        }
+
+        /// <summary>
+        /// The currency list of the control changed: pRate and pCurrency follow its chosen row, and
+        /// true comes back for the control to show the amount again. A value that is not in the list
+        /// (or none), or the same currency, leaves them as they are.
+        /// </summary>
+        public static bool CambiarMoneda(object sender, ref decimal pRate, ref decimal? pCurrency)
+        {
+            DevExpress.XtraEditors.LookUpEdit l = (DevExpress.XtraEditors.LookUpEdit)sender;
+            object factor = l.GetColumnValue("FACTOR");
+            object moneda = l.GetColumnValue("MONEDA");
+            if (factor == null || factor == DBNull.Value || moneda == null || moneda == DBNull.Value) return false;
+
+            decimal nuevaMoneda = Convert.ToDecimal(moneda);
+            if (pCurrency == nuevaMoneda) return false;
+
+            pRate = Convert.ToDecimal(factor);
+            pCurrency = nuevaMoneda;
+            return true;
         }
 
         /// <summary>Text of an editor row, trimmed; empty when it holds nothing.</summary>

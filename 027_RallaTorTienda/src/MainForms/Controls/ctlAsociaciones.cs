@@ -39,37 +39,11 @@ namespace RallaTor.Tienda.MainForms.Controls
         {
             string titulo = catAsociaciones.Properties.Caption.ToString();
 
-            if (Helpers.ObjToStr(pBoleta).Trim() == string.Empty)
-            {
-                CApp.ShowMessage(CApp.TraducirPalabra("Ingrese el número de boleta"), titulo, false);
-                Vgc.FocusedRow = rowBoleta;
-                return;
-            }
+            if (LineaPago.Falta(pBoleta, "Ingrese el número de boleta", titulo, Vgc, rowBoleta)) return;
 
-            CancelEventArgs ae = new CancelEventArgs();
-            if (BeforePayWithAsociaciones != null)
-                BeforePayWithAsociaciones(this, ae);
-
-            if (ae.Cancel) return;
-
-            decimal monto = LineaPago.Monto(rowMONTO.Properties.Value);
-
-            if (!LineaPago.MontoValido(monto * Rate, OriginalValue, titulo))
-            {
-                Vgc.FocusedRow = rowMONTO;
-                return;
-            }
-
-            frmPayments f = LineaPago.Pantalla(this);
-
-            DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, (int)PaymentType.Asociacion, monto * Rate, monto * Rate, Rate, Currency, monto);
-            if (rowPagos == null) return;
-
-            rowPagos.AUTORIZACION = pBoleta.Trim();
-
-            LineaPago.Agregar(f, rowPagos);
-
-            if (PayWithAsociaciones != null)
+            if (LineaPago.Pagar(this, this, BeforePayWithAsociaciones, titulo, OriginalValue, Vgc, rowMONTO, (int)PaymentType.Asociacion,
+                LineaPago.Monto(rowMONTO.Properties.Value), Rate, Currency, rowPagos => rowPagos.AUTORIZACION = pBoleta.Trim())
+                && PayWithAsociaciones != null)
                 PayWithAsociaciones(this, null);
         }
 

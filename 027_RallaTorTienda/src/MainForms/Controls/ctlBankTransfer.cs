@@ -44,41 +44,17 @@ namespace RallaTor.Tienda.MainForms.Controls
         {
             string titulo = catTransferencia.Properties.Caption.ToString();
 
-            if (Helpers.ObjToStr(pAutorizacion).Trim() == string.Empty)
-            {
-                CApp.ShowMessage(CApp.TraducirPalabra("Ingrese el número de la transferencia"), titulo, false);
-                Vgc.FocusedRow = rowAUTORIZACION;
-                return;
-            }
-
-            CancelEventArgs ae = new CancelEventArgs();
-            if (BeforePayWithTransfer != null)
-                BeforePayWithTransfer(this, ae);
-
-            if (ae.Cancel) return;
-
-            decimal monto = LineaPago.Monto(rowMONTO.Properties.Value);
-
-            if (!LineaPago.MontoValido(monto * Rate, OriginalValue, titulo))
-            {
-                Vgc.FocusedRow = rowMONTO;
-                return;
-            }
-
-            frmPayments f = LineaPago.Pantalla(this);
+            if (LineaPago.Falta(pAutorizacion, "Ingrese el número de la transferencia", titulo, Vgc, rowAUTORIZACION)) return;
 
             // A transfer payment line carries TIPO_PAGO 25 (PaymentType.TransfBank numbers the screen's button).
-            DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, 25, monto * Rate, monto * Rate, Rate, Currency, monto);
-            if (rowPagos == null) return;
-
-            string banco = LineaPago.Texto(rowEMISOR.Properties.Value);
-            if (banco != string.Empty)
-                rowPagos.EMISOR = Convert.ToDecimal(banco);
-            rowPagos.AUTORIZACION = pAutorizacion.Trim();
-
-            LineaPago.Agregar(f, rowPagos);
-
-            if (PayWithTransfer != null)
+            if (LineaPago.Pagar(this, this, BeforePayWithTransfer, titulo, OriginalValue, Vgc, rowMONTO, 25,
+                LineaPago.Monto(rowMONTO.Properties.Value), Rate, Currency, rowPagos =>
+                {
+                    string banco = LineaPago.Texto(rowEMISOR.Properties.Value);
+                    if (banco != string.Empty)
+                        rowPagos.EMISOR = Convert.ToDecimal(banco);
+                    rowPagos.AUTORIZACION = pAutorizacion.Trim();
+                }) && PayWithTransfer != null)
                 PayWithTransfer(this, null);
         }
 

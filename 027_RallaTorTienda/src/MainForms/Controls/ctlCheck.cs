@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DevExpress.XtraEditors.Mask;
 using RallaTor.GUI;
 using RallaTor.Model.PDV;
 using RallaTor.Tienda.MainForms.Forms;
@@ -29,19 +28,8 @@ namespace RallaTor.Tienda.MainForms.Controls
 
             if (!DesignMode)
             {
-                Helpers.Merge(CApp.bll.getTypedDataSet(dsPDV1.GetType(), dsPDV1.TDA_V_MONEDAS.TableName), dsPDV1);
-                rowMONEDA.Properties.Value = CApp.bll.GetSingleValue("MonedaBase", "General");
-
-                QueryParams qp = new QueryParams();
-                qp.AddReplaceParam("RV_DOMAIN", "BANCOS");
-                Helpers.Merge(CApp.bll.getTypedDataSet(cgRefCodes1.GetType(), cgRefCodes1.DOMAINS.TableName, qp), cgRefCodes1);
-
                 // The check number takes the pattern the log-in read from the regular expressions.
-                if (!string.IsNullOrEmpty(Program.regexCheque))
-                {
-                    txtCheque.Mask.MaskType = MaskType.RegEx;
-                    txtCheque.Mask.EditMask = Program.regexCheque;
-                }
+                LineaPago.Catalogos(dsPDV1, cgRefCodes1, rowMONEDA, "BANCOS", txtCheque, Program.regexCheque);
             }
             CApp.TraducirForm(this);
         }
@@ -55,45 +43,21 @@ namespace RallaTor.Tienda.MainForms.Controls
         {
             string titulo = catCheck.Properties.Caption.ToString();
 
-            if (Helpers.ObjToStr(pAutorizacion).Trim() == string.Empty)
-            {
-                CApp.ShowMessage(CApp.TraducirPalabra("Ingrese el número de cheque"), titulo, false);
-                Vgc.FocusedRow = rowAUTORIZACION;
-                return;
-            }
+            if (LineaPago.Falta(pAutorizacion, "Ingrese el número de cheque", titulo, Vgc, rowAUTORIZACION)) return;
 
-            CancelEventArgs ae = new CancelEventArgs();
-            if (BeforePayWithCheck != null)
-                BeforePayWithCheck(this, ae);
-
-            if (ae.Cancel) return;
-
-            decimal monto = LineaPago.Monto(rowMONTO.Properties.Value);
-
-            // A check is written for what is owed: no change is given for it.
-            if (!LineaPago.MontoValido(monto * Rate, OriginalValue, titulo))
-            {
-                Vgc.FocusedRow = rowMONTO;
-                return;
-            }
-
-            frmPayments f = LineaPago.Pantalla(this);
-
-            // A check payment line carries TIPO_PAGO 4 (PaymentType.Check numbers the screen's button).
-            DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, 4, monto * Rate, monto * Rate, Rate, Currency, monto);
-            if (rowPagos == null) return;
-
-            // The bank goes in EMISOR, the account in TARJETA and the check number in AUTORIZACION,
-            // the three places a payment line has for what identifies it.
-            string banco = LineaPago.Texto(rowEMISOR.Properties.Value);
-            if (banco != string.Empty)
-                rowPagos.EMISOR = Convert.ToDecimal(banco);
-            rowPagos.TARJETA = LineaPago.Texto(rowCUENTA.Properties.Value);
-            rowPagos.AUTORIZACION = pAutorizacion.Trim();
-
-            LineaPago.Agregar(f, rowPagos);
-
-            if (PayWithCheck != null)
+            // A check is written for what is owed: no change is given for it. A check payment line
+            // carries TIPO_PAGO 4 (PaymentType.Check numbers the screen's button).
+            if (LineaPago.Pagar(this, this, BeforePayWithCheck, titulo, OriginalValue, Vgc, rowMONTO, 4,
+                LineaPago.Monto(rowMONTO.Properties.Value), Rate, Currency, rowPagos =>
+                {
+                    // The bank goes in EMISOR, the account in TARJETA and the check number in AUTORIZACION,
+                    // the three places a payment line has for what identifies it.
+                    string banco = LineaPago.Texto(rowEMISOR.Properties.Value);
+                    if (banco != string.Empty)
+                        rowPagos.EMISOR = Convert.ToDecimal(banco);
+                    rowPagos.TARJETA = LineaPago.Texto(rowCUENTA.Properties.Value);
+                    rowPagos.AUTORIZACION = pAutorizacion.Trim();
+                }) && PayWithCheck != null)
                 PayWithCheck(this, null);
         }
 
@@ -109,19 +73,9 @@ namespace RallaTor.Tienda.MainForms.Controls
 
         private void lueMoneda_EditValueChanged(object sender, EventArgs e)
         {
-            // Rate and Currency follow the chosen row of the currency list; a value that is not in
-            // the list (or none) leaves them as they are.
-            DevExpress.XtraEditors.LookUpEdit l = (DevExpress.XtraEditors.LookUpEdit)sender;
-            object factor = l.GetColumnValue("FACTOR");
-            object moneda = l.GetColumnValue("MONEDA");
-            if (factor == null || factor == DBNull.Value || moneda == null || moneda == DBNull.Value) return;
-
-            decimal nuevaMoneda = Convert.ToDecimal(moneda);
-            if (Currency == nuevaMoneda) return;
-
-            Rate = Convert.ToDecimal(factor);
-            Currency = nuevaMoneda;
-            RecalcularMonto();
+            // Rate and Currency follow the chosen row of the currency list.
+            if (LineaPago.CambiarMoneda(sender, ref Rate, ref Currency))
+                RecalcularMonto();
         }
 
         private void txtMonto_KeyDown(object sender, KeyEventArgs e)

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DevExpress.XtraEditors.Mask;
 using RallaTor.GUI;
 using RallaTor.Model.PDV;
 using RallaTor.Tienda.MainForms.Forms;
@@ -37,19 +36,8 @@ namespace RallaTor.Tienda.MainForms.Controls
 
             if (!DesignMode)
             {
-                Helpers.Merge(CApp.bll.getTypedDataSet(dsPDV1.GetType(), dsPDV1.TDA_V_MONEDAS.TableName), dsPDV1);
-                rowMONEDA.Properties.Value = CApp.bll.GetSingleValue("MonedaBase", "General");
-
-                QueryParams qp = new QueryParams();
-                qp.AddReplaceParam("RV_DOMAIN", "EMISORES TARJETA");
-                Helpers.Merge(CApp.bll.getTypedDataSet(cgRefCodes1.GetType(), cgRefCodes1.DOMAINS.TableName, qp), cgRefCodes1);
-
                 // The card number takes the pattern the log-in read from the regular expressions.
-                if (!string.IsNullOrEmpty(Program.regexTarjeta))
-                {
-                    txtTarjeta.Mask.MaskType = MaskType.RegEx;
-                    txtTarjeta.Mask.EditMask = Program.regexTarjeta;
-                }
+                LineaPago.Catalogos(dsPDV1, cgRefCodes1, rowMONEDA, "EMISORES TARJETA", txtTarjeta, Program.regexTarjeta);
             }
             CApp.TraducirForm(this);
         }
@@ -91,50 +79,21 @@ namespace RallaTor.Tienda.MainForms.Controls
         {
             string titulo = catCreditCard.Properties.Caption.ToString();
 
-            if (Helpers.ObjToStr(pAutorizacion).Trim() == string.Empty)
-            {
-                CApp.ShowMessage(CApp.TraducirPalabra("Ingrese el número de autorización"), titulo, false);
-                Vgc.FocusedRow = rowAUTORIZACION;
-                return;
-            }
+            if (LineaPago.Falta(pAutorizacion, "Ingrese el número de autorización", titulo, Vgc, rowAUTORIZACION)) return;
 
-            if (ingresoManual && LineaPago.Texto(rowTARJETA.Properties.Value) == string.Empty)
-            {
-                CApp.ShowMessage(CApp.TraducirPalabra("Ingrese el número de tarjeta"), titulo, false);
-                Vgc.FocusedRow = rowTARJETA;
-                return;
-            }
-
-            CancelEventArgs ae = new CancelEventArgs();
-            if (BeforePayWithCreditCard != null)
-                BeforePayWithCreditCard(this, ae);
-
-            if (ae.Cancel) return;
-
-            decimal monto = LineaPago.Monto(rowMONTO.Properties.Value);
+            if (ingresoManual && LineaPago.Falta(LineaPago.Texto(rowTARJETA.Properties.Value), "Ingrese el número de tarjeta", titulo, Vgc, rowTARJETA)) return;
 
             // A card is charged exactly: no change is given, so the amount may not pass the balance.
-            if (!LineaPago.MontoValido(monto * Rate, OriginalValue, titulo))
-            {
-                Vgc.FocusedRow = rowMONTO;
-                return;
-            }
-
-            frmPayments f = LineaPago.Pantalla(this);
-
             // A card payment line carries TIPO_PAGO 1 (PaymentType.CreditCard numbers the screen's button).
-            DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, 1, monto * Rate, monto * Rate, Rate, Currency, monto);
-            if (rowPagos == null) return;
-
-            string emisor = LineaPago.Texto(rowEMISOR.Properties.Value);
-            if (emisor != string.Empty)
-                rowPagos.EMISOR = Convert.ToDecimal(emisor);
-            rowPagos.TARJETA = LineaPago.Texto(rowTARJETA.Properties.Value);
-            rowPagos.AUTORIZACION = pAutorizacion.Trim();
-
-            LineaPago.Agregar(f, rowPagos);
-
-            if (PayWithCreditCard != null)
+            if (LineaPago.Pagar(this, this, BeforePayWithCreditCard, titulo, OriginalValue, Vgc, rowMONTO, 1,
+                LineaPago.Monto(rowMONTO.Properties.Value), Rate, Currency, rowPagos =>
+                {
+                    string emisor = LineaPago.Texto(rowEMISOR.Properties.Value);
+                    if (emisor != string.Empty)
+                        rowPagos.EMISOR = Convert.ToDecimal(emisor);
+                    rowPagos.TARJETA = LineaPago.Texto(rowTARJETA.Properties.Value);
+                    rowPagos.AUTORIZACION = pAutorizacion.Trim();
+                }) && PayWithCreditCard != null)
                 PayWithCreditCard(this, null);
         }
 
@@ -150,19 +109,9 @@ namespace RallaTor.Tienda.MainForms.Controls
 
         private void lueMoneda_EditValueChanged(object sender, EventArgs e)
         {
-            // Rate and Currency follow the chosen row of the currency list; a value that is not in
-            // the list (or none) leaves them as they are.
-            DevExpress.XtraEditors.LookUpEdit l = (DevExpress.XtraEditors.LookUpEdit)sender;
-            object factor = l.GetColumnValue("FACTOR");
-            object moneda = l.GetColumnValue("MONEDA");
-            if (factor == null || factor == DBNull.Value || moneda == null || moneda == DBNull.Value) return;
-
-            decimal nuevaMoneda = Convert.ToDecimal(moneda);
-            if (Currency == nuevaMoneda) return;
-
-            Rate = Convert.ToDecimal(factor);
-            Currency = nuevaMoneda;
-            RecalcularMonto();
+            // Rate and Currency follow the chosen row of the currency list.
+            if (LineaPago.CambiarMoneda(sender, ref Rate, ref Currency))
+                RecalcularMonto();
         }
 
         private void txtMonto_KeyDown(object sender, KeyEventArgs e)

@@ -39,45 +39,16 @@ namespace RallaTor.Tienda.MainForms.Controls
             string cedula = LineaPago.Texto(rowCedula.Properties.Value);
             string autorizacion = LineaPago.Texto(rowAUTORIZACION.Properties.Value);
 
-            if (cedula == string.Empty)
-            {
-                CApp.ShowMessage(CApp.TraducirPalabra("Ingrese la identificación del cliente"), titulo, false);
-                Vgc.FocusedRow = rowCedula;
-                return;
-            }
+            if (LineaPago.Falta(cedula, "Ingrese la identificación del cliente", titulo, Vgc, rowCedula)) return;
 
-            if (autorizacion == string.Empty)
-            {
-                CApp.ShowMessage(CApp.TraducirPalabra("Ingrese el número de autorización"), titulo, false);
-                Vgc.FocusedRow = rowAUTORIZACION;
-                return;
-            }
+            if (LineaPago.Falta(autorizacion, "Ingrese el número de autorización", titulo, Vgc, rowAUTORIZACION)) return;
 
-            CancelEventArgs ae = new CancelEventArgs();
-            if (BeforePayWithCredix != null)
-                BeforePayWithCredix(sender, ae);
-
-            if (ae.Cancel) return;
-
-            decimal monto = pCurrencyValue * Rate;
-
-            if (!LineaPago.MontoValido(monto, OriginalValue, titulo))
-            {
-                Vgc.FocusedRow = rowMONTO;
-                return;
-            }
-
-            frmPayments f = LineaPago.Pantalla(this);
-
-            DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, (int)PaymentType.Credix, monto, monto, Rate, Currency, pCurrencyValue);
-            if (rowPagos == null) return;
-
-            rowPagos.TARJETA = cedula;
-            rowPagos.AUTORIZACION = autorizacion;
-
-            LineaPago.Agregar(f, rowPagos);
-
-            if (PayWithCredix != null)
+            if (LineaPago.Pagar(this, sender, BeforePayWithCredix, titulo, OriginalValue, Vgc, rowMONTO, (int)PaymentType.Credix,
+                pCurrencyValue, Rate, Currency, rowPagos =>
+                {
+                    rowPagos.TARJETA = cedula;
+                    rowPagos.AUTORIZACION = autorizacion;
+                }) && PayWithCredix != null)
                 PayWithCredix(sender, null);
         }
 

@@ -44,40 +44,16 @@ namespace RallaTor.Tienda.MainForms.Controls
         {
             string titulo = catDeposito.Properties.Caption.ToString();
 
-            if (Helpers.ObjToStr(pAutorizacion).Trim() == string.Empty)
-            {
-                CApp.ShowMessage(CApp.TraducirPalabra("Ingrese el número de la boleta de depósito"), titulo, false);
-                Vgc.FocusedRow = rowAUTORIZACION;
-                return;
-            }
+            if (LineaPago.Falta(pAutorizacion, "Ingrese el número de la boleta de depósito", titulo, Vgc, rowAUTORIZACION)) return;
 
-            CancelEventArgs ae = new CancelEventArgs();
-            if (BeforePayWithDeposit != null)
-                BeforePayWithDeposit(this, ae);
-
-            if (ae.Cancel) return;
-
-            decimal monto = LineaPago.Monto(rowMONTO.Properties.Value);
-
-            if (!LineaPago.MontoValido(monto * Rate, OriginalValue, titulo))
-            {
-                Vgc.FocusedRow = rowMONTO;
-                return;
-            }
-
-            frmPayments f = LineaPago.Pantalla(this);
-
-            DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, (int)PaymentType.Deposit, monto * Rate, monto * Rate, Rate, Currency, monto);
-            if (rowPagos == null) return;
-
-            string banco = LineaPago.Texto(rowEMISOR.Properties.Value);
-            if (banco != string.Empty)
-                rowPagos.EMISOR = Convert.ToDecimal(banco);
-            rowPagos.AUTORIZACION = pAutorizacion.Trim();
-
-            LineaPago.Agregar(f, rowPagos);
-
-            if (PayWithDeposit != null)
+            if (LineaPago.Pagar(this, this, BeforePayWithDeposit, titulo, OriginalValue, Vgc, rowMONTO, (int)PaymentType.Deposit,
+                LineaPago.Monto(rowMONTO.Properties.Value), Rate, Currency, rowPagos =>
+                {
+                    string banco = LineaPago.Texto(rowEMISOR.Properties.Value);
+                    if (banco != string.Empty)
+                        rowPagos.EMISOR = Convert.ToDecimal(banco);
+                    rowPagos.AUTORIZACION = pAutorizacion.Trim();
+                }) && PayWithDeposit != null)
                 PayWithDeposit(this, null);
         }
 

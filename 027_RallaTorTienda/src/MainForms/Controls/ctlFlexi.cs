@@ -38,37 +38,11 @@ namespace RallaTor.Tienda.MainForms.Controls
             string titulo = catFlexi.Properties.Caption.ToString();
             string voucher = Helpers.ObjToStr(pVoucher).Trim();
 
-            if (voucher == string.Empty)
-            {
-                CApp.ShowMessage(CApp.TraducirPalabra("Ingrese el número de voucher"), titulo, false);
-                vGridControl.FocusedRow = rowVoucher;
-                return;
-            }
+            if (LineaPago.Falta(voucher, "Ingrese el número de voucher", titulo, vGridControl, rowVoucher)) return;
 
-            CancelEventArgs ae = new CancelEventArgs();
-            if (BeforePayWithFlexi != null)
-                BeforePayWithFlexi(sender, ae);
-
-            if (ae.Cancel) return;
-
-            decimal monto = pCurrencyValue * Rate;
-
-            if (!LineaPago.MontoValido(monto, OriginalValue, titulo))
-            {
-                vGridControl.FocusedRow = rowMONTO;
-                return;
-            }
-
-            frmPayments f = LineaPago.Pantalla(this);
-
-            DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, (int)PaymentType.Flexi, monto, monto, Rate, Currency, pCurrencyValue);
-            if (rowPagos == null) return;
-
-            rowPagos.AUTORIZACION = voucher;
-
-            LineaPago.Agregar(f, rowPagos);
-
-            if (PayWithFlexi != null)
+            if (LineaPago.Pagar(this, sender, BeforePayWithFlexi, titulo, OriginalValue, vGridControl, rowMONTO, (int)PaymentType.Flexi,
+                pCurrencyValue, Rate, Currency, rowPagos => rowPagos.AUTORIZACION = voucher)
+                && PayWithFlexi != null)
                 PayWithFlexi(sender, null);
         }
 

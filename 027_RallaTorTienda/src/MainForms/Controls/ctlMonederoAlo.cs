@@ -39,45 +39,16 @@ namespace RallaTor.Tienda.MainForms.Controls
             string telefono = LineaPago.Texto(rowTelefono.Properties.Value);
             string autorizacion = LineaPago.Texto(rowAUTORIZACION.Properties.Value);
 
-            if (telefono == string.Empty)
-            {
-                CApp.ShowMessage(CApp.TraducirPalabra("Ingrese el número de teléfono del monedero"), titulo, false);
-                Vgc.FocusedRow = rowTelefono;
-                return;
-            }
+            if (LineaPago.Falta(telefono, "Ingrese el número de teléfono del monedero", titulo, Vgc, rowTelefono)) return;
 
-            if (autorizacion == string.Empty)
-            {
-                CApp.ShowMessage(CApp.TraducirPalabra("Ingrese el número de autorización"), titulo, false);
-                Vgc.FocusedRow = rowAUTORIZACION;
-                return;
-            }
+            if (LineaPago.Falta(autorizacion, "Ingrese el número de autorización", titulo, Vgc, rowAUTORIZACION)) return;
 
-            CancelEventArgs ae = new CancelEventArgs();
-            if (BeforePayWithMonederoAlo != null)
-                BeforePayWithMonederoAlo(sender, ae);
-
-            if (ae.Cancel) return;
-
-            decimal monto = pCurrencyValue * Rate;
-
-            if (!LineaPago.MontoValido(monto, OriginalValue, titulo))
-            {
-                Vgc.FocusedRow = rowMONTO;
-                return;
-            }
-
-            frmPayments f = LineaPago.Pantalla(this);
-
-            DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, (int)PaymentType.MonederoAlo, monto, monto, Rate, Currency, pCurrencyValue);
-            if (rowPagos == null) return;
-
-            rowPagos.TARJETA = telefono;
-            rowPagos.AUTORIZACION = autorizacion;
-
-            LineaPago.Agregar(f, rowPagos);
-
-            if (PayWithMonederoAlo != null)
+            if (LineaPago.Pagar(this, sender, BeforePayWithMonederoAlo, titulo, OriginalValue, Vgc, rowMONTO, (int)PaymentType.MonederoAlo,
+                pCurrencyValue, Rate, Currency, rowPagos =>
+                {
+                    rowPagos.TARJETA = telefono;
+                    rowPagos.AUTORIZACION = autorizacion;
+                }) && PayWithMonederoAlo != null)
                 PayWithMonederoAlo(sender, null);
         }
 

@@ -46,34 +46,11 @@ namespace RallaTor.Tienda.MainForms.Controls
             string titulo = catZunify.Properties.Caption.ToString();
             string referencia = Helpers.ObjToStr(pReferencia).Trim();
 
-            if (referencia == string.Empty)
-            {
-                CApp.ShowMessage(CApp.TraducirPalabra("El cobro de Zunify no tiene referencia de aprobación"), titulo, false);
+            if (LineaPago.Falta(referencia, "El cobro de Zunify no tiene referencia de aprobación", titulo, Vgc, null)) return;
+
+            if (!LineaPago.Pagar(this, sender, BeforePayWithZunify, titulo, OriginalValue, Vgc, rowMONTO, (int)PaymentType.Zunify,
+                pCurrencyValue, Rate, Currency, rowPagos => rowPagos.AUTORIZACION = referencia))
                 return;
-            }
-
-            CancelEventArgs ae = new CancelEventArgs();
-            if (BeforePayWithZunify != null)
-                BeforePayWithZunify(sender, ae);
-
-            if (ae.Cancel) return;
-
-            decimal monto = pCurrencyValue * Rate;
-
-            if (!LineaPago.MontoValido(monto, OriginalValue, titulo))
-            {
-                Vgc.FocusedRow = rowMONTO;
-                return;
-            }
-
-            frmPayments f = LineaPago.Pantalla(this);
-
-            DsPDV.WMS_PAGO_DOCUMENTOSRow rowPagos = LineaPago.Nueva(f, (int)PaymentType.Zunify, monto, monto, Rate, Currency, pCurrencyValue);
-            if (rowPagos == null) return;
-
-            rowPagos.AUTORIZACION = referencia;
-
-            LineaPago.Agregar(f, rowPagos);
             rowReferencia.Properties.Value = referencia;
 
             if (PayWithZunify != null)
