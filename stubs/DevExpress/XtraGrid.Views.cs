@@ -146,7 +146,7 @@ namespace DevExpress.XtraGrid.Views.Base
             GridControl grid = GridControl;
             if (grid?.DataSource == null) return;
             // The one-argument GetListItemProperties: Mono does not implement the (object, string, PropertyDescriptor[]) overload.
-            PropertyDescriptorCollection fields = ListBindingHelper.GetListItemProperties(ListBindingHelper.GetList(grid.DataSource, grid.DataMember));
+            PropertyDescriptorCollection fields = ListBindingHelper.GetListItemProperties(ListBindingHelper.GetList(grid.DataSource, grid.BoundMember));
             binding = true;
             try
             {
@@ -196,7 +196,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
                 foreach (GridColumn c in ShownColumns()) g.Columns.Add(c.CreateGridViewColumn());
                 ApplyOptions(g);
-                g.DataMember = grid.DataMember;
+                g.DataMember = grid.BoundMember;
                 g.DataSource = grid.DataSource;
             }
             finally { binding = false; }

@@ -69,6 +69,13 @@ namespace DevExpress.XtraGrid
             set { dataMember = value ?? ""; mainView?.OnDataSourceChanged(); }
         }
 
+        /// <summary>
+        /// The DataMember that names a list of DataSource; one that names none of it (a table's name given with the
+        /// table itself as DataSource) is passed over, and the grid shows DataSource.
+        /// </summary>
+        internal string BoundMember => dataMember.Length > 0 && dataSource != null && !(dataSource is System.Data.DataSet)
+            && ListBindingHelper.GetListItemProperties(dataSource).Find(dataMember, false) == null ? "" : dataMember;
+
         public BaseView MainView
         {
             get => mainView;
