@@ -249,9 +249,10 @@ namespace Tests.Tienda
             string codigo = "L" + id;
             Producto(codigo, "Libreta " + id, 3m);
             long padre = Factura("B", id, "Cliente " + id, null);
-            object ligado = null, desligado = null;
+            object ligado = null, desligado = null, enPantalla = null;
             string textoLigado = null;
             long pedido = 0;
+            frmMainPOS facturacion = null;
 
             Guion guion = new Guion(
                 f => { Escribir(f, "txtDocumento", padre.ToString()); Clic(f, "btnLigar"); },
@@ -259,6 +260,7 @@ namespace Tests.Tienda
                 {
                     ligado = Caja.Sql("SELECT DOCUMENTO_PADRE FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + pedido);
                     textoLigado = Campo<Label>(f, "lblActual").Text;
+                    enPantalla = facturacion.DsPedido.WMS_DOCUMENTOS[0]["DOCUMENTO_PADRE"];
                     Clic(f, "btnDesligar");
                 },
                 f =>
@@ -268,6 +270,7 @@ namespace Tests.Tienda
                 });
             Facturando(guion, pos =>
             {
+                facturacion = pos;
                 Escanear(pos, codigo);
                 pedido = (long)pos.Order;
                 Caja.Tecla(pos, Keys.Alt | Keys.K);
@@ -276,6 +279,7 @@ namespace Tests.Tienda
 
             Assert.Empty(guion.Mensajes);
             Assert.Equal((decimal)padre, Convert.ToDecimal(ligado));
+            Assert.Equal((decimal)padre, Convert.ToDecimal(enPantalla));
             Assert.Equal(string.Format("El pedido {0} está ligado al documento {1}", pedido, padre), textoLigado);
             Assert.Equal(0m, Convert.ToDecimal(desligado));
         }

@@ -48,6 +48,8 @@ namespace RallaTor.Tienda.SATComun
             qp.AddReplaceParam("DOCUMENTO", documento);
             qp.AddReplaceParam("DOCUMENTO_PADRE", padre);
             CApp.bll.ExecuteSql("LigarDocumento", qp, "PDV");
+            // The billing screen reloads the order, so that saving its header later keeps the link.
+            Program.FrmMainPos.RefreshData();
             MostrarLigado();
         }
 
