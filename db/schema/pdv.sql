@@ -1016,3 +1016,124 @@ CREATE TABLE IF NOT EXISTS TDA_DEPOSITOS (
 
 -- A document's subtype is the customer's invoice type (C, T, E, ...), as the invoicing copies it.
 ALTER TABLE WMS_DOCUMENTOS MODIFY SUBTIPO_DOCUMENTO VARCHAR2(10);
+
+-- billing1 (frmMainPOS jobs 2, 3 up to the payment screen, 4 and 8): what the billing screen checks
+-- before it hands an order to the payment screen (F12), the time each order takes to bill, stock by
+-- warehouse and the supplies a product consumes, the kits' components, and the split of an order.
+
+-- What a product is besides its price: a technology product (its seller may not be the cashier), a
+-- PLUS membership, an EBOX (Aeropost) shipment; each is billed apart from other products.
+ALTER TABLE WMS_SKUS ADD COLUMN IF NOT EXISTS TECNOLOGIA VARCHAR2(1);
+ALTER TABLE WMS_SKUS ADD COLUMN IF NOT EXISTS MEMBRESIA_PLUS VARCHAR2(1);
+ALTER TABLE WMS_SKUS ADD COLUMN IF NOT EXISTS EBOX VARCHAR2(1);
+
+-- The stock of each product in each warehouse (BODEGA of an order line).
+CREATE TABLE IF NOT EXISTS WMS_EXISTENCIAS (
+  BODEGA NUMBER(18) NOT NULL,
+  SKU NUMBER(18) NOT NULL,
+  EXISTENCIA NUMBER(18,4),
+  PRIMARY KEY (BODEGA, SKU)
+);
+
+-- The supplies (INSUMO, a product) that one unit of a product consumes when it is sold.
+CREATE TABLE IF NOT EXISTS WMS_INSUMOS (
+  SKU NUMBER(18) NOT NULL,
+  INSUMO NUMBER(18) NOT NULL,
+  CANTIDAD NUMBER(18,4) NOT NULL,
+  PRIMARY KEY (SKU, INSUMO)
+);
+
+-- A kit (KIT, a product) and the quantity of each product it is made of. An order line of a kit gets
+-- a line for each component (LINEA_PADRE the kit's line, no price) and is marked KIT 'S'.
+CREATE TABLE IF NOT EXISTS WMS_SKUS_X_KIT (
+  KIT NUMBER(18) NOT NULL,
+  SKU NUMBER(18) NOT NULL,
+  CANTIDAD NUMBER(18,4) NOT NULL,
+  PRIMARY KEY (KIT, SKU)
+);
+ALTER TABLE WMS_SKUS_X_DOCUMENTO ADD COLUMN IF NOT EXISTS KIT VARCHAR2(1);
+
+-- The tree of a product as the business layer reads it (PDV.InsertKits): the product and its
+-- components with the quantity of each. Oracle's global temporary table: each connection (SESION)
+-- sees only its own rows.
+CREATE TABLE IF NOT EXISTS TMP_ARBOL_SKU (
+  SESION NUMBER(18) NOT NULL,
+  SKU NUMBER(18) NOT NULL,
+  COSTO_PROMEDIO NUMBER(18,4),
+  TOTAL NUMBER(18,4)
+);
+
+-- The offers a line takes (OFERTA) and until when each is valid; an offer that came from BONUS
+-- (ORIGEN) is billed also after its end.
+CREATE TABLE IF NOT EXISTS WMS_OFERTAS (
+  OFERTA NUMBER(18) NOT NULL PRIMARY KEY
+);
+ALTER TABLE WMS_OFERTAS ADD COLUMN IF NOT EXISTS DESCRIPCION VARCHAR2(200);
+ALTER TABLE WMS_OFERTAS ADD COLUMN IF NOT EXISTS ORIGEN VARCHAR2(20);
+ALTER TABLE WMS_OFERTAS ADD COLUMN IF NOT EXISTS FECHA_INICIO DATE;
+ALTER TABLE WMS_OFERTAS ADD COLUMN IF NOT EXISTS FECHA_FIN DATE;
+ALTER TABLE WMS_SKUS_X_DOCUMENTO ADD COLUMN IF NOT EXISTS OFERTA NUMBER(18);
+
+-- When the billing of an order started (F12, TIPO 'F') and when its invoice was made (FIN).
+CREATE TABLE IF NOT EXISTS TDA_TIEMPOS_DOCUMENTO (
+  DOCUMENTO NUMBER(18) NOT NULL,
+  TIPO VARCHAR2(1) NOT NULL,
+  INICIO DATE,
+  FIN DATE,
+  PRIMARY KEY (DOCUMENTO, TIPO)
+);
+
+DELIMITER //
+-- The tree of p_sku for p_cantidad of it (ArmarArbolPedido): the product itself, then each of its
+-- components with the quantity that many kits take.
+CREATE OR REPLACE PROCEDURE WMS_P_ARMAR_ARBOL(p_sku NUMBER, p_cantidad NUMBER) AS
+BEGIN
+  DELETE FROM TMP_ARBOL_SKU WHERE SESION = CONNECTION_ID();
+  INSERT INTO TMP_ARBOL_SKU (SESION, SKU, COSTO_PROMEDIO, TOTAL)
+  SELECT CONNECTION_ID(), SKU, COSTO_PROMEDIO, p_cantidad FROM WMS_SKUS WHERE SKU = p_sku;
+  INSERT INTO TMP_ARBOL_SKU (SESION, SKU, COSTO_PROMEDIO, TOTAL)
+  SELECT CONNECTION_ID(), X.SKU, K.COSTO_PROMEDIO, p_cantidad * X.CANTIDAD
+    FROM WMS_SKUS_X_KIT X LEFT JOIN WMS_SKUS K ON K.SKU = X.SKU
+   WHERE X.KIT = p_sku AND X.SKU <> p_sku;
+END;
+//
+-- Splits an order (Alt+F10): its lines to be delivered at the customer's address (A_DOMICILIO 'S',
+-- with the lines of their kits) go to a new order of the same customer, seller, till and shift. Both
+-- orders are left saved (GRABADO 'S'), to be recalled and billed each on its own (Alt+F11).
+CREATE OR REPLACE PROCEDURE WMS_P_PARTIR_DOCUMENTO(p_documento NUMBER) AS
+  v_domicilio NUMBER;
+  v_mostrador NUMBER;
+  v_nuevo NUMBER;
+BEGIN
+  SELECT NVL(SUM(CASE WHEN A_DOMICILIO = 'S' THEN 1 ELSE 0 END), 0),
+         NVL(SUM(CASE WHEN NVL(A_DOMICILIO, 'N') <> 'S' THEN 1 ELSE 0 END), 0)
+    INTO v_domicilio, v_mostrador
+    FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = p_documento AND LINEA_PADRE IS NULL;
+  IF v_domicilio > 0 AND v_mostrador > 0 THEN
+    v_nuevo := WMS_S_DOCUMENTO.NEXTVAL;
+    INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, USUARIO1, TARJETA1, OBSERVACIONES, TOTAL, IMPRESIONES,
+                                DOCUMENTO_PADRE, FECHA_EMISION, TIPO_DOCUMENTO, SITUACION, CREADO_POR, CAJA,
+                                JORNADA, DIRECCION1, DIRECCION2, DIRECCION3, REGION1, REGION2, REGION3,
+                                TIPO_ENTREGA, FECHA_ENTREGA, GRABADO, FECHA_GRABADO)
+    SELECT v_nuevo, SOCIO, USUARIO1, TARJETA1, OBSERVACIONES, 0, 0, p_documento, SYSDATE, TIPO_DOCUMENTO,
+           SITUACION, CREADO_POR, CAJA, JORNADA, DIRECCION1, DIRECCION2, DIRECCION3, REGION1, REGION2,
+           REGION3, TIPO_ENTREGA, FECHA_ENTREGA, 'S', SYSDATE
+      FROM WMS_DOCUMENTOS WHERE DOCUMENTO = p_documento;
+    UPDATE WMS_SKUS_X_DOCUMENTO SET DOCUMENTO = v_nuevo
+     WHERE DOCUMENTO = p_documento
+       AND LINEA_PADRE IN (SELECT LINEA FROM (SELECT LINEA FROM WMS_SKUS_X_DOCUMENTO
+                                               WHERE DOCUMENTO = p_documento AND A_DOMICILIO = 'S') P);
+    UPDATE WMS_SKUS_X_DOCUMENTO SET DOCUMENTO = v_nuevo WHERE DOCUMENTO = p_documento AND A_DOMICILIO = 'S';
+    UPDATE WMS_SERIES_X_DOCUMENTO SET DOCUMENTO = v_nuevo
+     WHERE DOCUMENTO = p_documento
+       AND LINEA IN (SELECT LINEA FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = v_nuevo);
+    UPDATE WMS_DOCUMENTOS D
+       SET TOTAL = (SELECT ROUND(NVL(SUM(NVL(L.CANTIDAD, 0) * (NVL(L.PRECIO_UNITARIO, 0) + NVL(L.IMPUESTO, 0))
+                                         - NVL(L.DESCUENTO, 0)), 0), 2)
+                      FROM WMS_SKUS_X_DOCUMENTO L WHERE L.DOCUMENTO = D.DOCUMENTO)
+     WHERE D.DOCUMENTO IN (p_documento, v_nuevo);
+  END IF;
+  UPDATE WMS_DOCUMENTOS SET GRABADO = 'S', FECHA_GRABADO = SYSDATE WHERE DOCUMENTO = p_documento;
+END;
+//
+DELIMITER ;

@@ -1775,5 +1775,23 @@ namespace RallaTor.Tienda.MainForms
         }
 
         #endregion
+
+        /// <summary>
+        /// A cancelled shift leaves Init unfinished and the Load disposes the form (frmMainPOS_Load), so
+        /// that the log-in sees it disposed; Mono's Show goes on to the disposed form's handle after the
+        /// Load, which ends there.
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            try
+            {
+                base.SetVisibleCore(value);
+            }
+            catch (System.ObjectDisposedException)
+            {
+                if (!IsDisposed)
+                    throw;
+            }
+        }
     }
 }

@@ -517,7 +517,7 @@ namespace RallaTor.Tienda.MainForms
             dockPanel2.Text = string.Format("brateto POS - {0} - Cajero: {1}, Caja: {2}, Jornada: {3}", new object[] { date, user_pos, Program.Caja, Program.Jornada });
 
             // isOK is true only when Init finished. Otherwise the form closes instead of opening
-            // the order tab.
+            // the order tab, and the rest (which needs the order tab) is skipped.
             if (isOK)
             {
                 CApp.MainForm = Program.FrmMainPos;
@@ -543,6 +543,7 @@ namespace RallaTor.Tienda.MainForms
             else  
             {   Close();       
                 Dispose();
+                return;
             }
 
             //Si el parámetro BEBF (Boton Expres de biometría fallida) es N  se quita la opción del panel devolucioes

@@ -1,0 +1,286 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using RallaTor.BLL;
+using RallaTor.DAL;
+using RallaTor.GUI;
+using RallaTor.GUI.Dialogs.MessageBoxes;
+using RallaTor.Tienda.MainForms;
+using RallaTor.Tienda.MainForms.Forms;
+using Tests.SolveRo;
+using Xunit;
+
+namespace Tests.Tienda
+{
+    /// <summary>
+    /// The sale on the billing screen as the cashier makes it: the shift opened on entering, products
+    /// scanned into the order with their price and tax, its lines (quantity, delete, line data, serials,
+    /// kits), the order saved, recalled, split, annotated or cancelled, and F12 with the checks that come
+    /// before the payment screen. Each test makes its cashier and its products.
+    /// </summary>
+    [Collection("CApp")]
+    public class VentaTests : IDisposable
+    {
+        private readonly string id = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+        private readonly string log = Path.Combine(Path.GetTempPath(), "venta-" + Guid.NewGuid().ToString("N")) + "/";
+        private readonly List<string> vistos = new List<string>();
+        private readonly BLLServer bll;
+
+        public VentaTests()
+        {
+            Caja.Preparar(log);
+            bll = CApp.bll;
+        }
+
+        public void Dispose()
+        {
+            CApp.bll = bll;
+            Caja.Sql("DELETE FROM CG_PARAMETERS WHERE PARAMETRO LIKE '%" + id + "'");
+            Directory.Delete(log, true);
+        }
+
+        /// <summary>A product of this price (tax included) and tax percentage, with other columns of WMS_SKUS if given; returns its code.</summary>
+        private string Producto(decimal precio, decimal impuesto, string columnas = "", string valores = "")
+        {
+            long sku = Sku();
+            string codigo = "V" + sku;
+            Caja.Sql(string.Format(CultureInfo.InvariantCulture,
+                "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, PRECIO, PORC_IMPUESTO, ESTADO{4}) VALUES ({0}, '{1}', 'Producto {1}', {2}, {3}, 'A'{5})",
+                sku, codigo, precio, impuesto, columnas == "" ? "" : ", " + columnas, valores == "" ? "" : ", " + valores));
+            return codigo;
+        }
+
+        private static long Sku()
+        {
+            return 500000000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000000L;
+        }
+
+        private static long SkuDe(string codigo)
+        {
+            return long.Parse(codigo.Substring(1));
+        }
+
+        /// <summary>Scans a code into the order, as the cashier does (the code, then Enter).</summary>
+        private static void Escanear(frmMainPOS pos, string codigo)
+        {
+            pos.pos.ctlAddSkus1.txtSku.Text = codigo;
+            pos.pos.ctlAddSkus1.txtSku_KeyPress(null, new KeyPressEventArgs((char)Keys.Enter));
+        }
+
+        /// <summary>Focuses the line of the order's grid that holds this product.</summary>
+        private static void Enfocar(frmMainPOS pos, string codigo)
+        {
+            GridView lineas = pos.pos.ctlDetail1.bgvDetail;
+            for (int i = 0; i < lineas.RowCount; i++)
+                if (Convert.ToString(lineas.GetRowCellValue(i, "SKU_ALTERNO")) == codigo)
+                {
+                    lineas.FocusedRowHandle = i;
+                    return;
+                }
+            throw new InvalidOperationException("No line of " + codigo);
+        }
+
+        private static decimal Numero(object valor)
+        {
+            return Convert.ToDecimal(valor);
+        }
+
+        /// <summary>
+        /// Answers each form on top: the message box (its text noted, then Aceptar), or, for any other form,
+        /// the step given for its type; a form no step is given for is noted and closed.
+        /// </summary>
+        private Action<Form> Responder(params Func<Form, bool>[] pasos)
+        {
+            return top =>
+            {
+                Form f = CApp.messageBoxForm != null && CApp.messageBoxForm.Visible ? CApp.messageBoxForm : top;
+                if (f is frmMainPOS || f is frmLogin || f is frmOrderDetail)
+                    return;
+                dlgMessageBox box = f as dlgMessageBox;
+                if (box != null)
+                {
+                    vistos.Add(box.Message.Text);
+                    box.btnAceptar.PerformClick();
+                    return;
+                }
+                foreach (Func<Form, bool> paso in pasos)
+                    if (paso(f))
+                        return;
+                vistos.Add(f.GetType().Name == "MessageBoxForm" ? Ui.Text(f) : f.GetType().Name);
+                f.Close();
+            };
+        }
+
+        private static Func<Form, bool> Paso<T>(Action<T> accion) where T : Form
+        {
+            return f =>
+            {
+                T form = f as T;
+                if (form == null)
+                    return false;
+                accion(form);
+                return true;
+            };
+        }
+
+        /// <summary>The log-in screen with this option chosen, kept as Program.Main keeps it (Program.FrmLogin).</summary>
+        private static frmLogin Login(string boton)
+        {
+            frmLogin login = Caja.Login(boton);
+            typeof(frmLogin).Assembly.GetType("RallaTor.Tienda.Program").GetField("FrmLogin").SetValue(null, login);
+            return login;
+        }
+
+        private static void Clic(Form form, string boton)
+        {
+            Caja.Field<SimpleButton>(form, boton).PerformClick();
+        }
+
+        /// <summary>Runs the calls on the billing screen of this test's cashier (with a shift open) and closes the program.</summary>
+        private T Facturando<T>(Func<frmMainPOS, T> call, params Func<Form, bool>[] pasos)
+        {
+            return Ui.Run(() =>
+            {
+                try { return call(Caja.Facturacion(id)); }
+                finally { Caja.Cerrar(); }
+            }, Responder(pasos));
+        }
+
+        /// <summary>
+        /// A business layer whose parameters named here read the value given (the rest as stored), and
+        /// whose parameters made the test's own (Propio) are read and set in the test's row of them.
+        /// </summary>
+        private class Parametros : BLLServer
+        {
+            private readonly IDAL general;
+
+            public Parametros(params string[] paresNombreValor)
+            {
+                DefaultConnName = "Oracle.POS";
+                LoadModules("General", DefaultConnName);
+                general = (IDAL)((ModuleDef)loadModules["General" + DefaultConnName]).module;
+                string casos = "";
+                for (int i = 0; i < paresNombreValor.Length; i += 2)
+                    casos += " WHEN '" + paresNombreValor[i] + "' THEN '" + paresNombreValor[i + 1] + "'";
+                general.QueryMap["GetParam"] = "SELECT CASE '&Param&'" + casos + " ELSE (SELECT VALOR FROM CG_PARAMETERS WHERE PARAMETRO = '&Param&') END FROM DUAL";
+                general.QueryMap["SetParam"] = "UPDATE CG_PARAMETERS SET VALOR = '&Value&' WHERE PARAMETRO = '&Param&'";
+            }
+
+            /// <summary>The parameter is the row nombre + id.</summary>
+            public Parametros Propio(string nombre, string id)
+            {
+                string fila = "PARAMETRO = CASE '&Param&' WHEN '" + nombre + "' THEN '" + nombre + id + "' ELSE '&Param&' END";
+                general.QueryMap["GetParam"] = ((string)general.QueryMap["GetParam"]).Replace("PARAMETRO = '&Param&'", fila);
+                general.QueryMap["SetParam"] = ((string)general.QueryMap["SetParam"]).Replace("PARAMETRO = '&Param&'", fila);
+                return this;
+            }
+        }
+
+        #region Job 2: the shift and the day's exchange rate
+
+        [Fact]
+        public void AlEntrarSinJornadaSeAbreUnaConElMontoDeApertura()
+        {
+            string cajero = Caja.Cajero(id);
+
+            bool facturacion = Ui.Run(() =>
+            {
+                try
+                {
+                    Caja.Entrar(Login("Facturacion"), "clave" + id);
+                    return Application.OpenForms.OfType<frmMainPOS>().Any(f => f.Visible);
+                }
+                finally { Caja.Cerrar(); }
+            }, Responder(Paso<frmOpenPOS>(f =>
+            {
+                vistos.Add("frmOpenPOS");
+                f.txtMonto.EditValue = 25000m;
+                Clic(f, "btnAceptar");
+            })));
+
+            Assert.True(facturacion);
+            Assert.Equal(new[] { "frmOpenPOS" }, vistos);
+            Assert.Equal(25000m, Numero(Caja.Sql("SELECT MONTO_APERTURA FROM TDA_JORNADAS WHERE USUARIO = '" + cajero + "' AND ESTADO = 'A' AND CAJA = 1")));
+        }
+
+        [Fact]
+        public void ConLaJornadaCerradaYSinAbrirOtraNoSeFactura()
+        {
+            string cajero = Caja.Cajero(id);
+            long jornada = Convert.ToInt64(Caja.Sql("SELECT TDA_S_JORNADA.NEXTVAL FROM DUAL"));
+            Caja.Sql("INSERT INTO TDA_JORNADAS (JORNADA, CAJA, USUARIO, ESTADO, FECHA_APERTURA, FECHA_CIERRE, MONTO_APERTURA) VALUES (" + jornada + ", 1, '" + cajero + "', 'C', SYSDATE, SYSDATE, 0)");
+
+            bool facturacion = Ui.Run(() =>
+            {
+                try
+                {
+                    Caja.Entrar(Login("Facturacion"), "clave" + id);
+                    return Application.OpenForms.OfType<frmMainPOS>().Any(f => f.Visible);
+                }
+                finally { Caja.Cerrar(); }
+            }, Responder(Paso<frmOpenPOS>(f => { vistos.Add("frmOpenPOS"); Clic(f, "btnCancelar"); })));
+
+            Assert.False(facturacion);
+            Assert.Equal(new[] { "frmOpenPOS" }, vistos);
+            Assert.Equal(0m, Numero(Caja.Sql("SELECT COUNT(1) FROM TDA_JORNADAS WHERE USUARIO = '" + cajero + "' AND ESTADO = 'A'")));
+        }
+
+        [Fact]
+        public void LaTasaDeCambioSePideUnaVezAlDia()
+        {
+            Caja.Cajero(id);
+            // The parameters of this test: TCID "X" asks for the rate; UFTC (the day it was last asked)
+            // is a row of the test's own, which SetParam stamps.
+            Caja.Sql("INSERT INTO CG_PARAMETERS (PARAMETRO, VALOR) VALUES ('UFTC" + id + "', '01/01/2000')");
+            CApp.bll = new Parametros("TCID", "X").Propio("UFTC", id);
+
+            int veces = 0;
+            Func<Form, bool> tasas = Paso<RallaTor.Tienda.Dialogs.ChangeRate.dlgChangeRage>(f => { veces++; Clic(f, "btnSalir"); });
+            Ui.Run(() =>
+            {
+                try
+                {
+                    Caja.Facturacion(id);
+                    Caja.Cerrar();
+                    Caja.Entrar(Login("Facturacion"), "clave" + id);
+                    return Application.OpenForms.OfType<frmMainPOS>().Single();
+                }
+                finally { Caja.Cerrar(); }
+            }, Responder(tasas));
+
+            Assert.Empty(vistos);
+            Assert.Equal(1, veces);
+            Assert.Equal(DateTime.Today.ToShortDateString(), Caja.Sql("SELECT VALOR FROM CG_PARAMETERS WHERE PARAMETRO = 'UFTC" + id + "'"));
+        }
+
+        #endregion
+
+        #region Job 4: the order's lines
+
+        [Fact]
+        public void UnProductoEscaneadoEntraAlPedidoConSuPrecioEImpuesto()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto(1130m, 13m);
+
+            decimal documento = Facturando(pos =>
+            {
+                Escanear(pos, camisa);
+                Assert.Equal(1130m, Numero(pos.pos.ctlAddSkus1.Total));
+                return pos.Order;
+            });
+
+            Assert.Empty(vistos);
+            Assert.Equal(1000m, Numero(Caja.Sql("SELECT PRECIO_UNITARIO FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + documento + " AND SKU = " + SkuDe(camisa))));
+            Assert.Equal(130m, Numero(Caja.Sql("SELECT IMPUESTO FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + documento + " AND SKU = " + SkuDe(camisa))));
+            Assert.Equal(new[] { 1000m, 130m, 1130m }, new[] { "SUBTOTAL", "IMPUESTO", "TOTAL" }
+                .Select(c => Numero(Caja.Sql("SELECT " + c + " FROM TDA_DATOS_DOCUMENTO WHERE DOCUMENTO = " + documento))));
+        }
+        #endregion
+    }
+}
