@@ -281,6 +281,111 @@ namespace Tests.Tienda
             Assert.Equal(new[] { 1000m, 130m, 1130m }, new[] { "SUBTOTAL", "IMPUESTO", "TOTAL" }
                 .Select(c => Numero(Caja.Sql("SELECT " + c + " FROM TDA_DATOS_DOCUMENTO WHERE DOCUMENTO = " + documento))));
         }
+        [Fact]
+        public void LaCantidadYUnaLineaBorradaCambianElTotal()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto(1130m, 13m);
+            string faja = Producto(500m, 13m);
+
+            decimal[] totales = Facturando(pos =>
+            {
+                Caja.Tecla(pos, Keys.Alt | Keys.F2);
+                Escanear(pos, camisa);
+                Escanear(pos, faja);
+                decimal antes = pos.DsPedido.WMS_DOCUMENTOS[0].TOTAL;
+                Enfocar(pos, faja);
+                Caja.Tecla(pos, Keys.F4);
+                return new[] { antes, pos.DsPedido.WMS_DOCUMENTOS[0].TOTAL, pos.DsPedido.TDA_DETALLE_PEDIDO.Count, pos.Order };
+            }, Paso<Form>(f =>
+            {
+                if (f.GetType().Name != "dlgCantidad")
+                    throw new InvalidOperationException(f.GetType().Name);
+                Caja.Field<TextEdit>(f, "txtCantidad").Text = "3";
+                Clic(f, "btnAceptar");
+            }));
+
+            Assert.Empty(vistos);
+            Assert.Equal(3890m, totales[0]);
+            Assert.Equal(3390m, totales[1]);
+            Assert.Equal(1m, totales[2]);
+            Assert.Equal(3m, Numero(Caja.Sql("SELECT CANTIDAD FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + totales[3])));
+        }
+
+        [Fact]
+        public void UnProductoDesconocidoOUnaCantidadNulaNoEntranAlPedido()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto(1130m, 13m);
+
+            int documentos = Facturando(pos =>
+            {
+                Escanear(pos, "NO" + id);
+                pos.pos.ctlAddSkus1.txtCantidad.Text = "0";
+                Escanear(pos, camisa);
+                return pos.DsPedido.WMS_DOCUMENTOS.Count;
+            });
+
+            Assert.Equal(new[] { "El producto NO" + id + " no existe", "La cantidad debe ser mayor a cero" }, vistos);
+            Assert.Equal(0, documentos);
+        }
+
+        [Fact]
+        public void UnKitEntraConSusComponentesYSeBorraConEllos()
+        {
+            Caja.Cajero(id);
+            string tornillo = Producto(100m, 13m);
+            string tuerca = Producto(50m, 13m);
+            string kit = Producto(2260m, 13m);
+            Caja.Sql("INSERT INTO WMS_SKUS_X_KIT (KIT, SKU, CANTIDAD) VALUES (" + SkuDe(kit) + ", " + SkuDe(tornillo) + ", 4)");
+            Caja.Sql("INSERT INTO WMS_SKUS_X_KIT (KIT, SKU, CANTIDAD) VALUES (" + SkuDe(kit) + ", " + SkuDe(tuerca) + ", 1)");
+
+            string[] lineas = null;
+            decimal[] total = Facturando(pos =>
+            {
+                pos.pos.ctlAddSkus1.txtCantidad.Text = "2";
+                Escanear(pos, kit);
+                lineas = pos.DsPedido.TDA_DETALLE_PEDIDO.Cast<RallaTor.Model.PDV.DsPDV.TDA_DETALLE_PEDIDORow>().Select(l => l.SKU_ALTERNO + " " + l.CANTIDAD.ToString("0.##", CultureInfo.InvariantCulture)
+                    + " " + (l.IsLINEA_PADRENull() ? "-" : "1") + " " + l.PRECIO.ToString("0.##", CultureInfo.InvariantCulture)).OrderBy(l => l.Contains(" - ") ? "" : l).ToArray();
+                decimal conKit = pos.DsPedido.WMS_DOCUMENTOS[0].TOTAL;
+                Enfocar(pos, kit);
+                Caja.Tecla(pos, Keys.F4);
+                return new[] { conKit, pos.DsPedido.TDA_DETALLE_PEDIDO.Count, pos.Order };
+            });
+
+            Assert.Empty(vistos);
+            Assert.Equal(new[] { kit + " 2 - 2260", tornillo + " 8 1 0", tuerca + " 2 1 0" }.OrderBy(l => l.Contains(" - ") ? "" : l), lineas);
+            Assert.Equal(4520m, total[0]);
+            Assert.Equal(0m, total[1]);
+            Assert.Equal(0m, Numero(Caja.Sql("SELECT COUNT(1) FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + total[2])));
+        }
+
+        [Fact]
+        public void LasSeriesDeUnaLineaQuedanGuardadas()
+        {
+            Caja.Cajero(id);
+            string telefono = Producto(113000m, 13m, "MANEJA_SERIES", "'S'");
+
+            decimal documento = Facturando(pos =>
+            {
+                pos.pos.ctlAddSkus1.txtCantidad.Text = "2";
+                Escanear(pos, telefono);
+                Caja.Tecla(pos, Keys.Alt | Keys.S);
+                return pos.Order;
+            }, Paso<RallaTor.Tienda.Dialogs.Series.frmSeries>(f =>
+            {
+                foreach (string serie in new[] { "IMEI1" + id, "IMEI2" + id })
+                {
+                    Caja.Field<TextEdit>(f, "txtSerie").Text = serie;
+                    Clic(f, "btnAgregar");
+                }
+                Clic(f, "btnAceptar");
+            }));
+
+            Assert.Empty(vistos);
+            Assert.Equal(2m, Numero(Caja.Sql("SELECT COUNT(1) FROM WMS_SERIES_X_DOCUMENTO WHERE DOCUMENTO = " + documento + " AND SERIE LIKE 'IMEI%" + id + "'")));
+        }
+
         #endregion
     }
 }

@@ -12,7 +12,8 @@ namespace RallaTor.Tienda.MainForms.Controls
     /// The entry of the order tab (frmOrderDetail): a code scanned or typed in txtSku with Enter adds a
     /// line of that product to the open order of the billing screen, with the quantity of txtCantidad
     /// (negative while the screen is in refund mode) and the product's price, or PrecioUnitario when a
-    /// caller sets one; the first line creates the order. Total shows the order's total.
+    /// caller sets one, and a kit with a line of each of its components; the first line creates the
+    /// order. Total shows the order's total.
     /// </summary>
     public partial class ctlAddSkus : UserControl
     {
@@ -178,6 +179,17 @@ namespace RallaTor.Tienda.MainForms.Controls
                 }
                 ds.WMS_SKUS_X_DOCUMENTO.AddWMS_SKUS_X_DOCUMENTORow(row);
                 CApp.bll.updateDataSet(ds, ds.WMS_SKUS_X_DOCUMENTO.TableName);
+
+                // A kit gets a line of each of its components under its own line (PDV.InsertKits:
+                // document, line, product, quantity); a product that is no kit gets none.
+                DataSet kit = new DataSet();
+                DataTable lineaKit = kit.Tables.Add("KIT");
+                lineaKit.Columns.Add("DOCUMENTO", typeof(decimal));
+                lineaKit.Columns.Add("LINEA", typeof(decimal));
+                lineaKit.Columns.Add("SKU", typeof(decimal));
+                lineaKit.Columns.Add("CANTIDAD", typeof(decimal));
+                lineaKit.Rows.Add(documento, linea, row.SKU, cantidad);
+                CApp.bll.RemoteExecute("PDV", "InsertKits", kit);
 
                 txtSku.Text = string.Empty;
                 txtCantidad.Text = "1";
