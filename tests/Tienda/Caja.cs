@@ -57,9 +57,11 @@ namespace Tests.Tienda
                 .Invoke(login, new object[] { null, new KeyEventArgs(Keys.Return) });
         }
 
+        /// <summary>The log-in screen with this option chosen, kept as Program.Main keeps it (Program.FrmLogin).</summary>
         public static frmLogin Login(string boton)
         {
             frmLogin login = new frmLogin();
+            typeof(frmLogin).Assembly.GetType("RallaTor.Tienda.Program").GetField("FrmLogin").SetValue(null, login);
             login.Show();
             login.ButtonPressed = boton;
             return login;

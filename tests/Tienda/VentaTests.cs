@@ -128,14 +128,6 @@ namespace Tests.Tienda
             };
         }
 
-        /// <summary>The log-in screen with this option chosen, kept as Program.Main keeps it (Program.FrmLogin).</summary>
-        private static frmLogin Login(string boton)
-        {
-            frmLogin login = Caja.Login(boton);
-            typeof(frmLogin).Assembly.GetType("RallaTor.Tienda.Program").GetField("FrmLogin").SetValue(null, login);
-            return login;
-        }
-
         private static void Clic(Form form, string boton)
         {
             Caja.Field<SimpleButton>(form, boton).PerformClick();
@@ -192,7 +184,7 @@ namespace Tests.Tienda
             {
                 try
                 {
-                    Caja.Entrar(Login("Facturacion"), "clave" + id);
+                    Caja.Entrar(Caja.Login("Facturacion"), "clave" + id);
                     return Application.OpenForms.OfType<frmMainPOS>().Any(f => f.Visible);
                 }
                 finally { Caja.Cerrar(); }
@@ -219,7 +211,7 @@ namespace Tests.Tienda
             {
                 try
                 {
-                    Caja.Entrar(Login("Facturacion"), "clave" + id);
+                    Caja.Entrar(Caja.Login("Facturacion"), "clave" + id);
                     return Application.OpenForms.OfType<frmMainPOS>().Any(f => f.Visible);
                 }
                 finally { Caja.Cerrar(); }
@@ -247,7 +239,7 @@ namespace Tests.Tienda
                 {
                     Caja.Facturacion(id);
                     Caja.Cerrar();
-                    Caja.Entrar(Login("Facturacion"), "clave" + id);
+                    Caja.Entrar(Caja.Login("Facturacion"), "clave" + id);
                     return Application.OpenForms.OfType<frmMainPOS>().Single();
                 }
                 finally { Caja.Cerrar(); }
@@ -384,6 +376,115 @@ namespace Tests.Tienda
 
             Assert.Empty(vistos);
             Assert.Equal(2m, Numero(Caja.Sql("SELECT COUNT(1) FROM WMS_SERIES_X_DOCUMENTO WHERE DOCUMENTO = " + documento + " AND SERIE LIKE 'IMEI%" + id + "'")));
+        }
+
+        #endregion
+
+        #region Job 8: the order saved, recalled, split, annotated or cancelled
+
+        [Fact]
+        public void UnPedidoGrabadoSeRecuperaConSuTotal()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto(1130m, 13m);
+            decimal grabado = 0;
+
+            decimal[] pedido = Facturando(pos =>
+            {
+                Escanear(pos, camisa);
+                grabado = pos.Order;
+                Caja.Tecla(pos, Keys.F11);
+                decimal lineasTrasGrabar = pos.DsPedido.TDA_DETALLE_PEDIDO.Count;
+                Caja.Tecla(pos, Keys.Alt | Keys.F11);
+                return new[] { lineasTrasGrabar, pos.Order, pos.DsPedido.WMS_DOCUMENTOS[0].TOTAL, pos.DsPedido.TDA_DETALLE_PEDIDO.Count };
+            }, Paso<RallaTor.Tienda.MainForms.Forms.Orders.frmSavedOrders>(f =>
+            {
+                GridView pedidos = Caja.Field<GridView>(f, "gvPedidos");
+                for (int i = 0; i < pedidos.RowCount; i++)
+                    if (Numero(pedidos.GetRowCellValue(i, "DOCUMENTO")) == grabado)
+                        pedidos.FocusedRowHandle = i;
+                Clic(f, "btnRecuperar");
+            }));
+
+            Assert.Empty(vistos);
+            Assert.Equal(new[] { 0m, grabado, 1130m, 1m }, pedido);
+            Assert.Equal("N", Caja.Sql("SELECT GRABADO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + grabado));
+        }
+
+        [Fact]
+        public void LoQueSeEntregaADomicilioSeParteEnOtroPedido()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto(1130m, 13m);
+            string refrigeradora = Producto(339000m, 13m);
+
+            decimal[] pedido = Facturando(pos =>
+            {
+                Escanear(pos, camisa);
+                Escanear(pos, refrigeradora);
+                Enfocar(pos, refrigeradora);
+                Caja.Tecla(pos, Keys.Alt | Keys.F3);
+                decimal documento = pos.Order;
+                Caja.Tecla(pos, Keys.Alt | Keys.F10);
+                return new[] { documento, pos.DsPedido.WMS_DOCUMENTOS.Count };
+            }, Paso<FrmLineProperties>(f =>
+            {
+                Caja.Field<CheckEdit>(f, "chkDomicilio").Checked = true;
+                Caja.Field<TextEdit>(f, "txtDireccion").Text = "Barrio Escalante, San José";
+                Clic(f, "btnAceptar");
+            }));
+
+            Assert.Empty(vistos);
+            Assert.Equal(0m, pedido[1]);
+            decimal nuevo = Numero(Caja.Sql("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido[0]));
+            Assert.Equal("S S", Caja.Sql("SELECT MIN(GRABADO) || ' ' || MAX(GRABADO) FROM WMS_DOCUMENTOS WHERE DOCUMENTO IN (" + pedido[0] + ", " + nuevo + ")"));
+            Assert.Equal(1130m, Numero(Caja.Sql("SELECT TOTAL FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + pedido[0])));
+            Assert.Equal(339000m, Numero(Caja.Sql("SELECT TOTAL FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + nuevo)));
+            Assert.Equal("Barrio Escalante, San José", Caja.Sql("SELECT DIRECCION FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + nuevo + " AND SKU = " + SkuDe(refrigeradora)));
+        }
+
+        [Fact]
+        public void LasObservacionesQuedanEnElPedido()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto(1130m, 13m);
+
+            decimal documento = Facturando(pos =>
+            {
+                Escanear(pos, camisa);
+                pos.btnObservaciones.PerformClick();
+                return pos.Order;
+            }, Paso<RallaTor.Tienda.Dialogs.Observations.dlgObservationPedido>(f =>
+            {
+                f.txtObservaciones.Text = "Envolver para regalo";
+                Clic(f, "btnAceptar");
+            }));
+
+            Assert.Empty(vistos);
+            Assert.Equal("Envolver para regalo", Caja.Sql("SELECT OBSERVACIONES FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento));
+        }
+
+        [Fact]
+        public void EscAnulaElPedidoYLiberaSusCuponesYGarantias()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto(1130m, 13m);
+
+            decimal documento = Facturando(pos =>
+            {
+                Escanear(pos, camisa);
+                Caja.Sql("INSERT INTO TDA_CUPONES (CUPON, TIPO, DESCRIPCION, MONTO, ESTADO, DOCUMENTO) VALUES ('C" + id + "', 'APP', 'Cupón', 100, 'A', " + pos.Order + ")");
+                Caja.Sql("UPDATE WMS_SKUS_X_DOCUMENTO SET SKU_GARANTIA = 'G" + id + "' WHERE DOCUMENTO = " + pos.Order);
+                decimal pedido = pos.Order;
+                Caja.Tecla(pos, Keys.Escape);
+                Assert.False(pos.Visible);
+                return pedido;
+            });
+
+            Assert.Equal(new[] { "¿Desea salir y anular el pedido?" }, vistos);
+            Assert.Equal(11m, Numero(Caja.Sql("SELECT SITUACION FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento)));
+            Assert.Equal("D", Caja.Sql("SELECT ESTADO || DOCUMENTO FROM TDA_CUPONES WHERE CUPON = 'C" + id + "'"));
+            Assert.Equal(DBNull.Value, Caja.Sql("SELECT SKU_GARANTIA FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + documento));
         }
 
         #endregion
