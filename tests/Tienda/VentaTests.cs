@@ -488,5 +488,124 @@ namespace Tests.Tienda
         }
 
         #endregion
+
+        #region Job 3 up to the payment screen: F12
+
+        [Fact]
+        public void F12AbreElCobroConElTotalDelPedido()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto(1130m, 13m);
+            string faja = Producto(500m, 13m);
+            object total = null;
+            object inicio = null;
+            decimal documento = 0;
+
+            Facturando(pos =>
+            {
+                Escanear(pos, camisa);
+                Escanear(pos, faja);
+                documento = pos.Order;
+                Caja.Tecla(pos, Keys.F12);
+                return 0;
+            }, Paso<frmPayments>(f =>
+            {
+                total = f.rowTotal.Properties.Value;
+                inicio = Caja.Sql("SELECT COUNT(1) FROM TDA_TIEMPOS_DOCUMENTO WHERE DOCUMENTO = " + documento + " AND TIPO = 'F' AND FIN IS NULL");
+                f.btnCancelar.PerformClick();
+            }));
+
+            Assert.Empty(vistos);
+            Assert.Equal(1630m, Numero(total));
+            Assert.Equal(1m, Numero(inicio));
+            Assert.Equal(0m, Numero(Caja.Sql("SELECT COUNT(1) FROM TDA_TIEMPOS_DOCUMENTO WHERE DOCUMENTO = " + documento)));
+        }
+
+        [Fact]
+        public void F12NoCobraLosPedidosQueSusReglasRechazan()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto(1130m, 13m);
+            string laptop = Producto(565000m, 13m, "TECNOLOGIA", "'S'");
+            string membresia = Producto(25000m, 13m, "MEMBRESIA_PLUS", "'S'");
+            string viaje = Producto(90000m, 0m, "CLUB_VIAJES", "'S'");
+            string ebox = Producto(15000m, 0m, "EBOX", "'S'");
+            long oferta = Sku();
+            Caja.Sql("INSERT INTO WMS_OFERTAS (OFERTA, DESCRIPCION, ORIGEN, FECHA_INICIO, FECHA_FIN) VALUES (" + oferta + ", 'Oferta " + id + "', 'TIENDA', ADDDATE(CURDATE(), -10), ADDDATE(CURDATE(), -1))");
+            bool cobro = false;
+
+            Facturando(pos =>
+            {
+                Action<string, string[]> rechazado = (sql, codigos) =>
+                {
+                    foreach (string codigo in codigos)
+                        Escanear(pos, codigo);
+                    if (sql != null)
+                        Caja.Sql(sql.Replace("{0}", pos.Order.ToString()));
+                    Caja.Tecla(pos, Keys.F12);
+                    Caja.Tecla(pos, Keys.Escape);
+                };
+                rechazado("UPDATE WMS_DOCUMENTOS SET USUARIO1 = CREADO_POR WHERE DOCUMENTO = {0}", new[] { laptop });
+                rechazado(null, new[] { membresia, camisa });
+                rechazado(null, new[] { camisa, viaje });
+                rechazado(null, new[] { ebox, camisa });
+                rechazado(null, new[] { ebox });
+                rechazado("UPDATE WMS_SKUS_X_DOCUMENTO SET OFERTA = " + oferta + " WHERE DOCUMENTO = {0}", new[] { camisa });
+                return 0;
+            }, Paso<frmPayments>(f => { cobro = true; f.btnCancelar.PerformClick(); }));
+
+            Assert.False(cobro);
+            Assert.Equal(new[]
+            {
+                "El vendedor no puede ser el mismo que el cajero",
+                "El pedido no debe contener pagos de Membresía y otras categorías",
+                "El pedido no debe contener artículos de Club de Viajes y otras categorías",
+                "Existe al menos un producto EBOX en el pedido",
+                "Cliente debe ser fidelizado para facturar EBOX",
+                "El pedido tiene ofertas vencidas, no es posible facturar"
+            }, vistos.Where(m => m != "¿Desea salir y anular el pedido?"));
+        }
+
+        [Fact]
+        public void ConExistenciasValidadasSoloSeCobraLoQueHayEnBodega()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto(1130m, 13m);
+            string cafe = Producto(1500m, 13m);
+            string grano = Producto(0m, 0m);
+            Caja.Sql("INSERT INTO WMS_INSUMOS (SKU, INSUMO, CANTIDAD) VALUES (" + SkuDe(cafe) + ", " + SkuDe(grano) + ", 0.02)");
+            Caja.Sql("INSERT INTO WMS_EXISTENCIAS (BODEGA, SKU, EXISTENCIA) VALUES (7, " + SkuDe(cafe) + ", 10)");
+            Caja.Sql("INSERT INTO WMS_EXISTENCIAS (BODEGA, SKU, EXISTENCIA) VALUES (3, " + SkuDe(camisa) + ", 1)");
+            Caja.Sql("INSERT INTO WMS_EXISTENCIAS (BODEGA, SKU, EXISTENCIA) VALUES (7, " + SkuDe(camisa) + ", 2)");
+            Caja.Sql("INSERT INTO WMS_EXISTENCIAS (BODEGA, SKU, EXISTENCIA) VALUES (7, " + SkuDe(grano) + ", 0.05)");
+            CApp.bll = new Parametros("VEPF", "V");
+            object total = null;
+
+            decimal bodega = Facturando(pos =>
+            {
+                pos.pos.ctlAddSkus1.txtCantidad.Text = "3";
+                Escanear(pos, camisa);
+                Caja.Tecla(pos, Keys.F12);
+                Caja.Tecla(pos, Keys.Escape);
+                pos.pos.ctlAddSkus1.txtCantidad.Text = "3";
+                Escanear(pos, cafe);
+                Caja.Tecla(pos, Keys.F12);
+                Caja.Tecla(pos, Keys.Escape);
+                pos.pos.ctlAddSkus1.txtCantidad.Text = "2";
+                Escanear(pos, camisa);
+                Caja.Tecla(pos, Keys.F12);
+                return Numero(Caja.Sql("SELECT BODEGA FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + pos.Order));
+            }, Paso<frmPayments>(f => { total = f.rowTotal.Properties.Value; f.btnCancelar.PerformClick(); }));
+
+            Assert.Equal(new[]
+            {
+                "No hay existencia suficiente para el producto Producto " + camisa,
+                "No hay existencia suficiente para el producto Producto " + grano
+            }, vistos.Where(m => m != "¿Desea salir y anular el pedido?"));
+            Assert.Equal(2260m, Numero(total));
+            Assert.Equal(7m, bodega);
+        }
+
+        #endregion
     }
 }
