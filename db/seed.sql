@@ -67,3 +67,8 @@ INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
 ('TIPO DEVOLUCION', 'EF', 'Efectivo'),
 ('TIPO DEVOLUCION', 'NC', 'Nota de Crédito'),
 ('TIPO DEVOLUCION', 'VA', 'Vale');
+-- billing1: the daily exchange-rate prompt of billing (TCID "X" asks for the rates once a day; UFTC, the
+-- day they were last asked, is stamped by billing and must be there to keep the stamp).
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
+('TCID', 'N', 'X: pide las tasas de cambio al entrar a facturar, una vez al dia'),
+('UFTC', '', 'Fecha del ultimo ingreso de las tasas de cambio');

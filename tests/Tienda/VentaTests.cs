@@ -545,6 +545,7 @@ namespace Tests.Tienda
                     Caja.Tecla(pos, Keys.F12);
                     Caja.Tecla(pos, Keys.Escape);
                 };
+                Caja.Tecla(pos, Keys.F12);
                 rechazado("UPDATE WMS_DOCUMENTOS SET USUARIO1 = CREADO_POR WHERE DOCUMENTO = {0}", new[] { laptop });
                 rechazado(null, new[] { membresia, camisa });
                 rechazado(null, new[] { camisa, viaje });
@@ -557,6 +558,7 @@ namespace Tests.Tienda
             Assert.False(cobro);
             Assert.Equal(new[]
             {
+                "No se han ingresado productos",
                 "El vendedor no puede ser el mismo que el cajero",
                 "El pedido no debe contener pagos de Membresía y otras categorías",
                 "El pedido no debe contener artículos de Club de Viajes y otras categorías",

@@ -594,12 +594,16 @@ namespace RallaTor.Tienda.MainForms
         #region btnPayments_Click
 
         /// <summary>
-        /// Checkout runs every rule before the empty-order test further down, so these queries also
-        /// run when the order has no header. Each failing rule shows its message and returns before
-        /// anything is billed.
+        /// An order with no header has nothing to check (its number, which every rule takes, is not
+        /// there). Each failing rule shows its message and returns before anything is billed.
         /// </summary>
         private void btnPayments_Click(object sender, EventArgs e)
         {
+            if (DsPedido.WMS_DOCUMENTOS.Count == 0)
+            {
+                RallaTor.GUI.CApp.ShowMessage("No se han ingresado productos", "Cobrar / Liquidar", true);
+                return;
+            }
             QueryParams query = new QueryParams();
             query.AddReplaceParam("P_DOCUMENTO", Order.ToString());
             string sValidacion = RallaTor.GUI.CApp.bll.GetSingleValue("VALIDATECNOLOGIA", query, "PDV").ToString();
