@@ -274,6 +274,30 @@ namespace Tests.Tienda
                 .Select(c => Numero(Caja.Sql("SELECT " + c + " FROM TDA_DATOS_DOCUMENTO WHERE DOCUMENTO = " + documento))));
         }
         [Fact]
+        public void F2EncuentraElProductoPorSuDescripcionYLoAgrega()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto(1130m, 13m);
+
+            string[] lineas = Facturando(pos =>
+            {
+                Caja.Tecla(pos, Keys.F2);
+                return pos.DsPedido.TDA_DETALLE_PEDIDO.Cast<RallaTor.Model.PDV.DsPDV.TDA_DETALLE_PEDIDORow>().Select(l => l.SKU_ALTERNO).ToArray();
+            }, Paso<Form>(f =>
+            {
+                if (f.GetType().Name != "dlgBuscarSku")
+                    throw new InvalidOperationException(f.GetType().Name);
+                Caja.Field<TextEdit>(f, "txtBuscar").Text = "producto " + camisa.ToLower();
+                f.GetType().GetMethod("txtBuscar_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(f, new object[] { null, new KeyPressEventArgs((char)Keys.Enter) });
+                Clic(f, "btnAceptar");
+            }));
+
+            Assert.Empty(vistos);
+            Assert.Equal(new[] { camisa }, lineas);
+        }
+
+        [Fact]
         public void LaCantidadYUnaLineaBorradaCambianElTotal()
         {
             Caja.Cajero(id);
