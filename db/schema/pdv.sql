@@ -1066,15 +1066,18 @@ CREATE TABLE IF NOT EXISTS TMP_ARBOL_SKU (
   TOTAL NUMBER(18,4)
 );
 
--- The offers a line takes (OFERTA) and until when each is valid; an offer that came from BONUS
--- (ORIGEN) is billed also after its end.
+-- The offers of the products (billing2 defines them, jobs 5 and 10): the offer's price from FECHA_INICIO
+-- to FECHA_FIN while ACTIVO is 'S'; a line keeps the offer that set its price (OFERTA). Billing refuses an
+-- order whose line keeps an offer no longer in force.
 CREATE TABLE IF NOT EXISTS WMS_OFERTAS (
-  OFERTA NUMBER(18) NOT NULL PRIMARY KEY
+  OFERTA NUMBER(18) NOT NULL PRIMARY KEY,
+  SKU NUMBER(18) NOT NULL,
+  DESCRIPCION VARCHAR2(200),
+  PRECIO NUMBER(18,4) NOT NULL,
+  FECHA_INICIO DATE,
+  FECHA_FIN DATE,
+  ACTIVO VARCHAR2(1) DEFAULT 'S'
 );
-ALTER TABLE WMS_OFERTAS ADD COLUMN IF NOT EXISTS DESCRIPCION VARCHAR2(200);
-ALTER TABLE WMS_OFERTAS ADD COLUMN IF NOT EXISTS ORIGEN VARCHAR2(20);
-ALTER TABLE WMS_OFERTAS ADD COLUMN IF NOT EXISTS FECHA_INICIO DATE;
-ALTER TABLE WMS_OFERTAS ADD COLUMN IF NOT EXISTS FECHA_FIN DATE;
 ALTER TABLE WMS_SKUS_X_DOCUMENTO ADD COLUMN IF NOT EXISTS OFERTA NUMBER(18);
 
 -- When the billing of an order started (F12, TIPO 'F') and when its invoice was made (FIN).

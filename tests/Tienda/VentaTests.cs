@@ -555,7 +555,7 @@ namespace Tests.Tienda
             string viaje = Producto(90000m, 0m, "CLUB_VIAJES", "'S'");
             string ebox = Producto(15000m, 0m, "EBOX", "'S'");
             long oferta = Sku();
-            Caja.Sql("INSERT INTO WMS_OFERTAS (OFERTA, DESCRIPCION, ORIGEN, FECHA_INICIO, FECHA_FIN) VALUES (" + oferta + ", 'Oferta " + id + "', 'TIENDA', ADDDATE(CURDATE(), -10), ADDDATE(CURDATE(), -1))");
+            Caja.Sql("INSERT INTO WMS_OFERTAS (OFERTA, SKU, DESCRIPCION, PRECIO, FECHA_INICIO, FECHA_FIN) VALUES (" + oferta + ", " + SkuDe(camisa) + ", 'Oferta " + id + "', 1000, ADDDATE(CURDATE(), -10), ADDDATE(CURDATE(), -1))");
             bool cobro = false;
 
             Facturando(pos =>
