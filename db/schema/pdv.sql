@@ -1016,3 +1016,8 @@ CREATE TABLE IF NOT EXISTS TDA_DEPOSITOS (
 
 -- A document's subtype is the customer's invoice type (C, T, E, ...), as the invoicing copies it.
 ALTER TABLE WMS_DOCUMENTOS MODIFY SUBTIPO_DOCUMENTO VARCHAR2(10);
+
+-- billing3 (jobs 7, 12-16 of frmMainPOS: customer and document data, gift certificates and receipts,
+-- warranties, company cash, donations, associations and the PelroTra customer).
+-- The points the order's customer holds, as the customer data dialog copies them to the order.
+ALTER TABLE WMS_DOCUMENTOS ADD COLUMN IF NOT EXISTS PUNTOS NUMBER(18,4);

@@ -196,8 +196,9 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
                 foreach (GridColumn c in ShownColumns()) g.Columns.Add(c.CreateGridViewColumn());
                 ApplyOptions(g);
-                g.DataMember = grid.BoundMember;
+                // The source before the member: Mono's DataGridView forgets a DataMember set while it has no source.
                 g.DataSource = grid.DataSource;
+                g.DataMember = grid.BoundMember;
             }
             finally { binding = false; }
             ApplySort();
