@@ -72,7 +72,7 @@ namespace Tests.Tienda
             return f =>
             {
                 dlgMessageBox box = f as dlgMessageBox;
-                if (box != null)
+                if (box != null && !(cola.Count > 0 && cola.Peek().tipo == typeof(dlgMessageBox)))
                 {
                     mensajes.Add(box.Message.Text);
                     box.btnAceptar.PerformClick();
@@ -96,6 +96,7 @@ namespace Tests.Tienda
             long socio = Nuevo();
             Caja.Sql("INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, TELEFONOS, CLIENTE) VALUES (" + socio + ", 'N" + socio + "', 'CLIENTE " + id + "', '2222', 'S')");
             Caja.Sql("INSERT INTO WMS_CLASIFICACIONES (NIVEL, CLASIFICACION, DESCRIPCION) VALUES (1, " + socio + ", 'CANAL " + id + "')");
+            Caja.Sql("INSERT INTO WMS_REGIONES_GEOGRAFICAS (REGION, DESCRIPCION) VALUES (" + socio + ", 'REGION " + id + "')");
             string listas = null;
 
             decimal documento = Ui.Run(() =>
@@ -115,8 +116,16 @@ namespace Tests.Tienda
                     Campo<DevExpress.XtraEditors.SimpleButton>(f, "btnBuscar").PerformClick();
                     Campo<DevExpress.XtraEditors.SimpleButton>(f, "btnAceptar").PerformClick();
                 }),
+                (typeof(FrmDatosProducto), f => Despues(f, "repRegion_ButtonClick", null, null)),
+                (typeof(RallaTor.Tienda.MainForms.Finders.frmRegionGeografica), f =>
+                {
+                    Campo<Control>(f, "txtBuscar").Text = "region " + id;
+                    Campo<DevExpress.XtraEditors.SimpleButton>(f, "btnBuscar").PerformClick();
+                    Campo<DevExpress.XtraEditors.SimpleButton>(f, "btnAceptar").PerformClick();
+                }),
                 (typeof(FrmDatosProducto), f =>
                 {
+                    Assert.Equal("REGION " + id, Campo<Control>(f, "descRegionTextEdit").Text);
                     DevExpress.XtraEditors.LookUpEdit vendedor = Campo<DevExpress.XtraEditors.LookUpEdit>(f, "vendedorLookUpEdit");
                     DevExpress.XtraEditors.LookUpEdit canal = Campo<DevExpress.XtraEditors.LookUpEdit>(f, "lueClas1");
                     listas = Buscar(vendedor, "USUARIO", "L" + id, "NOMBRE") + "|" + Buscar(canal, "CLASIFICACION", socio, "DESCRIPCION");
@@ -129,7 +138,175 @@ namespace Tests.Tienda
             Assert.Empty(mensajes);
             Assert.Equal("Cajero|CANAL " + id, listas);
             Assert.Equal(socio + "|L" + id, Caja.Sql("SELECT CONCAT(SOCIO, '|', USUARIO1) FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento));
-            Assert.Equal("8888", Caja.Sql("SELECT TELEFONOS FROM WMS_SOCIOS WHERE SOCIO = " + socio));
+            Assert.Equal("8888|" + socio, Caja.Sql("SELECT CONCAT(TELEFONOS, '|', CAST(REGION1 AS DECIMAL(18))) FROM WMS_SOCIOS WHERE SOCIO = " + socio));
+        }
+
+        /// <summary>A message box's answer: the message is noted, and the button given clicked.</summary>
+        private (Type, Action<Form>) Mensaje(bool aceptar)
+        {
+            return (typeof(dlgMessageBox), f =>
+            {
+                dlgMessageBox box = (dlgMessageBox)f;
+                mensajes.Add(box.Message.Text);
+                (aceptar ? box.btnAceptar : box.btnCancelar).PerformClick();
+            });
+        }
+
+        /// <summary>Clicks a button of the dialog later, on the UI loop, so that a message it shows gets its own answer.</summary>
+        private static void Clic(Form f, string boton)
+        {
+            DevExpress.XtraEditors.SimpleButton b = Campo<DevExpress.XtraEditors.SimpleButton>(f, boton);
+            f.BeginInvoke((Action)(() => b.PerformClick()));
+        }
+
+        [Fact]
+        public void UnaIdentificacionDesconocidaPideCrearElClienteYSinEsoNoHayCliente()
+        {
+            string codigo = Producto(50m, 0m);
+            string nit = "X" + Nuevo();
+
+            decimal documento = Ui.Run(() =>
+            {
+                frmMainPOS pos = Caja.Facturacion(id);
+                Escanear(pos, codigo);
+                Caja.Tecla(pos, Keys.F3);
+                Caja.Tecla(pos, Keys.F3);
+                decimal d = pos.Order;
+                Caja.Cerrar();
+                return d;
+            }, Respuestas(
+                // No: the data stays empty, and there is no customer to accept.
+                (typeof(FrmDatosProducto), f =>
+                {
+                    Campo<Control>(f, "nitButtonEdit").Text = nit;
+                    Despues(f, "nitButtonEdit_KeyDown", Campo<Control>(f, "nitButtonEdit"), new KeyEventArgs(Keys.Return));
+                }),
+                Mensaje(false),
+                (typeof(FrmDatosProducto), f => Clic(f, "btnAceptar")),
+                Mensaje(true),
+                (typeof(FrmDatosProducto), f => Clic(f, "btnCancelar")),
+                // Yes: a new customer with that identification and the name typed.
+                (typeof(FrmDatosProducto), f =>
+                {
+                    Campo<Control>(f, "nitButtonEdit").Text = nit;
+                    Despues(f, "nitButtonEdit_KeyDown", Campo<Control>(f, "nitButtonEdit"), new KeyEventArgs(Keys.Return));
+                }),
+                Mensaje(true),
+                (typeof(FrmDatosProducto), f =>
+                {
+                    Campo<Control>(f, "clienteButtonEdit").Focus();
+                    Clic(f, "btnTeclado");
+                }),
+                (typeof(RallaTor.Utils.FrmKeyboard), f =>
+                {
+                    ((RallaTor.Utils.FrmKeyboard)f).Texto.Text = "NUEVO " + id;
+                    Campo<DevExpress.XtraEditors.SimpleButton>(f, "btnAceptar").PerformClick();
+                }),
+                (typeof(FrmDatosProducto), f => Clic(f, "btnAceptar"))));
+
+            Assert.Equal(new[] { "Cliente no existe. ¿Desea crearlo?", "Ingrese un cliente", "Cliente no existe. ¿Desea crearlo?" }, mensajes);
+            Assert.Equal("NUEVO " + id, Caja.Sql("SELECT S.NOMBRE FROM WMS_DOCUMENTOS D, WMS_SOCIOS S WHERE S.SOCIO = D.SOCIO AND S.NIT = '" + nit + "' AND D.DOCUMENTO = " + documento));
+        }
+
+        [Fact]
+        public void UnClienteDeCreditoSinClienteDeHaciendaLoCreaYQuedaEnElPedido()
+        {
+            string codigo = Producto(50m, 0m);
+            long socio = Nuevo();
+            string nit = (100000000L + socio % 900000000L).ToString();
+            Caja.Sql("INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, LIMITE_CREDITO, CLIENTE) VALUES (" + socio + ", '" + nit + "', 'CREDITO " + id + "', 1000, 'S')");
+
+            decimal documento = Ui.Run(() =>
+            {
+                frmMainPOS pos = Caja.Facturacion(id);
+                Escanear(pos, codigo);
+                Caja.Tecla(pos, Keys.F3);
+                decimal d = pos.Order;
+                Caja.Cerrar();
+                return d;
+            }, Respuestas(
+                (typeof(FrmDatosProducto), f =>
+                {
+                    Campo<Control>(f, "nitButtonEdit").Text = nit;
+                    Despues(f, "nitButtonEdit_KeyDown", Campo<Control>(f, "nitButtonEdit"), new KeyEventArgs(Keys.Return));
+                }),
+                (typeof(FrmDatosProducto), f => Clic(f, "btnAceptar")),
+                (typeof(RallaTor.Tienda.MainForms.Forms.FacturaElect.FrmClienteFE), f =>
+                {
+                    Assert.Equal(nit, Campo<Control>(f, "txtIdentificacion").Text);
+                    Campo<Control>(f, "txtNombre").Text = "Credito " + id;
+                    Campo<Control>(f, "txtCorreo").Text = "sin correo";
+                    Clic(f, "btnAceptar");
+                }),
+                (typeof(RallaTor.Tienda.MainForms.Forms.FacturaElect.FrmClienteFE), f =>
+                {
+                    Campo<Control>(f, "txtCorreo").Text = "credito@example.com";
+                    Clic(f, "btnAceptar");
+                })));
+
+            Assert.Equal(new[] { "Por favor cree el cliente para Hacienda", "Digite un correo electrónico válido" }, mensajes);
+            Assert.Equal(socio + "|" + nit, Caja.Sql("SELECT CONCAT(SOCIO, '|', DIRECCION2) FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento));
+            Assert.Equal("CREDITO " + id + "|" + socio, Caja.Sql("SELECT CONCAT(NOMBRE, '|', SOCIO) FROM FE_CLIENTES WHERE IDENTIFICACION = '" + nit + "'"));
+        }
+
+        [Fact]
+        public void AltF9RegistraUnClienteYLoPideCompleto()
+        {
+            string nit = "R" + Nuevo();
+
+            Ui.Run(() =>
+            {
+                frmMainPOS pos = Caja.Facturacion(id);
+                Caja.Tecla(pos, Keys.Alt | Keys.F9);
+                Caja.Cerrar();
+                return 0;
+            }, Respuestas(
+                (typeof(FrmRegCliente), f =>
+                {
+                    Campo<Control>(f, "txtIdentificacion").Text = nit;
+                    Clic(f, "btnGuardar");
+                }),
+                (typeof(FrmRegCliente), f =>
+                {
+                    Campo<Control>(f, "txtNombre").Text = "REGISTRADO " + id;
+                    Campo<Control>(f, "txtTelefono").Text = "7777";
+                    Clic(f, "btnGuardar");
+                })));
+
+            decimal socio = Convert.ToDecimal(Caja.Sql("SELECT SOCIO FROM WMS_SOCIOS WHERE NIT = '" + nit + "'"));
+            Assert.Equal(new[] { "Ingrese la identificación y el nombre del cliente", "Cliente " + socio + " registrado" }, mensajes);
+            Assert.Equal("REGISTRADO " + id + "|7777|L" + id, Caja.Sql("SELECT CONCAT(NOMBRE, '|', TELEFONOS, '|', CREADO_POR) FROM WMS_SOCIOS WHERE SOCIO = " + socio));
+        }
+
+        [Fact]
+        public void AltFPoneLaTarjetaDeClienteFrecuenteEnElPedido()
+        {
+            string codigo = Producto(50m, 0m);
+            string tarjeta = Nuevo().ToString();
+
+            decimal documento = Ui.Run(() =>
+            {
+                frmMainPOS pos = Caja.Facturacion(id);
+                Escanear(pos, codigo);
+                Caja.Tecla(pos, Keys.Alt | Keys.F);
+                decimal d = pos.Order;
+                Assert.Equal(tarjeta, pos.DsPedido.WMS_DOCUMENTOS[0].TARJETA1);
+                Caja.Cerrar();
+                return d;
+            }, Respuestas(
+                (typeof(RallaTor.Tienda.MainForms.Forms.MisPuntos.frmTarjCli), f =>
+                {
+                    Campo<Control>(f, "txtTarjeta").Text = "abc";
+                    Clic(f, "btnAceptar");
+                }),
+                (typeof(RallaTor.Tienda.MainForms.Forms.MisPuntos.frmTarjCli), f =>
+                {
+                    Campo<Control>(f, "txtTarjeta").Text = tarjeta;
+                    Clic(f, "btnAceptar");
+                })));
+
+            Assert.Equal(new[] { "Ingrese el número de la tarjeta" }, mensajes);
+            Assert.Equal(tarjeta, Caja.Sql("SELECT TARJETA1 FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento));
         }
 
         /// <summary>The text shown for a value in a look-up's list (its DataSource), or null when the list lacks it.</summary>

@@ -96,7 +96,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             }
             bool nuevo = socio == 0;
             if (nuevo)
-                socio = Convert.ToDecimal(CApp.GetSequence("WMS_S_SOCIOS"));
+                socio = Convert.ToDecimal(CApp.GetSequence("WMS_S_SOCIO"));
 
             QueryParams qp = new QueryParams();
             qp.AddReplaceParam("SOCIO", socio.ToString());
