@@ -67,3 +67,20 @@ INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
 ('TIPO DEVOLUCION', 'EF', 'Efectivo'),
 ('TIPO DEVOLUCION', 'NC', 'Nota de Crédito'),
 ('TIPO DEVOLUCION', 'VA', 'Vale');
+-- billing3: the gift receipt of an invoice (frmConstanciaRegalo, Alt+F4 in billing) prints with the format
+-- of the reference row DOCUMENTOS TIENDA / CR (printer RV_MPCC00, format RV_MPCC02, copies RV_MPNC02): its
+-- title, the invoice number and the products with their quantities, without prices.
+SET NAMES utf8mb4;
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPNC02) VALUES
+('DOCUMENTOS TIENDA', 'CR', 'Constancia de regalo', 'PDF', '1201', 1);
+INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (FORMATO, SECUENCIA, ALINEACION, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ATRIBUTOS, LINEA_PADRE) VALUES
+(1201, 1, 0, 1, 'CONSTANCIA DE REGALO', 'DejaVu Sans', 9, '', NULL),
+(1201, 2, 0, 813, '', 'DejaVu Sans', 8, '', NULL),
+(1201, 3, 0, 802, '', 'DejaVu Sans', 8, '', NULL),
+(1201, 4, 2, 810, '', 'DejaVu Sans', 8, 'Ch', NULL);
+INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO, ALINEACION, ANCHO, LINEAS, TIPO_LETRA, TAMAÑO, ALINEACIONE, ANCHOE, TIPO_LETRAE, TAMAÑOE) VALUES
+(1201, 1, 1, '', 1, 200, 0, 'DejaVu Sans', 9, 1, 200, 'DejaVu Sans', 9),
+(1201, 2, 1, 'Factura: ', 0, 200, 0, 'DejaVu Sans', 8, 0, 200, 'DejaVu Sans', 8),
+(1201, 3, 1, 'Fecha: ', 0, 200, 0, 'DejaVu Sans', 8, 0, 200, 'DejaVu Sans', 8),
+(1201, 4, 1, 'Cant', 0, 40, 0, 'DejaVu Sans', 8, 0, 40, 'DejaVu Sans', 8),
+(1201, 4, 2, 'Descripcion', 0, 160, 0, 'DejaVu Sans', 8, 0, 160, 'DejaVu Sans', 8);

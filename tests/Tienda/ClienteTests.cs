@@ -309,6 +309,88 @@ namespace Tests.Tienda
             Assert.Equal(tarjeta, Caja.Sql("SELECT TARJETA1 FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento));
         }
 
+        [Fact]
+        public void F9EmiteUnaTarjetaDeRegaloComoLineaDelCertificadoPorSuMonto()
+        {
+            string codigo = Producto(50m, 0m);
+            string tarjeta = "T" + Nuevo();
+
+            var (lineas, regalo) = Ui.Run(() =>
+            {
+                frmMainPOS pos = Caja.Facturacion(id);
+                Escanear(pos, codigo);
+                Caja.Tecla(pos, Keys.F9);
+                var l = pos.DsPedido.WMS_SKUS_X_DOCUMENTO.Rows.Cast<RallaTor.Model.PDV.DsPDV.WMS_SKUS_X_DOCUMENTORow>().OrderBy(r => r.LINEA).Select(r => r.SKU + "|" + r.CANTIDAD + "|" + (r.PRECIO_UNITARIO + r.IMPUESTO)).ToArray();
+                string g = Campo<string>(pos, "GiftCard");
+                Caja.Cerrar();
+                return (l, g);
+            }, Respuestas(
+                (typeof(RallaTor.Tienda.MainForms.Forms.GiftCard.FrmOpciones), f =>
+                {
+                    Campo<DevExpress.XtraEditors.RadioGroup>(f, "rgOpcion").EditValue = "T";
+                    Clic(f, "btnAceptar");
+                }),
+                (typeof(RallaTor.Tienda.MainForms.Forms.GiftCard.FrmOpciones), f =>
+                {
+                    Campo<DevExpress.XtraEditors.TextEdit>(f, "txtMonto").EditValue = 25000m;
+                    Clic(f, "btnAceptar");
+                }),
+                (typeof(RallaTor.Tienda.MainForms.Forms.GiftCard.FrmOpciones), f =>
+                {
+                    Campo<Control>(f, "txtTarjeta").Text = tarjeta;
+                    Clic(f, "btnAceptar");
+                })));
+
+            Assert.Equal(new[] { "El monto debe ser mayor a cero", "Ingrese el número de la tarjeta de regalo" }, mensajes);
+            Assert.Equal(2, lineas.Length);
+            Assert.Equal("900001|1|25000", lineas[1].Replace(".0000", ""));
+            Assert.Equal(tarjeta, regalo);
+        }
+
+        [Fact]
+        public void AltF4ImprimeLaConstanciaDeRegaloDeUnaFacturaSinPrecios()
+        {
+            long documento = Nuevo();
+            string serie = "R" + id.Substring(0, 3);
+            long sku = documento + 1;
+            Caja.Sql("INSERT INTO WMS_SKUS (SKU, DESCRIPCION, PRECIO) VALUES (" + sku + ", 'Regalo " + id + "', 999)");
+            Caja.Sql("INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, TIPO_DOCUMENTO, SERIE, NO_DOCUMENTO, TOTAL, FECHA_EMISION) VALUES (" + documento + ", 1, 'F', '" + serie + "', '" + documento + "', 1998, SYSDATE)");
+            Caja.Sql("INSERT INTO WMS_SKUS_X_DOCUMENTO (DOCUMENTO, LINEA, SKU, CANTIDAD, PRECIO_UNITARIO, IMPUESTO) VALUES (" + documento + ", 1, " + sku + ", 2, 999, 0)");
+            string[] antes = Tests.Impresion.PdfPrinter.Jobs();
+            int filas = -1;
+
+            Ui.Run(() =>
+            {
+                frmMainPOS pos = Caja.Facturacion(id);
+                Caja.Tecla(pos, Keys.Alt | Keys.F4);
+                Caja.Cerrar();
+                return 0;
+            }, Respuestas(
+                (typeof(frmConstanciaRegalo), f =>
+                {
+                    Campo<Control>(f, "txtSerie").Text = serie;
+                    Campo<Control>(f, "txtFactura").Text = "0";
+                    Clic(f, "btnBuscar");
+                }),
+                (typeof(frmConstanciaRegalo), f =>
+                {
+                    Campo<Control>(f, "txtFactura").Text = documento.ToString();
+                    Campo<DevExpress.XtraEditors.SimpleButton>(f, "btnBuscar").PerformClick();
+                    filas = Campo<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvLineas").RowCount;
+                    Clic(f, "btnImprimir");
+                }),
+                (typeof(frmConstanciaRegalo), f => Clic(f, "btnCerrar"))));
+
+            Assert.Equal(new[] { "La factura no existe" }, mensajes);
+            Assert.Equal(1, filas);
+            Assert.Equal(new[] {
+                "CONSTANCIA DE REGALO",
+                "Factura: " + serie + "-" + documento,
+                "Fecha: " + DateTime.Today.ToString("dd/MM/yyyy"),
+                "Cant Descripcion",
+                "2.00 Regalo " + id }, Tests.Impresion.PdfPrinter.Impreso(antes));
+        }
+
         /// <summary>The text shown for a value in a look-up's list (its DataSource), or null when the list lacks it.</summary>
         private static string Buscar(DevExpress.XtraEditors.LookUpEdit lookup, string valor, object clave, string texto)
         {
