@@ -1021,3 +1021,26 @@ ALTER TABLE WMS_DOCUMENTOS MODIFY SUBTIPO_DOCUMENTO VARCHAR2(10);
 -- warranties, company cash, donations, associations and the PelroTra customer).
 -- The points the order's customer holds, as the customer data dialog copies them to the order.
 ALTER TABLE WMS_DOCUMENTOS ADD COLUMN IF NOT EXISTS PUNTOS NUMBER(18,4);
+
+-- Warranties (job 13): a product carries MESES_GARANTIA months of warranty; invoicing an order makes one
+-- warranty per unit of each such line (WMS_P_GENERAR_GARANTIAS, run again it makes only the missing ones),
+-- due that many months from the day, whose serial number and plate the cashier then captures.
+ALTER TABLE WMS_SKUS ADD COLUMN IF NOT EXISTS MESES_GARANTIA NUMBER(4);
+ALTER TABLE WMS_GARANTIAS ADD COLUMN IF NOT EXISTS LINEA NUMBER(18);
+CREATE SEQUENCE IF NOT EXISTS WMS_S_GARANTIA START WITH 1;
+DELIMITER //
+CREATE OR REPLACE PROCEDURE WMS_P_GENERAR_GARANTIAS(p_documento NUMBER) AS
+  v_hechas NUMBER;
+BEGIN
+  FOR l IN (SELECT L.LINEA, L.SKU, CEIL(L.CANTIDAD) CANTIDAD, K.MESES_GARANTIA
+              FROM WMS_SKUS_X_DOCUMENTO L JOIN WMS_SKUS K ON K.SKU = L.SKU
+             WHERE L.DOCUMENTO = p_documento AND L.CANTIDAD > 0 AND NVL(K.MESES_GARANTIA, 0) > 0) LOOP
+    SELECT COUNT(1) INTO v_hechas FROM WMS_GARANTIAS WHERE DOCUMENTO = p_documento AND LINEA = l.LINEA;
+    FOR i IN v_hechas + 1 .. l.CANTIDAD LOOP
+      INSERT INTO WMS_GARANTIAS (GARANTIA, DOCUMENTO, LINEA, SKU, VENCIMIENTO)
+      VALUES (WMS_S_GARANTIA.NEXTVAL, p_documento, l.LINEA, l.SKU, ADD_MONTHS(CURDATE(), l.MESES_GARANTIA));
+    END LOOP;
+  END LOOP;
+END;
+//
+DELIMITER ;

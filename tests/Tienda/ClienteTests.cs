@@ -391,6 +391,86 @@ namespace Tests.Tienda
                 "2.00 Regalo " + id }, Tests.Impresion.PdfPrinter.Impreso(antes));
         }
 
+        /// <summary>A product with its warranty (months) and a warranty of it issued on an invoice of a customer, due on the date given.</summary>
+        private long Garantia(long sku, string serie, DateTime vence)
+        {
+            long garantia = Nuevo();
+            Caja.Sql("INSERT INTO WMS_GARANTIAS (GARANTIA, SKU, SERIE, VENCIMIENTO) VALUES (" + garantia + ", " + sku + ", '" + serie + "', '" + vence.ToString("yyyy-MM-dd") + "')");
+            return garantia;
+        }
+
+        private long Sku(string codigo)
+        {
+            return Convert.ToInt64(Caja.Sql("SELECT SKU FROM WMS_SKUS WHERE SKU_ALTERNO = '" + codigo + "'"));
+        }
+
+        [Fact]
+        public void AltGAplicaALaLineaUnaGarantiaVigenteDeSuProducto()
+        {
+            string codigo = Producto(80m, 13m);
+            string otro = Producto(90m, 13m);
+            long otra = Garantia(Sku(otro), "S1" + id, DateTime.Today.AddMonths(6));
+            long vencida = Garantia(Sku(codigo), "S2" + id, DateTime.Today.AddDays(-1));
+            long vigente = Garantia(Sku(codigo), "S3" + id, DateTime.Today.AddMonths(6));
+            System.Collections.Generic.List<string> detalles = new System.Collections.Generic.List<string>();
+
+            decimal documento = Ui.Run(() =>
+            {
+                frmMainPOS pos = Caja.Facturacion(id);
+                Escanear(pos, codigo);
+                Caja.Tecla(pos, Keys.Alt | Keys.G);
+                decimal d = pos.Order;
+                Caja.Cerrar();
+                return d;
+            }, Respuestas(
+                (typeof(frmAppGarantias), f =>
+                {
+                    foreach (long g in new[] { otra, vencida, Nuevo(), vigente })
+                    {
+                        Campo<Control>(f, "txtGarantia").Text = g.ToString();
+                        Campo<DevExpress.XtraEditors.SimpleButton>(f, "btnBuscar").PerformClick();
+                        string[] texto = Campo<Control>(f, "lblDetalle").Text.Split('\n');
+                        detalles.Add(texto[texto.Length - 1] + (Campo<DevExpress.XtraEditors.SimpleButton>(f, "btnAplicar").Enabled ? " (aplicable)" : ""));
+                    }
+                    Clic(f, "btnAplicar");
+                })));
+
+            Assert.Empty(mensajes);
+            Assert.Equal(new[] { "La garantía no corresponde al producto de la línea", "La garantía está vencida", "La garantía no existe",
+                "Vence: " + DateTime.Today.AddMonths(6).ToString("d") + " (aplicable)" }, detalles);
+            Assert.Equal(vigente + "|" + DateTime.Today.AddMonths(6).ToString("yyyy-MM-dd"),
+                Caja.Sql("SELECT CONCAT(SKU_GARANTIA, '|', DATE_FORMAT(VENCIMIENTO_GARANTIA, '%Y-%m-%d')) FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + documento + " AND LINEA = 1"));
+        }
+
+        [Fact]
+        public void AltBBuscaLasGarantiasPorSerieYDiceCuandoNoHay()
+        {
+            string codigo = Producto(80m, 13m);
+            long garantia = Garantia(Sku(codigo), "SB" + id, DateTime.Today.AddMonths(3));
+            string[] vistas = null;
+
+            Ui.Run(() =>
+            {
+                frmMainPOS pos = Caja.Facturacion(id);
+                Caja.Tecla(pos, Keys.Alt | Keys.B);
+                Caja.Cerrar();
+                return 0;
+            }, Respuestas(
+                (typeof(RallaTor.Tienda.MainForms.Finders.frmFindWarranty), f =>
+                {
+                    Campo<Control>(f, "txtBuscar").Text = "sb" + id.ToLower();
+                    Campo<DevExpress.XtraEditors.SimpleButton>(f, "btnBuscar").PerformClick();
+                    DevExpress.XtraGrid.Views.Grid.GridView vista = Campo<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvGarantias");
+                    vistas = Enumerable.Range(0, vista.RowCount).Select(i => vista.GetRowCellValue(i, "GARANTIA") + "|" + vista.GetRowCellValue(i, "DESCRIPCION")).ToArray();
+                    Campo<Control>(f, "txtBuscar").Text = "NO" + id;
+                    Clic(f, "btnBuscar");
+                }),
+                (typeof(RallaTor.Tienda.MainForms.Finders.frmFindWarranty), f => Clic(f, "btnCerrar"))));
+
+            Assert.Equal(new[] { garantia + "|Producto " + id }, vistas);
+            Assert.Equal(new[] { "No se encontraron garantías" }, mensajes);
+        }
+
         /// <summary>The text shown for a value in a look-up's list (its DataSource), or null when the list lacks it.</summary>
         private static string Buscar(DevExpress.XtraEditors.LookUpEdit lookup, string valor, object clave, string texto)
         {
