@@ -471,6 +471,45 @@ namespace Tests.Tienda
             Assert.Equal(new[] { "No se encontraron garantías" }, mensajes);
         }
 
+        [Fact]
+        public void AltF8RecibeElEfectivoEmpresaDelPedidoYAltF12LoConsulta()
+        {
+            string codigo = Producto(80m, 13m);
+            string consulta = null;
+
+            decimal documento = Ui.Run(() =>
+            {
+                frmMainPOS pos = Caja.Facturacion(id);
+                Caja.Tecla(pos, Keys.Alt | Keys.F8);
+                Escanear(pos, codigo);
+                Caja.Tecla(pos, Keys.Alt | Keys.F8);
+                Caja.Tecla(pos, Keys.Alt | Keys.F12);
+                decimal d = pos.Order;
+                Caja.Cerrar();
+                return d;
+            }, Respuestas(
+                Mensaje(true),
+                (typeof(RallaTor.Tienda.Dialogs.Discounts.dlgEfectivoEmpresa), f =>
+                {
+                    Campo<DevExpress.XtraEditors.TextEdit>(f, "txtMonto").EditValue = -5m;
+                    Clic(f, "btnAceptar");
+                }),
+                (typeof(RallaTor.Tienda.Dialogs.Discounts.dlgEfectivoEmpresa), f =>
+                {
+                    Campo<DevExpress.XtraEditors.TextEdit>(f, "txtMonto").EditValue = 1500m;
+                    Clic(f, "btnAceptar");
+                }),
+                (typeof(RallaTor.Tienda.Dialogs.Discounts.dlgConsultaEfectivoEmpresa), f =>
+                {
+                    consulta = Campo<Control>(f, "lblCaption").Text + ": " + Campo<Control>(f, "lblEfectivo").Text;
+                    Clic(f, "btnAceptar");
+                })));
+
+            Assert.Equal(new[] { "No se ha ingresado ningún producto al pedido", "Ingrese un monto válido" }, mensajes);
+            Assert.Equal(1500m, Caja.Sql("SELECT EFECTIVO_EMPRESA FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento));
+            Assert.Equal("Consulta de Efectivo Empresa: Cantidad de Efectivo Empresa: 1500.0000", consulta);
+        }
+
         /// <summary>The text shown for a value in a look-up's list (its DataSource), or null when the list lacks it.</summary>
         private static string Buscar(DevExpress.XtraEditors.LookUpEdit lookup, string valor, object clave, string texto)
         {
