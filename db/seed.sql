@@ -84,3 +84,8 @@ INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO
 (1201, 3, 1, 'Fecha: ', 0, 200, 0, 'DejaVu Sans', 8, 0, 200, 'DejaVu Sans', 8),
 (1201, 4, 1, 'Cant', 0, 40, 0, 'DejaVu Sans', 8, 0, 40, 'DejaVu Sans', 8),
 (1201, 4, 2, 'Descripcion', 0, 160, 0, 'DejaVu Sans', 8, 0, 160, 'DejaVu Sans', 8);
+-- billing3: the donation item (SADO) that a donation (Alt+O in billing) is added to the order as, at the
+-- amount the customer gives.
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES ('SADO', '900002', 'Producto de donación');
+INSERT IGNORE INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, PRECIO, PORC_IMPUESTO, DESCUENTO_MAXIMO, ESTADO)
+VALUES (900002, '900002', 'DONACION', 0, 0, 0, 'A');

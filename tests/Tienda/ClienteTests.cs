@@ -510,6 +510,37 @@ namespace Tests.Tienda
             Assert.Equal("Consulta de Efectivo Empresa: Cantidad de Efectivo Empresa: 1500.0000", consulta);
         }
 
+        [Fact]
+        public void AltOAgregaLaDonacionComoLineaPorSuMonto()
+        {
+            string codigo = Producto(80m, 13m);
+
+            string[] lineas = Ui.Run(() =>
+            {
+                frmMainPOS pos = Caja.Facturacion(id);
+                Escanear(pos, codigo);
+                Caja.Tecla(pos, Keys.Alt | Keys.O);
+                string[] l = pos.DsPedido.WMS_SKUS_X_DOCUMENTO.Rows.Cast<RallaTor.Model.PDV.DsPDV.WMS_SKUS_X_DOCUMENTORow>().OrderBy(r => r.LINEA)
+                    .Select(r => r.SKU + "|" + r.CANTIDAD.ToString("0") + "|" + (r.PRECIO_UNITARIO + r.IMPUESTO).ToString("0.00")).ToArray();
+                Assert.Equal("3000.00", Convert.ToDecimal(pos.pos.ctlAddSkus1.Total).ToString("0.00"));
+                Caja.Cerrar();
+                return l;
+            }, Respuestas(
+                (typeof(FrmDonacion), f =>
+                {
+                    Campo<DevExpress.XtraEditors.TextEdit>(f, "txtMonto").EditValue = 2.5m;
+                    Clic(f, "btnAceptar");
+                }),
+                (typeof(FrmDonacion), f =>
+                {
+                    Campo<DevExpress.XtraEditors.TextEdit>(f, "txtMonto").EditValue = 2920m;
+                    Clic(f, "btnAceptar");
+                })));
+
+            Assert.Equal(new[] { "Ingrese el monto de la donación" }, mensajes);
+            Assert.Equal(new[] { Sku(codigo) + "|1|80.00", "900002|1|2920.00" }, lineas);
+        }
+
         /// <summary>The text shown for a value in a look-up's list (its DataSource), or null when the list lacks it.</summary>
         private static string Buscar(DevExpress.XtraEditors.LookUpEdit lookup, string valor, object clave, string texto)
         {
