@@ -1044,3 +1044,80 @@ BEGIN
 END;
 //
 DELIMITER ;
+
+-- Associations (job 16): the solidarity associations whose members (customers) buy with a discount, a
+-- percentage for each payment group they pay with (FrmOpcGrupoPago.eTipoPago: Comercial, Credomatic,
+-- CreaEMPRESA, Contado). An order sold to an association keeps its payment group, the percentage taken
+-- and who gave it.
+CREATE TABLE IF NOT EXISTS TDA_ASOCIACIONES (
+  ASOCIACION NUMBER(18) NOT NULL PRIMARY KEY,
+  NOMBRE VARCHAR2(200)
+);
+CREATE TABLE IF NOT EXISTS TDA_SOCIOS_X_ASOCIACION (
+  ASOCIACION NUMBER(18) NOT NULL,
+  SOCIO NUMBER(18) NOT NULL,
+  PRIMARY KEY (ASOCIACION, SOCIO)
+);
+CREATE TABLE IF NOT EXISTS TDA_DESCUENTOS_ASOCIACION (
+  ASOCIACION NUMBER(18) NOT NULL,
+  GRUPO_PAGO VARCHAR2(30) NOT NULL,
+  PORCENTAJE NUMBER(8,4),
+  PRIMARY KEY (ASOCIACION, GRUPO_PAGO)
+);
+ALTER TABLE WMS_DOCUMENTOS ADD COLUMN IF NOT EXISTS GRUPO_PAGO VARCHAR2(30);
+ALTER TABLE WMS_DOCUMENTOS ADD COLUMN IF NOT EXISTS DESCUENTO_ASOCIACION NUMBER(8,4);
+ALTER TABLE WMS_DOCUMENTOS ADD COLUMN IF NOT EXISTS USUARIO_ASOCIACION VARCHAR2(30);
+-- The PelroTra customer (Alt+W) takes the order's place of customer; the customer it had is kept to come
+-- back when PelroTra is taken off.
+ALTER TABLE WMS_DOCUMENTOS ADD COLUMN IF NOT EXISTS SOCIO_ANTERIOR NUMBER(18);
+DELIMITER //
+-- 1 when the order's customer is a member of an association.
+CREATE OR REPLACE FUNCTION POS_F_VALIDAR_ASOCIACION(p_documento NUMBER) RETURN NUMBER AS
+  v_cuenta NUMBER;
+BEGIN
+  SELECT COUNT(1) INTO v_cuenta FROM WMS_DOCUMENTOS D, TDA_SOCIOS_X_ASOCIACION A
+   WHERE A.SOCIO = D.SOCIO AND D.DOCUMENTO = p_documento;
+  RETURN CASE WHEN v_cuenta > 0 THEN 1 ELSE 0 END;
+END;
+//
+-- Marks the order as an association sale paid with the payment group given.
+CREATE OR REPLACE PROCEDURE POS_P_SOCIO_ASOCIACION(p_documento NUMBER, p_grupo VARCHAR2) AS
+BEGIN
+  UPDATE WMS_DOCUMENTOS SET GRUPO_PAGO = p_grupo WHERE DOCUMENTO = p_documento;
+END;
+//
+-- The association discount on the order's lines (all but the gift certificates, as an order discount):
+-- the percentage given, or with none the one of the association of the order's customer for the order's
+-- payment group; no percentage leaves the order as it is.
+CREATE OR REPLACE PROCEDURE POS_P_DESCUENTO_ASOCIACIONES(p_documento NUMBER, p_usuario VARCHAR2, p_descuento NUMBER) AS
+  v_porcentaje NUMBER := p_descuento;
+BEGIN
+  IF v_porcentaje IS NULL THEN
+    SELECT MAX(P.PORCENTAJE) INTO v_porcentaje
+      FROM WMS_DOCUMENTOS D, TDA_SOCIOS_X_ASOCIACION A, TDA_DESCUENTOS_ASOCIACION P
+     WHERE D.DOCUMENTO = p_documento AND A.SOCIO = D.SOCIO AND P.ASOCIACION = A.ASOCIACION
+       AND P.GRUPO_PAGO = D.GRUPO_PAGO;
+  END IF;
+  IF NVL(v_porcentaje, 0) <= 0 THEN
+    RETURN;
+  END IF;
+  UPDATE WMS_SKUS_X_DOCUMENTO
+     SET DESCUENTO = ROUND(NVL(CANTIDAD, 0) * (NVL(PRECIO_UNITARIO, 0) + NVL(IMPUESTO, 0)) * v_porcentaje / 100, 2)
+   WHERE DOCUMENTO = p_documento AND CANTIDAD > 0
+     AND CAST(SKU AS VARCHAR2(30)) <> NVL(CG_F_PARAMETER_VALUE('SPIV'), '-')
+     AND CAST(SKU AS VARCHAR2(30)) <> NVL(CG_F_PARAMETER_VALUE('SPIC'), '-');
+  UPDATE WMS_DOCUMENTOS SET DESCUENTO_ASOCIACION = v_porcentaje, USUARIO_ASOCIACION = p_usuario
+   WHERE DOCUMENTO = p_documento;
+END;
+//
+-- Takes the association off the order: its payment group and the discount it gave the lines.
+CREATE OR REPLACE PROCEDURE POS_P_DESMARCAR_ASOCIACION(p_documento NUMBER) AS
+BEGIN
+  UPDATE WMS_SKUS_X_DOCUMENTO SET DESCUENTO = 0
+   WHERE DOCUMENTO = p_documento
+     AND EXISTS (SELECT 1 FROM WMS_DOCUMENTOS D WHERE D.DOCUMENTO = p_documento AND D.DESCUENTO_ASOCIACION IS NOT NULL);
+  UPDATE WMS_DOCUMENTOS SET GRUPO_PAGO = NULL, DESCUENTO_ASOCIACION = NULL, USUARIO_ASOCIACION = NULL
+   WHERE DOCUMENTO = p_documento;
+END;
+//
+DELIMITER ;

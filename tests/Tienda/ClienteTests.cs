@@ -31,6 +31,20 @@ namespace Tests.Tienda
             Directory.Delete(log, true);
         }
 
+        /// <summary>The billing screen of the test's cashier, closed after the call whatever it does.</summary>
+        private T EnCaja<T>(Func<frmMainPOS, T> llamada)
+        {
+            frmMainPOS pos = Caja.Facturacion(id);
+            try
+            {
+                return llamada(pos);
+            }
+            finally
+            {
+                Caja.Cerrar();
+            }
+        }
+
         private static long Nuevo()
         {
             return 800000000L + DateTime.Now.Ticks % 100000000L;
@@ -99,15 +113,12 @@ namespace Tests.Tienda
             Caja.Sql("INSERT INTO WMS_REGIONES_GEOGRAFICAS (REGION, DESCRIPCION) VALUES (" + socio + ", 'REGION " + id + "')");
             string listas = null;
 
-            decimal documento = Ui.Run(() =>
+            decimal documento = Ui.Run(() => EnCaja(pos =>
             {
-                frmMainPOS pos = Caja.Facturacion(id);
                 Escanear(pos, codigo);
                 Caja.Tecla(pos, Keys.F3);
-                decimal d = pos.Order;
-                Caja.Cerrar();
-                return d;
-            }, Respuestas(
+                return pos.Order;
+            }), Respuestas(
                 // Enter on an empty identification opens the customer finder.
                 (typeof(FrmDatosProducto), f => Despues(f, "nitButtonEdit_KeyDown", Campo<Control>(f, "nitButtonEdit"), new KeyEventArgs(Keys.Return))),
                 (typeof(RallaTor.Tienda.MainForms.Finders.frmFindCustomer), f =>
@@ -165,16 +176,13 @@ namespace Tests.Tienda
             string codigo = Producto(50m, 0m);
             string nit = "X" + Nuevo();
 
-            decimal documento = Ui.Run(() =>
+            decimal documento = Ui.Run(() => EnCaja(pos =>
             {
-                frmMainPOS pos = Caja.Facturacion(id);
                 Escanear(pos, codigo);
                 Caja.Tecla(pos, Keys.F3);
                 Caja.Tecla(pos, Keys.F3);
-                decimal d = pos.Order;
-                Caja.Cerrar();
-                return d;
-            }, Respuestas(
+                return pos.Order;
+            }), Respuestas(
                 // No: the data stays empty, and there is no customer to accept.
                 (typeof(FrmDatosProducto), f =>
                 {
@@ -216,15 +224,12 @@ namespace Tests.Tienda
             string nit = (100000000L + socio % 900000000L).ToString();
             Caja.Sql("INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, LIMITE_CREDITO, CLIENTE) VALUES (" + socio + ", '" + nit + "', 'CREDITO " + id + "', 1000, 'S')");
 
-            decimal documento = Ui.Run(() =>
+            decimal documento = Ui.Run(() => EnCaja(pos =>
             {
-                frmMainPOS pos = Caja.Facturacion(id);
                 Escanear(pos, codigo);
                 Caja.Tecla(pos, Keys.F3);
-                decimal d = pos.Order;
-                Caja.Cerrar();
-                return d;
-            }, Respuestas(
+                return pos.Order;
+            }), Respuestas(
                 (typeof(FrmDatosProducto), f =>
                 {
                     Campo<Control>(f, "nitButtonEdit").Text = nit;
@@ -254,13 +259,11 @@ namespace Tests.Tienda
         {
             string nit = "R" + Nuevo();
 
-            Ui.Run(() =>
+            Ui.Run(() => EnCaja(pos =>
             {
-                frmMainPOS pos = Caja.Facturacion(id);
                 Caja.Tecla(pos, Keys.Alt | Keys.F9);
-                Caja.Cerrar();
                 return 0;
-            }, Respuestas(
+            }), Respuestas(
                 (typeof(FrmRegCliente), f =>
                 {
                     Campo<Control>(f, "txtIdentificacion").Text = nit;
@@ -284,16 +287,14 @@ namespace Tests.Tienda
             string codigo = Producto(50m, 0m);
             string tarjeta = Nuevo().ToString();
 
-            decimal documento = Ui.Run(() =>
+            decimal documento = Ui.Run(() => EnCaja(pos =>
             {
-                frmMainPOS pos = Caja.Facturacion(id);
                 Escanear(pos, codigo);
                 Caja.Tecla(pos, Keys.Alt | Keys.F);
                 decimal d = pos.Order;
                 Assert.Equal(tarjeta, pos.DsPedido.WMS_DOCUMENTOS[0].TARJETA1);
-                Caja.Cerrar();
                 return d;
-            }, Respuestas(
+            }), Respuestas(
                 (typeof(RallaTor.Tienda.MainForms.Forms.MisPuntos.frmTarjCli), f =>
                 {
                     Campo<Control>(f, "txtTarjeta").Text = "abc";
@@ -315,16 +316,14 @@ namespace Tests.Tienda
             string codigo = Producto(50m, 0m);
             string tarjeta = "T" + Nuevo();
 
-            var (lineas, regalo) = Ui.Run(() =>
+            var (lineas, regalo) = Ui.Run(() => EnCaja(pos =>
             {
-                frmMainPOS pos = Caja.Facturacion(id);
                 Escanear(pos, codigo);
                 Caja.Tecla(pos, Keys.F9);
                 var l = pos.DsPedido.WMS_SKUS_X_DOCUMENTO.Rows.Cast<RallaTor.Model.PDV.DsPDV.WMS_SKUS_X_DOCUMENTORow>().OrderBy(r => r.LINEA).Select(r => r.SKU + "|" + r.CANTIDAD + "|" + (r.PRECIO_UNITARIO + r.IMPUESTO)).ToArray();
                 string g = Campo<string>(pos, "GiftCard");
-                Caja.Cerrar();
                 return (l, g);
-            }, Respuestas(
+            }), Respuestas(
                 (typeof(RallaTor.Tienda.MainForms.Forms.GiftCard.FrmOpciones), f =>
                 {
                     Campo<DevExpress.XtraEditors.RadioGroup>(f, "rgOpcion").EditValue = "T";
@@ -359,13 +358,11 @@ namespace Tests.Tienda
             string[] antes = Tests.Impresion.PdfPrinter.Jobs();
             int filas = -1;
 
-            Ui.Run(() =>
+            Ui.Run(() => EnCaja(pos =>
             {
-                frmMainPOS pos = Caja.Facturacion(id);
                 Caja.Tecla(pos, Keys.Alt | Keys.F4);
-                Caja.Cerrar();
                 return 0;
-            }, Respuestas(
+            }), Respuestas(
                 (typeof(frmConstanciaRegalo), f =>
                 {
                     Campo<Control>(f, "txtSerie").Text = serie;
@@ -414,15 +411,12 @@ namespace Tests.Tienda
             long vigente = Garantia(Sku(codigo), "S3" + id, DateTime.Today.AddMonths(6));
             System.Collections.Generic.List<string> detalles = new System.Collections.Generic.List<string>();
 
-            decimal documento = Ui.Run(() =>
+            decimal documento = Ui.Run(() => EnCaja(pos =>
             {
-                frmMainPOS pos = Caja.Facturacion(id);
                 Escanear(pos, codigo);
                 Caja.Tecla(pos, Keys.Alt | Keys.G);
-                decimal d = pos.Order;
-                Caja.Cerrar();
-                return d;
-            }, Respuestas(
+                return pos.Order;
+            }), Respuestas(
                 (typeof(frmAppGarantias), f =>
                 {
                     foreach (long g in new[] { otra, vencida, Nuevo(), vigente })
@@ -449,13 +443,11 @@ namespace Tests.Tienda
             long garantia = Garantia(Sku(codigo), "SB" + id, DateTime.Today.AddMonths(3));
             string[] vistas = null;
 
-            Ui.Run(() =>
+            Ui.Run(() => EnCaja(pos =>
             {
-                frmMainPOS pos = Caja.Facturacion(id);
                 Caja.Tecla(pos, Keys.Alt | Keys.B);
-                Caja.Cerrar();
                 return 0;
-            }, Respuestas(
+            }), Respuestas(
                 (typeof(RallaTor.Tienda.MainForms.Finders.frmFindWarranty), f =>
                 {
                     Campo<Control>(f, "txtBuscar").Text = "sb" + id.ToLower();
@@ -477,17 +469,14 @@ namespace Tests.Tienda
             string codigo = Producto(80m, 13m);
             string consulta = null;
 
-            decimal documento = Ui.Run(() =>
+            decimal documento = Ui.Run(() => EnCaja(pos =>
             {
-                frmMainPOS pos = Caja.Facturacion(id);
                 Caja.Tecla(pos, Keys.Alt | Keys.F8);
                 Escanear(pos, codigo);
                 Caja.Tecla(pos, Keys.Alt | Keys.F8);
                 Caja.Tecla(pos, Keys.Alt | Keys.F12);
-                decimal d = pos.Order;
-                Caja.Cerrar();
-                return d;
-            }, Respuestas(
+                return pos.Order;
+            }), Respuestas(
                 Mensaje(true),
                 (typeof(RallaTor.Tienda.Dialogs.Discounts.dlgEfectivoEmpresa), f =>
                 {
@@ -515,17 +504,15 @@ namespace Tests.Tienda
         {
             string codigo = Producto(80m, 13m);
 
-            string[] lineas = Ui.Run(() =>
+            string[] lineas = Ui.Run(() => EnCaja(pos =>
             {
-                frmMainPOS pos = Caja.Facturacion(id);
                 Escanear(pos, codigo);
                 Caja.Tecla(pos, Keys.Alt | Keys.O);
                 string[] l = pos.DsPedido.WMS_SKUS_X_DOCUMENTO.Rows.Cast<RallaTor.Model.PDV.DsPDV.WMS_SKUS_X_DOCUMENTORow>().OrderBy(r => r.LINEA)
                     .Select(r => r.SKU + "|" + r.CANTIDAD.ToString("0") + "|" + (r.PRECIO_UNITARIO + r.IMPUESTO).ToString("0.00")).ToArray();
                 Assert.Equal("3000.00", Convert.ToDecimal(pos.pos.ctlAddSkus1.Total).ToString("0.00"));
-                Caja.Cerrar();
                 return l;
-            }, Respuestas(
+            }), Respuestas(
                 (typeof(FrmDonacion), f =>
                 {
                     Campo<DevExpress.XtraEditors.TextEdit>(f, "txtMonto").EditValue = 2.5m;
@@ -539,6 +526,125 @@ namespace Tests.Tienda
 
             Assert.Equal(new[] { "Ingrese el monto de la donación" }, mensajes);
             Assert.Equal(new[] { Sku(codigo) + "|1|80.00", "900002|1|2920.00" }, lineas);
+        }
+
+        /// <summary>A customer of its own identification, and the steps of F3 that make it the order's customer.</summary>
+        private long Cliente(string nombre, out (Type, Action<Form>)[] elegir)
+        {
+            long socio = Nuevo();
+            string nit = "A" + socio;
+            Caja.Sql("INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE) VALUES (" + socio + ", '" + nit + "', '" + nombre + " " + id + "', 'S')");
+            elegir = new (Type, Action<Form>)[] {
+                (typeof(FrmDatosProducto), f =>
+                {
+                    Campo<Control>(f, "nitButtonEdit").Text = nit;
+                    Despues(f, "nitButtonEdit_KeyDown", Campo<Control>(f, "nitButtonEdit"), new KeyEventArgs(Keys.Return));
+                }),
+                (typeof(FrmDatosProducto), f => Clic(f, "btnAceptar")) };
+            return socio;
+        }
+
+        /// <summary>An association of the customers given with its discounts: payment group and percentage.</summary>
+        private void Asociacion(long[] socios, params (string grupo, decimal porcentaje)[] descuentos)
+        {
+            long asociacion = Nuevo();
+            Caja.Sql("INSERT INTO TDA_ASOCIACIONES (ASOCIACION, NOMBRE) VALUES (" + asociacion + ", 'ASOCIACION " + id + "')");
+            foreach (long socio in socios)
+                Caja.Sql("INSERT INTO TDA_SOCIOS_X_ASOCIACION (ASOCIACION, SOCIO) VALUES (" + asociacion + ", " + socio + ")");
+            foreach (var d in descuentos)
+                Caja.Sql("INSERT INTO TDA_DESCUENTOS_ASOCIACION (ASOCIACION, GRUPO_PAGO, PORCENTAJE) VALUES (" + asociacion + ", '" + d.grupo + "', " + d.porcentaje + ")");
+        }
+
+        private static string Total(frmMainPOS pos)
+        {
+            return Convert.ToDecimal(pos.pos.ctlAddSkus1.Total).ToString("0.00");
+        }
+
+        [Fact]
+        public void UnSocioDeAsociacionTomaElDescuentoDeSuGrupoDePagoHastaQueSeQuita()
+        {
+            string codigo = Producto(200m, 13m);
+            long socio = Cliente("ASOCIADO", out var elegir);
+            Asociacion(new[] { socio }, ("Comercial", 10m), ("Credomatic", 5m));
+            string marcado = null;
+
+            var (documento, totales) = Ui.Run(() => EnCaja(pos =>
+            {
+                Escanear(pos, codigo);
+                Caja.Tecla(pos, Keys.F3);
+                string antes = Total(pos);
+                Caja.Tecla(pos, Keys.Alt | Keys.A);
+                string con = Total(pos);
+                marcado = Convert.ToString(Caja.Sql("SELECT CONCAT(GRUPO_PAGO, '|', CAST(DESCUENTO_ASOCIACION AS DECIMAL(8,2)), '|', USUARIO_ASOCIACION) FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + pos.Order));
+                Caja.Tecla(pos, Keys.Alt | Keys.W);
+                Caja.Tecla(pos, Keys.Alt | Keys.A);
+                string sin = Total(pos);
+                decimal d = pos.Order;
+                return (d, new[] { antes, con, sin });
+            }), Respuestas(elegir.Concat(new (Type, Action<Form>)[] {
+                (typeof(FrmOpcGrupoPago), f => Clic(f, "btnComercial")) }).ToArray()));
+
+            Assert.Equal(new[] { "No puedes asociar el cliente si se tiene activa la opción de asociaciones" }, mensajes);
+            Assert.Equal(new[] { "200.00", "180.00", "200.00" }, totales);
+            Assert.Equal("Comercial|10.00|L" + id, marcado);
+            Assert.Equal(DBNull.Value, Caja.Sql("SELECT GRUPO_PAGO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento) ?? DBNull.Value);
+        }
+
+        [Fact]
+        public void SinAsociacionSePreguntaYElSocioElegidoDaSuDescuentoDeContado()
+        {
+            string codigo = Producto(200m, 13m);
+            long socio = Cliente("MIEMBRO", out var elegir);
+            Asociacion(new[] { socio }, ("Contado", 15m));
+            string[] totales = null;
+
+            decimal documento = Ui.Run(() => EnCaja(pos =>
+            {
+                Escanear(pos, codigo);
+                Caja.Tecla(pos, Keys.Alt | Keys.A);
+                string antes = Total(pos);
+                Caja.Tecla(pos, Keys.Alt | Keys.A);
+                totales = new[] { antes, Total(pos) };
+                return pos.Order;
+            }), Respuestas(
+                (typeof(frmConsultasSiNo), f => Clic(f, "btnNo")),
+                Mensaje(true),
+                (typeof(frmConsultasSiNo), f => Clic(f, "btnSi")),
+                (typeof(RallaTor.Tienda.MainForms.Finders.frmFindCustomerFEAssociation), f =>
+                {
+                    Campo<Control>(f, "txtBuscar").Text = "miembro " + id;
+                    Campo<DevExpress.XtraEditors.SimpleButton>(f, "btnBuscar").PerformClick();
+                    Clic(f, "btnAceptar");
+                })));
+
+            Assert.Equal(new[] { "Al socio del pedido no se le pueden aplicar descuentos" }, mensajes);
+            Assert.Equal(new[] { "200.00", "170.00" }, totales);
+            Assert.Equal("Contado|15.00", Caja.Sql("SELECT CONCAT(GRUPO_PAGO, '|', CAST(DESCUENTO_ASOCIACION AS DECIMAL(8,2))) FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento));
+        }
+
+        [Fact]
+        public void AltWPoneAPelroTraComoClienteDelPedidoYLoQuitaDevolviendoElCliente()
+        {
+            string codigo = Producto(50m, 0m);
+            long socio = Cliente("DUENO", out var elegir);
+            decimal[] clientes = null;
+
+            Ui.Run(() => EnCaja(pos =>
+            {
+                Caja.Tecla(pos, Keys.Alt | Keys.W);
+                Escanear(pos, codigo);
+                Caja.Tecla(pos, Keys.F3);
+                Func<decimal> enBase = () => Convert.ToDecimal(Caja.Sql("SELECT SOCIO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + pos.Order));
+                Caja.Tecla(pos, Keys.Alt | Keys.W);
+                decimal pelrotra = enBase();
+                decimal enPantalla = pos.DsPedido.WMS_DOCUMENTOS[0].SOCIO;
+                Caja.Tecla(pos, Keys.Alt | Keys.W);
+                clientes = new[] { pelrotra, enPantalla, enBase(), pos.DsPedido.WMS_DOCUMENTOS[0].SOCIO };
+                return 0;
+            }), Respuestas(elegir));
+
+            Assert.Equal(new[] { "No puedes asociar el cliente si no tienes productos", "No ha ingresado ningún producto al pedido" }, mensajes);
+            Assert.Equal(new[] { 900003m, 900003m, socio, socio }, clientes);
         }
 
         /// <summary>The text shown for a value in a look-up's list (its DataSource), or null when the list lacks it.</summary>
