@@ -69,11 +69,29 @@ namespace Tests.Tienda
             return Caja.Field<T>(form, name);
         }
 
-        /// <summary>Calls a handler of the form later, on the UI loop, so that a dialog it opens gets its own answer.</summary>
-        private static void Despues(Form form, string handler, object sender, EventArgs e)
+        /// <summary>The dialogs with a handler of theirs still to run or running: they are not answered again meanwhile.</summary>
+        private readonly HashSet<Form> ocupados = new HashSet<Form>();
+
+        /// <summary>
+        /// Runs an action of the dialog later, on the UI loop, so that a dialog or message it opens gets its own answer;
+        /// until it returns, the dialog is not answered again.
+        /// </summary>
+        private void Luego(Form form, Action accion)
+        {
+            ocupados.Add(form);
+            form.BeginInvoke((Action)(() =>
+            {
+                try { accion(); }
+                catch (Exception ex) { mensajes.Add("error: " + ex); }
+                finally { ocupados.Remove(form); }
+            }));
+        }
+
+        /// <summary>Calls a handler of the dialog later (Luego).</summary>
+        private void Despues(Form form, string handler, object sender, EventArgs e)
         {
             MethodInfo m = form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
-            form.BeginInvoke((Action)(() => m.Invoke(form, new object[] { sender, e })));
+            Luego(form, () => m.Invoke(form, new object[] { sender, e }));
         }
 
         /// <summary>
@@ -85,6 +103,8 @@ namespace Tests.Tienda
             Queue<(Type tipo, Action<Form> paso)> cola = new Queue<(Type, Action<Form>)>(pasos);
             return f =>
             {
+                if (ocupados.Contains(f))
+                    return;
                 dlgMessageBox box = f as dlgMessageBox;
                 if (box != null && !(cola.Count > 0 && cola.Peek().tipo == typeof(dlgMessageBox)))
                 {
@@ -111,6 +131,7 @@ namespace Tests.Tienda
             Caja.Sql("INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, TELEFONOS, CLIENTE) VALUES (" + socio + ", 'N" + socio + "', 'CLIENTE " + id + "', '2222', 'S')");
             Caja.Sql("INSERT INTO WMS_CLASIFICACIONES (NIVEL, CLASIFICACION, DESCRIPCION) VALUES (1, " + socio + ", 'CANAL " + id + "')");
             Caja.Sql("INSERT INTO WMS_REGIONES_GEOGRAFICAS (REGION, DESCRIPCION) VALUES (" + socio + ", 'REGION " + id + "')");
+            Caja.Sql("INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES ('ESTADOS', 'E" + id + "', 'ESTADO " + id + "')");
             string listas = null;
 
             decimal documento = Ui.Run(() => EnCaja(pos =>
@@ -124,30 +145,31 @@ namespace Tests.Tienda
                 (typeof(RallaTor.Tienda.MainForms.Finders.frmFindCustomer), f =>
                 {
                     Campo<Control>(f, "txtBuscar").Text = "cliente " + id;
-                    Campo<DevExpress.XtraEditors.SimpleButton>(f, "btnBuscar").PerformClick();
-                    Campo<DevExpress.XtraEditors.SimpleButton>(f, "btnAceptar").PerformClick();
+                    Clic(f, "btnBuscar");
                 }),
+                (typeof(RallaTor.Tienda.MainForms.Finders.frmFindCustomer), f => Clic(f, "btnAceptar")),
                 (typeof(FrmDatosProducto), f => Despues(f, "repRegion_ButtonClick", null, null)),
                 (typeof(RallaTor.Tienda.MainForms.Finders.frmRegionGeografica), f =>
                 {
                     Campo<Control>(f, "txtBuscar").Text = "region " + id;
-                    Campo<DevExpress.XtraEditors.SimpleButton>(f, "btnBuscar").PerformClick();
-                    Campo<DevExpress.XtraEditors.SimpleButton>(f, "btnAceptar").PerformClick();
+                    Clic(f, "btnBuscar");
                 }),
+                (typeof(RallaTor.Tienda.MainForms.Finders.frmRegionGeografica), f => Clic(f, "btnAceptar")),
                 (typeof(FrmDatosProducto), f =>
                 {
                     Assert.Equal("REGION " + id, Campo<Control>(f, "descRegionTextEdit").Text);
                     DevExpress.XtraEditors.LookUpEdit vendedor = Campo<DevExpress.XtraEditors.LookUpEdit>(f, "vendedorLookUpEdit");
                     DevExpress.XtraEditors.LookUpEdit canal = Campo<DevExpress.XtraEditors.LookUpEdit>(f, "lueClas1");
-                    listas = Buscar(vendedor, "USUARIO", "L" + id, "NOMBRE") + "|" + Buscar(canal, "CLASIFICACION", socio, "DESCRIPCION");
+                    listas = Buscar(vendedor, "USUARIO", "L" + id, "NOMBRE") + "|" + Buscar(canal, "CLASIFICACION", socio, "DESCRIPCION")
+                        + "|" + Buscar(Campo<DevExpress.XtraEditors.LookUpEdit>(f, "lueEstado"), "ESTADO", "E" + id, "DESCRIPCION");
                     Assert.Equal("CLIENTE " + id, Campo<Control>(f, "clienteButtonEdit").Text);
                     vendedor.EditValue = "L" + id;
                     Campo<Control>(f, "telefonoTextEdit").Text = "8888";
-                    Campo<DevExpress.XtraEditors.SimpleButton>(f, "btnAceptar").PerformClick();
+                    Clic(f, "btnAceptar");
                 })));
 
             Assert.Empty(mensajes);
-            Assert.Equal("Cajero|CANAL " + id, listas);
+            Assert.Equal("Cajero|CANAL " + id + "|ESTADO " + id, listas);
             Assert.Equal(socio + "|L" + id, Caja.Sql("SELECT CONCAT(SOCIO, '|', USUARIO1) FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento));
             Assert.Equal("8888|" + socio, Caja.Sql("SELECT CONCAT(TELEFONOS, '|', CAST(REGION1 AS DECIMAL(18))) FROM WMS_SOCIOS WHERE SOCIO = " + socio));
         }
@@ -163,11 +185,11 @@ namespace Tests.Tienda
             });
         }
 
-        /// <summary>Clicks a button of the dialog later, on the UI loop, so that a message it shows gets its own answer.</summary>
-        private static void Clic(Form f, string boton)
+        /// <summary>Clicks a button of the dialog later (Luego), as the cashier does.</summary>
+        private void Clic(Form f, string boton)
         {
             DevExpress.XtraEditors.SimpleButton b = Campo<DevExpress.XtraEditors.SimpleButton>(f, boton);
-            f.BeginInvoke((Action)(() => b.PerformClick()));
+            Luego(f, () => b.PerformClick());
         }
 
         [Fact]
@@ -208,7 +230,7 @@ namespace Tests.Tienda
                 (typeof(RallaTor.Utils.FrmKeyboard), f =>
                 {
                     ((RallaTor.Utils.FrmKeyboard)f).Texto.Text = "NUEVO " + id;
-                    Campo<DevExpress.XtraEditors.SimpleButton>(f, "btnAceptar").PerformClick();
+                    Clic(f, "btnAceptar");
                 }),
                 (typeof(FrmDatosProducto), f => Clic(f, "btnAceptar"))));
 
@@ -372,7 +394,10 @@ namespace Tests.Tienda
                 (typeof(frmConstanciaRegalo), f =>
                 {
                     Campo<Control>(f, "txtFactura").Text = documento.ToString();
-                    Campo<DevExpress.XtraEditors.SimpleButton>(f, "btnBuscar").PerformClick();
+                    Clic(f, "btnBuscar");
+                }),
+                (typeof(frmConstanciaRegalo), f =>
+                {
                     filas = Campo<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvLineas").RowCount;
                     Clic(f, "btnImprimir");
                 }),
@@ -451,7 +476,10 @@ namespace Tests.Tienda
                 (typeof(RallaTor.Tienda.MainForms.Finders.frmFindWarranty), f =>
                 {
                     Campo<Control>(f, "txtBuscar").Text = "sb" + id.ToLower();
-                    Campo<DevExpress.XtraEditors.SimpleButton>(f, "btnBuscar").PerformClick();
+                    Clic(f, "btnBuscar");
+                }),
+                (typeof(RallaTor.Tienda.MainForms.Finders.frmFindWarranty), f =>
+                {
                     DevExpress.XtraGrid.Views.Grid.GridView vista = Campo<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvGarantias");
                     vistas = Enumerable.Range(0, vista.RowCount).Select(i => vista.GetRowCellValue(i, "GARANTIA") + "|" + vista.GetRowCellValue(i, "DESCRIPCION")).ToArray();
                     Campo<Control>(f, "txtBuscar").Text = "NO" + id;
@@ -613,9 +641,9 @@ namespace Tests.Tienda
                 (typeof(RallaTor.Tienda.MainForms.Finders.frmFindCustomerFEAssociation), f =>
                 {
                     Campo<Control>(f, "txtBuscar").Text = "miembro " + id;
-                    Campo<DevExpress.XtraEditors.SimpleButton>(f, "btnBuscar").PerformClick();
-                    Clic(f, "btnAceptar");
-                })));
+                    Clic(f, "btnBuscar");
+                }),
+                (typeof(RallaTor.Tienda.MainForms.Finders.frmFindCustomerFEAssociation), f => Clic(f, "btnAceptar"))));
 
             Assert.Equal(new[] { "Al socio del pedido no se le pueden aplicar descuentos" }, mensajes);
             Assert.Equal(new[] { "200.00", "170.00" }, totales);
