@@ -164,6 +164,7 @@ namespace Tests.Tienda
                         + "|" + Buscar(Campo<DevExpress.XtraEditors.LookUpEdit>(f, "lueEstado"), "ESTADO", "E" + id, "DESCRIPCION");
                     Assert.Equal("CLIENTE " + id, Campo<Control>(f, "clienteButtonEdit").Text);
                     vendedor.EditValue = "L" + id;
+                    canal.EditValue = (decimal)socio;
                     Campo<Control>(f, "telefonoTextEdit").Text = "8888";
                     Clic(f, "btnAceptar");
                 })));
@@ -171,7 +172,7 @@ namespace Tests.Tienda
             Assert.Empty(mensajes);
             Assert.Equal("Cajero|CANAL " + id + "|ESTADO " + id, listas);
             Assert.Equal(socio + "|L" + id, Caja.Sql("SELECT CONCAT(SOCIO, '|', USUARIO1) FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento));
-            Assert.Equal("8888|" + socio, Caja.Sql("SELECT CONCAT(TELEFONOS, '|', CAST(REGION1 AS DECIMAL(18))) FROM WMS_SOCIOS WHERE SOCIO = " + socio));
+            Assert.Equal("8888|" + socio + "|" + socio, Caja.Sql("SELECT CONCAT(TELEFONOS, '|', CAST(REGION1 AS DECIMAL(18)), '|', CAST(CLAS1 AS DECIMAL(18))) FROM WMS_SOCIOS WHERE SOCIO = " + socio));
         }
 
         /// <summary>A message box's answer: the message is noted, and the button given clicked.</summary>
