@@ -72,3 +72,28 @@ INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
 INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
 ('TCID', 'N', 'X: pide las tasas de cambio al entrar a facturar, una vez al dia'),
 ('UFTC', '', 'Fecha del ultimo ingreso de las tasas de cambio');
+-- billing3: the gift receipt of an invoice (frmConstanciaRegalo, Alt+F4 in billing) prints with the format
+-- of the reference row DOCUMENTOS TIENDA / CR (printer RV_MPCC00, format RV_MPCC02, copies RV_MPNC02): its
+-- title, the invoice number and the products with their quantities, without prices.
+SET NAMES utf8mb4;
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPNC02) VALUES
+('DOCUMENTOS TIENDA', 'CR', 'Constancia de regalo', 'PDF', '1201', 1);
+INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (FORMATO, SECUENCIA, ALINEACION, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ATRIBUTOS, LINEA_PADRE) VALUES
+(1201, 1, 0, 1, 'CONSTANCIA DE REGALO', 'DejaVu Sans', 9, '', NULL),
+(1201, 2, 0, 813, '', 'DejaVu Sans', 8, '', NULL),
+(1201, 3, 0, 802, '', 'DejaVu Sans', 8, '', NULL),
+(1201, 4, 2, 810, '', 'DejaVu Sans', 8, 'Ch', NULL);
+INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO, ALINEACION, ANCHO, LINEAS, TIPO_LETRA, TAMAÑO, ALINEACIONE, ANCHOE, TIPO_LETRAE, TAMAÑOE) VALUES
+(1201, 1, 1, '', 1, 200, 0, 'DejaVu Sans', 9, 1, 200, 'DejaVu Sans', 9),
+(1201, 2, 1, 'Factura: ', 0, 200, 0, 'DejaVu Sans', 8, 0, 200, 'DejaVu Sans', 8),
+(1201, 3, 1, 'Fecha: ', 0, 200, 0, 'DejaVu Sans', 8, 0, 200, 'DejaVu Sans', 8),
+(1201, 4, 1, 'Cant', 0, 40, 0, 'DejaVu Sans', 8, 0, 40, 'DejaVu Sans', 8),
+(1201, 4, 2, 'Descripcion', 0, 160, 0, 'DejaVu Sans', 8, 0, 160, 'DejaVu Sans', 8);
+-- billing3: the donation item (SADO) that a donation (Alt+O in billing) is added to the order as, at the
+-- amount the customer gives.
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES ('SADO', '900002', 'Producto de donación');
+INSERT IGNORE INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, PRECIO, PORC_IMPUESTO, DESCUENTO_MAXIMO, ESTADO)
+VALUES (900002, '900002', 'DONACION', 0, 0, 0, 'A');
+-- billing3: the customer PelroTra (CPTR), the credit company that Alt+W in billing makes the order's customer.
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES ('CPTR', '900003', 'Cliente PelroTra');
+INSERT IGNORE INTO WMS_SOCIOS (SOCIO, NOMBRE, NIT, CLIENTE) VALUES (900003, 'PELROTRA', '900003', 'S');
