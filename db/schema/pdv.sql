@@ -1140,6 +1140,10 @@ BEGIN
      WHERE D.DOCUMENTO IN (p_documento, v_nuevo);
   END IF;
   UPDATE WMS_DOCUMENTOS SET GRABADO = 'S', FECHA_GRABADO = SYSDATE WHERE DOCUMENTO = p_documento;
+END;
+//
+DELIMITER ;
+
 -- billing3 (jobs 7, 12-16 of frmMainPOS: customer and document data, gift certificates and receipts,
 -- warranties, company cash, donations, associations and the PelroTra customer).
 -- The points the order's customer holds, as the customer data dialog copies them to the order.
