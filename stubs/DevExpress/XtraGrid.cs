@@ -71,10 +71,10 @@ namespace DevExpress.XtraGrid
 
         /// <summary>
         /// The DataMember that names a list of DataSource; one that names none of it (a table's name given with the
-        /// table itself as DataSource) is passed over, and the grid shows DataSource.
+        /// table itself, or with a data set that lacks it, as DataSource) is passed over, and the grid shows DataSource.
         /// </summary>
-        internal string BoundMember => dataMember.Length > 0 && dataSource != null && !(dataSource is System.Data.DataSet)
-            && ListBindingHelper.GetListItemProperties(dataSource).Find(dataMember, false) == null ? "" : dataMember;
+        internal string BoundMember => dataMember.Length == 0 || dataSource == null
+            || ListBindingHelper.GetListItemProperties(dataSource).Find(dataMember.Split('.')[0], false) == null ? "" : dataMember;
 
         public BaseView MainView
         {
