@@ -13,6 +13,13 @@ using Xunit;
 
 namespace Tests.Tienda
 {
+    /// <summary>
+    /// Billing's customer and document jobs from frmMainPOS's keys, on an order of products each test makes
+    /// and scans: the customer and document data (F3), a customer registered (Alt+F9), the frequent-customer
+    /// card (Alt+F), the gift certificate (F9) and gift receipt (Alt+F4), warranties applied (Alt+G) and
+    /// looked up (Alt+B), company cash (Alt+F8, Alt+F12), donations (Alt+O), associations (Alt+A) and the
+    /// PelroTra customer (Alt+W). The dialogs are answered as a cashier does, one step each.
+    /// </summary>
     [Collection("CApp")]
     public class ClienteTests : IDisposable
     {
@@ -45,11 +52,15 @@ namespace Tests.Tienda
             }
         }
 
-        private static long Nuevo()
+        /// <summary>The keys of the rows a test makes: a block of a thousand of its own, drawn at random.</summary>
+        private long ultimo = 1000000000L + (BitConverter.ToUInt32(Guid.NewGuid().ToByteArray(), 0) % 1000000) * 1000L;
+
+        private long Nuevo()
         {
-            return 800000000L + DateTime.Now.Ticks % 100000000L;
+            return ++ultimo;
         }
 
+        /// <summary>A product of its own code, at the price (tax included) and tax rate given.</summary>
         private string Producto(decimal precio, decimal impuesto)
         {
             long sku = Nuevo();
@@ -58,6 +69,7 @@ namespace Tests.Tienda
             return codigo;
         }
 
+        /// <summary>The code scanned into the order's SKU entry (Enter).</summary>
         private static void Escanear(frmMainPOS pos, string codigo)
         {
             pos.pos.ctlAddSkus1.txtSku.Text = codigo;
