@@ -115,7 +115,8 @@ namespace Tests.Tienda
             Queue<(Type tipo, Action<Form> paso)> cola = new Queue<(Type, Action<Form>)>(pasos);
             return f =>
             {
-                if (ocupados.Contains(f))
+                // The billing screen and its order tab are open forms too: only a dialog shown modally is answered.
+                if (!f.Modal || ocupados.Contains(f))
                     return;
                 dlgMessageBox box = f as dlgMessageBox;
                 if (box != null && !(cola.Count > 0 && cola.Peek().tipo == typeof(dlgMessageBox)))
