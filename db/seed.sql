@@ -67,3 +67,7 @@ INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
 ('TIPO DEVOLUCION', 'EF', 'Efectivo'),
 ('TIPO DEVOLUCION', 'NC', 'Nota de Crédito'),
 ('TIPO DEVOLUCION', 'VA', 'Vale');
+-- billing2: the quotation (frmMainPOS, Alt+C) is the report COTI, shown in the preview: the base report
+-- of a printed document (XRDocumento), one copy, printed on the PDF printer from the preview.
+INSERT IGNORE INTO WMS_POSDOCTOS (CODIGO, FORMATO, BASE_FORMATO, CODIGO_FORMATO, NO_COPIAS, PREIMPRESION, IMPRESORA, TIPO)
+VALUES ('COTI', 9, 'XRDocumento', 'COTI', 1, 'X', 'PDF', 'COTIZACION');

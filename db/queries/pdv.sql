@@ -601,3 +601,28 @@ REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
  'SELECT NVL((SELECT VALOR FROM CG_PARAMETERS WHERE PARAMETRO = ''SKMA''), '''') SKU_ALTERNO FROM DUAL'),
 ('PDV', 'AM_RECIBOS',
  'SELECT ID, MONTO, NOMBRECLIENTE, DESCRIPCION, NO_PROVE, REFERENCIA, EMPRESA, MONEDA, CREADO_EL FROM AM_RECIBOS WHERE CREADO_POR = ''&pUsuario&'' AND ESTADO = ''P'' ORDER BY CREADO_EL');
+
+-- billing2 (jobs 5, 9, 10, 11 of the billing screen): the offers of an order (F6 applies them after
+-- asking when it has surcharges, Alt+F6 takes them off), the surcharge of its financing plan (F10), the
+-- quotation (Alt+C: the order becomes a quotation with its number and date, then the report COTI), the
+-- checkout of a return wholly paid with points, the tax exemption (Alt+E: the taxes off, the
+-- certificate kept) and the exoneration (Alt+X: marked and its tax off, or the tax given back).
+REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
+('PDV', 'ApplyOfferToDocument',
+ 'CALL POS_P_APLICAR_OFERTAS(&DOCUMENTO&)'),
+('PDV', 'DeleteOfferToDocument',
+ 'CALL POS_P_ELIMINAR_OFERTAS(&DOCUMENTO&)'),
+('PDV', 'TotalRecargo',
+ 'SELECT NVL(MAX(ROUND(NVL(TOTAL, 0) * NVL(PORCENTAJE_INTERES, 0) / 100, 2)), 0) FROM WMS_DOCUMENTOS WHERE DOCUMENTO = &DOCUMENTO&'),
+('PDV', 'TipoDocCotizacion',
+ 'UPDATE WMS_DOCUMENTOS SET TIPO_DOCUMENTO = ''C'', NO_DOCUMENTO = NVL(NO_DOCUMENTO, CAST(DOCUMENTO AS VARCHAR2(200))), FECHA_EMISION = SYSDATE WHERE DOCUMENTO = &DOCUMENTO&'),
+('PDV', 'WMS_F_DEVTODOPTS',
+ 'SELECT WMS_F_DEVTODOPTS(&PEDIDO&) FROM DUAL'),
+('PDV', 'QuitarImpuesto',
+ 'UPDATE WMS_SKUS_X_DOCUMENTO SET IMPUESTO = 0, DESCUENTO = CASE WHEN CANTIDAD > 0 THEN ROUND(CANTIDAD * NVL(PRECIO_UNITARIO, 0) * NVL(PORCENTAJE1, 0) / 100, 2) ELSE DESCUENTO END WHERE DOCUMENTO = &DOCUMENTO&'),
+('PDV', 'ConstanciaExencion',
+ 'UPDATE WMS_DOCUMENTOS SET CONSTANCIA_EXENCION = ''&CONSTANCIA&'' WHERE DOCUMENTO = &DOCUMENTO&'),
+('PDV', 'WMS_P_EXONERA_DOCTO',
+ 'CALL WMS_P_EXONERA_DOCTO(&DOCUMENTO&, ''&EXONERA&'')'),
+('PDV', 'EX_SP_ACTUALIZCION_IVA',
+ 'CALL EX_SP_ACTUALIZCION_IVA(&pDOCUMENTO&, &pIVA&, &pDESC&, ''&pUSUARIO&'', ''&pSENTENCIA&'')');

@@ -1016,3 +1016,135 @@ CREATE TABLE IF NOT EXISTS TDA_DEPOSITOS (
 
 -- A document's subtype is the customer's invoice type (C, T, E, ...), as the invoicing copies it.
 ALTER TABLE WMS_DOCUMENTOS MODIFY SUBTIPO_DOCUMENTO VARCHAR2(10);
+
+-- ---------------------------------------------------------------------------------------------------
+-- billing2 (jobs 5, 10, 11 of the billing screen): offers on an order's products (F6, Alt+F6), the
+-- whole return of a purchase paid with points (checkout of a return), and the tax exemption (Alt+E) and
+-- exoneration (Alt+X) of an order.
+
+-- The offers of the products: the offer's price (tax included) from FECHA_INICIO to FECHA_FIN while
+-- ACTIVO is 'S'. A line of an order keeps the offer that set its price (OFERTA).
+CREATE TABLE IF NOT EXISTS WMS_OFERTAS (
+  OFERTA NUMBER(18) NOT NULL PRIMARY KEY,
+  SKU NUMBER(18) NOT NULL,
+  DESCRIPCION VARCHAR2(200),
+  PRECIO NUMBER(18,4) NOT NULL,
+  FECHA_INICIO DATE,
+  FECHA_FIN DATE,
+  ACTIVO VARCHAR2(1) DEFAULT 'S'
+);
+ALTER TABLE WMS_SKUS_X_DOCUMENTO ADD COLUMN IF NOT EXISTS OFERTA NUMBER(18);
+
+-- The number of the tax-exemption certificate of an order (Alt+E), and its exoneration for the
+-- electronic invoice (Alt+X): S the whole tax, D part of it (the percentage of its exoneration
+-- document), N none.
+ALTER TABLE WMS_DOCUMENTOS ADD COLUMN IF NOT EXISTS CONSTANCIA_EXENCION VARCHAR2(50);
+ALTER TABLE WMS_DOCUMENTOS ADD COLUMN IF NOT EXISTS EXONERADO VARCHAR2(1);
+
+DELIMITER //
+-- Gives a line of an order a new price (tax included, at its product's tax rate). The line keeps the
+-- share of its tax that it pays (an exempt or exonerated line stays so) and its discount percentage.
+CREATE OR REPLACE PROCEDURE POS_P_PRECIO_LINEA(p_documento NUMBER, p_linea NUMBER, p_precio NUMBER) AS
+  v_tasa NUMBER(18,4);
+  v_precio NUMBER(18,4);
+  v_impuesto NUMBER(18,4);
+  v_parte NUMBER(18,4) := 1;
+  v_neto NUMBER(18,4);
+BEGIN
+  SELECT NVL(K.PORC_IMPUESTO, 0), NVL(L.PRECIO_UNITARIO, 0), NVL(L.IMPUESTO, 0) INTO v_tasa, v_precio, v_impuesto
+    FROM WMS_SKUS_X_DOCUMENTO L LEFT JOIN WMS_SKUS K ON K.SKU = L.SKU
+   WHERE L.DOCUMENTO = p_documento AND L.LINEA = p_linea;
+  IF v_tasa <> 0 AND v_precio <> 0 THEN
+    v_parte := LEAST(1, ROUND(v_impuesto / (v_precio * v_tasa / 100), 4));
+  END IF;
+  v_neto := ROUND(p_precio / (1 + v_tasa / 100), 4);
+  v_impuesto := ROUND((p_precio - v_neto) * v_parte, 4);
+  UPDATE WMS_SKUS_X_DOCUMENTO
+     SET PRECIO_UNITARIO = v_neto, IMPUESTO = v_impuesto,
+         DESCUENTO = CASE WHEN CANTIDAD > 0 THEN ROUND(CANTIDAD * (v_neto + v_impuesto) * NVL(PORCENTAJE1, 0) / 100, 2) ELSE DESCUENTO END
+   WHERE DOCUMENTO = p_documento AND LINEA = p_linea;
+END;
+//
+-- Applies to the sale lines of an order the offers in force of their products (the lowest price when
+-- a product has several): each line takes its offer's price and keeps the offer.
+CREATE OR REPLACE PROCEDURE POS_P_APLICAR_OFERTAS(p_documento NUMBER) AS
+BEGIN
+  UPDATE WMS_SKUS_X_DOCUMENTO L
+     SET OFERTA = (SELECT O.OFERTA FROM WMS_OFERTAS O
+                    WHERE O.SKU = L.SKU AND NVL(O.ACTIVO, 'S') = 'S'
+                      AND NVL(O.FECHA_INICIO, SYSDATE) <= SYSDATE AND NVL(O.FECHA_FIN, SYSDATE) >= CURDATE()
+                    ORDER BY O.PRECIO, O.OFERTA LIMIT 1)
+   WHERE L.DOCUMENTO = p_documento AND L.CANTIDAD > 0
+     AND EXISTS (SELECT 1 FROM WMS_OFERTAS O
+                  WHERE O.SKU = L.SKU AND NVL(O.ACTIVO, 'S') = 'S'
+                    AND NVL(O.FECHA_INICIO, SYSDATE) <= SYSDATE AND NVL(O.FECHA_FIN, SYSDATE) >= CURDATE());
+  FOR r IN (SELECT L.LINEA, O.PRECIO FROM WMS_SKUS_X_DOCUMENTO L, WMS_OFERTAS O
+             WHERE L.DOCUMENTO = p_documento AND O.OFERTA = L.OFERTA) LOOP
+    POS_P_PRECIO_LINEA(p_documento, r.LINEA, r.PRECIO);
+  END LOOP;
+END;
+//
+-- Takes the offers off an order: each line with an offer goes back to its product's price.
+CREATE OR REPLACE PROCEDURE POS_P_ELIMINAR_OFERTAS(p_documento NUMBER) AS
+BEGIN
+  FOR r IN (SELECT L.LINEA, NVL(K.PRECIO, 0) PRECIO FROM WMS_SKUS_X_DOCUMENTO L LEFT JOIN WMS_SKUS K ON K.SKU = L.SKU
+             WHERE L.DOCUMENTO = p_documento AND L.OFERTA IS NOT NULL) LOOP
+    POS_P_PRECIO_LINEA(p_documento, r.LINEA, r.PRECIO);
+    UPDATE WMS_SKUS_X_DOCUMENTO SET OFERTA = NULL WHERE DOCUMENTO = p_documento AND LINEA = r.LINEA;
+  END LOOP;
+END;
+//
+-- 1 when an order returns (negative quantities) only lines of invoices that were paid wholly with
+-- points (payment type 16), so that its return goes back as points whatever its total; else 0.
+CREATE OR REPLACE FUNCTION WMS_F_DEVTODOPTS(p_pedido NUMBER) RETURN NUMBER AS
+  v_devueltas NUMBER;
+  v_otras NUMBER;
+BEGIN
+  SELECT COUNT(1) INTO v_devueltas FROM WMS_SKUS_X_DOCUMENTO
+   WHERE DOCUMENTO = p_pedido AND CANTIDAD < 0 AND DOCUMENTO_PADRE3 IS NOT NULL;
+  IF v_devueltas = 0 THEN
+    RETURN 0;
+  END IF;
+  SELECT COUNT(1) INTO v_otras FROM WMS_SKUS_X_DOCUMENTO L
+   WHERE L.DOCUMENTO = p_pedido AND L.CANTIDAD < 0
+     AND (L.DOCUMENTO_PADRE3 IS NULL
+          OR NOT EXISTS (SELECT 1 FROM WMS_PAGO_DOCUMENTOS P WHERE P.DOCUMENTO = L.DOCUMENTO_PADRE3)
+          OR EXISTS (SELECT 1 FROM WMS_PAGO_DOCUMENTOS P WHERE P.DOCUMENTO = L.DOCUMENTO_PADRE3 AND NVL(P.TIPO_PAGO, -1) <> 16));
+  RETURN CASE WHEN v_otras = 0 THEN 1 ELSE 0 END;
+END;
+//
+-- The tax of an order's lines after an exoneration: p_iva is the percentage of their tax that is
+-- exonerated (0 gives back the whole tax), p_desc a discount percentage the lines take besides their
+-- own (0 none); p_sentencia 'A' applies it to every line of the order. The discounts are worked out
+-- again on the new prices.
+CREATE OR REPLACE PROCEDURE EX_SP_ACTUALIZCION_IVA(p_documento NUMBER, p_iva NUMBER, p_desc NUMBER,
+                                                   p_usuario VARCHAR2, p_sentencia VARCHAR2) AS
+BEGIN
+  IF p_sentencia = 'A' THEN
+    UPDATE WMS_SKUS_X_DOCUMENTO L
+       SET IMPUESTO = ROUND(NVL(PRECIO_UNITARIO, 0)
+                            * NVL((SELECT K.PORC_IMPUESTO FROM WMS_SKUS K WHERE K.SKU = L.SKU), 0) / 100
+                            * (100 - NVL(p_iva, 0)) / 100, 4)
+     WHERE DOCUMENTO = p_documento;
+    UPDATE WMS_SKUS_X_DOCUMENTO
+       SET DESCUENTO = ROUND(CANTIDAD * (NVL(PRECIO_UNITARIO, 0) + NVL(IMPUESTO, 0)) * (NVL(PORCENTAJE1, 0) + NVL(p_desc, 0)) / 100, 2)
+     WHERE DOCUMENTO = p_documento AND CANTIDAD > 0;
+  END IF;
+END;
+//
+-- Marks the exoneration of an order: S takes off the whole tax, D the percentage of its exoneration
+-- document in force (FE_EXONERACIONES), N only clears the mark (the caller gives the tax back).
+CREATE OR REPLACE PROCEDURE WMS_P_EXONERA_DOCTO(p_documento NUMBER, p_exonera VARCHAR2) AS
+  v_porcentaje NUMBER(18,4);
+BEGIN
+  UPDATE WMS_DOCUMENTOS SET EXONERADO = p_exonera WHERE DOCUMENTO = p_documento;
+  IF p_exonera = 'S' THEN
+    EX_SP_ACTUALIZCION_IVA(p_documento, 100, 0, NULL, 'A');
+  ELSIF p_exonera = 'D' THEN
+    SELECT NVL(MAX(PORCENTAJE), 0) INTO v_porcentaje FROM FE_EXONERACIONES
+     WHERE DOCUMENTO = p_documento AND ESTADO = 'V';
+    EX_SP_ACTUALIZCION_IVA(p_documento, v_porcentaje, 0, NULL, 'A');
+  END IF;
+END;
+//
+DELIMITER ;
