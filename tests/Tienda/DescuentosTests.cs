@@ -226,28 +226,59 @@ namespace Tests.Tienda
         {
             string codigo = Producto(113m, 13m, 0m);
             int paginas = 0;
+            decimal documento = 0;
+            string[] antes = Tests.Impresion.PdfPrinter.Jobs();
             string tipo = Ui.Run(() =>
             {
                 frmMainPOS pos = Caja.Facturacion(id);
                 Escanear(pos, codigo);
                 Escanear(pos, codigo);
+                documento = pos.Order;
+                // The order's seller (the cashier's F3 data): the quotation passes him to the report.
+                Caja.Sql("UPDATE WMS_DOCUMENTOS SET USUARIO1 = 'L" + id + "' WHERE DOCUMENTO = " + documento);
                 Caja.Tecla(pos, Keys.Alt | Keys.C);
                 string t = pos.DsPedido.WMS_DOCUMENTOS[0].TIPO_DOCUMENTO;
                 Caja.Cerrar();
                 return t;
             }, Respuestas(f =>
             {
+                // The preview shows the pages; the cashier prints them (the print dialog's OK, printer PDF)
+                // and closes it.
                 if (f is DevExpress.XtraPrinting.PrintPreviewFormEx)
                 {
-                    paginas = f.Controls.OfType<FlowLayoutPanel>().Single().Controls.Count;
-                    f.Close();
+                    if (paginas == 0)
+                    {
+                        paginas = f.Controls.OfType<FlowLayoutPanel>().Single().Controls.Count;
+                        f.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "Imprimir").PerformClick();
+                    }
+                    else f.Close();
                 }
+                else if (f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm")
+                    Todos(f).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
                 else Otro(f);
             }));
 
             Assert.Empty(vistos);
             Assert.Equal("C", tipo);
             Assert.Equal(1, paginas);
+            Assert.Equal(new[] {
+                "Documento: " + documento,
+                "Fecha: " + DateTime.Today.ToString("dd/MM/yyyy"),
+                "Cliente: CONSUMIDOR FINAL",
+                "NIT: CF",
+                "Cantidad Descripción Precio Total",
+                "1.00 Producto " + codigo + " 113.00 113.00",
+                "1.00 Producto " + codigo + " 113.00 113.00",
+                "Total: 226.00" }, Tests.Impresion.PdfPrinter.Impreso(antes));
+        }
+
+        private static IEnumerable<Control> Todos(Control c)
+        {
+            foreach (Control h in c.Controls)
+            {
+                yield return h;
+                foreach (Control n in Todos(h)) yield return n;
+            }
         }
 
         [Fact]
