@@ -71,3 +71,13 @@ INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
 -- of a printed document (XRDocumento), one copy, printed on the PDF printer from the preview.
 INSERT IGNORE INTO WMS_POSDOCTOS (CODIGO, FORMATO, BASE_FORMATO, CODIGO_FORMATO, NO_COPIAS, PREIMPRESION, IMPRESORA, TIPO)
 VALUES ('COTI', 9, 'XRDocumento', 'COTI', 1, 'X', 'PDF', 'COTIZACION');
+-- billing2: the kinds of exoneration document of the electronic invoice (frmMainPOS, Alt+X).
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
+('TIPO EXONERACION', '01', 'Compras autorizadas'),
+('TIPO EXONERACION', '02', 'Ventas exentas a diplomáticos'),
+('TIPO EXONERACION', '03', 'Autorizado por ley especial'),
+('TIPO EXONERACION', '04', 'Exenciones Dirección General de Hacienda'),
+('TIPO EXONERACION', '05', 'Transitorio V'),
+('TIPO EXONERACION', '06', 'Transitorio IX'),
+('TIPO EXONERACION', '07', 'Transitorio XVII'),
+('TIPO EXONERACION', '99', 'Otros');

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using RallaTor.BLL;
+using RallaTor.DAL;
 using RallaTor.GUI;
 using RallaTor.GUI.Dialogs.MessageBoxes;
 using RallaTor.Tienda.MainForms;
@@ -194,6 +196,28 @@ namespace Tests.Tienda
         }
 
         [Fact]
+        public void LasOfertasPonenSuPrecioYAlQuitarlasVuelveElDelProducto()
+        {
+            string codigo = Producto(113m, 13m, 0m);
+            string sku = codigo.Substring(1);
+            Caja.Sql("INSERT INTO WMS_OFERTAS (OFERTA, SKU, DESCRIPCION, PRECIO, FECHA_INICIO, FECHA_FIN) VALUES (" + sku + ", " + sku + ", 'Oferta " + id + "', 90.40, ADDDATE(CURDATE(), -1), ADDDATE(CURDATE(), 1))");
+            object[] visto = Ui.Run(() =>
+            {
+                frmMainPOS pos = Caja.Facturacion(id);
+                Escanear(pos, codigo);
+                Caja.Tecla(pos, Keys.F6);
+                object[] v = { Total(pos), pos.DsPedido.TDA_DETALLE_PEDIDO[0].IMPUESTO, 0m };
+                Caja.Tecla(pos, Keys.Alt | Keys.F6);
+                v[2] = Total(pos);
+                Caja.Cerrar();
+                return v;
+            }, Respuestas(Otro));
+
+            Assert.Empty(vistos);
+            Assert.Equal(new object[] { 90.40m, 10.40m, 113m }, visto);
+        }
+
+        [Fact]
         public void UnValeCanjeadoBajaElTotal()
         {
             string codigo = Producto(113m, 13m, 0m);
@@ -325,6 +349,65 @@ namespace Tests.Tienda
             Assert.Empty(vistos);
             Assert.Equal(100m, total);
             Assert.Equal("EX-" + id, Caja.Sql("SELECT MAX(CONSTANCIA_EXENCION) FROM WMS_DOCUMENTOS WHERE CREADO_POR = 'L" + id + "'"));
+        }
+
+        /// <summary>
+        /// The business layer of the program with some parameters of its own (GetParam of module General), so
+        /// that a test sees the billing screen as a store that has them set does, without changing them for
+        /// the other users of the database.
+        /// </summary>
+        private class ConParametros : BLLServer
+        {
+            public ConParametros(string parametro, string valor)
+            {
+                DefaultConnName = "Oracle.POS";
+                LoadModules("General", DefaultConnName);
+                IDAL general = (IDAL)((ModuleDef)loadModules["General" + DefaultConnName]).module;
+                general.QueryMap["GetParam"] = "SELECT CASE WHEN '&Param&' = '" + parametro + "' THEN '" + valor + "' ELSE (SELECT VALOR FROM CG_PARAMETERS WHERE PARAMETRO = '&Param&') END FROM DUAL";
+            }
+        }
+
+        [Fact]
+        public void LaExoneracionQuitaElImpuestoYAlQuitarlaVuelve()
+        {
+            string codigo = Producto(113m, 13m, 0m);
+            BLLServer bll = CApp.bll;
+            CApp.bll = new ConParametros("FEEH", "S");
+            object[] visto;
+            try
+            {
+                visto = Ui.Run(() =>
+                {
+                    frmMainPOS pos = Caja.Facturacion(id);
+                    Escanear(pos, codigo);
+                    Caja.Tecla(pos, Keys.Alt | Keys.X);
+                    object[] v = { Total(pos), Caja.Sql("SELECT MAX(ESTADO) FROM FE_EXONERACIONES WHERE DOCUMENTO = " + pos.Order), 0m, null };
+                    Caja.Tecla(pos, Keys.Alt | Keys.X);
+                    v[2] = Total(pos);
+                    v[3] = Caja.Sql("SELECT MAX(ESTADO) FROM FE_EXONERACIONES WHERE DOCUMENTO = " + pos.Order);
+                    Caja.Cerrar();
+                    return v;
+                }, Respuestas(f =>
+                {
+                    if (f is RallaTor.Tienda.MainForms.Forms.FacturaElect.FrmExoneracion)
+                    {
+                        DevExpress.XtraEditors.ComboBoxEdit tipo = Ui.Find<DevExpress.XtraEditors.ComboBoxEdit>(f, "cbTipo");
+                        tipo.Text = tipo.Properties.Items.Cast<object>().Select(i => i.ToString()).Single(i => i.StartsWith("99 "));
+                        Ui.Find<Control>(f, "txtNumero").Text = "AL-" + id;
+                        Ui.Find<Control>(f, "txtInstitucion").Text = "Ministerio de Hacienda";
+                        Ui.Find<Control>(f, "txtPorcentaje").Text = "100";
+                        Clic(f, "btnAceptar");
+                    }
+                    else Otro(f);
+                }));
+            }
+            finally
+            {
+                CApp.bll = bll;
+            }
+
+            Assert.Empty(vistos);
+            Assert.Equal(new object[] { 100m, "V", 113m, "A" }, visto);
         }
     }
 }
