@@ -1095,21 +1095,26 @@ BEGIN
 END;
 //
 -- 1 when an order returns (negative quantities) only lines of invoices that were paid wholly with
--- points (payment type 16), so that its return goes back as points whatever its total; else 0.
+-- points (payment type 16: the payments of the invoice, or of the receipts that paid it), so that its
+-- return goes back as points whatever its total; else 0.
 CREATE OR REPLACE FUNCTION WMS_F_DEVTODOPTS(p_pedido NUMBER) RETURN NUMBER AS
   v_devueltas NUMBER;
   v_otras NUMBER;
 BEGIN
   SELECT COUNT(1) INTO v_devueltas FROM WMS_SKUS_X_DOCUMENTO
-   WHERE DOCUMENTO = p_pedido AND CANTIDAD < 0 AND DOCUMENTO_PADRE3 IS NOT NULL;
+   WHERE DOCUMENTO = p_pedido AND CANTIDAD < 0;
   IF v_devueltas = 0 THEN
     RETURN 0;
   END IF;
   SELECT COUNT(1) INTO v_otras FROM WMS_SKUS_X_DOCUMENTO L
    WHERE L.DOCUMENTO = p_pedido AND L.CANTIDAD < 0
-     AND (L.DOCUMENTO_PADRE3 IS NULL
-          OR NOT EXISTS (SELECT 1 FROM WMS_PAGO_DOCUMENTOS P WHERE P.DOCUMENTO = L.DOCUMENTO_PADRE3)
-          OR EXISTS (SELECT 1 FROM WMS_PAGO_DOCUMENTOS P WHERE P.DOCUMENTO = L.DOCUMENTO_PADRE3 AND NVL(P.TIPO_PAGO, -1) <> 16));
+     AND (NOT EXISTS (SELECT 1 FROM WMS_PAGO_DOCUMENTOS P
+                       WHERE P.DOCUMENTO = L.DOCUMENTO_PADRE3
+                          OR P.DOCUMENTO IN (SELECT A.RECIBO FROM DOC_ABONO_DOCUMENTOS A WHERE A.DOCUMENTO = L.DOCUMENTO_PADRE3))
+          OR EXISTS (SELECT 1 FROM WMS_PAGO_DOCUMENTOS P
+                      WHERE (P.DOCUMENTO = L.DOCUMENTO_PADRE3
+                             OR P.DOCUMENTO IN (SELECT A.RECIBO FROM DOC_ABONO_DOCUMENTOS A WHERE A.DOCUMENTO = L.DOCUMENTO_PADRE3))
+                        AND NVL(P.TIPO_PAGO, -1) <> 16));
   RETURN CASE WHEN v_otras = 0 THEN 1 ELSE 0 END;
 END;
 //
