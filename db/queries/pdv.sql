@@ -676,6 +676,7 @@ REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
  'UPDATE WMS_DOCUMENTOS SET SOCIO_ANTERIOR = NVL(SOCIO_ANTERIOR, SOCIO), SOCIO = CAST(CG_F_PARAMETER_VALUE(''CPTR'') AS DECIMAL(18)) WHERE DOCUMENTO = &pDOCUMENTO&'),
 ('PDV', 'WMS_ESocioPelroTra',
  'UPDATE WMS_DOCUMENTOS SET SOCIO = NVL(SOCIO_ANTERIOR, CAST(CG_F_PARAMETER_VALUE(''NSCF'') AS DECIMAL(18))), SOCIO_ANTERIOR = NULL WHERE DOCUMENTO = &pDOCUMENTO&');
+
 -- billing2 (jobs 5, 9, 10, 11 of the billing screen): the offers of an order (F6 applies them after
 -- asking when it has surcharges, Alt+F6 takes them off), the surcharge of its financing plan (F10), the
 -- quotation (Alt+C: the order becomes a quotation with its number and date, then the report COTI), the

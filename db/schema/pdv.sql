@@ -1066,16 +1066,9 @@ CREATE TABLE IF NOT EXISTS TMP_ARBOL_SKU (
   TOTAL NUMBER(18,4)
 );
 
--- The offers of the products (billing2 defines them, jobs 5 and 10): the offer's price from FECHA_INICIO
--- to FECHA_FIN while ACTIVO is 'S'; a line keeps the offer that set its price (OFERTA). Billing refuses an
--- order whose line keeps an offer no longer in force.
--- ---------------------------------------------------------------------------------------------------
--- billing2 (jobs 5, 10, 11 of the billing screen): offers on an order's products (F6, Alt+F6), the
--- whole return of a purchase paid with points (checkout of a return), and the tax exemption (Alt+E) and
--- exoneration (Alt+X) of an order.
-
 -- The offers of the products: the offer's price (tax included) from FECHA_INICIO to FECHA_FIN while
--- ACTIVO is 'S'. A line of an order keeps the offer that set its price (OFERTA).
+-- ACTIVO is 'S'; a line keeps the offer that set its price (OFERTA). Billing refuses an order whose line
+-- keeps an offer no longer in force.
 CREATE TABLE IF NOT EXISTS WMS_OFERTAS (
   OFERTA NUMBER(18) NOT NULL PRIMARY KEY,
   SKU NUMBER(18) NOT NULL,
@@ -1252,6 +1245,15 @@ BEGIN
      AND EXISTS (SELECT 1 FROM WMS_DOCUMENTOS D WHERE D.DOCUMENTO = p_documento AND D.DESCUENTO_ASOCIACION IS NOT NULL);
   UPDATE WMS_DOCUMENTOS SET GRUPO_PAGO = NULL, DESCUENTO_ASOCIACION = NULL, USUARIO_ASOCIACION = NULL
    WHERE DOCUMENTO = p_documento;
+END;
+//
+DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------------
+-- billing2 (jobs 5, 10, 11 of the billing screen): offers on an order's products (F6, Alt+F6), the
+-- whole return of a purchase paid with points (checkout of a return), and the tax exemption (Alt+E) and
+-- exoneration (Alt+X) of an order.
+
 -- The number of the tax-exemption certificate of an order (Alt+E), and its exoneration for the
 -- electronic invoice (Alt+X): S the whole tax, D part of it (the percentage of its exoneration
 -- document), N none.
