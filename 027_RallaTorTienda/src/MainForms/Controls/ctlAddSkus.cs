@@ -144,8 +144,9 @@ namespace RallaTor.Tienda.MainForms.Controls
                 }
                 decimal cantidad = negative ? -pCantidad : pCantidad;
 
+                // An order started by scanning is the final consumer's (NSCF), and the cashier sells it.
                 if (Program.FrmMainPos.DsPedido.WMS_DOCUMENTOS.Count == 0)
-                    CreateOrder(Convert.ToDecimal(Helpers.Nvl(CApp.GetParam("NSCF"), 0)), string.Empty);
+                    CreateOrder(Convert.ToDecimal(Helpers.Nvl(CApp.GetParam("NSCF"), 0)), CApp.usuario);
 
                 decimal documento = Program.FrmMainPos.Order;
                 qp = new QueryParams();
