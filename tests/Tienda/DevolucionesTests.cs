@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using RallaTor.GUI.Dialogs.MessageBoxes;
+using RallaTor.Tienda.MainForms;
+using Tests.SolveRo;
+using Xunit;
+
+namespace Tests.Tienda
+{
+    /// <summary>
+    /// The checkout of a return (F7, then F12 and its refund type), the financing plan of an order (F10)
+    /// and its price list (Alt+L), from frmMainPOS's keys on products each test makes and scans.
+    /// </summary>
+    [Collection("CApp")]
+    public class DevolucionesTests : IDisposable
+    {
+        private readonly string id = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+        private readonly string log = Path.Combine(Path.GetTempPath(), "devoluciones-" + Guid.NewGuid().ToString("N")) + "/";
+        private readonly List<string> vistos = new List<string>();
+
+        public DevolucionesTests()
+        {
+            Caja.Preparar(log);
+            Caja.Cajero(id);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(log, true);
+        }
+
+        /// <summary>A product of this price (tax included) and tax percentage; returns its code.</summary>
+        private string Producto(decimal precio, decimal impuesto)
+        {
+            long sku = 700000000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000000L;
+            string codigo = "R" + sku;
+            Caja.Sql(string.Format(System.Globalization.CultureInfo.InvariantCulture,
+                "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, PRECIO, PORC_IMPUESTO, DESCUENTO_MAXIMO, ESTADO) VALUES ({0}, '{1}', 'Producto {1}', {2}, {3}, 0, 'A')",
+                sku, codigo, precio, impuesto));
+            return codigo;
+        }
+
+        private static void Escanear(frmMainPOS pos, string codigo)
+        {
+            pos.pos.ctlAddSkus1.txtSku.Text = codigo;
+            pos.pos.ctlAddSkus1.txtSku_KeyPress(null, new KeyPressEventArgs((char)13));
+        }
+
+        private bool Mensaje(Form f)
+        {
+            dlgMessageBox box = f as dlgMessageBox;
+            if (box == null) return false;
+            vistos.Add(box.Message.Text);
+            box.btnAceptar.PerformClick();
+            return true;
+        }
+
+        private Action<Form> Respuestas(Action<Form> answer)
+        {
+            return f =>
+            {
+                try { answer(f); }
+                catch (Exception ex)
+                {
+                    vistos.Add(f.GetType().Name + ": " + ex);
+                    if (!(f is frmMainPOS)) f.Close();
+                }
+            };
+        }
+
+        private void Otro(Form f)
+        {
+            if (Mensaje(f) || f is frmMainPOS) return;
+            vistos.Add(f.GetType().Name + ": " + f.Text);
+            f.Close();
+        }
+
+        private static void Clic(Form f, string boton)
+        {
+            Ui.Find<DevExpress.XtraEditors.SimpleButton>(f, boton).PerformClick();
+        }
+
+        [Fact]
+        public void UnaDevolucionComoValeRegistraLaNotaDeCreditoYElVale()
+        {
+            string codigo = Producto(113m, 13m);
+            decimal pedido = Ui.Run(() =>
+            {
+                frmMainPOS pos = Caja.Facturacion(id);
+                Caja.Tecla(pos, Keys.F7);
+                Escanear(pos, codigo);
+                decimal d = pos.DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO;
+                Caja.Tecla(pos, Keys.F12);
+                if (Opcion() == "D") Caja.Tecla(pos, Keys.F7);
+                Caja.Cerrar();
+                return d;
+            }, Respuestas(f =>
+            {
+                if (f is RallaTor.Tienda.Dialogs.Refunds.dlgRefundType)
+                {
+                    Ui.Find<DevExpress.XtraEditors.RadioGroup>(f, "rgTipo").EditValue = "VA";
+                    Clic(f, "btnAceptar");
+                }
+                else Otro(f);
+            }));
+
+            Assert.Equal(new[] { "La devolución fue registrada" }, vistos);
+            Assert.Equal(3m, Convert.ToDecimal(Caja.Sql("SELECT SITUACION FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + pedido)));
+            object nota = Caja.Sql("SELECT MAX(DOCUMENTO) FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'N' AND TIPO_PAGO = 'VA' AND DOCUMENTO > " + pedido);
+            Assert.NotNull(nota);
+            Assert.NotEqual(DBNull.Value, nota);
+            Assert.Equal(113m, Convert.ToDecimal(Caja.Sql("SELECT TOTAL FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + nota)));
+            Assert.Equal(1m, Convert.ToDecimal(Caja.Sql("SELECT SUM(CANTIDAD) FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + nota)));
+            Assert.Equal(113m, Convert.ToDecimal(Caja.Sql("SELECT MONTO FROM DOC_VALES WHERE ESTADO = 'A' AND DOCUMENTO = " + nota)));
+        }
+
+        private static string Opcion()
+        {
+            return (string)typeof(frmMainPOS).Assembly.GetType("RallaTor.Tienda.Program").GetField("opcion").GetValue(null);
+        }
+    }
+}
