@@ -116,6 +116,69 @@ namespace Tests.Tienda
             Assert.Equal(113m, Convert.ToDecimal(Caja.Sql("SELECT MONTO FROM DOC_VALES WHERE ESTADO = 'A' AND DOCUMENTO = " + nota)));
         }
 
+        [Fact]
+        public void UnPlanDeFinanciamientoQuedaEnElPedido()
+        {
+            string codigo = Producto(100m, 0m);
+            long plan = 800000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000L;
+            Caja.Sql("INSERT INTO WMS_ESCENARIOS_FINANCIEROS (ESCENARIO, DESCRIPCION, CUOTAS, PORCENTAJE_INTERES, ACTIVO) VALUES ("
+                + plan + ", 'Plan " + id + "', 6, 7.5, 'S')");
+            decimal pedido = Ui.Run(() =>
+            {
+                frmMainPOS pos = Caja.Facturacion(id);
+                Escanear(pos, codigo);
+                decimal d = pos.DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO;
+                Caja.Tecla(pos, Keys.F10);
+                Caja.Cerrar();
+                return d;
+            }, Respuestas(f =>
+            {
+                if (f is RallaTor.Tienda.MainForms.Forms.FormaPago.frmFinanciamiento)
+                {
+                    var vista = (DevExpress.XtraGrid.Views.Grid.GridView)Ui.Find<DevExpress.XtraGrid.GridControl>(f, "gcEscenarios").MainView;
+                    for (int i = 0; i < vista.RowCount; i++)
+                        if (Convert.ToInt64(vista.GetRowCellValue(i, "ESCENARIO")) == plan) vista.FocusedRowHandle = i;
+                    Clic(f, "btnAplicar");
+                }
+                else Otro(f);
+            }));
+
+            Assert.Empty(vistos);
+            Assert.Equal((decimal)plan, Convert.ToDecimal(Caja.Sql("SELECT ESCENARIO_FINANCIERA FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + pedido)));
+            Assert.Equal(6m, Convert.ToDecimal(Caja.Sql("SELECT CUOTAS FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + pedido)));
+            Assert.Equal(7.5m, Convert.ToDecimal(Caja.Sql("SELECT PORCENTAJE_INTERES FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + pedido)));
+        }
+
+        [Fact]
+        public void LaListaDePreciosElegidaQuedaEnElPedido()
+        {
+            string codigo = Producto(100m, 0m);
+            string lista = "L" + id;
+            Caja.Sql("INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES ('LISTAS DE PRECIOS', '" + lista + "', 'Lista " + id + "')");
+            object[] visto = Ui.Run(() =>
+            {
+                frmMainPOS pos = Caja.Facturacion(id);
+                Escanear(pos, codigo);
+                decimal d = pos.DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO;
+                Caja.Tecla(pos, Keys.Alt | Keys.L);
+                object[] v = { d, pos.listaPrecio };
+                Caja.Cerrar();
+                return v;
+            }, Respuestas(f =>
+            {
+                if (f is RallaTor.Tienda.Dialogs.Discounts.dlgEfectivoEmpresa)
+                {
+                    Ui.Find<DevExpress.XtraEditors.LookUpEdit>(f, "lkLista").EditValue = lista;
+                    Clic(f, "btnAceptar");
+                }
+                else Otro(f);
+            }));
+
+            Assert.Empty(vistos);
+            Assert.Equal(lista, Caja.Sql("SELECT LISTA_PRECIOS FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + visto[0]));
+            Assert.Equal("Lista " + id, visto[1]);
+        }
+
         private static string Opcion()
         {
             return (string)typeof(frmMainPOS).Assembly.GetType("RallaTor.Tienda.Program").GetField("opcion").GetValue(null);
