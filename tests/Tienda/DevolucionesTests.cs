@@ -179,6 +179,45 @@ namespace Tests.Tienda
             Assert.Equal("Lista " + id, visto[1]);
         }
 
+        [Fact]
+        public void SinElegirTipoLaDevolucionNoSeRegistra()
+        {
+            string codigo = Producto(113m, 13m);
+            decimal pedido = Ui.Run(() =>
+            {
+                frmMainPOS pos = Caja.Facturacion(id);
+                Caja.Tecla(pos, Keys.F7);
+                Escanear(pos, codigo);
+                decimal d = pos.DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO;
+                Caja.Tecla(pos, Keys.F12);
+                Caja.Tecla(pos, Keys.F7);
+                Caja.Cerrar();
+                return d;
+            }, Respuestas(f =>
+            {
+                if (f is RallaTor.Tienda.Dialogs.Refunds.dlgRefundType) Clic(f, "btnCancelar");
+                else Otro(f);
+            }));
+
+            Assert.Empty(vistos);
+            Assert.NotEqual(3m, Convert.ToDecimal(Caja.Sql("SELECT NVL(SITUACION, 0) FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + pedido)));
+            Assert.Equal(0m, Convert.ToDecimal(Caja.Sql("SELECT COUNT(1) FROM WMS_SKUS_X_DOCUMENTO L, WMS_DOCUMENTOS N WHERE N.DOCUMENTO = L.DOCUMENTO AND N.TIPO_DOCUMENTO = 'N' AND L.SKU = (SELECT SKU FROM WMS_SKUS WHERE SKU_ALTERNO = '" + codigo + "')")));
+        }
+
+        [Fact]
+        public void SinProductosNoHayFinanciamiento()
+        {
+            Ui.Run(() =>
+            {
+                frmMainPOS pos = Caja.Facturacion(id);
+                Caja.Tecla(pos, Keys.F10);
+                Caja.Cerrar();
+                return 0;
+            }, Respuestas(Otro));
+
+            Assert.Equal(new[] { "No ha ingresado ningún producto al pedido" }, vistos);
+        }
+
         private static string Opcion()
         {
             return (string)typeof(frmMainPOS).Assembly.GetType("RallaTor.Tienda.Program").GetField("opcion").GetValue(null);
