@@ -701,3 +701,12 @@ REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
  'CALL WMS_P_EXONERA_DOCTO(&DOCUMENTO&, ''&EXONERA&'')'),
 ('PDV', 'EX_SP_ACTUALIZCION_IVA',
  'CALL EX_SP_ACTUALIZCION_IVA(&pDOCUMENTO&, &pIVA&, &pDESC&, ''&pUSUARIO&'', ''&pSENTENCIA&'')');
+
+-- billing6 (the till limit MMEC, checked by the billing screen and the payment screen): the cash in the
+-- till for the shift (the cash payments, type 3, of the shift's documents on that till plus the opening
+-- amount) and the withdrawals of the shift.
+REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
+('PDV', 'MontoenCaja',
+ 'SELECT NVL((SELECT SUM(NVL(P.VALOR, 0)) FROM WMS_PAGO_DOCUMENTOS P JOIN WMS_DOCUMENTOS D ON D.DOCUMENTO = P.DOCUMENTO WHERE D.JORNADA = &JORNADA& AND D.CAJA = &CAJA& AND P.TIPO_PAGO = 3), 0) + NVL((SELECT MAX(MONTO_APERTURA) FROM TDA_JORNADAS WHERE JORNADA = &JORNADA&), 0) FROM DUAL'),
+('PDV', 'MontoRetiros',
+ 'SELECT NVL(SUM(MONTO), 0) FROM TDA_RETIROS WHERE JORNADA = &JORNADA& AND CAJA = &CAJA&');

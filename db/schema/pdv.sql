@@ -1372,3 +1372,14 @@ BEGIN
 END;
 //
 DELIMITER ;
+
+-- billing6 (the till limit MMEC of the billing screen and the payment screen): the cash taken out of a
+-- till during a shift (MontoRetiros), which the till's cash (MontoenCaja) is checked against.
+CREATE TABLE IF NOT EXISTS TDA_RETIROS (
+  RETIRO NUMBER(18) NOT NULL PRIMARY KEY,
+  JORNADA NUMBER(18) NOT NULL,
+  CAJA NUMBER(18),
+  MONTO NUMBER(18,4),
+  FECHA DATE,
+  USUARIO VARCHAR2(30)
+);
