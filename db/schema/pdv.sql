@@ -1383,3 +1383,21 @@ CREATE TABLE IF NOT EXISTS TDA_RETIROS (
   FECHA DATE,
   USUARIO VARCHAR2(30)
 );
+
+-- billing6: the customer screens (FrmDatosProducto, frmAsignarClienteFEAsociaciones) keep a customer's
+-- classifications in wms_socios_x_clasificacion, named in lower case (MariaDB on Linux tells table names
+-- by case), and find the catalogue of each level with TO_NUMBER, Oracle's text-to-number, which MariaDB
+-- lacks (it also serves the card check above).
+CREATE TABLE IF NOT EXISTS wms_socios_x_clasificacion (
+  SOCIO NUMBER(18) NOT NULL,
+  CLASIFICACION NUMBER(18) NOT NULL,
+  CATALOGO NUMBER(18)
+);
+
+DELIMITER //
+CREATE OR REPLACE FUNCTION TO_NUMBER(p_texto VARCHAR2) RETURN DECIMAL(38,10) AS
+BEGIN
+  RETURN CAST(TRIM(p_texto) AS DECIMAL(38,10));
+END;
+//
+DELIMITER ;
