@@ -111,3 +111,10 @@ INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
 ('TIPO EXONERACION', '06', 'Transitorio IX'),
 ('TIPO EXONERACION', '07', 'Transitorio XVII'),
 ('TIPO EXONERACION', '99', 'Otros');
+
+-- billeteras: the CrediCuotas (Genesis) web service that C_PGEN names: its user, password and address, the
+-- stand-in stubs/Genesis on 127.0.0.1:8212 (the port App.config gives wsGenesis).
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
+('GENU', 'genesis', 'Usuario del servicio CrediCuotas (Genesis)'),
+('GENC', 'genesis', 'Clave del servicio CrediCuotas (Genesis)'),
+('GENW', 'http://127.0.0.1:8212/ws_genesis/service.asmx', 'Dirección del servicio CrediCuotas (Genesis)');
