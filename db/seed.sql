@@ -118,3 +118,11 @@ INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
 ('GENU', 'genesis', 'Usuario del servicio CrediCuotas (Genesis)'),
 ('GENC', 'genesis', 'Clave del servicio CrediCuotas (Genesis)'),
 ('GENW', 'http://127.0.0.1:8212/ws_genesis/service.asmx', 'Dirección del servicio CrediCuotas (Genesis)');
+-- billeteras: the SINPE Móvil (C_PSINPE: SNPU, SNPC) and Zunify (C_PZUNIFY: ZUNM, ZUNK) credentials of the
+-- store; their addresses stay the queries' defaults, the stand-ins stubs/SinpeMovil (127.0.0.1:8092) and
+-- stubs/Zunify (127.0.0.1:8093).
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
+('SNPU', 'sinpe', 'Usuario del comercio en el servicio SINPE Móvil'),
+('SNPC', 'sinpe', 'Clave del comercio en el servicio SINPE Móvil'),
+('ZUNM', 'comercio', 'Comercio en el servicio Zunify'),
+('ZUNK', 'llave', 'Llave del comercio en el servicio Zunify');
