@@ -13,7 +13,6 @@ using System.IO;
 using System.Net;
 using System.Text;
 using System.Threading;
-using System.Web;
 
 namespace Zunify
 {
@@ -72,7 +71,7 @@ namespace Zunify
                     string cuerpo;
                     using (StreamReader sr = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
                         cuerpo = sr.ReadToEnd();
-                    NameValueCollection p = HttpUtility.ParseQueryString(cuerpo);
+                    NameValueCollection p = Formulario(cuerpo);
                     string ruta = ctx.Request.Url.AbsolutePath.TrimEnd('/');
                     string json;
                     lock (Cerrojo)
@@ -138,11 +137,26 @@ namespace Zunify
             return Json("estado", "ANULADO", "mensaje", "");
         }
 
+        /// <summary>The fields of a form-encoded body.</summary>
+        private static NameValueCollection Formulario(string cuerpo)
+        {
+            NameValueCollection p = new NameValueCollection();
+            foreach (string par in cuerpo.Split('&'))
+            {
+                if (par == "") continue;
+                int i = par.IndexOf('=');
+                string nombre = i < 0 ? par : par.Substring(0, i);
+                string valor = i < 0 ? "" : par.Substring(i + 1);
+                p[Uri.UnescapeDataString(nombre.Replace('+', ' '))] = Uri.UnescapeDataString(valor.Replace('+', ' '));
+            }
+            return p;
+        }
+
         private static string Json(params string[] pares)
         {
             StringBuilder sb = new StringBuilder("{");
             for (int i = 0; i < pares.Length; i += 2)
-                sb.Append(i == 0 ? "" : ",").Append('"').Append(pares[i]).Append("\":\"").Append(HttpUtility.JavaScriptStringEncode(pares[i + 1])).Append('"');
+                sb.Append(i == 0 ? "" : ",").Append('"').Append(pares[i]).Append("\":\"").Append(pares[i + 1].Replace("\\", "\\\\").Replace("\"", "\\\"")).Append('"');
             return sb.Append('}').ToString();
         }
 
