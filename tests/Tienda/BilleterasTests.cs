@@ -134,6 +134,82 @@ namespace Tests.Tienda
             return Caja.Field<T>(f, campo);
         }
 
+        #region Credix, Monedero Alo, Flexi
+
+        /// <summary>The payment lines of the receipt: type, value, card (or identification, telephone) and authorization.</summary>
+        private static string[] Lineas(frmPayments f)
+        {
+            return f.DsRecibo.WMS_PAGO_DOCUMENTOS.Cast<DataRow>().Select(r => string.Format(CultureInfo.InvariantCulture, "{0:0} {1:0.00} {2} {3}",
+                r["TIPO_PAGO"], r["VALOR"], r["TARJETA"], r["AUTORIZACION"])).ToArray();
+        }
+
+        [Fact]
+        public void CredixMonederoAloYFlexiQuedanEnLosPagosConSuAutorizacion()
+        {
+            Caja.Cajero(id);
+            TipoPago("32", "Credix");
+            TipoPago("33", "Monedero Alo");
+            TipoPago("35", "Flexi");
+            string producto = Producto(3000m);
+            string[] lineas = null;
+            object abonado = null;
+
+            Cobrando(producto, f =>
+            {
+                Caja.Tecla(f, Keys.Alt | Keys.C);
+                ctlCredix credix = Control<ctlCredix>(f, "cCredix");
+                credix.rowCedula.Properties.Value = "1" + id;
+                credix.rowAUTORIZACION.Properties.Value = "CX" + id;
+                credix.rowMONTO.Properties.Value = 1000m;
+                Caja.Tecla(f, Keys.F11);
+
+                Caja.Tecla(f, Keys.Alt | Keys.M);
+                ctlMonederoAlo monedero = Control<ctlMonederoAlo>(f, "cMonederoAlo");
+                monedero.rowTelefono.Properties.Value = "88887777";
+                monedero.rowAUTORIZACION.Properties.Value = "AL" + id;
+                monedero.rowMONTO.Properties.Value = 1500m;
+                Caja.Tecla(f, Keys.F11);
+
+                Caja.Tecla(f, Keys.Alt | Keys.F);
+                ctlFlexi flexi = Control<ctlFlexi>(f, "cFlexi");
+                Assert.Equal(500m, Convert.ToDecimal(flexi.rowMONTO.Properties.Value));
+                flexi.rowVoucher.Properties.Value = "FX" + id;
+                Caja.Tecla(f, Keys.F11);
+                lineas = Lineas(f);
+                abonado = f.rowAbonado.Properties.Value;
+            }, null);
+
+            Assert.Equal(new string[0], vistos);
+            Assert.Equal(new[] { "32 1000.00 1" + id + " CX" + id, "33 1500.00 88887777 AL" + id, "35 500.00  FX" + id }, lineas);
+            Assert.Equal(3000m, Numero(abonado));
+        }
+
+        [Fact]
+        public void UnPagoSinAutorizacionOMayorQueElSaldoNoSeAgrega()
+        {
+            Caja.Cajero(id);
+            TipoPago("32", "Credix");
+            string producto = Producto(3000m);
+            string[] lineas = null;
+
+            Cobrando(producto, f =>
+            {
+                Caja.Tecla(f, Keys.Alt | Keys.C);
+                ctlCredix credix = Control<ctlCredix>(f, "cCredix");
+                credix.rowCedula.Properties.Value = "1" + id;
+                Caja.Tecla(f, Keys.F11);
+                credix.rowAUTORIZACION.Properties.Value = "CX" + id;
+                credix.rowMONTO.Properties.Value = 3500m;
+                Caja.Tecla(f, Keys.F11);
+                lineas = Lineas(f);
+            }, null);
+
+            Assert.Equal(new[] { "Ingrese el número de autorización", "El monto a abonar no puede ser mayor al saldo 3,000.00" }, vistos);
+            Assert.Empty(lineas);
+        }
+
+        #endregion
+
         #region Zunify
 
         /// <summary>F11 on the Zunify control opens frmZunify, which charges the amount at the stand-in.</summary>
