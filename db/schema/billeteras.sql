@@ -45,3 +45,74 @@ CREATE TABLE IF NOT EXISTS TDA_CREDITOEK_ERRORES (
   JORNADA NUMBER(18),
   FECHA DATE
 );
+
+-- Layaways (frmPayments Alt+P): the discount a layaway may take, the customer's (TIPO 'C') or the
+-- employee's ('E'), as a percentage of each line (DescuentosApartados).
+CREATE TABLE IF NOT EXISTS TDA_DESCUENTOS_APARTADO (
+  TIPO VARCHAR2(1) NOT NULL PRIMARY KEY,
+  PORCENTAJE NUMBER(8,4) NOT NULL
+);
+
+-- The points cards' categories by rank (ORDEN): a card moves up to the highest one whose MONTO_MINIMO its
+-- invoices of the last twelve months reach (PTS_P_SUBIR_CLI_CAT); each move is kept, and told once at the
+-- till (PTS_F_ACTTIPO, then AVISADO 'S').
+CREATE TABLE IF NOT EXISTS PTS_CATEGORIAS_MONTO (
+  CATEGORIA VARCHAR2(20) NOT NULL PRIMARY KEY,
+  ORDEN NUMBER(18) NOT NULL,
+  MONTO_MINIMO NUMBER(18,4) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS PTS_CAMBIOS_CATEGORIA (
+  TARJETA VARCHAR2(40) NOT NULL,
+  ANTERIOR VARCHAR2(20),
+  NUEVA VARCHAR2(20),
+  FECHA DATE,
+  AVISADO VARCHAR2(1)
+);
+
+DELIMITER //
+-- Moves the card up to the category its purchases reach (never down).
+CREATE OR REPLACE PROCEDURE PTS_P_SUBIR_CLI_CAT(p_tarjeta VARCHAR2) AS
+  v_compras NUMBER;
+  v_actual VARCHAR2(20);
+  v_orden NUMBER;
+  v_nueva VARCHAR2(20);
+BEGIN
+  SELECT MAX(CATEGORIA) INTO v_actual FROM PTS_TARJETAS WHERE TARJETA = p_tarjeta;
+  SELECT NVL(SUM(TOTAL), 0) INTO v_compras FROM WMS_DOCUMENTOS
+   WHERE TARJETA1 = p_tarjeta AND TIPO_DOCUMENTO = 'F' AND NVL(SITUACION, 0) <> 11
+     AND FECHA_EMISION >= ADD_MONTHS(CURDATE(), -12);
+  SELECT NVL(MAX(ORDEN), 0) INTO v_orden FROM PTS_CATEGORIAS_MONTO WHERE CATEGORIA = v_actual;
+  SELECT MAX(CATEGORIA) INTO v_nueva FROM PTS_CATEGORIAS_MONTO
+   WHERE ORDEN = (SELECT MAX(ORDEN) FROM PTS_CATEGORIAS_MONTO WHERE MONTO_MINIMO <= v_compras);
+  IF v_nueva IS NOT NULL AND (SELECT ORDEN FROM PTS_CATEGORIAS_MONTO WHERE CATEGORIA = v_nueva) > v_orden THEN
+    UPDATE PTS_TARJETAS SET CATEGORIA = v_nueva, FECHA_MODIFICACION = SYSDATE WHERE TARJETA = p_tarjeta;
+    INSERT INTO PTS_CAMBIOS_CATEGORIA (TARJETA, ANTERIOR, NUEVA, FECHA, AVISADO)
+    VALUES (p_tarjeta, v_actual, v_nueva, SYSDATE, 'N');
+  END IF;
+END;
+//
+-- The category the card moved to and was not yet told at the till ('-1' for none); telling marks it told.
+CREATE OR REPLACE FUNCTION PTS_F_ACTTIPO(p_tarjeta VARCHAR2) RETURN VARCHAR2 AS
+  v_nueva VARCHAR2(20);
+BEGIN
+  SELECT MAX(NUEVA) INTO v_nueva FROM PTS_CAMBIOS_CATEGORIA WHERE TARJETA = p_tarjeta AND AVISADO = 'N';
+  IF v_nueva IS NULL THEN
+    RETURN '-1';
+  END IF;
+  UPDATE PTS_CAMBIOS_CATEGORIA SET AVISADO = 'S' WHERE TARJETA = p_tarjeta AND AVISADO = 'N';
+  RETURN v_nueva;
+END;
+//
+-- A layaway's discount: each line of the order takes the percentage of its kind (C customer, E
+-- employee) instead of its own.
+CREATE OR REPLACE PROCEDURE POS_P_DESCUENTOS_APARTADO(p_documento NUMBER, p_tipo VARCHAR2) AS
+  v_porcentaje NUMBER(18,4);
+BEGIN
+  SELECT NVL(MAX(PORCENTAJE), 0) INTO v_porcentaje FROM TDA_DESCUENTOS_APARTADO WHERE TIPO = p_tipo;
+  UPDATE WMS_SKUS_X_DOCUMENTO
+     SET PORCENTAJE1 = v_porcentaje,
+         DESCUENTO = ROUND(CANTIDAD * (NVL(PRECIO_UNITARIO, 0) + NVL(IMPUESTO, 0)) * v_porcentaje / 100, 2)
+   WHERE DOCUMENTO = p_documento AND CANTIDAD > 0;
+END;
+//
+DELIMITER ;
