@@ -29,6 +29,11 @@ CREATE TABLE IF NOT EXISTS TDA_CREDITOEK_PAGOS (
   DOCUMENTO NUMBER(18),
   FECHA_RESPUESTA DATE
 );
+-- A purchase voided at the service the same day (FrmMarchamos: WMS_P_CREDITOEK_IAPAGS): ESTADO 'A', by
+-- whom, and the service's void number.
+ALTER TABLE TDA_CREDITOEK_PAGOS ADD COLUMN IF NOT EXISTS ANULADO_POR VARCHAR2(30);
+ALTER TABLE TDA_CREDITOEK_PAGOS ADD COLUMN IF NOT EXISTS ID_TRANS_ANUL VARCHAR2(40);
+ALTER TABLE TDA_CREDITOEK_PAGOS ADD COLUMN IF NOT EXISTS FECHA_ANULACION DATE;
 
 -- The failures of a CrediCuotas call (no answer, an answer without data, the service's own error), by
 -- operation (WS: PAGO, ANULACION).
