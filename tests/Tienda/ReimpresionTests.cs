@@ -1,0 +1,130 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using RallaTor.GUI.Dialogs;
+using RallaTor.Tienda.MainForms;
+using RallaTor.Tienda.MainForms.Forms;
+using Tests.SolveRo;
+using Xunit;
+
+namespace Tests.Tienda
+{
+    /// <summary>
+    /// The reprint console as the log-in opens it (ReImpresiones, Alt+F2): an invoice found by its series and
+    /// number and reprinted in the format of its reference code; on the pre-printed form (subtype C, report CFP
+    /// on the PDF printer) the cashier may give it the number of the form in the printer.
+    /// </summary>
+    [Collection("CApp")]
+    public class ReimpresionTests : Pantallas
+    {
+        private readonly string serie = "R" + Guid.NewGuid().ToString("N").Substring(0, 4).ToUpper();
+
+        /// <summary>Finds the invoice of the console's series and this number, as Enter in the number does.</summary>
+        private void Buscar(frmRePrinting consola, string numero)
+        {
+            Caja.Field<DevExpress.XtraVerticalGrid.Rows.MultiEditorRow>(consola, "mrowFactura").PropertiesCollection[0].Value = serie;
+            DevExpress.XtraEditors.TextEdit editor = new DevExpress.XtraEditors.TextEdit { Text = numero };
+            editor.EditValue = numero;
+            typeof(frmRePrinting).GetMethod("txtFactura_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(consola, new object[] { editor, new KeyEventArgs(Keys.Enter) });
+        }
+
+        /// <summary>The console of the cashier with this password: the log-in with ReImpresiones chosen.</summary>
+        private static frmRePrinting Consola(string clave)
+        {
+            Caja.Entrar(Caja.Login("ReImpresiones"), clave);
+            return Application.OpenForms.OfType<frmRePrinting>().Single();
+        }
+
+        private static string Numero(long documento)
+        {
+            return Convert.ToString(Caja.Sql("SELECT NO_DOCUMENTO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento));
+        }
+
+        [Fact]
+        public void UnaFacturaSeReimprimeEnElPreimpresoConElNumeroNuevo()
+        {
+            string cajero = Caja.Cajero(id);
+            long documento = Factura(cajero, Jornada(cajero), "C", serie, "1001", 113m);
+            string[] antes = Tests.Impresion.PdfPrinter.Jobs();
+            Ui.Run(() =>
+            {
+                frmRePrinting consola = Consola("clave" + id);
+                Buscar(consola, "1001");
+                Caja.Tecla(consola, Keys.F3);
+                Caja.Cerrar();
+                return 0;
+            }, Respuestas(f =>
+            {
+                if (f is dlgDatosFactura)
+                {
+                    Ui.Find<DevExpress.XtraEditors.TextEdit>(f, "txtFactura").EditValue = "2002";
+                    Clic(f, "btnAceptar");
+                }
+                else Otro(f);
+            }));
+
+            Assert.Empty(vistos);
+            Assert.Equal("2002", Numero(documento));
+            string[] impreso = Tests.Impresion.PdfPrinter.Impreso(antes);
+            Assert.Equal("Documento: 2002", impreso[0]);
+            Assert.Contains("Total: 113.00", impreso);
+            Assert.Equal(1m, Convert.ToDecimal(Caja.Sql("SELECT COUNT(1) FROM TDA_BITACORA_REIMPRESION WHERE DOCUMENTO = " + documento + " AND USUARIO = '" + cajero + "'")));
+        }
+
+        [Fact]
+        public void SinAccesoOConElNumeroDeOtraFacturaNoSeCambiaNiSeImprime()
+        {
+            // A cashier who holds the reprint console but not the change of number.
+            string cajero = "L" + id;
+            Caja.Sql("INSERT INTO CG_USUARIOS (USUARIO, NOMBRE, PASSWORD) VALUES ('" + cajero + "', 'Cajero', SHA2('clave" + id + "', 256))");
+            Caja.Sql("INSERT IGNORE INTO CG_MODULOS (MODULO, PADRE, DESCRIPCION) VALUES ('TDA_ReImpresiones', 'RALLATOR_TIENDA', 'ReImpresiones')");
+            Caja.Sql("INSERT INTO CG_USUARIOS_X_MODULO (USUARIO, MODULO) VALUES ('" + cajero + "', 'TDA_ReImpresiones')");
+            long jornada = Jornada(cajero);
+            long documento = Factura(cajero, jornada, "C", serie, "3001", 50m);
+            Factura(cajero, jornada, "C", serie, "3002", 60m);
+            Caja.Cajero(id + "S");
+            bool pidio = false;
+
+            Ui.Run(() =>
+            {
+                frmRePrinting consola = Consola("clave" + id);
+                // Unknown number.
+                Buscar(consola, "3999");
+                // Without the access, the supervisor's password is asked for; the cashier cancels.
+                Buscar(consola, "3001");
+                Caja.Tecla(consola, Keys.F3);
+                // With a supervisor's password, the number of another invoice is refused.
+                pidio = true;
+                Buscar(consola, "3001");
+                Caja.Tecla(consola, Keys.F3);
+                Caja.Cerrar();
+                return 0;
+            }, Respuestas(f =>
+            {
+                if (f is dlgDatosFactura)
+                {
+                    Ui.Find<DevExpress.XtraEditors.TextEdit>(f, "txtFactura").EditValue = "3002";
+                    Clic(f, "btnAceptar");
+                }
+                else if (f is frmPassword)
+                {
+                    vistos.Add("clave");
+                    frmPassword clave = (frmPassword)f;
+                    if (pidio)
+                    {
+                        clave.textEdit1.Text = "clave" + id + "S";
+                        clave.btnAceptar.PerformClick();
+                    }
+                    else clave.btnCancelar.PerformClick();
+                }
+                else Otro(f);
+            }));
+
+            Assert.Equal(new[] { "Factura no encontrada", "clave", "clave", "El número de factura ya pertenece a otro documento" }, vistos);
+            Assert.Equal("3001", Numero(documento));
+            Assert.Equal(0m, Convert.ToDecimal(Caja.Sql("SELECT COUNT(1) FROM TDA_BITACORA_REIMPRESION WHERE DOCUMENTO = " + documento)));
+        }
+    }
+}
