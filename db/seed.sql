@@ -124,3 +124,7 @@ INSERT IGNORE INTO CG_USER_FILTERS (FILTER_NAME, WHERE_CLAUSE, USER_ID, MODULE_N
 ('Entregadas a cliente', 'AND CCOD_ESTADO = ''EC''', 'ADMIN', 'EnviosListadoPos'),
 ('Número de orden', 'AND CNUM_ORDEN = ''@''', 'ADMIN', 'EnviosListado_Combo'),
 ('Factura', 'AND CFACTURA = ''@''', 'ADMIN', 'EnviosListado_Combo');
+-- screens: the promissory note (PAGARE) and the warranty certificate (CERG) print on the PDF printer.
+INSERT IGNORE INTO WMS_POSDOCTOS (CODIGO, FORMATO, BASE_FORMATO, CODIGO_FORMATO, NO_COPIAS, PREIMPRESION, IMPRESORA, TIPO) VALUES
+('PAGARE', 11, 'XRPagare', 'PAGARE', 1, NULL, 'PDF', 'PAGARE'),
+('CERG', 12, 'XRGarantia', 'CERG', 1, NULL, 'PDF', 'GARANTIA');

@@ -35,8 +35,10 @@ namespace Tests.Tienda
                 return 0;
             }, Respuestas(f =>
             {
-                if (f is FrmCierreJornada2 && registro == null)
+                if (f is FrmCierreJornada2)
                 {
+                    // The screen may come to the top again between the steps: it is left to them.
+                    if (registro != null) return;
                     total = Ui.Find<DevExpress.XtraEditors.LabelControl>(f, "lblTotal").Text;
                     pagos = ((DataTable)Ui.Find<DevExpress.XtraGrid.GridControl>(f, "gcResumen").DataSource).Rows.Count;
                     Clic(f, "btnReporte");

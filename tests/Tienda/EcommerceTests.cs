@@ -84,8 +84,10 @@ namespace Tests.Tienda
                 return 0;
             }, Respuestas(f =>
             {
-                if (f is FrmListaEcom lista && !hecho)
+                if (f is FrmListaEcom lista)
                 {
+                    // The list may come to the top again between the steps: it is left to them.
+                    if (hecho) return;
                     hecho = true;
                     pasos(lista);
                     Caja.Tecla(lista, Keys.Escape);

@@ -37,6 +37,12 @@ namespace Tests.Tienda
             return Application.OpenForms.OfType<frmRePrinting>().Single();
         }
 
+        /// <summary>The console itself may come to the top between the steps of a test: it is left open.</summary>
+        private void Otra(Form f)
+        {
+            if (!(f is frmRePrinting)) Otro(f);
+        }
+
         private static string Numero(long documento)
         {
             return Convert.ToString(Caja.Sql("SELECT NO_DOCUMENTO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento));
@@ -62,7 +68,7 @@ namespace Tests.Tienda
                     Ui.Find<DevExpress.XtraEditors.TextEdit>(f, "txtFactura").EditValue = "2002";
                     Clic(f, "btnAceptar");
                 }
-                else Otro(f);
+                else Otra(f);
             }));
 
             Assert.Empty(vistos);
@@ -119,12 +125,44 @@ namespace Tests.Tienda
                     }
                     else clave.btnCancelar.PerformClick();
                 }
-                else Otro(f);
+                else Otra(f);
             }));
 
             Assert.Equal(new[] { "Factura no encontrada", "clave", "clave", "El número de factura ya pertenece a otro documento" }, vistos);
             Assert.Equal("3001", Numero(documento));
             Assert.Equal(0m, Convert.ToDecimal(Caja.Sql("SELECT COUNT(1) FROM TDA_BITACORA_REIMPRESION WHERE DOCUMENTO = " + documento)));
+        }
+
+        [Fact]
+        public void UnaFacturaACuotasReimprimeSuPagareYLaGarantiaDeSuProducto()
+        {
+            string cajero = Caja.Cajero(id);
+            long documento = Factura(cajero, Jornada(cajero), "", serie, "4001", 113m);
+            Caja.Sql("UPDATE WMS_DOCUMENTOS SET CUOTAS = 6 WHERE DOCUMENTO = " + documento);
+            object sku = Caja.Sql("SELECT SKU FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + documento);
+            Caja.Sql("UPDATE WMS_SKUS SET MESES_GARANTIA = 12 WHERE SKU = " + sku);
+            string[] antes = Tests.Impresion.PdfPrinter.Jobs();
+            string[] pagare = null;
+            Ui.Run(() =>
+            {
+                frmRePrinting consola = Consola("clave" + id);
+                Buscar(consola, "4001");
+                Caja.Tecla(consola, Keys.F4);
+                pagare = Tests.Impresion.PdfPrinter.Impreso(antes);
+                antes = Tests.Impresion.PdfPrinter.Jobs();
+                Caja.Tecla(consola, Keys.F5);
+                Caja.Cerrar();
+                return 0;
+            }, Respuestas(Otra));
+
+            Assert.Empty(vistos);
+            Assert.Equal(new[] { "PAGARÉ", "Factura: 4001", "Fecha: " + DateTime.Today.ToString("dd/MM/yyyy"), "Deudor: CONSUMIDOR FINAL",
+                                 "NIT: CF", "Debo y pagaré la suma de: 113.00", "En cuotas: 6" }, pagare);
+            string[] garantia = Tests.Impresion.PdfPrinter.Impreso(antes);
+            object numero = Caja.Sql("SELECT GARANTIA FROM WMS_GARANTIAS WHERE DOCUMENTO = " + documento);
+            Assert.Equal(new[] { "CERTIFICADO DE GARANTÍA", "Garantía: " + numero, "Factura: " + serie + "-4001", "Cliente: CONSUMIDOR FINAL",
+                                 "Producto: Producto " + sku, "Vence: " + DateTime.Today.AddMonths(12).ToString("dd/MM/yyyy") }, garantia);
+            Assert.Equal(2m, Convert.ToDecimal(Caja.Sql("SELECT COUNT(1) FROM TDA_BITACORA_REIMPRESION WHERE DOCUMENTO = " + documento)));
         }
     }
 }
