@@ -111,14 +111,16 @@ INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
 ('TIPO EXONERACION', '06', 'Transitorio IX'),
 ('TIPO EXONERACION', '07', 'Transitorio XVII'),
 ('TIPO EXONERACION', '99', 'Otros');
--- screens: the reprint of an invoice of subtype C (the fiscal credit invoice, frmRePrinting) goes on the
--- pre-printed form (RV_MPNC03 1): the report CFP, the base report of a printed document on the PDF printer.
+-- screens: the reprint of an invoice of subtype C (the fiscal credit invoice, frmRePrinting) and of a
+-- consolidated invoice go on the pre-printed form (RV_MPNC03 1): the reports CFP and FCP, the base report of a
+-- printed document on the PDF printer.
 -- The e-commerce list (FrmListaEcom) filters its orders by state, and its search looks them up by order or
 -- invoice number (the typed text stands in for @).
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC03, RV_MPNC03) VALUES
-('DOCUMENTOS TIENDA', 'CF', 'Factura de crédito fiscal', 'CFP', 1);
+('DOCUMENTOS TIENDA', 'CF', 'Factura de crédito fiscal', 'CFP', 1),
+('DOCUMENTOS TIENDA', 'FC', 'Factura consolidada', 'FCP', 1);
 INSERT IGNORE INTO WMS_POSDOCTOS (CODIGO, FORMATO, BASE_FORMATO, CODIGO_FORMATO, NO_COPIAS, PREIMPRESION, IMPRESORA, TIPO)
-VALUES ('CFP', 10, 'XRDocumento', 'CFP', 1, NULL, 'PDF', 'FACTURA');
+VALUES ('CFP', 10, 'XRDocumento', 'CFP', 1, NULL, 'PDF', 'FACTURA'), ('FCP', 13, 'XRDocumento', 'FCP', 1, NULL, 'PDF', 'FACTURA CONSOLIDADA');
 INSERT IGNORE INTO CG_USER_FILTERS (FILTER_NAME, WHERE_CLAUSE, USER_ID, MODULE_NAME) VALUES
 ('En tienda', 'AND CCOD_ESTADO = ''EI''', 'ADMIN', 'EnviosListadoPos'),
 ('Entregadas a cliente', 'AND CCOD_ESTADO = ''EC''', 'ADMIN', 'EnviosListadoPos'),

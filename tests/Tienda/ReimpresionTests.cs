@@ -164,5 +164,45 @@ namespace Tests.Tienda
                                  "Producto: Producto " + sku, "Vence: " + DateTime.Today.AddMonths(12).ToString("dd/MM/yyyy") }, garantia);
             Assert.Equal(2m, Convert.ToDecimal(Caja.Sql("SELECT COUNT(1) FROM TDA_BITACORA_REIMPRESION WHERE DOCUMENTO = " + documento)));
         }
+
+        [Fact]
+        public void UnaFacturaConsolidadaSeReimprimeConSuNumeroNuevoYLasLineasDeSusFacturas()
+        {
+            string cajero = Caja.Cajero(id);
+            long jornada = Jornada(cajero);
+            long consolidada = Convert.ToInt64(Caja.Sql("SELECT WMS_S_DOCUMENTO.NEXTVAL FROM DUAL"));
+            Caja.Sql("INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, TIPO_DOCUMENTO, SERIE, NO_DOCUMENTO, FECHA_EMISION, TOTAL, SITUACION, CREADO_POR) VALUES (" +
+                     consolidada + ", 1, 'FC', '" + serie + "', '5001', SYSDATE, 163, 3, '" + cajero + "')");
+            foreach (long factura in new[] { Factura(cajero, jornada, "", serie, "5101", 113m), Factura(cajero, jornada, "", serie, "5102", 50m) })
+                Caja.Sql("UPDATE WMS_DOCUMENTOS SET FACTURA_CONSOLIDADA = " + consolidada + " WHERE DOCUMENTO = " + factura);
+            string[] antes = Tests.Impresion.PdfPrinter.Jobs();
+            Ui.Run(() =>
+            {
+                frmRePrinting consola = Consola("clave" + id);
+                Caja.Tecla(consola, Keys.F9);
+                Caja.Field<DevExpress.XtraVerticalGrid.Rows.MultiEditorRow>(consola, "multiEditorRow2").PropertiesCollection[0].Value = serie;
+                DevExpress.XtraEditors.TextEdit editor = new DevExpress.XtraEditors.TextEdit { EditValue = "5001", Text = "5001" };
+                typeof(frmRePrinting).GetMethod("txtFacturaFC_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(consola, new object[] { editor, new KeyEventArgs(Keys.Enter) });
+                Caja.Tecla(consola, Keys.F12);
+                Caja.Cerrar();
+                return 0;
+            }, Respuestas(f =>
+            {
+                if (f is dlgDatosFactura)
+                {
+                    Ui.Find<DevExpress.XtraEditors.TextEdit>(f, "txtFactura").EditValue = "6001";
+                    Clic(f, "btnAceptar");
+                }
+                else Otra(f);
+            }));
+
+            Assert.Empty(vistos);
+            Assert.Equal("6001", Numero(consolidada));
+            string[] impreso = Tests.Impresion.PdfPrinter.Impreso(antes);
+            Assert.Equal("Documento: 6001", impreso[0]);
+            Assert.Equal(2, impreso.Count(l => l.StartsWith("1.00 Producto ")));
+            Assert.Contains("Total: 163.00", impreso);
+        }
     }
 }
