@@ -130,3 +130,18 @@ INSERT IGNORE INTO CG_USER_FILTERS (FILTER_NAME, WHERE_CLAUSE, USER_ID, MODULE_N
 INSERT IGNORE INTO WMS_POSDOCTOS (CODIGO, FORMATO, BASE_FORMATO, CODIGO_FORMATO, NO_COPIAS, PREIMPRESION, IMPRESORA, TIPO) VALUES
 ('PAGARE', 11, 'XRPagare', 'PAGARE', 1, NULL, 'PDF', 'PAGARE'),
 ('CERG', 12, 'XRGarantia', 'CERG', 1, NULL, 'PDF', 'GARANTIA');
+-- screens: the text document of an e-commerce order delivered to its customer (FrmDetalleEcom,
+-- FrmEntregaInmediata: format 3042, written by GENERAR_IMPRESION_POS and printed by imprimir.bat): the
+-- invoice that billed the order, its date, customer, products and total.
+INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (FORMATO, SECUENCIA, ALINEACION, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ATRIBUTOS, LINEA_PADRE) VALUES
+(3042, 1, 0, 1, 'CLICK AND COLLECT - ENTREGA', 'DejaVu Sans Mono', 9, '', NULL),
+(3042, 2, 0, 813, '', 'DejaVu Sans Mono', 9, '', NULL),
+(3042, 3, 0, 802, '', 'DejaVu Sans Mono', 9, '', NULL),
+(3042, 4, 0, 804, '', 'DejaVu Sans Mono', 9, '', NULL),
+(3042, 5, 0, 810, 'Cant Descripcion Total', 'DejaVu Sans Mono', 9, '', NULL),
+(3042, 6, 0, 809, '', 'DejaVu Sans Mono', 9, '', NULL);
+INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO, ALINEACION, ANCHO, LINEAS, TIPO_LETRA, TAMAÑO, ALINEACIONE, ANCHOE, TIPO_LETRAE, TAMAÑOE) VALUES
+(3042, 2, 1, 'Factura: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(3042, 3, 1, 'Fecha: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(3042, 4, 1, 'Cliente:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(3042, 6, 1, 'Total:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9);
