@@ -126,3 +126,37 @@ INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
 ('SNPC', 'sinpe', 'Clave del comercio en el servicio SINPE Móvil'),
 ('ZUNM', 'comercio', 'Comercio en el servicio Zunify'),
 ('ZUNK', 'llave', 'Llave del comercio en el servicio Zunify');
+-- screens: the reprint of an invoice of subtype C (the fiscal credit invoice, frmRePrinting) and of a
+-- consolidated invoice go on the pre-printed form (RV_MPNC03 1): the reports CFP and FCP, the base report of a
+-- printed document on the PDF printer.
+-- The e-commerce list (FrmListaEcom) filters its orders by state, and its search looks them up by order or
+-- invoice number (the typed text stands in for @).
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC03, RV_MPNC03) VALUES
+('DOCUMENTOS TIENDA', 'CF', 'Factura de crédito fiscal', 'CFP', 1),
+('DOCUMENTOS TIENDA', 'FC', 'Factura consolidada', 'FCP', 1);
+INSERT IGNORE INTO WMS_POSDOCTOS (CODIGO, FORMATO, BASE_FORMATO, CODIGO_FORMATO, NO_COPIAS, PREIMPRESION, IMPRESORA, TIPO)
+VALUES ('CFP', 10, 'XRDocumento', 'CFP', 1, NULL, 'PDF', 'FACTURA'), ('FCP', 13, 'XRDocumento', 'FCP', 1, NULL, 'PDF', 'FACTURA CONSOLIDADA');
+INSERT IGNORE INTO CG_USER_FILTERS (FILTER_NAME, WHERE_CLAUSE, USER_ID, MODULE_NAME) VALUES
+('En tienda', 'AND CCOD_ESTADO = ''EI''', 'ADMIN', 'EnviosListadoPos'),
+('Entregadas a cliente', 'AND CCOD_ESTADO = ''EC''', 'ADMIN', 'EnviosListadoPos'),
+('Número de orden', 'AND CNUM_ORDEN = ''@''', 'ADMIN', 'EnviosListado_Combo'),
+('Factura', 'AND CFACTURA = ''@''', 'ADMIN', 'EnviosListado_Combo');
+-- screens: the promissory note (PAGARE) and the warranty certificate (CERG) print on the PDF printer.
+INSERT IGNORE INTO WMS_POSDOCTOS (CODIGO, FORMATO, BASE_FORMATO, CODIGO_FORMATO, NO_COPIAS, PREIMPRESION, IMPRESORA, TIPO) VALUES
+('PAGARE', 11, 'XRPagare', 'PAGARE', 1, NULL, 'PDF', 'PAGARE'),
+('CERG', 12, 'XRGarantia', 'CERG', 1, NULL, 'PDF', 'GARANTIA');
+-- screens: the text document of an e-commerce order delivered to its customer (FrmDetalleEcom,
+-- FrmEntregaInmediata: format 3042, written by GENERAR_IMPRESION_POS and printed by imprimir.bat): the
+-- invoice that billed the order, its date, customer, products and total.
+INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (FORMATO, SECUENCIA, ALINEACION, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ATRIBUTOS, LINEA_PADRE) VALUES
+(3042, 1, 0, 1, 'CLICK AND COLLECT - ENTREGA', 'DejaVu Sans Mono', 9, '', NULL),
+(3042, 2, 0, 813, '', 'DejaVu Sans Mono', 9, '', NULL),
+(3042, 3, 0, 802, '', 'DejaVu Sans Mono', 9, '', NULL),
+(3042, 4, 0, 804, '', 'DejaVu Sans Mono', 9, '', NULL),
+(3042, 5, 0, 810, 'Cant Descripcion Total', 'DejaVu Sans Mono', 9, '', NULL),
+(3042, 6, 0, 809, '', 'DejaVu Sans Mono', 9, '', NULL);
+INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO, ALINEACION, ANCHO, LINEAS, TIPO_LETRA, TAMAÑO, ALINEACIONE, ANCHOE, TIPO_LETRAE, TAMAÑOE) VALUES
+(3042, 2, 1, 'Factura: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(3042, 3, 1, 'Fecha: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(3042, 4, 1, 'Cliente:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(3042, 6, 1, 'Total:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9);
