@@ -111,3 +111,17 @@ INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
 ('TIPO EXONERACION', '06', 'Transitorio IX'),
 ('TIPO EXONERACION', '07', 'Transitorio XVII'),
 ('TIPO EXONERACION', '99', 'Otros');
+-- marchamo: the BN service payments of frmPagoServicios (the Agua panel): the bank, agency and channel codes
+-- the BN service is asked with (BNBC, BNAG, BNCA), its user (BNUS, BNPW), the extra copies of a receipt (BNCI)
+-- and the pause between them in milliseconds (BNCT); the receipt prints with the format of DOCUMENTOS TIENDA /
+-- RBN.
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
+('BNBC', '151', 'Servicios BN: código del banco'),
+('BNAG', '1', 'Servicios BN: código de la agencia'),
+('BNCA', 'POS', 'Servicios BN: tipo de canal'),
+('BNUS', 'POS', 'Servicios BN: usuario del servicio'),
+('BNPW', '', 'Servicios BN: clave del servicio'),
+('BNCI', '0', 'Servicios BN: copias adicionales del recibo'),
+('BNCT', '0', 'Servicios BN: pausa entre copias (ms)');
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPNC02) VALUES
+('DOCUMENTOS TIENDA', 'RBN', 'Recibo de servicios BN', 'PDF', '5030', 1);
