@@ -111,3 +111,9 @@ INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
 ('TIPO EXONERACION', '06', 'Transitorio IX'),
 ('TIPO EXONERACION', '07', 'Transitorio XVII'),
 ('TIPO EXONERACION', '99', 'Otros');
+-- card: the card payment on the bank terminal (frmPayments F2 → FrmEmisor2): the virtual card payment on
+-- (TVAC S) through the Banco Nacional (EMI BNCR), and register 1's BN terminal (issuer 2) on 127.0.0.1.
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
+('TVAC', 'S', 'Pago con tarjeta virtual (S)'),
+('EMI', 'BNCR', 'Emisor de las tarjetas: BNCR Banco Nacional, otro Banco de Costa Rica');
+INSERT IGNORE INTO TDA_TERMINALES_TARJETA (CAJA, EMISOR, HOST, PUERTO, LLAVE) VALUES (1, 2, '127.0.0.1', '5810', 'BNCR0001');
