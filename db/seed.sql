@@ -117,3 +117,6 @@ INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
 ('TVAC', 'S', 'Pago con tarjeta virtual (S)'),
 ('EMI', 'BNCR', 'Emisor de las tarjetas: BNCR Banco Nacional, otro Banco de Costa Rica');
 INSERT IGNORE INTO TDA_TERMINALES_TARJETA (CAJA, EMISOR, HOST, PUERTO, LLAVE) VALUES (1, 2, '127.0.0.1', '5810', 'BNCR0001');
+-- card: the tenders points (16) and gift card (14) of the payment screen (Alt+O, Alt+G), paid through the
+-- "Mis Puntos" service (C_PPTS: http://127.0.0.1:8090/ when its parameters are unset).
+INSERT IGNORE INTO WMS_TIPOS_PAGO (TIPO, DESCRIPCION) VALUES ('16', 'Puntos'), ('14', 'Gift Card');

@@ -35,3 +35,31 @@ REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
 REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
 ('PDV', 'C_Factor',
  'SELECT NVL((SELECT CAST(VALOR AS DECIMAL(18,4)) FROM CG_PARAMETERS WHERE PARAMETRO = ''PTSF''), 1) FROM DUAL');
+
+-- Mis Puntos: the holders kept at the till (WMS_CLIENTES_MIS_PUNTOS) that frmNumTarjeta and frmAfiliacion
+-- read, whether their data must be brought up to date (PTSA S: always when the e-mail is missing or wrong;
+-- else when the holder lacks an e-mail or an id), the PLUS club message of a card or id, the card of an
+-- order, the technology products that points may not pay, the points a payment may take (no more than what
+-- the order still owes), and the PelroTra credit customer behind a card (the holder's id when the holder
+-- belongs to PelroTra).
+REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
+('PDV', 'GET_ACTUALIZA_VALUE',
+ 'SELECT NVL((SELECT VALOR FROM CG_PARAMETERS WHERE PARAMETRO = ''PTSA''), ''N'') FROM DUAL'),
+('PDV', 'GET_ACTUALIZA_PERT',
+ 'SELECT CASE WHEN EXISTS (SELECT 1 FROM WMS_CLIENTES_MIS_PUNTOS WHERE TARJETA = ''&TARJETA&'' AND (NVL(EMAIL, '''') = '''' OR NVL(CEDULA, '''') = '''')) THEN ''S'' ELSE ''N'' END FROM DUAL'),
+('PDV', 'GET_ACTUALIZA_PERC',
+ 'SELECT CASE WHEN EXISTS (SELECT 1 FROM WMS_CLIENTES_MIS_PUNTOS WHERE CEDULA = ''&CEDULA&'' AND NVL(EMAIL, '''') = '''') THEN ''S'' ELSE ''N'' END FROM DUAL'),
+('PDV', 'ConsultaEmailxTarjeta',
+ 'SELECT NVL(EMAIL, '''') FROM WMS_CLIENTES_MIS_PUNTOS WHERE TARJETA = ''&TARJETA&'''),
+('PDV', 'ConsultaEmail',
+ 'SELECT NVL(EMAIL, '''') FROM WMS_CLIENTES_MIS_PUNTOS WHERE CEDULA = ''&CEDULA&'' ORDER BY FECHA_CREACION DESC LIMIT 1'),
+('PDV', 'MSJPLUSC',
+ 'SELECT MAX(''Cliente con membresía PLUS activa'') FROM PLUS_TARJETAS WHERE ESTADO = ''A'' AND (TARJETA = ''&pTARJETA&'' OR CEDULA = ''&pCEDULA&'')'),
+('PDV', 'TarjetaDOC',
+ 'SELECT TARJETA1 FROM WMS_DOCUMENTOS WHERE DOCUMENTO = &pDocumento& AND TARJETA1 IS NOT NULL'),
+('PDV', 'WMS_F_CHEQUEA_SI_E_TECNO',
+ 'SELECT CASE WHEN EXISTS (SELECT 1 FROM WMS_SKUS_X_DOCUMENTO L, WMS_SKUS K WHERE L.DOCUMENTO = &pDocumento& AND K.SKU = L.SKU AND NVL(K.TECNOLOGIA, ''N'') = ''S'' AND L.USUARIO_ANULO IS NULL) THEN 1 ELSE 0 END FROM DUAL'),
+('PDV', 'POS_F_APROBACION_PTS',
+ 'SELECT CASE WHEN &pTOTAL_PTS& <= 0 THEN ''El monto a pagar con puntos debe ser mayor a cero'' WHEN &pTOTAL_PTS& <= (SELECT TOTAL FROM WMS_DOCUMENTOS WHERE DOCUMENTO = &pDOCUMENTO&) - &pTOTAL_X_ABONAR& THEN ''1'' ELSE ''El monto a pagar con puntos excede el saldo del pedido'' END FROM DUAL'),
+('PDV', 'IXSAVIO_F_CLIENTE_PELROTRA',
+ 'SELECT MAX(CEDULA) FROM WMS_CLIENTES_MIS_PUNTOS WHERE TARJETA = ''&TARJETA&'' AND PERTENECE_A = ''PelroTra''');
