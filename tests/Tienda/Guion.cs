@@ -40,6 +40,13 @@ namespace Tests.Tienda
             Luego(form, () => m.Invoke(form, new object[] { null, EventArgs.Empty }));
         }
 
+        /// <summary>Calls a handler of the dialog later, with the arguments given.</summary>
+        public void Despues(Form form, string handler, object sender, EventArgs e)
+        {
+            MethodInfo m = form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
+            Luego(form, () => m.Invoke(form, new object[] { sender, e }));
+        }
+
         public static (Type, Action<Form>) Paso<T>(Action<T> paso) where T : Form
         {
             return (typeof(T), f => paso((T)f));
