@@ -174,3 +174,12 @@ INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
 ('BNCT', '0', 'Servicios BN: pausa entre copias (ms)');
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPNC02) VALUES
 ('DOCUMENTOS TIENDA', 'RBN', 'Recibo de servicios BN', 'PDF', '5030', 1);
+-- card: the card payment on the bank terminal (frmPayments F2 → FrmEmisor2): the virtual card payment on
+-- (TVAC S) through the Banco Nacional (EMI BNCR), and register 1's BN terminal (issuer 2) on 127.0.0.1.
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
+('TVAC', 'S', 'Pago con tarjeta virtual (S)'),
+('EMI', 'BNCR', 'Emisor de las tarjetas: BNCR Banco Nacional, otro Banco de Costa Rica');
+INSERT IGNORE INTO TDA_TERMINALES_TARJETA (CAJA, EMISOR, HOST, PUERTO, LLAVE) VALUES (1, 2, '127.0.0.1', '5810', 'BNCR0001');
+-- card: the tenders points (16) and gift card (14) of the payment screen (Alt+O, Alt+G), paid through the
+-- "Mis Puntos" service (C_PPTS: http://127.0.0.1:8090/ when its parameters are unset).
+INSERT IGNORE INTO WMS_TIPOS_PAGO (TIPO, DESCRIPCION) VALUES ('16', 'Puntos'), ('14', 'Gift Card');
