@@ -129,7 +129,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Ecommerce
             // 
             // txtCantidad
             // 
-            this.txtCantidad.Location = new System.Drawing.Point(120, 312);
+            this.txtCantidad.Location = new System.Drawing.Point(136, 312);
             this.txtCantidad.Name = "txtCantidad";
             this.txtCantidad.Properties.Mask.EditMask = "n2";
             this.txtCantidad.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
