@@ -111,3 +111,43 @@ INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
 ('TIPO EXONERACION', '06', 'Transitorio IX'),
 ('TIPO EXONERACION', '07', 'Transitorio XVII'),
 ('TIPO EXONERACION', '99', 'Otros');
+-- tender (frmPayments F12): the parameters the invoicing reads (MDSE "SI" checks the customer's tax
+-- exemption, UMDG "X" prints the generated warranties, TTXT "U" names the print files after the user,
+-- TEID the wait in milliseconds before imprimir.bat prints, RIMP the folder of the print files), the
+-- in-store payment types the store takes, and the invoice (DOCUMENTOS TIENDA / FAC) printed as a ticket
+-- on the PDF printer in format 1101: the store, the invoice number, the customer, the lines, the
+-- total, the payments, the change and the total in words.
+SET NAMES utf8mb4;
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
+('MDSE', 'NO', 'SI: marca las facturas de clientes no exentos'),
+('UMDG', 'N', 'X: imprime las garantias generadas'),
+('TTXT', 'D', 'U: archivo de impresion por usuario; otro valor: por documento'),
+('TEID', '200', 'Espera en milisegundos antes de imprimir el archivo de texto'),
+('RIMP', '/tmp/rallator/', 'Carpeta de los archivos de impresion');
+INSERT IGNORE INTO WMS_TIPOS_PAGO (TIPO, DESCRIPCION) VALUES
+('0', 'Enganche'), ('4', 'Cheque'), ('5', 'Crédito'), ('6', 'Vales y Certificados'), ('8', 'Pronto Pago'),
+('10', 'Depósito'), ('12', 'Exención de Impuestos'), ('15', 'Anticipos'), ('25', 'Transferencia');
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPNC02) VALUES
+('DOCUMENTOS TIENDA', 'FAC', 'Factura', 'PDF', '1101', 1);
+INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (FORMATO, SECUENCIA, ALINEACION, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ATRIBUTOS, LINEA_PADRE) VALUES
+(1101, 1, 0, 1, 'TIENDA', 'DejaVu Sans', 9, '', NULL),
+(1101, 2, 0, 813, '', 'DejaVu Sans', 8, '', NULL),
+(1101, 3, 1, 804, '', 'DejaVu Sans', 8, '', NULL),
+(1101, 4, 2, 810, 'Detalle', 'DejaVu Sans', 8, 'HCh', NULL),
+(1101, 5, 1, 809, '', 'DejaVu Sans', 8, '', NULL),
+(1101, 6, 2, 814, 'Pagos', 'DejaVu Sans', 8, 'C', NULL),
+(1101, 7, 1, 2, '', 'DejaVu Sans', 8, '', NULL),
+(1101, 8, 0, 846, '', 'DejaVu Sans', 8, '', NULL);
+INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO, ALINEACION, ANCHO, LINEAS, TIPO_LETRA, TAMAÑO, ALINEACIONE, ANCHOE, TIPO_LETRAE, TAMAÑOE) VALUES
+(1101, 1, 1, '', 1, 200, 0, 'DejaVu Sans', 9, 1, 200, 'DejaVu Sans', 9),
+(1101, 2, 1, 'Factura: ', 0, 200, 0, 'DejaVu Sans', 8, 0, 200, 'DejaVu Sans', 8),
+(1101, 3, 1, 'Cliente:', 0, 150, 0, 'DejaVu Sans', 8, 0, 150, 'DejaVu Sans', 8),
+(1101, 4, 1, 'Cant', 0, 30, 0, 'DejaVu Sans', 8, 0, 30, 'DejaVu Sans', 8),
+(1101, 4, 2, 'Descripcion', 0, 90, 0, 'DejaVu Sans', 8, 0, 90, 'DejaVu Sans', 8),
+(1101, 4, 3, 'Precio', 2, 60, 0, 'DejaVu Sans', 8, 2, 60, 'DejaVu Sans', 8),
+(1101, 4, 4, 'Total', 2, 60, 0, 'DejaVu Sans', 8, 2, 60, 'DejaVu Sans', 8),
+(1101, 5, 1, 'Total:', 0, 90, 0, 'DejaVu Sans', 8, 0, 90, 'DejaVu Sans', 8),
+(1101, 6, 1, 'Pago', 0, 110, 0, 'DejaVu Sans', 8, 0, 110, 'DejaVu Sans', 8),
+(1101, 6, 2, 'Monto', 2, 90, 0, 'DejaVu Sans', 8, 2, 90, 'DejaVu Sans', 8),
+(1101, 7, 1, 'Vuelto:', 0, 90, 0, 'DejaVu Sans', 8, 0, 90, 'DejaVu Sans', 8),
+(1101, 8, 1, '', 0, 200, 0, 'DejaVu Sans', 8, 0, 200, 'DejaVu Sans', 8);

@@ -27,3 +27,6 @@ for f in schema/*.sql queries/*.sql seed.sql; do
 done
 # The registry values the program reads at its start (Caja, Conexion).
 bash registry.sh
+# The folder of the text files that GENERAR_IMPRESION_POS writes (as the database server's user) and
+# imprimir.bat prints and removes (as the program's user).
+install -d -m 0777 /tmp/rallator

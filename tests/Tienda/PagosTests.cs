@@ -1,0 +1,194 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using RallaTor.BLL;
+using RallaTor.GUI;
+using RallaTor.GUI.Dialogs.MessageBoxes;
+using RallaTor.Tienda.MainForms;
+using RallaTor.Tienda.MainForms.Controls;
+using RallaTor.Tienda.MainForms.Forms;
+using Tests.Impresion;
+using Tests.SolveRo;
+using Xunit;
+
+namespace Tests.Tienda
+{
+    /// <summary>
+    /// The payment screen as the billing screen opens it (F12 on an order): the in-store tenders taken
+    /// through their keys and controls, the invoice posted by F12 (the order, its invoice with its lines,
+    /// the receipt with its payments, in one transaction) and printed, and Esc, which leaves the order
+    /// unbilled. Each test makes its cashier and its products.
+    /// </summary>
+    [Collection("CApp")]
+    public class PagosTests : IDisposable
+    {
+        private readonly string id = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+        private readonly string log = Path.Combine(Path.GetTempPath(), "pagos-" + Guid.NewGuid().ToString("N")) + "/";
+        private readonly List<string> vistos = new List<string>();
+        private readonly BLLServer bll;
+
+        public PagosTests()
+        {
+            Caja.Preparar(log);
+            bll = CApp.bll;
+        }
+
+        public void Dispose()
+        {
+            CApp.bll = bll;
+            Caja.Sql("DELETE FROM TDA_TALONARIOS WHERE SERIE = '" + id + "'");
+            Directory.Delete(log, true);
+        }
+
+        /// <summary>A product of this name, price (tax included) and tax percentage; returns its code.</summary>
+        private string Producto(string descripcion, decimal precio, decimal impuesto)
+        {
+            long sku = 600000000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000000L;
+            string codigo = "P" + sku;
+            Caja.Sql(string.Format(CultureInfo.InvariantCulture,
+                "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, PRECIO, PORC_IMPUESTO, ESTADO) VALUES ({0}, '{1}', '{4}', {2}, {3}, 'A')",
+                sku, codigo, precio, impuesto, descripcion));
+            return codigo;
+        }
+
+        /// <summary>
+        /// The invoice book of register 1 (the test's register) for this test: series id, numbers 1 to `final`,
+        /// `usadas` of them used; it is taken away when the test ends.
+        /// </summary>
+        private void Talonario(long final, long usadas)
+        {
+            Caja.Sql("INSERT INTO TDA_TALONARIOS (CAJA, SERIE, NUMERO_INICIAL, NUMERO_FINAL, ACTUAL, ACTIVO) VALUES (1, '" + id + "', 1, " + final + ", " + usadas + ", 'S')");
+        }
+
+        private static void Escanear(frmMainPOS pos, string codigo)
+        {
+            pos.pos.ctlAddSkus1.txtSku.Text = codigo;
+            pos.pos.ctlAddSkus1.txtSku_KeyPress(null, new KeyPressEventArgs((char)Keys.Enter));
+        }
+
+        private static decimal Numero(object valor)
+        {
+            return Convert.ToDecimal(valor);
+        }
+
+        /// <summary>The tender control that a key opened in the payment panel.</summary>
+        private static T Panel<T>(frmPayments f) where T : Control
+        {
+            return Caja.Field<PanelControl>(f, "panelControl3").Controls.OfType<T>().Single();
+        }
+
+        /// <summary>Types an amount in the cash control's amount row and presses Enter.</summary>
+        private static void Efectivo(frmPayments f, decimal monto)
+        {
+            Caja.Tecla(f, Keys.F3);
+            ctlCash efectivo = Panel<ctlCash>(f);
+            typeof(ctlCash).GetMethod("txtMonto_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(efectivo, new object[] { new TextEdit { EditValue = monto }, new KeyEventArgs(Keys.Return) });
+        }
+
+        private Action<Form> Responder(params Func<Form, bool>[] pasos)
+        {
+            return top =>
+            {
+                Form f = CApp.messageBoxForm != null && CApp.messageBoxForm.Visible ? CApp.messageBoxForm : top;
+                if (f is frmMainPOS || f is frmLogin || f is frmOrderDetail)
+                    return;
+                dlgMessageBox box = f as dlgMessageBox;
+                if (box != null)
+                {
+                    vistos.Add(box.Message.Text);
+                    box.btnAceptar.PerformClick();
+                    return;
+                }
+                foreach (Func<Form, bool> paso in pasos)
+                    if (paso(f))
+                        return;
+                vistos.Add(f.GetType().Name == "MessageBoxForm" ? Ui.Text(f) : f.GetType().Name);
+                f.Close();
+            };
+        }
+
+        private static Func<Form, bool> Paso<T>(Action<T> accion) where T : Form
+        {
+            return f =>
+            {
+                T form = f as T;
+                if (form == null)
+                    return false;
+                accion(form);
+                return true;
+            };
+        }
+
+        /// <summary>
+        /// The order made by `pedido` on the billing screen of this test's cashier, taken to the payment
+        /// screen by F12, where `cobro` runs; returns the order's number.
+        /// </summary>
+        private decimal Cobrando(Action<frmMainPOS> pedido, Action<frmPayments> cobro, params Func<Form, bool>[] pasos)
+        {
+            return Ui.Run(() =>
+            {
+                try
+                {
+                    frmMainPOS pos = Caja.Facturacion(id);
+                    pedido(pos);
+                    decimal documento = pos.Order;
+                    Caja.Tecla(pos, Keys.F12);
+                    return documento;
+                }
+                finally { Caja.Cerrar(); }
+            }, Responder(new[] { Paso<frmPayments>(f =>
+            {
+                try { cobro(f); }
+                catch (Exception ex) { vistos.Add(ex.ToString()); }
+                if (f.Visible)
+                {
+                    vistos.Add("frmPayments");
+                    f.btnCancelar.PerformClick();
+                }
+            }) }.Concat(pasos).ToArray()));
+        }
+
+        #region Job 3 and 20: cash, the invoice posted and printed
+
+        [Fact]
+        public void UnaVentaEnEfectivoFacturaConSusLineasYSuPagoYLaImprime()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            string faja = Producto("Faja", 500m, 13m);
+            Talonario(1000, 41);
+            string[] antes = PdfPrinter.Jobs();
+            object vuelto = null;
+
+            decimal pedido = Cobrando(pos => { Escanear(pos, camisa); Escanear(pos, faja); }, f =>
+            {
+                Efectivo(f, 2000m);
+                vuelto = f.rowVuelto.Properties.Value;
+                Caja.Tecla(f, Keys.F12);
+            });
+
+            Assert.Empty(vistos);
+            Assert.Equal(370m, Numero(vuelto));
+            object factura = Caja.Sql("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido + " AND TIPO_DOCUMENTO = 'F'");
+            Assert.Equal(id + "-42 1630.00", Caja.Sql("SELECT CONCAT(SERIE, '-', NO_DOCUMENTO, ' ', ROUND(TOTAL, 2)) FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + factura));
+            Assert.Equal(42m, Numero(Caja.Sql("SELECT ACTUAL FROM TDA_TALONARIOS WHERE SERIE = '" + id + "'")));
+            Assert.Equal(2m, Numero(Caja.Sql("SELECT COUNT(1) FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + factura)));
+            Assert.Equal(2m, Numero(Caja.Sql("SELECT SUM(FACTURADO) FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + pedido)));
+            Assert.Equal("3 1630.00 2000.00", Caja.Sql("SELECT CONCAT(P.TIPO_PAGO, ' ', ROUND(P.VALOR, 2), ' ', ROUND(P.PAGADO, 2)) FROM WMS_PAGO_DOCUMENTOS P, DOC_ABONO_DOCUMENTOS A WHERE P.DOCUMENTO = A.RECIBO AND A.DOCUMENTO = " + factura));
+            Assert.Equal(new[]
+            {
+                "TIENDA", "Factura: " + id + "-42", "Cliente: CONSUMIDOR FINAL", "Detalle", "Cant Descripcion Precio Total",
+                "1.00 Camisa 1130.00 1130.00", "1.00 Faja 500.00 500.00", "Total: 1630.00", "Efectivo 1630.00",
+                "Vuelto: 370.00", "MIL SEISCIENTOS TREINTA CON", "00/100"
+            }, PdfPrinter.Impreso(antes));
+        }
+
+        #endregion
+    }
+}
