@@ -413,7 +413,7 @@ namespace RallaTor.BLL
             catch (Exception ex)
             {
                 if (ex.InnerException != null)
-                    throw new Exception("Error en el llamado al metodo: " + methodName + " del modulo: " + moduleName + " error: " + ex.InnerException);
+                    throw new Exception("Error en el llamado al metodo: " + methodName + " del modulo: " + moduleName + " error: " + ex.InnerException.Message);
                 throw new Exception("Error en el llamado al metodo: " + methodName + " del modulo: " + moduleName + " error: " + ex.Message);
             }
         }

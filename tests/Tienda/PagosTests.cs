@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using RallaTor.BLL;
+using RallaTor.DAL;
 using RallaTor.GUI;
 using RallaTor.GUI.Dialogs.MessageBoxes;
 using RallaTor.Tienda.MainForms;
@@ -154,6 +155,31 @@ namespace Tests.Tienda
             }) }.Concat(pasos).ToArray()));
         }
 
+        /// <summary>
+        /// A business layer whose parameters named here read the value given (the rest as stored): the
+        /// store's settings of one test.
+        /// </summary>
+        private class Parametros : BLLServer
+        {
+            public Parametros(params string[] paresNombreValor)
+            {
+                DefaultConnName = "Oracle.POS";
+                LoadModules("General", DefaultConnName);
+                IDAL general = (IDAL)((ModuleDef)loadModules["General" + DefaultConnName]).module;
+                string casos = "";
+                for (int i = 0; i < paresNombreValor.Length; i += 2)
+                    casos += " WHEN '" + paresNombreValor[i] + "' THEN '" + paresNombreValor[i + 1] + "'";
+                general.QueryMap["GetParam"] = "SELECT CASE '&Param&'" + casos + " ELSE (SELECT VALOR FROM CG_PARAMETERS WHERE PARAMETRO = '&Param&') END FROM DUAL";
+            }
+        }
+
+        /// <summary>The documents of these types made from the order: its invoices (F) and their receipts (R).</summary>
+        private static decimal Documentos(decimal pedido)
+        {
+            return Numero(Caja.Sql("SELECT COUNT(1) FROM WMS_DOCUMENTOS F WHERE F.DOCUMENTO_PADRE = " + pedido +
+                " OR F.DOCUMENTO_PADRE IN (SELECT D.DOCUMENTO FROM WMS_DOCUMENTOS D WHERE D.DOCUMENTO_PADRE = " + pedido + ")"));
+        }
+
         #region Job 3 and 20: cash, the invoice posted and printed
 
         [Fact]
@@ -189,6 +215,111 @@ namespace Tests.Tienda
             }, PdfPrinter.Impreso(antes));
         }
 
+        [Fact]
+        public void ConEfectivoMenorAlTotalNoSeFacturaYEscAnulaElPago()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            object abonado = null, abonadoDespues = null;
+            int cobros = 0;
+
+            decimal pedido = Ui.Run(() =>
+            {
+                try
+                {
+                    frmMainPOS pos = Caja.Facturacion(id);
+                    Escanear(pos, camisa);
+                    Caja.Tecla(pos, Keys.F12);
+                    Caja.Tecla(pos, Keys.F12);
+                    return pos.Order;
+                }
+                finally { Caja.Cerrar(); }
+            }, Responder(Paso<frmPayments>(f =>
+            {
+                if (cobros++ == 0)
+                {
+                    Efectivo(f, 1000m);
+                    abonado = f.rowAbonado.Properties.Value;
+                    Caja.Tecla(f, Keys.F12);
+                }
+                else
+                    abonadoDespues = f.rowAbonado.Properties.Value;
+                Caja.Tecla(f, Keys.Escape);
+            })));
+
+            Assert.Equal(new[] { "El total de la factura es mayor al total abonado" }, vistos);
+            Assert.Equal(2, cobros);
+            Assert.Equal(1000m, Numero(abonado));
+            Assert.Equal(0m, Numero(abonadoDespues));
+            Assert.Equal(0m, Documentos(pedido));
+            Assert.Equal(1m, Numero(Caja.Sql("SELECT SITUACION FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + pedido)));
+        }
+
+        [Fact]
+        public void UnTalonarioAgotadoNoFacturaYUnoVencidoNoCobra()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            Talonario(50, 50);
+
+            decimal pedido = Cobrando(pos => Escanear(pos, camisa), f =>
+            {
+                Efectivo(f, 1130m);
+                Caja.Tecla(f, Keys.F12);
+            });
+            object usadas = Caja.Sql("SELECT ACTUAL FROM TDA_TALONARIOS WHERE SERIE = '" + id + "'");
+            Caja.Sql("UPDATE TDA_TALONARIOS SET ACTUAL = 10, VENCE = ADDDATE(CURDATE(), -1) WHERE SERIE = '" + id + "'");
+            bool cobro = false;
+            Cobrando(pos => Escanear(pos, camisa), f => cobro = f.Visible);
+
+            Assert.Equal(new[]
+            {
+                "Quedan 0 facturas disponibles en el talonario",
+                "Error en el llamado al metodo: Facturacion del modulo: PDV error: El talonario de facturas de la caja esta agotado o vencido\rFACTURA/RECIBO NO CREADA(0)",
+                "frmPayments",
+                "Ya no hay màs facturas disponibles en el talonario vigente"
+            }, vistos);
+            Assert.False(cobro);
+            Assert.Equal(0m, Documentos(pedido));
+            Assert.Equal(50m, Numero(usadas));
+        }
+
+        #endregion
+
+        #region Job 20: credit on account (F5)
+
+        [Fact]
+        public void ElCreditoDejaLaFacturaConSaldoYVencimientoSinRecibo()
+        {
+            Caja.Cajero(id);
+            string faja = Producto("Faja", 500m, 13m);
+            long socio = 700000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000L;
+            Caja.Sql("INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, LIMITE_CREDITO, PLAZO_PAGO, CREDITO, CLIENTE) VALUES (" + socio + ", 'N" + socio + "', 'CREDITO " + id + "', 1000, 30, 'S', 'S')");
+            Caja.Sql("INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, TIPO_DOCUMENTO, SITUACION, TOTAL, SALDO) VALUES (" + socio + ", " + socio + ", 'F', 3, 300, 300)");
+            CApp.bll = new Parametros("NSCF", socio.ToString());
+            string[] antes = PdfPrinter.Jobs();
+
+            decimal pedido = Cobrando(pos => Escanear(pos, faja), f => Caja.Tecla(f, Keys.F5));
+            string[] impreso = PdfPrinter.Impreso(antes);
+            decimal otro = Cobrando(pos => Escanear(pos, faja), f => Caja.Tecla(f, Keys.F5));
+
+            // The second invoice goes over what is left (700 less 500): the cashier, who holds the
+            // authorization of invoices over the limit (AutFacSLimite), is warned and leaves it on credit.
+            Assert.Equal(new[]
+            {
+                "Esta seguro de dejar la factura a crédito?",
+                "El total de la factura excede al crédito disponible para el cliente", "Esta seguro de dejar la factura a crédito?"
+            }, vistos);
+            string vence = " " + DateTime.Today.AddDays(30).ToString("yyyy-MM-dd") + " 0";
+            Func<decimal, object> factura = p => Caja.Sql("SELECT CONCAT(ROUND(F.SALDO, 2), ' ', DATE_FORMAT(F.FECHA_VENCIMIENTO, '%Y-%m-%d'), ' ', " +
+                "(SELECT COUNT(1) FROM DOC_ABONO_DOCUMENTOS A WHERE A.DOCUMENTO = F.DOCUMENTO)) FROM WMS_DOCUMENTOS F WHERE F.DOCUMENTO_PADRE = " + p);
+            Assert.Equal("500.00" + vence, factura(pedido));
+            Assert.Equal("500.00" + vence, factura(otro));
+            Assert.Contains("Cliente: CREDITO " + id, impreso);
+            Assert.Contains("Total: 500.00", impreso);
+        }
+
         #endregion
     }
 }
+
