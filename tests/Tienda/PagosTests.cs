@@ -284,6 +284,48 @@ namespace Tests.Tienda
             Assert.Equal(50m, Numero(usadas));
         }
 
+        [Fact]
+        public void EnEstiloCorporativoLaFacturaSeEscribeEnTextoQueImprimirBatImprime()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            Talonario(1000, 7);
+            // The program starts imprimir.bat beside itself (Application.StartupPath): under the test runner,
+            // beside the runner, where the test puts the one the build ships for as long as it runs.
+            string bat = Path.Combine(Application.StartupPath, "imprimir.bat");
+            bool puesto = !File.Exists(bat);
+            if (puesto)
+                System.Diagnostics.Process.Start("ln", "-s \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "imprimir.bat") + "\" \"" + bat + "\"").WaitForExit();
+            string salida = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
+            Caja.Sql("UPDATE CG_REF_CODES SET RV_MPNC03 = 3 WHERE RV_DOMAIN = 'DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'FAC'");
+            decimal pedido;
+            try
+            {
+                pedido = Cobrando(pos => Escanear(pos, camisa), f =>
+                {
+                    Efectivo(f, 1200m);
+                    Caja.Tecla(f, Keys.F12);
+                });
+            }
+            finally
+            {
+                Caja.Sql("UPDATE CG_REF_CODES SET RV_MPNC03 = NULL WHERE RV_DOMAIN = 'DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'FAC'");
+                if (puesto)
+                    File.Delete(bat);
+            }
+
+            Assert.Empty(vistos);
+            object factura = Caja.Sql("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido + " AND TIPO_DOCUMENTO = 'F'");
+            Assert.Equal(id + "-8", Caja.Sql("SELECT CONCAT(SERIE, '-', NO_DOCUMENTO) FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + factura));
+            // The job CUPS printed is named after the text file; imprimir.bat removed the file once printed.
+            string pdf = null;
+            for (int i = 0; i < 300 && pdf == null; i++, System.Threading.Thread.Sleep(100))
+                pdf = Directory.Exists(salida) ? Directory.GetFiles(salida, factura + ".txt*.pdf").FirstOrDefault() : null;
+            Assert.NotNull(pdf);
+            Assert.False(File.Exists("/tmp/rallator/" + factura + ".txt"));
+            File.Delete(pdf);
+        }
+
         #endregion
 
         #region Job 20: credit on account (F5)
