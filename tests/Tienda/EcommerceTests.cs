@@ -138,8 +138,12 @@ namespace Tests.Tienda
             Assert.Equal(new[] { "AZUL M 2" }, articulos);
             Assert.Equal("EC", Estado(orden));
             Assert.Equal(cajero, Caja.Sql("SELECT CUSUARIO_ENTREGA FROM EC_ORDENES WHERE CNUM_ORDEN = '" + orden + "'"));
+            // The delivery document (format 3042): the invoice that billed the order.
             string[] impreso = Tests.Impresion.PdfPrinter.Impreso(antes);
-            Assert.Contains(impreso, l => l.Contains(id.Substring(0)));
+            Assert.Equal("CLICK AND COLLECT - ENTREGA", impreso[0]);
+            Assert.Contains("Factura: E-" + id, impreso);
+            Assert.Contains("Cliente: CONSUMIDOR FINAL", impreso);
+            Assert.Contains("Total: 113.00", impreso);
         }
 
         [Fact]
@@ -225,7 +229,7 @@ namespace Tests.Tienda
             Assert.Equal(2, hoja.Length);
             Assert.Contains(orden, hoja[1].Split('\t'));
             Assert.Equal("EC", Estado(orden));
-            Assert.NotEmpty(Tests.Impresion.PdfPrinter.Impreso(antes));
+            Assert.Contains("Total: 80.00", Tests.Impresion.PdfPrinter.Impreso(antes));
         }
 
         private static IEnumerable<Control> Todos(Control c)
