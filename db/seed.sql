@@ -185,3 +185,6 @@ INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO
 (1101, 6, 2, 'Monto', 2, 90, 0, 'DejaVu Sans', 8, 2, 90, 'DejaVu Sans', 8),
 (1101, 7, 1, 'Vuelto:', 0, 90, 0, 'DejaVu Sans', 8, 0, 90, 'DejaVu Sans', 8),
 (1101, 8, 1, '', 0, 200, 0, 'DejaVu Sans', 8, 0, 200, 'DejaVu Sans', 8);
+-- screens: the reprint console reads the print style of the invoice's reference row as a number (RV_MPNC03; 0
+-- the ticket), where the payment screen takes a missing one as 0.
+UPDATE CG_REF_CODES SET RV_MPNC03 = 0 WHERE RV_DOMAIN = 'DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'FAC' AND RV_MPNC03 IS NULL;

@@ -31,7 +31,7 @@ namespace Tests.Tienda
 
         /// <summary>
         /// A processed invoice of the cashier's shift on register 1: one line of a product of this price (tax
-        /// included, 13%), paid in cash; returns its document.
+        /// included, 13%), paid in cash through its receipt; returns its document.
         /// </summary>
         protected long Factura(string cajero, long jornada, string subtipo, string serie, string numero, decimal precio)
         {
@@ -48,9 +48,17 @@ namespace Tests.Tienda
             Caja.Sql(string.Format(CultureInfo.InvariantCulture,
                 "INSERT INTO WMS_SKUS_X_DOCUMENTO (DOCUMENTO, LINEA, SKU, PRECIO_UNITARIO, IMPUESTO, CANTIDAD, DESCUENTO, SITUACION_SKU, CREADO_POR) VALUES ({0}, 1, {1}, {2}, {3}, 1, 0, 1, '{4}')",
                 documento, sku, precio - impuesto, impuesto, cajero));
+            // Paid in cash (3) on a receipt of the shift that pays the invoice, as the payment screen posts it.
+            long recibo = Convert.ToInt64(Caja.Sql("SELECT WMS_S_DOCUMENTO.NEXTVAL FROM DUAL"));
             Caja.Sql(string.Format(CultureInfo.InvariantCulture,
-                "INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, TIPO_PAGO, LINEA, VALOR, PAGADO, TASA_CAMBIO, MONEDA, VALOR_MONEDA, FECHA) VALUES ({0}, 1, 1, {1}, {1}, 1, 1, {1}, SYSDATE)",
-                documento, precio));
+                "INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, TIPO_DOCUMENTO, FECHA_EMISION, TOTAL, SALDO, SITUACION, CREADO_POR, CAJA, JORNADA, DOCUMENTO_PADRE) " +
+                "VALUES ({0}, 1, 'R', SYSDATE, {1}, 0, 3, '{2}', 1, {3}, {4})",
+                recibo, precio, cajero, jornada, documento));
+            Caja.Sql(string.Format(CultureInfo.InvariantCulture,
+                "INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, TIPO_PAGO, LINEA, VALOR, PAGADO, TASA_CAMBIO, MONEDA, VALOR_MONEDA, FECHA) VALUES ({0}, 3, 1, {1}, {1}, 1, 1, {1}, SYSDATE)",
+                recibo, precio));
+            Caja.Sql(string.Format(CultureInfo.InvariantCulture,
+                "INSERT INTO DOC_ABONO_DOCUMENTOS (RECIBO, DOCUMENTO, VALOR, TIPO_DOCUMENTO) VALUES ({0}, {1}, {2}, 'F')", recibo, documento, precio));
             return documento;
         }
 

@@ -33,6 +33,7 @@ namespace Tests.Tienda
         /// <summary>The console of the cashier with this password: the log-in with ReImpresiones chosen.</summary>
         private static frmRePrinting Consola(string clave)
         {
+            Caja.Cerrar();
             Caja.Entrar(Caja.Login("ReImpresiones"), clave);
             return Application.OpenForms.OfType<frmRePrinting>().Single();
         }
@@ -77,6 +78,31 @@ namespace Tests.Tienda
             Assert.Equal("Documento: 2002", impreso[0]);
             Assert.Contains("Total: 113.00", impreso);
             Assert.Equal(1m, Convert.ToDecimal(Caja.Sql("SELECT COUNT(1) FROM TDA_BITACORA_REIMPRESION WHERE DOCUMENTO = " + documento + " AND USUARIO = '" + cajero + "'")));
+        }
+
+        [Fact]
+        public void UnaFacturaSeReimprimeEnSuTiquete()
+        {
+            string cajero = Caja.Cajero(id);
+            long documento = Factura(cajero, Jornada(cajero), "", serie, "1501", 113m);
+            object sku = Caja.Sql("SELECT SKU FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + documento);
+            string[] antes = Tests.Impresion.PdfPrinter.Jobs();
+            Ui.Run(() =>
+            {
+                frmRePrinting consola = Consola("clave" + id);
+                Buscar(consola, "1501");
+                Caja.Tecla(consola, Keys.F3);
+                Caja.Cerrar();
+                return 0;
+            }, Respuestas(Otra));
+
+            Assert.Empty(vistos);
+            Assert.Equal(new[]
+            {
+                "TIENDA", "Factura: " + serie + "-1501", "Cliente: CONSUMIDOR FINAL", "Detalle", "Cant Descripcion Precio Total",
+                "1.00 Producto 113.00 113.00", sku.ToString(), "Total: 113.00", "Efectivo 113.00", "Vuelto: 0.00", "CIENTO TRECE CON 00/100"
+            }, Tests.Impresion.PdfPrinter.Impreso(antes));
+            Assert.Equal(1m, Convert.ToDecimal(Caja.Sql("SELECT COUNT(1) FROM TDA_BITACORA_REIMPRESION WHERE DOCUMENTO = " + documento)));
         }
 
         [Fact]
