@@ -106,6 +106,33 @@ namespace Tests.Tienda
         }
 
         [Fact]
+        public void LasNotasDeCreditoDeUnaFacturaSeReimprimen()
+        {
+            string cajero = Caja.Cajero(id);
+            long factura = Factura(cajero, Jornada(cajero), "", serie, "1601", 113m);
+            long nota = Convert.ToInt64(Caja.Sql("SELECT WMS_S_DOCUMENTO.NEXTVAL FROM DUAL"));
+            Caja.Sql("INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, TIPO_DOCUMENTO, SERIE, NO_DOCUMENTO, FECHA_EMISION, TOTAL, SITUACION, CREADO_POR, DOCUMENTO_PADRE) VALUES (" +
+                     nota + ", 1, 'N', 'NC', '77', SYSDATE, 113, 3, '" + cajero + "', " + factura + ")");
+            Caja.Sql("INSERT INTO WMS_SKUS_X_DOCUMENTO (DOCUMENTO, LINEA, SKU, PRECIO_UNITARIO, IMPUESTO, CANTIDAD, DESCUENTO, SITUACION_SKU) SELECT " + nota +
+                     ", LINEA, SKU, PRECIO_UNITARIO, IMPUESTO, CANTIDAD, DESCUENTO, SITUACION_SKU FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + factura);
+            string[] antes = Tests.Impresion.PdfPrinter.Jobs();
+            Ui.Run(() =>
+            {
+                frmRePrinting consola = Consola("clave" + id);
+                Buscar(consola, "1601");
+                Caja.Tecla(consola, Keys.F6);
+                Caja.Cerrar();
+                return 0;
+            }, Respuestas(Otra));
+
+            Assert.Empty(vistos);
+            string[] impreso = Tests.Impresion.PdfPrinter.Impreso(antes);
+            Assert.Equal(new[] { "NOTA DE CREDITO", "Nota de credito: NC-77", "Cliente: CONSUMIDOR FINAL" }, impreso.Take(3));
+            Assert.Contains("Total: 113.00", impreso);
+            Assert.Equal(1m, Convert.ToDecimal(Caja.Sql("SELECT COUNT(1) FROM TDA_BITACORA_REIMPRESION WHERE DOCUMENTO = " + nota)));
+        }
+
+        [Fact]
         public void SinAccesoOConElNumeroDeOtraFacturaNoSeCambiaNiSeImprime()
         {
             // A cashier who holds the reprint console but not the change of number.
