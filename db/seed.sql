@@ -207,3 +207,17 @@ INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO
 (1301, 4, 3, 'Precio', 2, 60, 0, 'DejaVu Sans', 8, 2, 60, 'DejaVu Sans', 8),
 (1301, 4, 4, 'Total', 2, 60, 0, 'DejaVu Sans', 8, 2, 60, 'DejaVu Sans', 8),
 (1301, 5, 1, 'Total:', 0, 90, 0, 'DejaVu Sans', 8, 0, 90, 'DejaVu Sans', 8);
+-- screens: a receipt prints as a ticket on the PDF printer in format 1401 (frmRePrinting F10): its number,
+-- customer and amount.
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPNC02, RV_MPNC03) VALUES
+('DOCUMENTOS TIENDA', 'RP', 'Recibo', 'PDF', '1401', 1, 0);
+INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (FORMATO, SECUENCIA, ALINEACION, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ATRIBUTOS, LINEA_PADRE) VALUES
+(1401, 1, 0, 1, 'RECIBO', 'DejaVu Sans', 9, '', NULL),
+(1401, 2, 0, 813, '', 'DejaVu Sans', 8, '', NULL),
+(1401, 3, 1, 804, '', 'DejaVu Sans', 8, '', NULL),
+(1401, 4, 1, 809, '', 'DejaVu Sans', 8, '', NULL);
+INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO, ALINEACION, ANCHO, LINEAS, TIPO_LETRA, TAMAÑO, ALINEACIONE, ANCHOE, TIPO_LETRAE, TAMAÑOE) VALUES
+(1401, 1, 1, '', 1, 200, 0, 'DejaVu Sans', 9, 1, 200, 'DejaVu Sans', 9),
+(1401, 2, 1, 'Recibo: ', 0, 200, 0, 'DejaVu Sans', 8, 0, 200, 'DejaVu Sans', 8),
+(1401, 3, 1, 'Cliente:', 0, 150, 0, 'DejaVu Sans', 8, 0, 150, 'DejaVu Sans', 8),
+(1401, 4, 1, 'Monto:', 0, 90, 0, 'DejaVu Sans', 8, 0, 90, 'DejaVu Sans', 8);

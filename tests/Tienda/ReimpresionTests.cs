@@ -106,7 +106,7 @@ namespace Tests.Tienda
         }
 
         [Fact]
-        public void LasNotasDeCreditoDeUnaFacturaSeReimprimen()
+        public void LasNotasDeCreditoDeUnaFacturaYSuReciboSeReimprimen()
         {
             string cajero = Caja.Cajero(id);
             long factura = Factura(cajero, Jornada(cajero), "", serie, "1601", 113m);
@@ -130,6 +130,25 @@ namespace Tests.Tienda
             Assert.Equal(new[] { "NOTA DE CREDITO", "Nota de credito: NC-77", "Cliente: CONSUMIDOR FINAL" }, impreso.Take(3));
             Assert.Contains("Total: 113.00", impreso);
             Assert.Equal(1m, Convert.ToDecimal(Caja.Sql("SELECT COUNT(1) FROM TDA_BITACORA_REIMPRESION WHERE DOCUMENTO = " + nota)));
+
+            // A receipt, found on its own tab (F10) and reprinted with F12.
+            Caja.Sql("UPDATE WMS_DOCUMENTOS SET SERIE = '" + serie + "', NO_DOCUMENTO = '1602' WHERE TIPO_DOCUMENTO = 'R' AND DOCUMENTO_PADRE = " + factura);
+            antes = Tests.Impresion.PdfPrinter.Jobs();
+            Ui.Run(() =>
+            {
+                frmRePrinting consola = Consola("clave" + id);
+                Caja.Tecla(consola, Keys.F10);
+                Caja.Field<DevExpress.XtraVerticalGrid.Rows.MultiEditorRow>(consola, "rowRecibo").PropertiesCollection[0].Value = serie;
+                DevExpress.XtraEditors.TextEdit editor = new DevExpress.XtraEditors.TextEdit { EditValue = "1602", Text = "1602" };
+                typeof(frmRePrinting).GetMethod("repRecibo_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(consola, new object[] { editor, new KeyEventArgs(Keys.Enter) });
+                Caja.Tecla(consola, Keys.F12);
+                Caja.Cerrar();
+                return 0;
+            }, Respuestas(Otra));
+
+            Assert.Empty(vistos);
+            Assert.Equal(new[] { "RECIBO", "Recibo: " + serie + "-1602", "Cliente: CONSUMIDOR FINAL", "Monto: 113.00" }, Tests.Impresion.PdfPrinter.Impreso(antes));
         }
 
         [Fact]
