@@ -106,6 +106,28 @@ namespace Tests.Tienda
         }
 
         [Fact]
+        public void UnaFacturaDeExportacionSeReimprimeComoDocumentoDeTexto()
+        {
+            string cajero = Caja.Cajero(id);
+            long documento = Factura(cajero, Jornada(cajero), "E", serie, "1701", 113m);
+            string[] antes = Tests.Impresion.PdfPrinter.Jobs();
+            Ui.Run(() =>
+            {
+                frmRePrinting consola = Consola("clave" + id);
+                Buscar(consola, "1701");
+                Caja.Tecla(consola, Keys.F3);
+                Caja.Cerrar();
+                return 0;
+            }, Respuestas(Otra));
+
+            Assert.Empty(vistos);
+            string[] impreso = Tests.Impresion.PdfPrinter.Impreso(antes);
+            Assert.Equal(new[] { "TIENDA", "Factura: " + serie + "-1701" }, impreso.Take(2));
+            Assert.Contains("Total: 113.00", impreso);
+            Assert.Equal(1m, Convert.ToDecimal(Caja.Sql("SELECT COUNT(1) FROM TDA_BITACORA_REIMPRESION WHERE DOCUMENTO = " + documento)));
+        }
+
+        [Fact]
         public void LasNotasDeCreditoDeUnaFacturaYSuReciboSeReimprimen()
         {
             string cajero = Caja.Cajero(id);
