@@ -33,6 +33,7 @@ namespace Tests.Tienda
         /// <summary>The console of the cashier with this password: the log-in with ReImpresiones chosen.</summary>
         private static frmRePrinting Consola(string clave)
         {
+            Caja.Cerrar();
             Caja.Entrar(Caja.Login("ReImpresiones"), clave);
             return Application.OpenForms.OfType<frmRePrinting>().Single();
         }
@@ -77,6 +78,99 @@ namespace Tests.Tienda
             Assert.Equal("Documento: 2002", impreso[0]);
             Assert.Contains("Total: 113.00", impreso);
             Assert.Equal(1m, Convert.ToDecimal(Caja.Sql("SELECT COUNT(1) FROM TDA_BITACORA_REIMPRESION WHERE DOCUMENTO = " + documento + " AND USUARIO = '" + cajero + "'")));
+        }
+
+        [Fact]
+        public void UnaFacturaSeReimprimeEnSuTiquete()
+        {
+            string cajero = Caja.Cajero(id);
+            long documento = Factura(cajero, Jornada(cajero), "", serie, "1501", 113m);
+            object sku = Caja.Sql("SELECT SKU FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + documento);
+            string[] antes = Tests.Impresion.PdfPrinter.Jobs();
+            Ui.Run(() =>
+            {
+                frmRePrinting consola = Consola("clave" + id);
+                Buscar(consola, "1501");
+                Caja.Tecla(consola, Keys.F3);
+                Caja.Cerrar();
+                return 0;
+            }, Respuestas(Otra));
+
+            Assert.Empty(vistos);
+            Assert.Equal(new[]
+            {
+                "TIENDA", "Factura: " + serie + "-1501", "Cliente: CONSUMIDOR FINAL", "Detalle", "Cant Descripcion Precio Total",
+                "1.00 Producto 113.00 113.00", sku.ToString(), "Total: 113.00", "Efectivo 113.00", "Vuelto: 0.00", "CIENTO TRECE CON 00/100"
+            }, Tests.Impresion.PdfPrinter.Impreso(antes));
+            Assert.Equal(1m, Convert.ToDecimal(Caja.Sql("SELECT COUNT(1) FROM TDA_BITACORA_REIMPRESION WHERE DOCUMENTO = " + documento)));
+        }
+
+        [Fact]
+        public void UnaFacturaDeExportacionSeReimprimeComoDocumentoDeTexto()
+        {
+            string cajero = Caja.Cajero(id);
+            long documento = Factura(cajero, Jornada(cajero), "E", serie, "1701", 113m);
+            string[] antes = Tests.Impresion.PdfPrinter.Jobs();
+            Ui.Run(() =>
+            {
+                frmRePrinting consola = Consola("clave" + id);
+                Buscar(consola, "1701");
+                Caja.Tecla(consola, Keys.F3);
+                Caja.Cerrar();
+                return 0;
+            }, Respuestas(Otra));
+
+            Assert.Empty(vistos);
+            string[] impreso = Tests.Impresion.PdfPrinter.Impreso(antes);
+            Assert.Equal(new[] { "TIENDA", "Factura: " + serie + "-1701" }, impreso.Take(2));
+            Assert.Contains("Total: 113.00", impreso);
+            Assert.Equal(1m, Convert.ToDecimal(Caja.Sql("SELECT COUNT(1) FROM TDA_BITACORA_REIMPRESION WHERE DOCUMENTO = " + documento)));
+        }
+
+        [Fact]
+        public void LasNotasDeCreditoDeUnaFacturaYSuReciboSeReimprimen()
+        {
+            string cajero = Caja.Cajero(id);
+            long factura = Factura(cajero, Jornada(cajero), "", serie, "1601", 113m);
+            long nota = Convert.ToInt64(Caja.Sql("SELECT WMS_S_DOCUMENTO.NEXTVAL FROM DUAL"));
+            Caja.Sql("INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, TIPO_DOCUMENTO, SERIE, NO_DOCUMENTO, FECHA_EMISION, TOTAL, SITUACION, CREADO_POR, DOCUMENTO_PADRE) VALUES (" +
+                     nota + ", 1, 'N', 'NC', '77', SYSDATE, 113, 3, '" + cajero + "', " + factura + ")");
+            Caja.Sql("INSERT INTO WMS_SKUS_X_DOCUMENTO (DOCUMENTO, LINEA, SKU, PRECIO_UNITARIO, IMPUESTO, CANTIDAD, DESCUENTO, SITUACION_SKU) SELECT " + nota +
+                     ", LINEA, SKU, PRECIO_UNITARIO, IMPUESTO, CANTIDAD, DESCUENTO, SITUACION_SKU FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + factura);
+            string[] antes = Tests.Impresion.PdfPrinter.Jobs();
+            Ui.Run(() =>
+            {
+                frmRePrinting consola = Consola("clave" + id);
+                Buscar(consola, "1601");
+                Caja.Tecla(consola, Keys.F6);
+                Caja.Cerrar();
+                return 0;
+            }, Respuestas(Otra));
+
+            Assert.Empty(vistos);
+            string[] impreso = Tests.Impresion.PdfPrinter.Impreso(antes);
+            Assert.Equal(new[] { "NOTA DE CREDITO", "Nota de credito: NC-77", "Cliente: CONSUMIDOR FINAL" }, impreso.Take(3));
+            Assert.Contains("Total: 113.00", impreso);
+            Assert.Equal(1m, Convert.ToDecimal(Caja.Sql("SELECT COUNT(1) FROM TDA_BITACORA_REIMPRESION WHERE DOCUMENTO = " + nota)));
+
+            // A receipt, found on its own tab (F10) and reprinted with F12.
+            Caja.Sql("UPDATE WMS_DOCUMENTOS SET SERIE = '" + serie + "', NO_DOCUMENTO = '1602' WHERE TIPO_DOCUMENTO = 'R' AND DOCUMENTO_PADRE = " + factura);
+            antes = Tests.Impresion.PdfPrinter.Jobs();
+            Ui.Run(() =>
+            {
+                frmRePrinting consola = Consola("clave" + id);
+                Caja.Tecla(consola, Keys.F10);
+                Caja.Field<DevExpress.XtraVerticalGrid.Rows.MultiEditorRow>(consola, "rowRecibo").PropertiesCollection[0].Value = serie;
+                DevExpress.XtraEditors.TextEdit editor = new DevExpress.XtraEditors.TextEdit { EditValue = "1602", Text = "1602" };
+                typeof(frmRePrinting).GetMethod("repRecibo_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(consola, new object[] { editor, new KeyEventArgs(Keys.Enter) });
+                Caja.Tecla(consola, Keys.F12);
+                Caja.Cerrar();
+                return 0;
+            }, Respuestas(Otra));
+
+            Assert.Empty(vistos);
+            Assert.Equal(new[] { "RECIBO", "Recibo: " + serie + "-1602", "Cliente: CONSUMIDOR FINAL", "Monto: 113.00" }, Tests.Impresion.PdfPrinter.Impreso(antes));
         }
 
         [Fact]
