@@ -24,24 +24,12 @@ REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
 ('PDV', 'MontoTrans',
  'SELECT MAX(MONTO) FROM TDA_LOG_TARJETAS WHERE TARJETA = ''&TARJETA&'' AND AUTORIZACION = ''&AUTORIZACION&'' AND REFERENCIA = ''&REFERENCIA&'' AND TIPO = ''Venta'' AND ESTADO = ''Aprobada''');
 
--- The order's situation, which billing checks before posting (3: open, to be billed; frmPayments
--- voids the card payments of an order that is no longer open).
-REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
-('PDV', 'SituacionDocumento',
- 'SELECT SITUACION FROM WMS_DOCUMENTOS WHERE DOCUMENTO = &DOCUMENTO&');
-
--- Mis Puntos (frmNumTarjeta, frmPayments, frmAfiliacion): the points that make a colón (C_Factor, the
--- parameter PTSF, 1 when unset).
-REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
-('PDV', 'C_Factor',
- 'SELECT NVL((SELECT CAST(VALOR AS DECIMAL(18,4)) FROM CG_PARAMETERS WHERE PARAMETRO = ''PTSF''), 1) FROM DUAL');
-
 -- Mis Puntos: the holders kept at the till (WMS_CLIENTES_MIS_PUNTOS) that frmNumTarjeta and frmAfiliacion
 -- read, whether their data must be brought up to date (PTSA S: always when the e-mail is missing or wrong;
--- else when the holder lacks an e-mail or an id), the PLUS club message of a card or id, the card of an
--- order, the technology products that points may not pay, the points a payment may take (no more than what
--- the order still owes), and the PelroTra credit customer behind a card (the holder's id when the holder
--- belongs to PelroTra).
+-- else when the holder lacks an e-mail or an id), the PLUS club message of a card or id, the technology
+-- products that points may not pay, the points a payment may take (no more than what the order still
+-- owes), and the PelroTra credit customer behind a card (the holder's id when the holder belongs to
+-- PelroTra).
 REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
 ('PDV', 'GET_ACTUALIZA_VALUE',
  'SELECT NVL((SELECT VALOR FROM CG_PARAMETERS WHERE PARAMETRO = ''PTSA''), ''N'') FROM DUAL'),
@@ -55,11 +43,32 @@ REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
  'SELECT NVL(EMAIL, '''') FROM WMS_CLIENTES_MIS_PUNTOS WHERE CEDULA = ''&CEDULA&'' ORDER BY FECHA_CREACION DESC LIMIT 1'),
 ('PDV', 'MSJPLUSC',
  'SELECT MAX(''Cliente con membresía PLUS activa'') FROM PLUS_TARJETAS WHERE ESTADO = ''A'' AND (TARJETA = ''&pTARJETA&'' OR CEDULA = ''&pCEDULA&'')'),
-('PDV', 'TarjetaDOC',
- 'SELECT TARJETA1 FROM WMS_DOCUMENTOS WHERE DOCUMENTO = &pDocumento& AND TARJETA1 IS NOT NULL'),
 ('PDV', 'WMS_F_CHEQUEA_SI_E_TECNO',
  'SELECT CASE WHEN EXISTS (SELECT 1 FROM WMS_SKUS_X_DOCUMENTO L, WMS_SKUS K WHERE L.DOCUMENTO = &pDocumento& AND K.SKU = L.SKU AND NVL(K.TECNOLOGIA, ''N'') = ''S'' AND L.USUARIO_ANULO IS NULL) THEN 1 ELSE 0 END FROM DUAL'),
 ('PDV', 'POS_F_APROBACION_PTS',
  'SELECT CASE WHEN &pTOTAL_PTS& <= 0 THEN ''El monto a pagar con puntos debe ser mayor a cero'' WHEN &pTOTAL_PTS& <= (SELECT TOTAL FROM WMS_DOCUMENTOS WHERE DOCUMENTO = &pDOCUMENTO&) - &pTOTAL_X_ABONAR& THEN ''1'' ELSE ''El monto a pagar con puntos excede el saldo del pedido'' END FROM DUAL'),
 ('PDV', 'IXSAVIO_F_CLIENTE_PELROTRA',
  'SELECT MAX(CEDULA) FROM WMS_CLIENTES_MIS_PUNTOS WHERE TARJETA = ''&TARJETA&'' AND PERTENECE_A = ''PelroTra''');
+
+-- Mis Puntos at invoicing: the service's redemption kept with the invoice (WMS_IIDMAESTRO), the points the
+-- invoice earned (WMS_IPtsFACTURA), the holder whose birthday is today (CUMPLEPTS, '0' else), the products
+-- sent to earn points (FacturaMisPuntos one row a product, FacturaDMisPuntos one a line: for the baby club's
+-- cards, TarjetaDPts), and the card's category raised to the highest whose purchases its invoices reach
+-- (PTS_P_SUBIR_CLI_CAT), told once by PTS_F_ACTTIPO ('-1' when it stays).
+REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
+('PDV', 'WMS_IIDMAESTRO',
+ 'INSERT INTO PTS_REDENCIONES (DOCUMENTO, ID_MAESTRO, FECHA) VALUES (&pDOCUMENTO&, ''&pIDMAESTRO&'', SYSDATE)'),
+('PDV', 'WMS_IPtsFACTURA',
+ 'UPDATE WMS_DOCUMENTOS SET PUNTOS = &pPTSGANA& WHERE DOCUMENTO = &pDOCUMENTO&'),
+('PDV', 'CUMPLEPTS',
+ 'SELECT NVL(MAX(CASE WHEN DATE_FORMAT(STR_TO_DATE(FECHA_NAC, ''%m/%d/%Y''), ''%m%d'') = DATE_FORMAT(SYSDATE, ''%m%d'') THEN CONCAT_WS('' '', NOMBRE, APELLIDO1) END), ''0'') FROM WMS_CLIENTES_MIS_PUNTOS WHERE TARJETA = ''&pTARJETA&'''),
+('PDV', 'TarjetaDPts',
+ 'SELECT COUNT(1) FROM PTS_TARJETAS WHERE TARJETA = ''&pTarj&'' AND NVL(CLUB_BEBE, ''N'') = ''S'''),
+('PDV', 'FacturaMisPuntos',
+ 'SELECT K.SKU_ALTERNO, MAX(K.DESCRIPCION), ''GENERAL'', ROUND(SUM(L.CANTIDAD * (L.PRECIO_UNITARIO + NVL(L.IMPUESTO, 0))), 2) FROM WMS_SKUS_X_DOCUMENTO L, WMS_SKUS K WHERE L.DOCUMENTO = &pDocumento& AND K.SKU = L.SKU GROUP BY K.SKU_ALTERNO ORDER BY K.SKU_ALTERNO'),
+('PDV', 'FacturaDMisPuntos',
+ 'SELECT K.SKU_ALTERNO, K.DESCRIPCION, ''GENERAL'', ROUND(L.CANTIDAD * (L.PRECIO_UNITARIO + NVL(L.IMPUESTO, 0)), 2) FROM WMS_SKUS_X_DOCUMENTO L, WMS_SKUS K WHERE L.DOCUMENTO = &pDocumento& AND K.SKU = L.SKU ORDER BY L.LINEA'),
+('PDV', 'PTS_P_SUBIR_CLI_CAT',
+ 'UPDATE PTS_TARJETAS T SET CATEGORIA_ANTERIOR = CATEGORIA, CATEGORIA = NVL((SELECT C.CATEGORIA FROM PTS_CATEGORIAS C WHERE C.COMPRAS_MINIMAS <= (SELECT NVL(SUM(D.TOTAL), 0) FROM WMS_DOCUMENTOS D WHERE D.TARJETA1 = T.TARJETA AND D.TIPO_DOCUMENTO = ''F'') AND C.COMPRAS_MINIMAS > NVL((SELECT A.COMPRAS_MINIMAS FROM PTS_CATEGORIAS A WHERE A.CATEGORIA = T.CATEGORIA), -1) ORDER BY C.COMPRAS_MINIMAS DESC LIMIT 1), CATEGORIA) WHERE TARJETA = ''&pTARJETA&'''),
+('PDV', 'PTS_F_ACTTIPO',
+ 'SELECT CASE WHEN NVL(CATEGORIA, '' '') <> NVL(CATEGORIA_ANTERIOR, NVL(CATEGORIA, '' '')) THEN CONCAT(''Nueva categoría '', CATEGORIA) ELSE ''-1'' END FROM PTS_TARJETAS WHERE TARJETA = ''&pTARJETA&''');

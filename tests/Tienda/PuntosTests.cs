@@ -42,6 +42,7 @@ namespace Tests.Tienda
         public void Dispose()
         {
             servicio.Stop();
+            Caja.Sql("DELETE FROM TDA_TALONARIOS WHERE SERIE = '" + id + "'");
             Directory.Delete(log, true);
         }
 
@@ -98,7 +99,7 @@ namespace Tests.Tienda
         private void Pagar(frmPayments f, string control, decimal monto)
         {
             Control c = f.Controls.Find(control, true).Single();
-            ((DevExpress.XtraVerticalGrid.Rows.EditorRow)c.GetType().GetField("rowMONTO").GetValue(c)).Properties.Value = monto;
+            ((DevExpress.XtraVerticalGrid.Rows.EditorRow)Caja.Field<object>(c, "rowMONTO")).Properties.Value = monto;
             guion.Tecla(f, Keys.F11);
         }
 
@@ -169,6 +170,30 @@ namespace Tests.Tienda
             }, guion.Mensajes);
             Assert.Equal("16|500.00|" + tarjeta, pagos);
             Assert.Equal(100m, servicio.Tarjeta(tarjeta).Disponibles);
+        }
+    
+        [Fact]
+        public void AlFacturarLosPuntosPagadosSeRedimenYLaFacturaAcumulaLosSuyos()
+        {
+            Afiliado(1200m);
+            Caja.Sql("INSERT INTO PTS_TARJETAS (TARJETA, CATEGORIA, ESTADO) VALUES ('" + tarjeta + "', NULL, 'A')");
+            Caja.Sql("INSERT INTO TDA_TALONARIOS (CAJA, SERIE, NUMERO_INICIAL, NUMERO_FINAL, ACTUAL, ACTIVO) VALUES (1, '" + id + "', 1, 1000, 0, 'S')");
+
+            decimal pedido = Cobrar(2260m,
+                Guion.Paso<frmPayments>(f => guion.Tecla(f, Keys.Alt | Keys.O)),
+                LeerTarjeta(tarjeta),
+                Guion.Paso<frmPayments>(f => Pagar(f, "ctlPoints", 500m)),
+                Guion.Paso<frmPayments>(f => Pagar(f, "ctlCash", 1760m)),
+                Guion.Paso<frmPayments>(f => guion.Tecla(f, Keys.F12)));
+
+            object factura = Caja.Sql("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido + " AND TIPO_DOCUMENTO = 'F'");
+            Assert.Equal(new[] { "Cliente: ANA MORA Puntos: 1200 (1200 colones)" }, guion.Mensajes);
+            MisPuntosHost.Tarjetahabiente t = servicio.Tarjeta(tarjeta);
+            Assert.Equal("1222.00|500.00|722.00", t.Acumulados.ToString("F2") + "|" + t.Redimidos.ToString("F2") + "|" + t.Disponibles.ToString("F2"));
+            MisPuntosHost.Redencion redencion = servicio.Redenciones().Single(r => r.Tarjeta == tarjeta);
+            Assert.Equal("500|" + factura + "|True", redencion.Puntos.ToString("0") + "|" + redencion.Factura + "|" + redencion.Confirmada);
+            Assert.Equal(redencion.Id, Caja.Sql("SELECT ID_MAESTRO FROM PTS_REDENCIONES WHERE DOCUMENTO = " + factura));
+            Assert.Equal(22m, Convert.ToDecimal(Caja.Sql("SELECT PUNTOS FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + factura)));
         }
     }
 }
