@@ -56,6 +56,12 @@ namespace Tests.Tienda
         /// <summary>An order of one product at this price (tax included), F12, then the steps; returns the order.</summary>
         private decimal Cobrar(decimal precio, params (Type, Action<Form>)[] pasos)
         {
+            return Cobrar(precio, null, pasos);
+        }
+
+        /// <summary>As Cobrar, with a key pressed on the order before F12.</summary>
+        private decimal Cobrar(decimal precio, Keys? tecla, params (Type, Action<Form>)[] pasos)
+        {
             long sku = 3000000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 1000000000L;
             Caja.Sql("INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, PRECIO, PORC_IMPUESTO, ESTADO) VALUES (" + sku + ", 'M" + sku + "', 'Producto " + id + "', " + precio + ", 13, 'A')");
             return Ui.Run(() =>
@@ -66,6 +72,8 @@ namespace Tests.Tienda
                     pos.pos.ctlAddSkus1.txtSku.Text = "M" + sku;
                     pos.pos.ctlAddSkus1.txtSku_KeyPress(null, new KeyPressEventArgs((char)13));
                     decimal documento = pos.Order;
+                    if (tecla != null)
+                        Caja.Tecla(pos, tecla.Value);
                     Caja.Tecla(pos, Keys.F12);
                     return documento;
                 }
@@ -194,6 +202,37 @@ namespace Tests.Tienda
             Assert.Equal("500|" + factura + "|True", redencion.Puntos.ToString("0") + "|" + redencion.Factura + "|" + redencion.Confirmada);
             Assert.Equal(redencion.Id, Caja.Sql("SELECT ID_MAESTRO FROM PTS_REDENCIONES WHERE DOCUMENTO = " + factura));
             Assert.Equal(22m, Convert.ToDecimal(Caja.Sql("SELECT PUNTOS FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + factura)));
+        }
+    
+        [Fact]
+        public void UnaTarjetaDeRegaloVendidaSeActivaAlFacturarYOtraPagaConSuSaldo()
+        {
+            servicio.AgregarRegalo(tarjeta, false, 0m);
+            servicio.AgregarRegalo(regalo, true, 400m);
+            Caja.Sql("INSERT INTO TDA_TALONARIOS (CAJA, SERIE, NUMERO_INICIAL, NUMERO_FINAL, ACTUAL, ACTIVO) VALUES (1, '" + id + "', 1, 1000, 0, 'S')");
+
+            decimal pedido = Cobrar(1130m, Keys.F9,
+                Guion.Paso<FrmOpciones>(f =>
+                {
+                    Caja.Field<DevExpress.XtraEditors.RadioGroup>(f, "rgOpcion").EditValue = "T";
+                    Caja.Field<DevExpress.XtraEditors.TextEdit>(f, "txtMonto").EditValue = 10000m;
+                    Caja.Field<Control>(f, "txtTarjeta").Text = tarjeta;
+                    guion.Despues(f, "btnAceptar_Click");
+                }),
+                Guion.Paso<frmPayments>(f => guion.Tecla(f, Keys.Alt | Keys.G)),
+                LeerRegalo(regalo),
+                Guion.Paso<frmPayments>(f => Pagar(f, "ctlGiftCard", 300m)),
+                Guion.Paso<frmPayments>(f => Pagar(f, "ctlCash", 10830m)),
+                Guion.Paso<frmPayments>(f => guion.Tecla(f, Keys.F12)));
+
+            object factura = Caja.Sql("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido + " AND TIPO_DOCUMENTO = 'F'");
+            Assert.Empty(guion.Mensajes);
+            Assert.Equal("True|10000.00", servicio.Regalo(tarjeta).Activa + "|" + servicio.Regalo(tarjeta).Saldo.ToString("F2"));
+            Assert.Equal(factura, Caja.Sql("SELECT FACTURA FROM TDA_GIFTCARDS_X_DOCUMENTO WHERE DOCUMENTO = " + pedido + " AND TARJETA = '" + tarjeta + "'"));
+            Assert.Equal(100m, servicio.Regalo(regalo).Saldo);
+            MisPuntosHost.Redencion redencion = servicio.Redenciones().Single(r => r.Tarjeta == regalo);
+            Assert.Equal("300|" + factura + "|True", redencion.Puntos.ToString("0") + "|" + redencion.Factura + "|" + redencion.Confirmada);
+            Assert.Equal(redencion.Id, Caja.Sql("SELECT P.AUTORIZACION FROM WMS_PAGO_DOCUMENTOS P, DOC_ABONO_DOCUMENTOS A WHERE P.DOCUMENTO = A.RECIBO AND A.DOCUMENTO = " + factura + " AND P.TIPO_PAGO = 14"));
         }
     }
 }

@@ -182,6 +182,16 @@ namespace RallaTor.Tienda.MainForms.Forms.GiftCard
 
             if (Program.FrmMainPos.pos.ctlAddSkus1.AgregarSku(sku, 1, monto, null))
             {
+                if (tarjeta)
+                {
+                    // The order's gift cards are activated at the points service when it is invoiced
+                    // (frmPayments, GiftCards).
+                    QueryParams qp = new QueryParams();
+                    qp.AddReplaceParam("pDOCPEDIDO", Program.FrmMainPos.DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO.ToString());
+                    qp.AddReplaceParam("pTARJETA", numero);
+                    qp.AddReplaceParam("pMONTO", monto.ToString(System.Globalization.CultureInfo.InvariantCulture));
+                    CApp.bll.ExecuteSql("GiftCardPedido", qp, "PDV");
+                }
                 GiftCard = tarjeta ? numero : string.Empty;
                 DialogResult = DialogResult.OK;
                 Close();
