@@ -32,6 +32,7 @@ namespace Tests.Tienda
 
         public void Dispose()
         {
+            Caja.Sql("DELETE FROM TDA_TALONARIOS WHERE SERIE = '" + id + "'");
             Directory.Delete(log, true);
         }
 
@@ -69,7 +70,26 @@ namespace Tests.Tienda
         }
 
         [Fact]
-        public void UnCobroAprobadoQuedaEnElReciboYSeAnulaEnLaTerminalSiElPedidoYaNoSeFactura()
+        public void UnCobroAprobadoPagaLaFacturaConSuTarjetaYAutorizacion()
+        {
+            string codigo = Producto(15000m);
+            Caja.Sql("INSERT INTO TDA_TALONARIOS (CAJA, SERIE, NUMERO_INICIAL, NUMERO_FINAL, ACTUAL, ACTIVO) VALUES (1, '" + id + "', 1, 1000, 0, 'S')");
+
+            decimal pedido = Cobrar(codigo,
+                Guion.Paso<frmPayments>(f => guion.Tecla(f, Keys.F2)),
+                Guion.Paso<FrmEmisor2>(f => guion.Tecla(f, Keys.F2)),
+                Guion.Paso<frmPayments>(f => guion.Tecla(f, Keys.F12)));
+
+            object factura = Caja.Sql("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido + " AND TIPO_DOCUMENTO = 'F'");
+            Assert.Empty(guion.Mensajes);
+            string autorizacion = Log("Venta", "AUTORIZACION");
+            Assert.Equal(6, autorizacion.Length);
+            Assert.Equal(pedido + "|15000.0000|Aprobada|411111******1111", Log("Venta", "DOCUMENTO, MONTO, ESTADO, TARJETA"));
+            Assert.Equal("1|15000.00|2|411111******1111|" + autorizacion, Caja.Sql("SELECT CONCAT_WS('|', P.TIPO_PAGO, ROUND(P.VALOR, 2), P.EMISOR, P.TARJETA, P.AUTORIZACION) FROM WMS_PAGO_DOCUMENTOS P, DOC_ABONO_DOCUMENTOS A WHERE P.DOCUMENTO = A.RECIBO AND A.DOCUMENTO = " + factura));
+        }
+
+        [Fact]
+        public void UnCobroAprobadoNoSeDejaConEscYSeAnulaEnLaTerminalSiElPedidoYaNoSeFactura()
         {
             string codigo = Producto(15000m);
             string[] pago = null;
