@@ -15,7 +15,7 @@ using Xunit;
 namespace Tests.Tienda
 {
     /// <summary>
-    /// Loyalty points and gift cards on the payment screen (job 22): Alt+O reads the loyalty card (frmNumTarjeta)
+    /// Loyalty points and gift cards on the payment screen (job 22): Alt+O reads the loyalty card, by its number or its holder's id (frmNumTarjeta),
     /// and its points from the "Mis Puntos" stand-in (stubs/MisPuntos), Alt+G the gift card and its balance
     /// (FrmNumGiftCard); each pays part of the order through its control (ctlPoints, ctlGiftCard).
     /// </summary>
@@ -28,6 +28,7 @@ namespace Tests.Tienda
         private readonly MisPuntosHost servicio = new MisPuntosHost(8090);
         private readonly string tarjeta;
         private readonly string regalo;
+        private readonly string cedula;
 
         public PuntosTests()
         {
@@ -37,6 +38,7 @@ namespace Tests.Tienda
             long n = 6000000000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 1000000000000L;
             tarjeta = n.ToString();
             regalo = "9" + tarjeta.Substring(1);
+            cedula = "1-" + tarjeta.Substring(1, 4) + "-" + tarjeta.Substring(5, 4);
         }
 
         public void Dispose()
@@ -49,8 +51,8 @@ namespace Tests.Tienda
         /// <summary>A loyalty card enrolled at the service and at the till, with these points available.</summary>
         private void Afiliado(decimal disponibles)
         {
-            servicio.Agregar(new MisPuntosHost.Tarjetahabiente { Tarjeta = tarjeta, Cedula = "1-0" + id.Substring(0, 3) + "-0567", Nombre = "ANA", Apellido1 = "MORA", Email = "ana@correo.com", Acumulados = disponibles });
-            Caja.Sql("INSERT INTO WMS_CLIENTES_MIS_PUNTOS (TARJETA, CEDULA, NOMBRE, APELLIDO1, EMAIL, PERTENECE_A, FECHA_CREACION) VALUES ('" + tarjeta + "', '1-0" + id.Substring(0, 3) + "-0567', 'ANA', 'MORA', 'ana@correo.com', 'MisPts', SYSDATE)");
+            servicio.Agregar(new MisPuntosHost.Tarjetahabiente { Tarjeta = tarjeta, Cedula = cedula, Nombre = "ANA", Apellido1 = "MORA", Email = "ana@correo.com", Acumulados = disponibles });
+            Caja.Sql("INSERT INTO WMS_CLIENTES_MIS_PUNTOS (TARJETA, CEDULA, NOMBRE, APELLIDO1, EMAIL, PERTENECE_A, FECHA_CREACION) VALUES ('" + tarjeta + "', '" + cedula + "', 'ANA', 'MORA', 'ana@correo.com', 'MisPts', SYSDATE)");
         }
 
         /// <summary>An order of one product at this price (tax included), F12, then the steps; returns the order.</summary>
@@ -92,6 +94,17 @@ namespace Tests.Tienda
             });
         }
 
+        /// <summary>The holder's id typed into frmNumTarjeta instead of the card, then Enter.</summary>
+        private (Type, Action<Form>) LeerCedula(string numero)
+        {
+            return Guion.Paso<frmNumTarjeta>(f =>
+            {
+                Control txt = Caja.Field<Control>(f, "txtcedula");
+                txt.Text = numero;
+                guion.Despues(f, "txtcedula_KeyDown", txt, new KeyEventArgs(Keys.Enter));
+            });
+        }
+
         /// <summary>The gift card typed into FrmNumGiftCard, then Enter.</summary>
         private (Type, Action<Form>) LeerRegalo(string numero)
         {
@@ -126,7 +139,7 @@ namespace Tests.Tienda
 
             decimal documento = Cobrar(1130m,
                 Guion.Paso<frmPayments>(f => guion.Tecla(f, Keys.Alt | Keys.O)),
-                LeerTarjeta(tarjeta),
+                LeerCedula(cedula),
                 Guion.Paso<frmPayments>(f => Pagar(f, "ctlPoints", 500m)),
                 Guion.Paso<frmPayments>(f => guion.Tecla(f, Keys.Alt | Keys.G)),
                 LeerRegalo(regalo),
