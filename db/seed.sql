@@ -173,3 +173,12 @@ INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO
 (1101, 6, 2, 'Monto', 2, 90, 0, 'DejaVu Sans', 8, 2, 90, 'DejaVu Sans', 8),
 (1101, 7, 1, 'Vuelto:', 0, 90, 0, 'DejaVu Sans', 8, 0, 90, 'DejaVu Sans', 8),
 (1101, 8, 1, '', 0, 200, 0, 'DejaVu Sans', 8, 0, 200, 'DejaVu Sans', 8);
+-- card: the card payment on the bank terminal (frmPayments F2 → FrmEmisor2): the virtual card payment on
+-- (TVAC S) through the Banco Nacional (EMI BNCR), and register 1's BN terminal (issuer 2) on 127.0.0.1.
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
+('TVAC', 'S', 'Pago con tarjeta virtual (S)'),
+('EMI', 'BNCR', 'Emisor de las tarjetas: BNCR Banco Nacional, otro Banco de Costa Rica');
+INSERT IGNORE INTO TDA_TERMINALES_TARJETA (CAJA, EMISOR, HOST, PUERTO, LLAVE) VALUES (1, 2, '127.0.0.1', '5810', 'BNCR0001');
+-- card: the tenders points (16) and gift card (14) of the payment screen (Alt+O, Alt+G), paid through the
+-- "Mis Puntos" service (C_PPTS: http://127.0.0.1:8090/ when its parameters are unset).
+INSERT IGNORE INTO WMS_TIPOS_PAGO (TIPO, DESCRIPCION) VALUES ('16', 'Puntos'), ('14', 'Gift Card');
