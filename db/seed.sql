@@ -182,3 +182,18 @@ INSERT IGNORE INTO TDA_TERMINALES_TARJETA (CAJA, EMISOR, HOST, PUERTO, LLAVE) VA
 -- card: the tenders points (16) and gift card (14) of the payment screen (Alt+O, Alt+G), paid through the
 -- "Mis Puntos" service (C_PPTS: http://127.0.0.1:8090/ when its parameters are unset).
 INSERT IGNORE INTO WMS_TIPOS_PAGO (TIPO, DESCRIPCION) VALUES ('16', 'Puntos'), ('14', 'Gift Card');
+
+-- billeteras: the CrediCuotas (Genesis) web service that C_PGEN names: its user, password and address, the
+-- stand-in stubs/Genesis on 127.0.0.1:8212 (the port App.config gives wsGenesis).
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
+('GENU', 'genesis', 'Usuario del servicio CrediCuotas (Genesis)'),
+('GENC', 'genesis', 'Clave del servicio CrediCuotas (Genesis)'),
+('GENW', 'http://127.0.0.1:8212/ws_genesis/service.asmx', 'Dirección del servicio CrediCuotas (Genesis)');
+-- billeteras: the SINPE Móvil (C_PSINPE: SNPU, SNPC) and Zunify (C_PZUNIFY: ZUNM, ZUNK) credentials of the
+-- store; their addresses stay the queries' defaults, the stand-ins stubs/SinpeMovil (127.0.0.1:8092) and
+-- stubs/Zunify (127.0.0.1:8093).
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
+('SNPU', 'sinpe', 'Usuario del comercio en el servicio SINPE Móvil'),
+('SNPC', 'sinpe', 'Clave del comercio en el servicio SINPE Móvil'),
+('ZUNM', 'comercio', 'Comercio en el servicio Zunify'),
+('ZUNK', 'llave', 'Llave del comercio en el servicio Zunify');
