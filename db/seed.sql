@@ -197,3 +197,23 @@ INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
 ('SNPC', 'sinpe', 'Clave del comercio en el servicio SINPE Móvil'),
 ('ZUNM', 'comercio', 'Comercio en el servicio Zunify'),
 ('ZUNK', 'llave', 'Llave del comercio en el servicio Zunify');
+-- marchamo: the receipt of a marchamo billed (format 5025, also its reprint) and of its void (5026), printed
+-- by GENERAR_IMPRESION_POS from the receipt document: its number, date, customer, total and cashier.
+INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (FORMATO, SECUENCIA, ALINEACION, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ATRIBUTOS, LINEA_PADRE) VALUES
+(5025, 1, 0, 1, 'RECIBO DE MARCHAMO', 'DejaVu Sans', 9, '', NULL),
+(5025, 2, 0, 813, '', 'DejaVu Sans', 8, '', NULL),
+(5025, 3, 0, 802, '', 'DejaVu Sans', 8, '', NULL),
+(5025, 4, 1, 804, '', 'DejaVu Sans', 8, '', NULL),
+(5025, 5, 1, 809, '', 'DejaVu Sans', 8, '', NULL),
+(5025, 6, 1, 819, '', 'DejaVu Sans', 8, '', NULL),
+(5026, 1, 0, 1, 'ANULACION DE MARCHAMO', 'DejaVu Sans', 9, '', NULL),
+(5026, 2, 0, 813, '', 'DejaVu Sans', 8, '', NULL),
+(5026, 3, 1, 809, '', 'DejaVu Sans', 8, '', NULL);
+INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO, ALINEACION, ANCHO, LINEAS, TIPO_LETRA, TAMAÑO, ALINEACIONE, ANCHOE, TIPO_LETRAE, TAMAÑOE) VALUES
+(5025, 2, 1, 'Recibo: ', 0, 200, 0, 'DejaVu Sans', 8, 0, 200, 'DejaVu Sans', 8),
+(5025, 3, 1, 'Fecha: ', 0, 200, 0, 'DejaVu Sans', 8, 0, 200, 'DejaVu Sans', 8),
+(5025, 4, 1, 'Cliente:', 0, 150, 0, 'DejaVu Sans', 8, 0, 150, 'DejaVu Sans', 8),
+(5025, 5, 1, 'Total:', 0, 90, 0, 'DejaVu Sans', 8, 0, 90, 'DejaVu Sans', 8),
+(5025, 6, 1, 'Cajero:', 0, 150, 0, 'DejaVu Sans', 8, 0, 150, 'DejaVu Sans', 8),
+(5026, 2, 1, 'Recibo: ', 0, 200, 0, 'DejaVu Sans', 8, 0, 200, 'DejaVu Sans', 8),
+(5026, 3, 1, 'Total:', 0, 90, 0, 'DejaVu Sans', 8, 0, 90, 'DejaVu Sans', 8);

@@ -24,12 +24,6 @@ REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
 ('PDV', 'MontoTrans',
  'SELECT MAX(MONTO) FROM TDA_LOG_TARJETAS WHERE TARJETA = ''&TARJETA&'' AND AUTORIZACION = ''&AUTORIZACION&'' AND REFERENCIA = ''&REFERENCIA&'' AND TIPO = ''Venta'' AND ESTADO = ''Aprobada''');
 
--- The order's situation, which billing checks before posting (3: open, to be billed; frmPayments
--- voids the card payments of an order that is no longer open).
-REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
-('PDV', 'SituacionDocumento',
- 'SELECT SITUACION FROM WMS_DOCUMENTOS WHERE DOCUMENTO = &DOCUMENTO&');
-
 -- Mis Puntos (frmNumTarjeta, frmPayments, frmAfiliacion): the points that make a colón (C_Factor, the
 -- parameter PTSF, 1 when unset).
 REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES

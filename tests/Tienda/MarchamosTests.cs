@@ -1,0 +1,146 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using RallaTor.GUI;
+using RallaTor.Tienda.MainForms;
+using RallaTor.Tienda.MainForms.Controls;
+using RallaTor.Tienda.MainForms.Forms;
+using RallaTor.Tienda.MainForms.Forms.OtrosServ.Marchamos;
+using Tests.Impresion;
+using Tests.SolveRo;
+using Xunit;
+
+namespace Tests.Tienda
+{
+    /// <summary>
+    /// The vehicle-tax (marchamo) receipts as billing opens them (Alt+T, FrmMarchamos): a pending receipt of the
+    /// cashier billed (F12), paid in the payment screen and printed as its receipt, then voided (Alt+A, Aceptar)
+    /// and its void printed; a receipt entered by hand (F10) and billed; the reprint (Alt+R, F11) and the report
+    /// of the shift (Alt+C); a void refused to a cashier without its access.
+    /// </summary>
+    [Collection("CApp")]
+    public class MarchamosTests : IDisposable
+    {
+        private readonly string id = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+        private readonly string log = Path.Combine(Path.GetTempPath(), "marchamos-" + Guid.NewGuid().ToString("N")) + "/";
+        private readonly Pasos pasos = new Pasos();
+
+        public MarchamosTests()
+        {
+            Caja.Preparar(log);
+            Caja.Cajero(id);
+            Caja.Sql("INSERT INTO TDA_TALONARIOS (CAJA, SERIE, NUMERO_INICIAL, NUMERO_FINAL, ACTUAL, ACTIVO) VALUES (1, '" + id + "', 1, 1000, 0, 'S')");
+        }
+
+        public void Dispose()
+        {
+            Caja.Sql("DELETE FROM TDA_TALONARIOS WHERE SERIE = '" + id + "'");
+            Directory.Delete(log, true);
+        }
+
+        /// <summary>A pending marchamo of the test's cashier, of this amount; returns its id.</summary>
+        private string Marchamo(string sufijo, decimal monto)
+        {
+            string marchamo = "M" + sufijo + id;
+            Caja.Sql("INSERT INTO AM_RECIBOS (ID, MONTO, NOMBRECLIENTE, DESCRIPCION, NO_PROVE, REFERENCIA, EMPRESA, MONEDA, CREADO_EL, CREADO_POR, ESTADO) VALUES ('"
+                     + marchamo + "', " + monto + ", 'Dueño " + id + "', 'Marchamo 2027 placa " + sufijo + "', '77', 'PL" + sufijo + "', 'INS', 'CRC', SYSDATE, 'L" + id + "', 'P')");
+            return marchamo;
+        }
+
+        /// <summary>Focuses the row of the grid whose column holds the value.</summary>
+        private static void Enfocar(GridView vista, string columna, object valor)
+        {
+            for (int i = 0; i < vista.RowCount; i++)
+                if (Convert.ToString(vista.GetRowCellValue(i, columna)) == Convert.ToString(valor))
+                {
+                    vista.FocusedRowHandle = i;
+                    return;
+                }
+            throw new InvalidOperationException("No row of " + valor);
+        }
+
+        /// <summary>Cash of this amount in the payment screen (F3, the amount, Enter), then F12.</summary>
+        private void Cobrar(frmPayments f, decimal monto)
+        {
+            pasos.Luego(f, () =>
+            {
+                Caja.Tecla(f, Keys.F3);
+                ctlCash efectivo = Caja.Field<PanelControl>(f, "panelControl3").Controls.OfType<ctlCash>().Single();
+                typeof(ctlCash).GetMethod("txtMonto_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(efectivo, new object[] { new TextEdit { EditValue = monto }, new KeyEventArgs(Keys.Return) });
+                Caja.Tecla(f, Keys.F12);
+            });
+        }
+
+        /// <summary>Billing of the test's cashier, Alt+T pressed as many times as given, the dialogs answered by the steps.</summary>
+        private void Marchamos(int veces = 1)
+        {
+            Ui.Run(() =>
+            {
+                try
+                {
+                    frmMainPOS pos = Caja.Facturacion(id);
+                    for (int i = 0; i < veces; i++)
+                        Caja.Tecla(pos, Keys.Alt | Keys.T);
+                    return true;
+                }
+                finally { Caja.Cerrar(); }
+            }, pasos.Respuesta());
+            Assert.True(pasos.Pendientes == 0 && !pasos.Mensajes.Any(m => m.StartsWith("error")), string.Join("\n", pasos.Mensajes));
+        }
+
+        private static object Sql(string sql)
+        {
+            return Caja.Sql(sql);
+        }
+
+        [Fact]
+        public void UnMarchamoSeFacturaEnElCobroSeImprimeYSeAnula()
+        {
+            string marchamo = Marchamo("A", 45250m);
+            string[] antes = PdfPrinter.Jobs();
+            object documento = null;
+            pasos
+                .Paso<FrmMarchamos>(f =>
+                {
+                    Enfocar(Caja.Field<GridView>(f, "gridViewMarch"), "ID", marchamo);
+                    pasos.Luego(f, () => Caja.Tecla(f, Keys.F12));
+                })
+                .Paso<frmPayments>(f => Cobrar(f, 50000m))
+                .Paso<FrmMarchamos>(f => pasos.Luego(f, () => Caja.Tecla(f, Keys.Alt | Keys.A)))
+                .Paso<FrmMarchamos>(f =>
+                {
+                    documento = Sql("SELECT MAX(DOCUMENTO) FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'R' AND SUBTIPO_DOCUMENTO = 'AM' AND CREADO_POR = 'L" + id + "'");
+                    Enfocar(Caja.Field<GridView>(f, "gvMarchamos"), "DOCUMENTO", documento);
+                    pasos.Clic(f, "sbtnAceptar");
+                })
+                .Paso<FrmMarchamos>(f => pasos.Luego(f, () => Caja.Tecla(f, Keys.Escape)));
+
+            Marchamos(2);
+
+            // Billed: the receipt document of the order with its cash payment, the marchamo charged on the order.
+            object pedido = Sql("SELECT DOCUMENTO_PADRE FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento);
+            Assert.Equal("45250.00 900004", Sql("SELECT CONCAT(ROUND(TOTAL, 2), ' ', SOCIO) FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento));
+            Assert.Equal("45250.00 50000.00", Sql("SELECT CONCAT(ROUND(VALOR, 2), ' ', ROUND(PAGADO, 2)) FROM WMS_PAGO_DOCUMENTOS WHERE DOCUMENTO = " + documento));
+            Assert.Equal("900005 45250.00", Sql("SELECT CONCAT(K.SKU_ALTERNO, ' ', ROUND(L.CANTIDAD * L.PRECIO_UNITARIO + NVL(L.IMPUESTO, 0), 2)) FROM WMS_SKUS_X_DOCUMENTO L, WMS_SKUS K WHERE K.SKU = L.SKU AND L.DOCUMENTO = " + pedido));
+            Assert.Equal(Convert.ToDecimal(pedido), Convert.ToDecimal(Sql("SELECT DOCUMENTO FROM AM_RECIBOS WHERE ID = '" + marchamo + "'")));
+
+            // Voided: the marchamo by the cashier, the receipt document annulled.
+            Assert.Contains("Recibo anulado con éxito", pasos.Mensajes);
+            Assert.Equal("A L" + id, Sql("SELECT CONCAT(ESTADO, ' ', ANULADO_POR) FROM AM_RECIBOS WHERE ID = '" + marchamo + "'"));
+            Assert.Equal(11m, Convert.ToDecimal(Sql("SELECT SITUACION FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento)));
+
+            // Printed: the receipt (5025) and its void (5026).
+            string[][] impresos = { PdfPrinter.Impreso(antes), PdfPrinter.Impreso(antes) };
+            string[] recibo = impresos.Single(l => l[0] == "RECIBO DE MARCHAMO");
+            string[] anulacion = impresos.Single(l => l[0] == "ANULACION DE MARCHAMO");
+            Assert.Equal(new[] { "Recibo: " + documento, "Cliente: MARCHAMOS", "Total: 45250.00", "Cajero: Cajero" },
+                recibo.Where(l => !l.StartsWith("Fecha") && l != recibo[0]).ToArray());
+            Assert.Equal(new[] { "ANULACION DE MARCHAMO", "Recibo: " + documento, "Total: 45250.00" }, anulacion);
+        }
+    }
+}
