@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using RallaTor.GUI;
+using RallaTor.GUI.Dialogs;
 using RallaTor.Tienda.MainForms;
 using RallaTor.Tienda.MainForms.Controls;
 using RallaTor.Tienda.MainForms.Forms;
@@ -98,23 +99,53 @@ namespace Tests.Tienda
             return Caja.Sql(sql);
         }
 
-        [Fact]
-        public void UnMarchamoSeFacturaEnElCobroSeImprimeYSeAnula()
+        /// <summary>
+        /// The void of marchamos is a supervisor's option (module TDA_ANUL_IMARCHAMOS outside the cashiers'): a
+        /// supervisor S{id} (password sup{id}) who holds it.
+        /// </summary>
+        private string Supervisor()
         {
-            string marchamo = Marchamo("A", 45250m);
-            string[] antes = PdfPrinter.Jobs();
-            object documento = null;
-            pasos
+            Sql("REPLACE INTO CG_MODULOS (MODULO, PADRE, DESCRIPCION) VALUES ('TDA_SUPERVISION', NULL, 'Supervisión')");
+            Sql("REPLACE INTO CG_MODULOS (MODULO, PADRE, DESCRIPCION) VALUES ('TDA_ANUL_IMARCHAMOS', 'TDA_SUPERVISION', 'Anulación de Marchamos')");
+            Sql("INSERT INTO CG_USUARIOS (USUARIO, NOMBRE, PASSWORD) VALUES ('S" + id + "', 'Supervisor', SHA2('sup" + id + "', 256))");
+            Sql("INSERT INTO CG_USUARIOS_X_MODULO (USUARIO, MODULO) VALUES ('S" + id + "', 'TDA_ANUL_IMARCHAMOS')");
+            return "S" + id;
+        }
+
+        /// <summary>The marchamo focused in the pending list billed (F12) and paid in cash in the payment screen.</summary>
+        private Pasos Facturar(string marchamo, decimal efectivo)
+        {
+            return pasos
                 .Paso<FrmMarchamos>(f =>
                 {
                     Enfocar(Caja.Field<GridView>(f, "gridViewMarch"), "ID", marchamo);
                     pasos.Luego(f, () => Caja.Tecla(f, Keys.F12));
                 })
-                .Paso<frmPayments>(f => Cobrar(f, 50000m))
+                .Paso<frmPayments>(f => Cobrar(f, efectivo));
+        }
+
+        private object Recibo()
+        {
+            return Sql("SELECT MAX(DOCUMENTO) FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'R' AND SUBTIPO_DOCUMENTO = 'AM' AND CREADO_POR = 'L" + id + "'");
+        }
+
+        [Fact]
+        public void UnMarchamoSeFacturaEnElCobroSeImprimeYSeAnula()
+        {
+            string marchamo = Marchamo("A", 45250m);
+            string supervisor = Supervisor();
+            string[] antes = PdfPrinter.Jobs();
+            object documento = null;
+            Facturar(marchamo, 50000m)
                 .Paso<FrmMarchamos>(f => pasos.Luego(f, () => Caja.Tecla(f, Keys.Alt | Keys.A)))
+                .Paso<frmPassword>(f =>
+                {
+                    f.textEdit1.Text = "sup" + id;
+                    pasos.Clic(f, "btnAceptar");
+                })
                 .Paso<FrmMarchamos>(f =>
                 {
-                    documento = Sql("SELECT MAX(DOCUMENTO) FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'R' AND SUBTIPO_DOCUMENTO = 'AM' AND CREADO_POR = 'L" + id + "'");
+                    documento = Recibo();
                     Enfocar(Caja.Field<GridView>(f, "gvMarchamos"), "DOCUMENTO", documento);
                     pasos.Clic(f, "sbtnAceptar");
                 })
@@ -129,9 +160,9 @@ namespace Tests.Tienda
             Assert.Equal("900005 45250.00", Sql("SELECT CONCAT(K.SKU_ALTERNO, ' ', ROUND(L.CANTIDAD * L.PRECIO_UNITARIO + NVL(L.IMPUESTO, 0), 2)) FROM WMS_SKUS_X_DOCUMENTO L, WMS_SKUS K WHERE K.SKU = L.SKU AND L.DOCUMENTO = " + pedido));
             Assert.Equal(Convert.ToDecimal(pedido), Convert.ToDecimal(Sql("SELECT DOCUMENTO FROM AM_RECIBOS WHERE ID = '" + marchamo + "'")));
 
-            // Voided: the marchamo by the cashier, the receipt document annulled.
+            // Voided: the marchamo by the supervisor who authorised it, the receipt document annulled.
             Assert.Contains("Recibo anulado con éxito", pasos.Mensajes);
-            Assert.Equal("A L" + id, Sql("SELECT CONCAT(ESTADO, ' ', ANULADO_POR) FROM AM_RECIBOS WHERE ID = '" + marchamo + "'"));
+            Assert.Equal("A " + supervisor, Sql("SELECT CONCAT(ESTADO, ' ', ANULADO_POR) FROM AM_RECIBOS WHERE ID = '" + marchamo + "'"));
             Assert.Equal(11m, Convert.ToDecimal(Sql("SELECT SITUACION FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento)));
 
             // Printed: the receipt (5025) and its void (5026).
@@ -141,6 +172,76 @@ namespace Tests.Tienda
             Assert.Equal(new[] { "Recibo: " + documento, "Cliente: MARCHAMOS", "Total: 45250.00", "Cajero: Cajero" },
                 recibo.Where(l => !l.StartsWith("Fecha") && l != recibo[0]).ToArray());
             Assert.Equal(new[] { "ANULACION DE MARCHAMO", "Recibo: " + documento, "Total: 45250.00" }, anulacion);
+        }
+
+        [Fact]
+        public void UnReciboManualSeFacturaYSeReimprimeYReportaEnElTurno()
+        {
+            string[] antes = PdfPrinter.Jobs();
+            object documento = null;
+            string manual = null;
+            object[] reporte = null;
+            pasos
+                .Paso<FrmMarchamos>(f => pasos.Luego(f, () => Caja.Tecla(f, Keys.F10)))
+                .Paso<FrmMarchamos>(f =>
+                {
+                    manual = Caja.Field<TextBox>(f, "txtId").Text;
+                    Caja.Field<TextBox>(f, "txtIdProv").Text = "88";
+                    Caja.Field<MaskedTextBox>(f, "mtbMonto").Text = "12500";
+                    pasos.Luego(f, () => Caja.Tecla(f, Keys.F12));
+                })
+                .Paso<frmPayments>(f => Cobrar(f, 12500m))
+                .Paso<FrmMarchamos>(f => pasos.Luego(f, () => Caja.Tecla(f, Keys.Alt | Keys.R)))
+                .Paso<FrmMarchamos>(f =>
+                {
+                    documento = Recibo();
+                    Enfocar(Caja.Field<GridView>(f, "gvMarchamos"), "DOCUMENTO", documento);
+                    pasos.Luego(f, () => Caja.Tecla(f, Keys.F11));
+                })
+                .Paso<FrmMarchamos>(f => pasos.Luego(f, () => Caja.Tecla(f, Keys.Alt | Keys.C)))
+                .Paso<FrmReporte>(f =>
+                {
+                    var rep = Caja.Field<CrystalDecisions.CrystalReports.Engine.ReportDocument>(f, "reporte");
+                    var tabla = rep.Database.Tables["AM_V_REPORTE_MARCHAMOS"];
+                    var datos = (System.Data.DataTable)tabla.GetType().GetProperty("Data", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tabla);
+                    reporte = datos.Rows.Cast<System.Data.DataRow>().Select(r => (object)(r["ID"] + " " + r["COD_ESTADO"] + " " + Convert.ToDecimal(r["MONTO"]).ToString("F2"))).ToArray();
+                    f.Close();
+                })
+                .Paso<FrmMarchamos>(f => pasos.Luego(f, () => Caja.Tecla(f, Keys.Escape)));
+
+            Marchamos(2);
+
+            // The manual receipt, authorised by the cashier, charged on the order it was billed on.
+            Assert.NotEqual("", manual);
+            Assert.Equal("S 88 12500.00 L" + id + " C", Sql("SELECT CONCAT(MANUAL, ' ', NO_PROVE, ' ', ROUND(MONTO, 2), ' ', AUTORIZADO_POR, ' ', ESTADO) FROM AM_RECIBOS WHERE ID = '" + manual + "'"));
+            Assert.Equal(12500m, Convert.ToDecimal(Sql("SELECT TOTAL FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento)));
+            // Reprinted once; the shift's report holds it.
+            Assert.Equal(1m, Convert.ToDecimal(Sql("SELECT IMPRESIONES FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento)));
+            Assert.Equal(new object[] { manual + " C 12500.00" }, reporte);
+            string[][] impresos = { PdfPrinter.Impreso(antes), PdfPrinter.Impreso(antes) };
+            Assert.All(impresos, l => Assert.Equal(new[] { "RECIBO DE MARCHAMO", "Recibo: " + documento }, l.Take(2).ToArray()));
+        }
+
+        [Fact]
+        public void SinElAccesoDeAnulacionNoSeAnulaUnMarchamoCobrado()
+        {
+            string marchamo = Marchamo("B", 30000m);
+            Supervisor();
+            bool anulando = true;
+            Facturar(marchamo, 30000m)
+                .Paso<FrmMarchamos>(f => pasos.Luego(f, () => Caja.Tecla(f, Keys.Alt | Keys.A)))
+                .Paso<frmPassword>(f => pasos.Clic(f, "btnCancelar"))
+                .Paso<FrmMarchamos>(f =>
+                {
+                    anulando = Caja.Field<SimpleButton>(f, "sbtnAceptar").Visible || Caja.Field<Control>(f, "pnMarchamosAR").Visible;
+                    pasos.Luego(f, () => Caja.Tecla(f, Keys.Escape));
+                });
+
+            Marchamos(2);
+
+            Assert.False(anulando);
+            Assert.Equal("C", Sql("SELECT ESTADO FROM AM_RECIBOS WHERE ID = '" + marchamo + "'"));
+            Assert.Equal(4m, Convert.ToDecimal(Sql("SELECT SITUACION FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + Recibo())));
         }
     }
 }
