@@ -111,3 +111,27 @@ INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
 ('TIPO EXONERACION', '06', 'Transitorio IX'),
 ('TIPO EXONERACION', '07', 'Transitorio XVII'),
 ('TIPO EXONERACION', '99', 'Otros');
+-- telco: the phone top-ups (frmPagoServicios, Telefonía): the provider whose top-ups go through the web service
+-- WS_RecargasH2HSkt (QCARGA) and the operators; the Nicaragua top-ups (Claro NIC): the store's account at the
+-- provider (HMUS user, HMPW key, HMSU branch), the least top-up in dollars (HMMI) and the dollar's buying and
+-- selling rates (HMDC, HMDV); the receipt formats (DOCUMENTOS TIENDA, RV_MPCC02) of a phone top-up (REC), a
+-- Nicaragua top-up (RHM), a Western Union transfer (RWU) and a bill of CNFL, AyA or DHL (RCN, RAY, RDH).
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
+('PROVEEDORES RECARGA', 'QCARGA', 'QCarga'),
+('OPERADORES RECARGA', 'ICE', 'ICE Kolbi'),
+('OPERADORES RECARGA', 'MOV', 'Movistar'),
+('OPERADORES RECARGA', 'FM', 'Full Movil');
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
+('HMUS', 'TIENDA01', 'Recargas Nicaragua: usuario'),
+('HMPW', 'clave01', 'Recargas Nicaragua: clave de acceso'),
+('HMSU', '1', 'Recargas Nicaragua: cuenta de la sucursal'),
+('HMMI', '1', 'Recargas Nicaragua: monto minimo en dolares'),
+('HMDC', '530', 'Recargas Nicaragua: tipo de cambio de compra'),
+('HMDV', '540', 'Recargas Nicaragua: tipo de cambio de venta');
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPNC02) VALUES
+('DOCUMENTOS TIENDA', 'REC', 'Recibo de recarga telefonica', 'PDF', '5101', 1),
+('DOCUMENTOS TIENDA', 'RHM', 'Recibo de recarga Nicaragua', 'PDF', '5102', 1),
+('DOCUMENTOS TIENDA', 'RWU', 'Comprobante Western Union', 'PDF', '5103', 1),
+('DOCUMENTOS TIENDA', 'RCN', 'Recibo de pago CNFL', 'PDF', '5104', 1),
+('DOCUMENTOS TIENDA', 'RAY', 'Recibo de pago AyA', 'PDF', '5105', 1),
+('DOCUMENTOS TIENDA', 'RDH', 'Recibo de pago DHL', 'PDF', '5106', 1);

@@ -49,20 +49,35 @@ namespace RallaTor.Tienda.MainForms.Forms
         /// </summary>
         private void MostrarTelefonia()
         {
-            MostrarPanel(pnlTelefonia);
-            lbCaption.Text = "Pago de Servicios - Telefonía";
+            MostrarPanelTelefonia();
             pnArea.Visible = true;
             pnCReportes.Visible = false;
-            btnRecargar.Visible = true;
             btnRecargar.Enabled = true;
+            sbtnImprimir.Visible = false;
+        }
+
+        /// <summary>
+        /// The phone panel and its buttons, leaving its area as it is: the report and reprint
+        /// buttons of the other panels show their lists in it and then click Telefonía.
+        /// </summary>
+        private void MostrarPanelTelefonia()
+        {
+            MostrarPanel(pnlTelefonia);
+            lbCaption.Text = "Pago de Servicios - Telefonía";
+            btnRecargar.Visible = true;
             sbtnPagar.Visible = false;
             sBtnRecNic.Visible = false;
-            sbtnImprimir.Visible = false;
         }
 
         private void btnTelefonia_Click(object sender, EventArgs e)
         {
-            MostrarTelefonia();
+            MostrarPanelTelefonia();
+            // Coming from another panel (no report shown) the entry area is shown.
+            if (!pnCReportes.Visible)
+            {
+                pnArea.Visible = true;
+                btnRecargar.Enabled = true;
+            }
             txteNumTel.Focus();
         }
 
@@ -292,11 +307,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                 // The attempt is logged before the provider is asked, so it stays on record
                 // whatever the answer.
                 BitacoraIntentos(monto, telefono, oper, prov);
-                // The program holds no client of the top-up providers: the attempt is closed as
-                // failed and the cashier is told so.
-                string error = "El proveedor " + TextoItem(iCBoxProveedor) + " no tiene servicio de recargas disponible";
-                BitacoraIntentosE(id, error);
-                CApp.ShowMessage(error, "Recargas", true);
+                RecargarTiempoAire(telefono, nMonto, oper, prov);
             }
             catch (Exception ex)
             {
@@ -351,6 +362,12 @@ namespace RallaTor.Tienda.MainForms.Forms
 
         private void sbtnImprimir_Click(object sender, EventArgs e)
         {
+            // The Western Union panel reprints from its own list.
+            if (pnlWesternUnion.Visible && pnlControlReimpWU.Visible)
+            {
+                ReimprimirWU();
+                return;
+            }
             // Reprints the receipt focused in the report grid (its DOCUMENTO and print FORMATO).
             int fila = gridView1.FocusedRowHandle;
             object documento = gridView1.GetRowCellValue(fila, "DOCUMENTO");
