@@ -89,7 +89,8 @@ namespace Tests.Tienda
 
             public void Responder(Form f)
             {
-                dlgMessageBox box = f as dlgMessageBox;
+                // The program keeps one message box for every message: it may stand before the screen among the open forms.
+                dlgMessageBox box = Application.OpenForms.OfType<dlgMessageBox>().FirstOrDefault(b => b.Visible);
                 if (box != null)
                 {
                     Mensajes.Add(box.Message.Text);
@@ -162,7 +163,7 @@ namespace Tests.Tienda
                     Caja.Sql("UPDATE TDA_JORNADAS SET ESTADO = 'C' WHERE USUARIO = 'L" + id + "'");
                 }
             }, guion.Responder);
-            Assert.Empty(guion.Errores);
+            Assert.True(guion.Errores.Count == 0, string.Join("\n", guion.Errores) + "\n" + string.Join("\n", guion.Mensajes));
             return jornada;
         }
 
@@ -251,7 +252,7 @@ namespace Tests.Tienda
         #region Nicaragua top-ups (Claro NIC)
 
         [Fact]
-        public void UnaRecargaANicaraguaSeHaceSeRegistraYSaleEnElReporte()
+        public void UnaRecargaANicaraguaSeHaceSeRegistraSeReimprimeYSaleEnElReporte()
         {
             string telefono = "8" + new Random().Next(1000000, 9999999);
             List<object[]> reporte = null;
@@ -269,6 +270,15 @@ namespace Tests.Tienda
                         vuelto = Campo<Control>(f, "txtvueltoColNic").Text;
                         Clic(f, "sBtnRecNic");
                     },
+                    f => Clic(f, "sBtnReimpRecNic"),
+                    f =>
+                    {
+                        // The receipts of the shift, for reprint: the top-up's is reprinted.
+                        GridView v = Campo<GridView>(f, "gridView1");
+                        v.FocusedRowHandle = Enumerable.Range(0, v.RowCount).Single(r => Texto(v.GetRowCellValue(r, "SERVICIO")) == "NIC");
+                        Clic(f, "sbtnImprimir");
+                    },
+                    f => Clic(f, "btnClaroNic"),
                     f => Clic(f, "sBtnRepRecNic"),
                     f => reporte = Reporte(Campo<object>(f, "crystalReportViewer1"), 1));
                 long jornada = Servicios(guion);
@@ -281,6 +291,7 @@ namespace Tests.Tienda
                 Assert.Equal("C", Caja.Sql("SELECT ESTADO FROM TDA_BITACORA_LANMETIA WHERE JORNADA = " + jornada + " AND NUMBER_TRANS = '" + hecha.NumberTrans + "' AND COD_STATE = '0'"));
                 object documento = Caja.Sql("SELECT DOCUMENTO FROM TDA_RECIBOS_SERV WHERE TIPO = 'RHM' AND JORNADA = " + jornada + " AND ID_TRANS = '" + hecha.NumberTrans + "' AND TOTAL = 8 AND TASA_CAMBIO = 530 AND MONEDA = '1'");
                 Assert.NotNull(documento);
+                Assert.Equal(2m, Caja.Sql("SELECT IMPRESIONES FROM TDA_RECIBOS_SERV WHERE DOCUMENTO = " + documento));
                 // The shift report: document, phone, colones (8 at 530), dollars.
                 Assert.Equal(new object[] { Texto(documento), "505" + telefono, "4240", 8d }, Assert.Single(reporte));
             }
