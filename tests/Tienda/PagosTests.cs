@@ -1,0 +1,367 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using RallaTor.BLL;
+using RallaTor.DAL;
+using RallaTor.GUI;
+using RallaTor.GUI.Dialogs.MessageBoxes;
+using RallaTor.Tienda.MainForms;
+using RallaTor.Tienda.MainForms.Controls;
+using RallaTor.Tienda.MainForms.Forms;
+using Tests.Impresion;
+using Tests.SolveRo;
+using Xunit;
+
+namespace Tests.Tienda
+{
+    /// <summary>
+    /// The payment screen as the billing screen opens it (F12 on an order): the in-store tenders taken
+    /// through their keys and controls, the invoice posted by F12 (the order, its invoice with its lines,
+    /// the receipt with its payments, in one transaction) and printed, and Esc, which leaves the order
+    /// unbilled. Each test makes its cashier and its products.
+    /// </summary>
+    [Collection("CApp")]
+    public class PagosTests : IDisposable
+    {
+        private readonly string id = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+        private readonly string log = Path.Combine(Path.GetTempPath(), "pagos-" + Guid.NewGuid().ToString("N")) + "/";
+        private readonly List<string> vistos = new List<string>();
+        private readonly BLLServer bll;
+
+        public PagosTests()
+        {
+            Caja.Preparar(log);
+            bll = CApp.bll;
+        }
+
+        public void Dispose()
+        {
+            CApp.bll = bll;
+            Caja.Sql("DELETE FROM TDA_TALONARIOS WHERE SERIE = '" + id + "'");
+            Directory.Delete(log, true);
+        }
+
+        /// <summary>A product of this name, price (tax included) and tax percentage; returns its code.</summary>
+        private string Producto(string descripcion, decimal precio, decimal impuesto)
+        {
+            long sku = 600000000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000000L;
+            string codigo = "P" + sku;
+            Caja.Sql(string.Format(CultureInfo.InvariantCulture,
+                "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, PRECIO, PORC_IMPUESTO, ESTADO) VALUES ({0}, '{1}', '{4}', {2}, {3}, 'A')",
+                sku, codigo, precio, impuesto, descripcion));
+            return codigo;
+        }
+
+        /// <summary>
+        /// The invoice book of register 1 (the test's register) for this test: series id, numbers 1 to `final`,
+        /// `usadas` of them used; it is taken away when the test ends.
+        /// </summary>
+        private void Talonario(long final, long usadas)
+        {
+            Caja.Sql("INSERT INTO TDA_TALONARIOS (CAJA, SERIE, NUMERO_INICIAL, NUMERO_FINAL, ACTUAL, ACTIVO) VALUES (1, '" + id + "', 1, " + final + ", " + usadas + ", 'S')");
+        }
+
+        private static void Escanear(frmMainPOS pos, string codigo)
+        {
+            pos.pos.ctlAddSkus1.txtSku.Text = codigo;
+            pos.pos.ctlAddSkus1.txtSku_KeyPress(null, new KeyPressEventArgs((char)Keys.Enter));
+        }
+
+        private static decimal Numero(object valor)
+        {
+            return Convert.ToDecimal(valor);
+        }
+
+        /// <summary>The tender control that a key opened in the payment panel.</summary>
+        private static T Panel<T>(frmPayments f) where T : Control
+        {
+            return Caja.Field<PanelControl>(f, "panelControl3").Controls.OfType<T>().Single();
+        }
+
+        /// <summary>Types an amount in the cash control's amount row and presses Enter.</summary>
+        private static void Efectivo(frmPayments f, decimal monto)
+        {
+            Caja.Tecla(f, Keys.F3);
+            ctlCash efectivo = Panel<ctlCash>(f);
+            typeof(ctlCash).GetMethod("txtMonto_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(efectivo, new object[] { new TextEdit { EditValue = monto }, new KeyEventArgs(Keys.Return) });
+        }
+
+        private Action<Form> Responder(params Func<Form, bool>[] pasos)
+        {
+            return top =>
+            {
+                Form f = CApp.messageBoxForm != null && CApp.messageBoxForm.Visible ? CApp.messageBoxForm : top;
+                if (f is frmMainPOS || f is frmLogin || f is frmOrderDetail)
+                    return;
+                dlgMessageBox box = f as dlgMessageBox;
+                if (box != null)
+                {
+                    vistos.Add(box.Message.Text);
+                    box.btnAceptar.PerformClick();
+                    return;
+                }
+                foreach (Func<Form, bool> paso in pasos)
+                    if (paso(f))
+                        return;
+                vistos.Add(f.GetType().Name == "MessageBoxForm" ? Ui.Text(f) : f.GetType().Name);
+                f.Close();
+            };
+        }
+
+        private static Func<Form, bool> Paso<T>(Action<T> accion) where T : Form
+        {
+            return f =>
+            {
+                T form = f as T;
+                if (form == null)
+                    return false;
+                accion(form);
+                return true;
+            };
+        }
+
+        /// <summary>
+        /// The order made by `pedido` on the billing screen of this test's cashier, taken to the payment
+        /// screen by F12, where `cobro` runs; returns the order's number.
+        /// </summary>
+        private decimal Cobrando(Action<frmMainPOS> pedido, Action<frmPayments> cobro, params Func<Form, bool>[] pasos)
+        {
+            return Ui.Run(() =>
+            {
+                try
+                {
+                    frmMainPOS pos = Caja.Facturacion(id);
+                    pedido(pos);
+                    decimal documento = pos.Order;
+                    Caja.Tecla(pos, Keys.F12);
+                    return documento;
+                }
+                finally { Caja.Cerrar(); }
+            }, Responder(new[] { Paso<frmPayments>(f =>
+            {
+                try { cobro(f); }
+                catch (Exception ex) { vistos.Add(ex.ToString()); }
+                if (f.Visible)
+                {
+                    vistos.Add("frmPayments");
+                    f.btnCancelar.PerformClick();
+                }
+            }) }.Concat(pasos).ToArray()));
+        }
+
+        /// <summary>
+        /// A business layer whose parameters named here read the value given (the rest as stored): the
+        /// store's settings of one test.
+        /// </summary>
+        private class Parametros : BLLServer
+        {
+            public Parametros(params string[] paresNombreValor)
+            {
+                DefaultConnName = "Oracle.POS";
+                LoadModules("General", DefaultConnName);
+                IDAL general = (IDAL)((ModuleDef)loadModules["General" + DefaultConnName]).module;
+                string casos = "";
+                for (int i = 0; i < paresNombreValor.Length; i += 2)
+                    casos += " WHEN '" + paresNombreValor[i] + "' THEN '" + paresNombreValor[i + 1] + "'";
+                general.QueryMap["GetParam"] = "SELECT CASE '&Param&'" + casos + " ELSE (SELECT VALOR FROM CG_PARAMETERS WHERE PARAMETRO = '&Param&') END FROM DUAL";
+            }
+        }
+
+        /// <summary>The documents of these types made from the order: its invoices (F) and their receipts (R).</summary>
+        private static decimal Documentos(decimal pedido)
+        {
+            return Numero(Caja.Sql("SELECT COUNT(1) FROM WMS_DOCUMENTOS F WHERE F.DOCUMENTO_PADRE = " + pedido +
+                " OR F.DOCUMENTO_PADRE IN (SELECT D.DOCUMENTO FROM WMS_DOCUMENTOS D WHERE D.DOCUMENTO_PADRE = " + pedido + ")"));
+        }
+
+        #region Job 3 and 20: cash, the invoice posted and printed
+
+        [Fact]
+        public void UnaVentaEnEfectivoFacturaConSusLineasYSuPagoYLaImprime()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            string faja = Producto("Faja", 500m, 13m);
+            Talonario(1000, 41);
+            string[] antes = PdfPrinter.Jobs();
+            object vuelto = null;
+
+            decimal pedido = Cobrando(pos => { Escanear(pos, camisa); Escanear(pos, faja); }, f =>
+            {
+                Efectivo(f, 2000m);
+                vuelto = f.rowVuelto.Properties.Value;
+                Caja.Tecla(f, Keys.F12);
+            });
+
+            Assert.Empty(vistos);
+            Assert.Equal(370m, Numero(vuelto));
+            object factura = Caja.Sql("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido + " AND TIPO_DOCUMENTO = 'F'");
+            Assert.Equal(id + "-42 1630.00", Caja.Sql("SELECT CONCAT(SERIE, '-', NO_DOCUMENTO, ' ', ROUND(TOTAL, 2)) FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + factura));
+            Assert.Equal(42m, Numero(Caja.Sql("SELECT ACTUAL FROM TDA_TALONARIOS WHERE SERIE = '" + id + "'")));
+            Assert.Equal(2m, Numero(Caja.Sql("SELECT COUNT(1) FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + factura)));
+            Assert.Equal(2m, Numero(Caja.Sql("SELECT SUM(FACTURADO) FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + pedido)));
+            Assert.Equal("3 1630.00 2000.00", Caja.Sql("SELECT CONCAT(P.TIPO_PAGO, ' ', ROUND(P.VALOR, 2), ' ', ROUND(P.PAGADO, 2)) FROM WMS_PAGO_DOCUMENTOS P, DOC_ABONO_DOCUMENTOS A WHERE P.DOCUMENTO = A.RECIBO AND A.DOCUMENTO = " + factura));
+            Assert.Equal(new[]
+            {
+                "TIENDA", "Factura: " + id + "-42", "Cliente: CONSUMIDOR FINAL", "Detalle", "Cant Descripcion Precio Total",
+                "1.00 Camisa 1130.00 1130.00", "1.00 Faja 500.00 500.00", "Total: 1630.00", "Efectivo 1630.00",
+                "Vuelto: 370.00", "MIL SEISCIENTOS TREINTA CON", "00/100"
+            }, PdfPrinter.Impreso(antes));
+        }
+
+        [Fact]
+        public void ConEfectivoMenorAlTotalNoSeFacturaYEscAnulaElPago()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            object abonado = null, abonadoDespues = null;
+            int cobros = 0;
+
+            decimal pedido = Ui.Run(() =>
+            {
+                try
+                {
+                    frmMainPOS pos = Caja.Facturacion(id);
+                    Escanear(pos, camisa);
+                    Caja.Tecla(pos, Keys.F12);
+                    Caja.Tecla(pos, Keys.F12);
+                    return pos.Order;
+                }
+                finally { Caja.Cerrar(); }
+            }, Responder(Paso<frmPayments>(f =>
+            {
+                if (cobros++ == 0)
+                {
+                    Efectivo(f, 1000m);
+                    abonado = f.rowAbonado.Properties.Value;
+                    Caja.Tecla(f, Keys.F12);
+                }
+                else
+                    abonadoDespues = f.rowAbonado.Properties.Value;
+                Caja.Tecla(f, Keys.Escape);
+            })));
+
+            Assert.Equal(new[] { "El total de la factura es mayor al total abonado" }, vistos);
+            Assert.Equal(2, cobros);
+            Assert.Equal(1000m, Numero(abonado));
+            Assert.Equal(0m, Numero(abonadoDespues));
+            Assert.Equal(0m, Documentos(pedido));
+            Assert.Equal(1m, Numero(Caja.Sql("SELECT SITUACION FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + pedido)));
+        }
+
+        [Fact]
+        public void UnTalonarioAgotadoNoFacturaYUnoVencidoNoCobra()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            Talonario(50, 50);
+
+            decimal pedido = Cobrando(pos => Escanear(pos, camisa), f =>
+            {
+                Efectivo(f, 1130m);
+                Caja.Tecla(f, Keys.F12);
+            });
+            object usadas = Caja.Sql("SELECT ACTUAL FROM TDA_TALONARIOS WHERE SERIE = '" + id + "'");
+            Caja.Sql("UPDATE TDA_TALONARIOS SET ACTUAL = 10, VENCE = ADDDATE(CURDATE(), -1) WHERE SERIE = '" + id + "'");
+            bool cobro = false;
+            Cobrando(pos => Escanear(pos, camisa), f => cobro = f.Visible);
+
+            Assert.Equal(new[]
+            {
+                "Quedan 0 facturas disponibles en el talonario",
+                "Error en el llamado al metodo: Facturacion del modulo: PDV error: El talonario de facturas de la caja esta agotado o vencido\rFACTURA/RECIBO NO CREADA(0)",
+                "frmPayments",
+                "Ya no hay màs facturas disponibles en el talonario vigente"
+            }, vistos);
+            Assert.False(cobro);
+            Assert.Equal(0m, Documentos(pedido));
+            Assert.Equal(50m, Numero(usadas));
+        }
+
+        [Fact]
+        public void EnEstiloCorporativoLaFacturaSeEscribeEnTextoQueImprimirBatImprime()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            Talonario(1000, 7);
+            // The program starts imprimir.bat beside itself (Application.StartupPath): under the test runner,
+            // beside the runner, where the test puts the one the build ships for as long as it runs.
+            string bat = Path.Combine(Application.StartupPath, "imprimir.bat");
+            bool puesto = !File.Exists(bat);
+            if (puesto)
+                System.Diagnostics.Process.Start("ln", "-s \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "imprimir.bat") + "\" \"" + bat + "\"").WaitForExit();
+            string salida = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
+            Caja.Sql("UPDATE CG_REF_CODES SET RV_MPNC03 = 3 WHERE RV_DOMAIN = 'DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'FAC'");
+            decimal pedido;
+            try
+            {
+                pedido = Cobrando(pos => Escanear(pos, camisa), f =>
+                {
+                    Efectivo(f, 1200m);
+                    Caja.Tecla(f, Keys.F12);
+                });
+            }
+            finally
+            {
+                Caja.Sql("UPDATE CG_REF_CODES SET RV_MPNC03 = NULL WHERE RV_DOMAIN = 'DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'FAC'");
+                if (puesto)
+                    File.Delete(bat);
+            }
+
+            Assert.Empty(vistos);
+            object factura = Caja.Sql("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido + " AND TIPO_DOCUMENTO = 'F'");
+            Assert.Equal(id + "-8", Caja.Sql("SELECT CONCAT(SERIE, '-', NO_DOCUMENTO) FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + factura));
+            // The job CUPS printed is named after the text file; imprimir.bat removed the file once printed.
+            string pdf = null;
+            for (int i = 0; i < 300 && pdf == null; i++, System.Threading.Thread.Sleep(100))
+                pdf = Directory.Exists(salida) ? Directory.GetFiles(salida, factura + ".txt*.pdf").FirstOrDefault() : null;
+            Assert.NotNull(pdf);
+            Assert.False(File.Exists("/tmp/rallator/" + factura + ".txt"));
+            File.Delete(pdf);
+        }
+
+        #endregion
+
+        #region Job 20: credit on account (F5)
+
+        [Fact]
+        public void ElCreditoDejaLaFacturaConSaldoYVencimientoSinRecibo()
+        {
+            Caja.Cajero(id);
+            string faja = Producto("Faja", 500m, 13m);
+            long socio = 700000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000L;
+            Caja.Sql("INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, LIMITE_CREDITO, PLAZO_PAGO, CREDITO, CLIENTE) VALUES (" + socio + ", 'N" + socio + "', 'CREDITO " + id + "', 1000, 30, 'S', 'S')");
+            Caja.Sql("INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, TIPO_DOCUMENTO, SITUACION, TOTAL, SALDO) VALUES (" + socio + ", " + socio + ", 'F', 3, 300, 300)");
+            CApp.bll = new Parametros("NSCF", socio.ToString());
+            string[] antes = PdfPrinter.Jobs();
+
+            decimal pedido = Cobrando(pos => Escanear(pos, faja), f => Caja.Tecla(f, Keys.F5));
+            string[] impreso = PdfPrinter.Impreso(antes);
+            decimal otro = Cobrando(pos => Escanear(pos, faja), f => Caja.Tecla(f, Keys.F5));
+
+            // The second invoice goes over what is left (700 less 500): the cashier, who holds the
+            // authorization of invoices over the limit (AutFacSLimite), is warned and leaves it on credit.
+            Assert.Equal(new[]
+            {
+                "Esta seguro de dejar la factura a crédito?",
+                "El total de la factura excede al crédito disponible para el cliente", "Esta seguro de dejar la factura a crédito?"
+            }, vistos);
+            string vence = " " + DateTime.Today.AddDays(30).ToString("yyyy-MM-dd") + " 0";
+            Func<decimal, object> factura = p => Caja.Sql("SELECT CONCAT(ROUND(F.SALDO, 2), ' ', DATE_FORMAT(F.FECHA_VENCIMIENTO, '%Y-%m-%d'), ' ', " +
+                "(SELECT COUNT(1) FROM DOC_ABONO_DOCUMENTOS A WHERE A.DOCUMENTO = F.DOCUMENTO)) FROM WMS_DOCUMENTOS F WHERE F.DOCUMENTO_PADRE = " + p);
+            Assert.Equal("500.00" + vence, factura(pedido));
+            Assert.Equal("500.00" + vence, factura(otro));
+            Assert.Contains("Cliente: CREDITO " + id, impreso);
+            Assert.Contains("Total: 500.00", impreso);
+        }
+
+        #endregion
+    }
+}
+
