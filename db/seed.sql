@@ -205,6 +205,30 @@ INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
 INSERT IGNORE INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, PRECIO, PORC_IMPUESTO, DESCUENTO_MAXIMO, ESTADO)
 VALUES (900005, '900005', 'MARCHAMO', 0, 0, 0, 'A');
 INSERT IGNORE INTO WMS_SOCIOS (SOCIO, NOMBRE, NIT, CLIENTE) VALUES (900004, 'MARCHAMOS', '900004', 'S');
+-- telco: the phone top-ups (frmPagoServicios, Telefonía): the provider whose top-ups go through the web service
+-- WS_RecargasH2HSkt (QCARGA) and the operators; the Nicaragua top-ups (Claro NIC): the store's account at the
+-- provider (HMUS user, HMPW key, HMSU branch), the least top-up in dollars (HMMI) and the dollar's buying and
+-- selling rates (HMDC, HMDV); the receipt formats (DOCUMENTOS TIENDA, RV_MPCC02) of a phone top-up (REC), a
+-- Nicaragua top-up (RHM), a Western Union transfer (RWU) and a bill of CNFL, AyA or DHL (RCN, RAY, RDH).
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
+('PROVEEDORES RECARGA', 'QCARGA', 'QCarga'),
+('OPERADORES RECARGA', 'ICE', 'ICE Kolbi'),
+('OPERADORES RECARGA', 'MOV', 'Movistar'),
+('OPERADORES RECARGA', 'FM', 'Full Movil');
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
+('HMUS', 'TIENDA01', 'Recargas Nicaragua: usuario'),
+('HMPW', 'clave01', 'Recargas Nicaragua: clave de acceso'),
+('HMSU', '1', 'Recargas Nicaragua: cuenta de la sucursal'),
+('HMMI', '1', 'Recargas Nicaragua: monto minimo en dolares'),
+('HMDC', '530', 'Recargas Nicaragua: tipo de cambio de compra'),
+('HMDV', '540', 'Recargas Nicaragua: tipo de cambio de venta');
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPNC02) VALUES
+('DOCUMENTOS TIENDA', 'REC', 'Recibo de recarga telefonica', 'PDF', '5101', 1),
+('DOCUMENTOS TIENDA', 'RHM', 'Recibo de recarga Nicaragua', 'PDF', '5102', 1),
+('DOCUMENTOS TIENDA', 'RWU', 'Comprobante Western Union', 'PDF', '5103', 1),
+('DOCUMENTOS TIENDA', 'RCN', 'Recibo de pago CNFL', 'PDF', '5104', 1),
+('DOCUMENTOS TIENDA', 'RAY', 'Recibo de pago AyA', 'PDF', '5105', 1),
+('DOCUMENTOS TIENDA', 'RDH', 'Recibo de pago DHL', 'PDF', '5106', 1);
 -- tender (frmPayments F12): the parameters the invoicing reads (MDSE "SI" checks the customer's tax
 -- exemption, UMDG "X" prints the generated warranties, TTXT "U" names the print files after the user,
 -- TEID the wait in milliseconds before imprimir.bat prints, RIMP the folder of the print files), the
