@@ -380,6 +380,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             Appearance.EvenRow.ApplyTo(g.RowsDefaultCellStyle);
             Appearance.OddRow.ApplyTo(g.AlternatingRowsDefaultCellStyle);
             Appearance.HeaderPanel.ApplyTo(g.ColumnHeadersDefaultCellStyle);
+            // Rows as high as their largest font: a row lower than its text shows the cells blank.
+            int alto = new[] { g.DefaultCellStyle.Font, g.RowsDefaultCellStyle.Font, g.AlternatingRowsDefaultCellStyle.Font }
+                .Where(f => f != null).Select(f => f.Height + 6).DefaultIfEmpty(0).Max();
+            if (alto > g.RowTemplate.Height) g.RowTemplate.Height = alto;
             AppearanceObject focused = Appearance.FocusedRow.Options.UseBackColor ? Appearance.FocusedRow : Appearance.SelectedRow;
             if (focused.Options.UseBackColor) g.DefaultCellStyle.SelectionBackColor = focused.BackColor;
             if (focused.Options.UseForeColor) g.DefaultCellStyle.SelectionForeColor = focused.ForeColor;

@@ -10,7 +10,8 @@ namespace RallaTor.Tienda.MainForms.Forms
 {
     /// <summary>
     /// Anulaciones: lists the invoices of the cashier's open shift (those whose number contains what is typed)
-    /// and annuls the focused one after asking (situation 11, the user who annulled on its lines). frmLogin opens
+    /// and annuls the focused one after asking (POS_P_ANULAR_FACTURA: situation 11, the user who annulled on its lines,
+    /// its vouchers voided; an invoice annulled meanwhile is refused). frmLogin opens
     /// it once, keeps it, and calls Clear each time it comes back; closing it only hides it.
     /// </summary>
     public class frmCancelInvoice : frmGridBase
@@ -62,7 +63,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                 QueryParams qp = new QueryParams();
                 qp.AddReplaceParam("DOCUMENTO", Convert.ToDecimal(row["DOCUMENTO"]).ToString(CultureInfo.InvariantCulture));
                 qp.AddReplaceParam("USUARIO", CApp.usuario);
-                CApp.bll.ExecuteSql("AnularFactura", qp, "PDV");
+                CApp.bll.ExecuteSql("AnularFacturaCaja", qp, "PDV");
                 CApp.ShowMessage("Factura anulada", "Anulaciones");
                 LlenarGrid();
             }
