@@ -21,7 +21,7 @@ namespace Tests.Tienda
     /// price console (F5), prepayments (F7), receivables (F8), exchange rates (F11), configuration (F12),
     /// consolidation (Alt+F1), credit notes (Alt+F3) and the voucher query (Alt+F5), on invoices, customers and
     /// vouchers each test makes with its own keys; and the screens nothing opens (FrmBitacora, FrmDepositos,
-    /// Frm_FE_Buscar_Proveedor) with their queries.
+    /// Frm_FE_Buscar_Proveedor, frmAsignarClienteFEAsociaciones) with their queries.
     /// </summary>
     [Collection("CApp")]
     public class LanzadorTests : IDisposable
@@ -461,12 +461,18 @@ namespace Tests.Tienda
                     Libreto.Campo<Control>(buscar, "txt_Busqueda").Text = identificacion.Substring(0, 6);
                     buscar.GetType().GetMethod("txt_Busqueda_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(buscar, new object[] { null, new KeyPressEventArgs((char)Keys.Return) });
+                    CApp.usuario = cajero;
+                    var asignar = new frmAsignarClienteFEAsociaciones();
+                    asignar.Init(null);
+                    asignar.Show();
+                    RallaTor.Model.PDV.DsPDV pedido = Libreto.Campo<RallaTor.Model.PDV.DsPDV>(asignar, "dsPDV1");
                     return new[]
                     {
                         Filas(bitacora, "gridView1", "EMAIL").Where(u => u == cajero).ToList(),
                         Filas(depositos, "gvDepositos", "NO_DEPOSITO", "MONTO_COLONES").Where(d => d.StartsWith(deposito)).ToList(),
                         porNombre,
-                        Filas(buscar, "dgv_Buscar", "IDENTIFICACION").Where(i => i == identificacion).ToList()
+                        Filas(buscar, "dgv_Buscar", "IDENTIFICACION").Where(i => i == identificacion).ToList(),
+                        new List<string> { Libreto.Campo<cDatosDocumento>(asignar, "doc").Vendedor, pedido.VENDEDORES.Select("USUARIO = '" + cajero + "'").Length.ToString() }
                     };
                 }
                 finally
@@ -480,6 +486,8 @@ namespace Tests.Tienda
             Assert.Equal(new[] { deposito + " 52000.00" }, vistas[1]);
             Assert.Equal(new[] { identificacion + " Proveedor " + id }, vistas[2]);
             Assert.Equal(new[] { identificacion }, vistas[3]);
+            // A cashier who sells is the vendor the customer screen of an association order proposes.
+            Assert.Equal(new[] { cajero, "1" }, vistas[4]);
         }
 
         #endregion
