@@ -126,3 +126,10 @@ INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
 ('SNPC', 'sinpe', 'Clave del comercio en el servicio SINPE Móvil'),
 ('ZUNM', 'comercio', 'Comercio en el servicio Zunify'),
 ('ZUNK', 'llave', 'Llave del comercio en el servicio Zunify');
+-- billeteras: the CrediCuotas voucher (DOCUMENTOS TIENDA / VFCE, format 1301) printed as a text file.
+SET NAMES utf8mb4;
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPNC02) VALUES
+('DOCUMENTOS TIENDA', 'VFCE', 'Voucher CrediCuotas', 'PDF', '1301', 1);
+INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (FORMATO, SECUENCIA, ALINEACION, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ATRIBUTOS, LINEA_PADRE) VALUES
+(1301, 1, 0, 1, 'TIENDA', 'DejaVu Sans', 9, '', NULL),
+(1301, 2, 0, 1, 'COMPROBANTE CREDICUOTAS', 'DejaVu Sans', 9, '', NULL);

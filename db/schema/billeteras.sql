@@ -141,3 +141,39 @@ CREATE TABLE IF NOT EXISTS TDA_CREDITOEK_CONSULTAS (
   JORNADA NUMBER(18),
   FECHA DATE
 );
+
+DELIMITER //
+-- The text of a CrediCuotas voucher (format p_formato of PAR_FORMATO_IMPRESIONES: its fixed texts, VARIABLE
+-- 1, in order) for the purchase p_id of TDA_CREDITOEK_PAGOS: the customer, the service's transaction, the
+-- amount and the date of the answer.
+CREATE OR REPLACE FUNCTION TDA_F_TEXTO_VOUCHER_CREDITOEK(p_id NUMBER, p_formato NUMBER) RETURN LONGTEXT AS
+  v_texto LONGTEXT := '';
+BEGIN
+  FOR f IN (SELECT VALOR FROM PAR_FORMATO_IMPRESIONES WHERE FORMATO = p_formato AND VARIABLE = 1 AND LINEA_PADRE IS NULL ORDER BY SECUENCIA) LOOP
+    v_texto := v_texto || f.VALOR || CHR(10);
+  END LOOP;
+  FOR c IN (SELECT ID_CLIENTE, NOMBRE, ID_TRANS_PROV, NVL(VALOR_TRANS, VALOR_COMPRA) MONTO, FECHA_RESPUESTA, ESTADO
+              FROM TDA_CREDITOEK_PAGOS WHERE ID_PAGO = p_id) LOOP
+    v_texto := v_texto || 'Cliente: ' || c.ID_CLIENTE || ' ' || NVL(c.NOMBRE, '') || CHR(10)
+            || 'Transaccion: ' || NVL(c.ID_TRANS_PROV, '') || CHR(10)
+            || 'Monto: ' || CAST(CAST(ROUND(NVL(c.MONTO, 0), 2) AS DECIMAL(18,2)) AS CHAR) || CHR(10)
+            || 'Fecha: ' || TO_CHAR(NVL(c.FECHA_RESPUESTA, SYSDATE), 'DD/MM/YYYY HH24:MI') || CHR(10)
+            || CASE WHEN c.ESTADO = 'A' THEN 'ANULADA' || CHR(10) ELSE '' END;
+  END LOOP;
+  RETURN v_texto;
+END;
+//
+-- Writes a voucher's text to the file that imprimir.bat prints: the folder of the print files (RIMP,
+-- /tmp/rallator/ when unset), named after the voucher, or after the user when TTXT is "U".
+CREATE OR REPLACE PROCEDURE WMS_P_GENERAR_IMPRVO(p_id NUMBER, p_formato NUMBER, p_usuario VARCHAR2) AS
+  v_carpeta VARCHAR2(400);
+  v_archivo VARCHAR2(400);
+BEGIN
+  SELECT NVL(MAX(VALOR), '/tmp/rallator/') INTO v_carpeta FROM CG_PARAMETERS WHERE PARAMETRO = 'RIMP' AND VALOR <> '';
+  SELECT v_carpeta || CASE WHEN MAX(VALOR) = 'U' THEN p_usuario ELSE CAST(p_id AS CHAR) END || '.txt'
+    INTO v_archivo FROM CG_PARAMETERS WHERE PARAMETRO = 'TTXT';
+  SET @texto_voucher = TDA_F_TEXTO_VOUCHER_CREDITOEK(p_id, p_formato);
+  EXECUTE IMMEDIATE 'SELECT @texto_voucher INTO DUMPFILE ''' || REPLACE(v_archivo, '''', '') || '''';
+END;
+//
+DELIMITER ;
