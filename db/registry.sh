@@ -5,6 +5,7 @@
 # with a values.xml. Values already there are kept.
 #   Caja      the register (TDA_CAJAS, seed: 1)
 #   Conexion  the connection the log-in opens (Esquemas.xml / Conexiones.xml: Oracle.POS)
+#   LectorBac the serial port of the RapiBAC PIN pad (CApp.vLectorBac; the socat link of the README)
 set -eo pipefail
 key="${MONO_REGISTRY_PATH:-$HOME/.mono/registry}/CurrentUser/software/telbefen/pos retail 8.0.0"
 mkdir -p "$key"
@@ -16,3 +17,4 @@ add() {
 }
 add Caja 1
 add Conexion Oracle.POS
+add LectorBac /tmp/pinpad

@@ -111,3 +111,51 @@ INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
 ('TIPO EXONERACION', '06', 'Transitorio IX'),
 ('TIPO EXONERACION', '07', 'Transitorio XVII'),
 ('TIPO EXONERACION', '99', 'Otros');
+-- rapibac: the RapiBAC screen (FrmRapibac). Its company (BACE) and conventions (12 card payments,
+-- 13 deposits, 14 withdrawals) with their kinds of key (13 card number typed, 14 account by card or
+-- number, 15 withdrawal by card); the service's transactions by the codes the screen asks for; the
+-- currencies and kinds of id it lists; the register's terminal, user and password at the service
+-- (the stand-in stubs/RapiBac), copies and wait; the limits (RBAC deposit, BRMX withdrawal), the cash
+-- fund (BFDO), the rates (TCVE sell, TCCO buy) and the PIN pad's working key (BLLV); the print
+-- formats of its receipts (DOCUMENTOS TIENDA).
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
+('RAPIBAC', 'BACE', '1'),
+('MONEDAS BAC', '1', 'Colon'),
+('MONEDAS BAC', '2', 'Dolar'),
+('MONEDAS RETIRO BAC', '1', 'Colon'),
+('TIPO IDENTIFICACION BAC', '1', 'Cédula física'),
+('TIPO IDENTIFICACION BAC', '2', 'Cédula jurídica'),
+('TIPO IDENTIFICACION BAC', '3', 'DIMEX');
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPNC02) VALUES
+('DOCUMENTOS TIENDA', 'RTBAC', 'Pago de tarjeta RapiBAC', 'PDF', '3041', 1),
+('DOCUMENTOS TIENDA', 'RDBAC', 'Depósito RapiBAC', 'PDF', '3042', 1),
+('DOCUMENTOS TIENDA', 'RRBAC', 'Retiro RapiBAC', 'PDF', '3043', 1),
+('DOCUMENTOS TIENDA', 'RTCBAC', 'Mesa de cambio RapiBAC', 'PDF', '3045', 1),
+('DOCUMENTOS TIENDA', 'RABAC', 'Reversión RapiBAC', 'PDF', '3046', 1);
+INSERT IGNORE INTO TDA_BAC_CONVENIOS (COD_EMPRESA, NOMBRE_EMPRESA, COD_CONVENIO, NOMBRE_CONVENIO) VALUES
+(1, 'BAC CREDOMATIC', 12, 'Pago de tarjetas'),
+(1, 'BAC CREDOMATIC', 13, 'Depósitos a cuenta'),
+(1, 'BAC CREDOMATIC', 14, 'Retiros de cuenta');
+INSERT IGNORE INTO TDA_BAC_LLAVES (COD_EMPRESA, COD_CONVENIO, TIPO_LLAVE, DESCRIPCION) VALUES
+(1, 12, 13, 'Número de tarjeta'),
+(1, 13, 14, 'Cuenta (tarjeta o número)'),
+(1, 14, 15, 'Tarjeta de débito');
+INSERT IGNORE INTO TDA_BAC_TRANSACCIONES (CODIGO, ID, NOMBRE, INTEGRADO) VALUES
+('APTE', 1, 'AperturaTerminal', 'N'),
+('DECU', 100, 'ConsultaCuentaBancaria', 'S'),
+('DEPO', 103, 'DepositoCuentaBancaria', 'S'),
+('CRCB', 104, 'ConsultaRetiroCuentaBancaria', 'S'),
+('RECU', 105, 'RetiroCuentaBancaria', 'S'),
+('COPA', 120, 'ConsultaPagoTarjetaCredito', 'S'),
+('PATA', 121, 'PagoTarjetaCredito', 'S'),
+('COTA', 123, 'ConsultaDocumentosTarjeta', 'N'),
+('RPATA', 122, 'ReversarPagoTarjetaCredito', 'N');
+INSERT IGNORE INTO TDA_BAC_PARAMETROS (CAJA, TERMINAL, TIENDA, USUARIO, CLAVE, CANT_IMPRESIONES, TIEMPO) VALUES
+(1, 'T0000001', 'TIENDA 1', 'rapibac', 'rapibac', 1, 0);
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
+('RBAC', '1000000', 'Monto máximo de depósito RapiBAC'),
+('BRMX', '200000', 'Monto máximo de retiro RapiBAC'),
+('BFDO', '500000', 'Fondo de la caja para RapiBAC'),
+('TCVE', '520', 'Tipo de cambio de venta'),
+('TCCO', '510', 'Tipo de cambio de compra'),
+('BLLV', '0123456789ABCDEFFEDCBA9876543210', 'Llave de trabajo de las pistas del PIN pad RapiBAC');

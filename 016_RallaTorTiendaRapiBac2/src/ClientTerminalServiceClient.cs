@@ -5,7 +5,10 @@ namespace RallaTor.Tienda.RapiBac2 {
     // The client of the terminal service that IClientTerminalService (beside it) describes, in the form of
     // the RapiBac client: GetTransactions carries the DALTALIN contracts, ExcecuteTransaction carries the
     // nested contracts below, which the screens build. They keep the DALTALIN names, member order and
-    // namespace, so that they go over the wire as the DALTALIN ExecuteTransactions contracts do.
+    // namespace, so that they go over the wire as the DALTALIN ExecuteTransactions contracts do. As generated
+    // data contracts they keep the members they do not know (ExtensionData, first): the screens read an
+    // answer through its XmlSerializer text as a DataSet, where those elements give the table and column
+    // positions they read (Tables[1] the header, its column 1 the status; Tables[4] the fields, column 3 the value).
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public class ClientTerminalServiceClient : System.ServiceModel.ClientBase<IClientTerminalService>, IClientTerminalService {
@@ -40,7 +43,10 @@ namespace RallaTor.Tienda.RapiBac2 {
         }
         
         [DataContract(Name = "ExecuteTransactionsRequest", Namespace = DaltalinNamespace)]
-        public class ExecuteTransactionsRequest {
+        public class ExecuteTransactionsRequest : IExtensibleDataObject {
+            
+            public ExtensionDataObject ExtensionData { get; set; }
+            
             [DataMember(Name = "Header", Order = 0, IsRequired = true)]
             public ExecuteTransactionsRequestHeader Header { get; set; }
             
@@ -49,7 +55,10 @@ namespace RallaTor.Tienda.RapiBac2 {
         }
         
         [DataContract(Name = "ExecuteTransactionsRequestHeader", Namespace = DaltalinNamespace)]
-        public class ExecuteTransactionsRequestHeader {
+        public class ExecuteTransactionsRequestHeader : IExtensibleDataObject {
+            
+            public ExtensionDataObject ExtensionData { get; set; }
+            
             [DataMember]
             public Detalle Transaction { get; set; }
             
@@ -61,13 +70,19 @@ namespace RallaTor.Tienda.RapiBac2 {
         }
         
         [DataContract(Name = "ExecuteTransactionsRequestContent", Namespace = DaltalinNamespace)]
-        public class ExecuteTransactionsRequestContent {
+        public class ExecuteTransactionsRequestContent : IExtensibleDataObject {
+            
+            public ExtensionDataObject ExtensionData { get; set; }
+            
             [DataMember(Order = 0, IsRequired = true)]
             public Field[] RequestFields { get; set; }
         }
         
         [DataContract(Name = "ExecuteTransactionsResponse", Namespace = DaltalinNamespace)]
-        public class ExecuteTransactionsResponse {
+        public class ExecuteTransactionsResponse : IExtensibleDataObject {
+            
+            public ExtensionDataObject ExtensionData { get; set; }
+            
             [DataMember(Order = 0)]
             public ExcecuteTransactionsResponseHeader Header { get; set; }
             
@@ -76,7 +91,10 @@ namespace RallaTor.Tienda.RapiBac2 {
         }
         
         [DataContract(Name = "ExcecuteTransactionsResponseHeader", Namespace = DaltalinNamespace)]
-        public class ExcecuteTransactionsResponseHeader {
+        public class ExcecuteTransactionsResponseHeader : IExtensibleDataObject {
+            
+            public ExtensionDataObject ExtensionData { get; set; }
+            
             [DataMember(IsRequired = true, Order = 0)]
             public ResponseType Status { get; set; }
             
@@ -88,13 +106,19 @@ namespace RallaTor.Tienda.RapiBac2 {
         }
         
         [DataContract(Name = "ExcetuteTransactionsResponseContent", Namespace = DaltalinNamespace)]
-        public class ExcetuteTransactionsResponseContent {
+        public class ExcetuteTransactionsResponseContent : IExtensibleDataObject {
+            
+            public ExtensionDataObject ExtensionData { get; set; }
+            
             [DataMember(Order = 0, EmitDefaultValue = false)]
             public Field[] ResponseFields { get; set; }
         }
         
         [DataContract(Name = "Field", Namespace = DaltalinNamespace)]
-        public class Field {
+        public class Field : IExtensibleDataObject {
+            
+            public ExtensionDataObject ExtensionData { get; set; }
+            
             [DataMember]
             public int Id { get; set; }
             
@@ -106,7 +130,10 @@ namespace RallaTor.Tienda.RapiBac2 {
         }
         
         [DataContract(Name = "Detalle", Namespace = DaltalinNamespace)]
-        public class Detalle {
+        public class Detalle : IExtensibleDataObject {
+            
+            public ExtensionDataObject ExtensionData { get; set; }
+            
             [DataMember]
             public int Id { get; set; }
             
@@ -124,7 +151,10 @@ namespace RallaTor.Tienda.RapiBac2 {
         }
         
         [DataContract(Name = "clsDaltalinCredentials", Namespace = DaltalinNamespace)]
-        public class clsDaltalinCredentials {
+        public class clsDaltalinCredentials : IExtensibleDataObject {
+            
+            public ExtensionDataObject ExtensionData { get; set; }
+            
             [DataMember]
             public string Username { get; set; }
             

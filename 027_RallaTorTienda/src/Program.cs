@@ -150,6 +150,8 @@ namespace RallaTor.Tienda
             // An empty Path entry also falls back to the startup folder, keeping the trailing
             // backslash.
             CApp.ExeDir = CApp.ExeDir == "" ? (Application.StartupPath + @"\") : CApp.ExeDir;
+            // The serial port of the RapiBAC PIN pad (FrmRapibac's card reader).
+            CApp.vLectorBac = key.GetValue("LectorBac", "").ToString();
             CApp.EventLog = new LLEventLog(CApp.ExeDir);
             CApp.SolutionModule = "RALLATOR_TIENDA";
             CApp.CreateModules = true;

@@ -464,14 +464,15 @@ namespace RallaTor.Tienda.MainForms.Forms.OtrosServ.RapiBAC
             }
             
             // Key type "15" changes only the fifth flag of execCARD to true; all other key types
-            // use false.
+            // use false. The tracks are enciphered under the terminal's working key, parameter BLLV.
+            string vLlave = Helpers.ObjToStr(CApp.GetParam("BLLV"));
             switch (pllave)
             {
                 case "15":
-                    vPinpad.execCARD("Deslice Tarjeta", "por favor", true, false, true, true, 0, 0, "PINPAD_KEY_PLACEHOLDER");
+                    vPinpad.execCARD("Deslice Tarjeta", "por favor", true, false, true, true, 0, 0, vLlave);
                     break;
                 default:
-                    vPinpad.execCARD("Deslice Tarjeta", "por favor", true, false, false, true, 0, 0, "PINPAD_KEY_PLACEHOLDER");
+                    vPinpad.execCARD("Deslice Tarjeta", "por favor", true, false, false, true, 0, 0, vLlave);
                     break;
             }
             // Card data is copied only when the read ends with TRX_NONE. On failure the port is

@@ -1,0 +1,199 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using RallaTor.GUI;
+using RallaTor.GUI.Dialogs.MessageBoxes;
+using RallaTor.Tienda.MainForms;
+using RallaTor.Tienda.MainForms.Forms;
+using RallaTor.Tienda.MainForms.Forms.OtrosServ.RapiBAC;
+using RapiBac;
+using Tests.PinPad;
+using Tests.SolveRo;
+using Xunit;
+
+namespace Tests.Tienda
+{
+    /// <summary>
+    /// RapiBAC correspondent banking from the billing screen: Alt+R (service payments), the RapiBAC button,
+    /// the screen FrmRapibac with its keys; the card read by the PIN pad stand-in on its serial line, the
+    /// terminal service at its stand-in (stubs/RapiBac) on the App.config port.
+    /// </summary>
+    [Collection("CApp")]
+    public class RapibacTests : IDisposable
+    {
+        private const string Llave = "0123456789ABCDEFFEDCBA9876543210";   // parameter BLLV of the seed
+        private const string Tarjeta = "4111111111111111";                 // the PIN pad stand-in's card
+        private readonly string id = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+        private readonly string log = Path.Combine(Path.GetTempPath(), "rapibac-" + Guid.NewGuid().ToString("N")) + "/";
+        private readonly RapiBacServer banco = new RapiBacServer(8214, Llave);
+        private readonly PinPadLine lector = new PinPadLine("ipp320");
+        private readonly Cuenta cuenta;
+
+        public RapibacTests()
+        {
+            Caja.Preparar(log);
+            Caja.Cajero(id);
+            // Program.Main reads the PIN pad's port from the registry value LectorBac.
+            CApp.vLectorBac = lector.Port;
+            banco.Terminal("T0000001", "rapibac", "rapibac");
+            cuenta = banco.AgregarCuenta("200" + id.Substring(0, 6), "JUAN PEREZ MORA", "109870654", "colones", 10000m, Tarjeta);
+            banco.Start();
+        }
+
+        public void Dispose()
+        {
+            banco.Dispose();
+            lector.Dispose();
+            Directory.Delete(log, true);
+        }
+
+        /// <summary>The steps of a test, each on the screen on top; messages are read and accepted.</summary>
+        private sealed class Guion
+        {
+            private readonly Queue<Action<Form>> pasos;
+            public readonly List<string> Mensajes = new List<string>();
+            public readonly List<string> Errores = new List<string>();
+
+            public Guion(params Action<Form>[] pasos)
+            {
+                this.pasos = new Queue<Action<Form>>(pasos);
+            }
+
+            public void Responder(Form f)
+            {
+                dlgMessageBox box = f as dlgMessageBox;
+                if (box != null)
+                {
+                    Mensajes.Add(box.Message.Text);
+                    box.btnAceptar.PerformClick();
+                    return;
+                }
+                // A key of the screen still at work (a call to the service lets the screen's messages through
+                // while it waits for the answer): the next step waits for it.
+                if (ocupado > 0)
+                    return;
+                if (pasos.Count == 0)
+                {
+                    // the billing screen is left to the test, which closes it when the key it pressed returns
+                    if (!(f is frmMainPOS))
+                        f.Close();
+                    return;
+                }
+                try { pasos.Dequeue()(f); }
+                catch (Exception ex) { Errores.Add(ex.ToString()); f.Close(); }
+            }
+
+        }
+
+        private static T Campo<T>(object form, string name)
+        {
+            for (Type t = form.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo field = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (field != null)
+                    return (T)field.GetValue(form);
+            }
+            throw new MissingFieldException(form.GetType().Name, name);
+        }
+
+        private static int ocupado;
+
+        /// <summary>Presses a key of the screen after the step ends, so that the messages it shows are answered too.</summary>
+        private static void Tecla(Form form, Keys key)
+        {
+            form.BeginInvoke((Action)(() =>
+            {
+                ocupado++;
+                try { Caja.Tecla(form, key); }
+                finally { ocupado--; }
+            }));
+        }
+
+        /// <summary>Billing of this test's cashier, Alt+R, the RapiBAC button, then the steps on FrmRapibac.</summary>
+        private Guion EnRapibac(params Action<Form>[] pasos)
+        {
+            List<Action<Form>> todos = new List<Action<Form>>
+            {
+                f => { Assert.IsType<frmPagoServicios>(f); Campo<SimpleButton>(f, "btnRapiBAC").BeginInvoke((Action)(() => Campo<SimpleButton>(f, "btnRapiBAC").PerformClick())); }
+            };
+            todos.AddRange(pasos.Select(p => (Action<Form>)(f => { Assert.IsType<FrmRapibac>(f); p(f); })));
+            Guion guion = new Guion(todos.ToArray());
+            Ui.Run(() =>
+            {
+                try
+                {
+                    frmMainPOS pos = Caja.Facturacion(id);
+                    Caja.Tecla(pos, Keys.Alt | Keys.R);
+                    return 0;
+                }
+                finally
+                {
+                    Caja.Cerrar();
+                    Caja.Sql("UPDATE TDA_JORNADAS SET ESTADO = 'C' WHERE USUARIO = 'L" + id + "'");
+                }
+            }, guion.Responder);
+            Assert.True(guion.Errores.Count == 0, string.Join("\n", guion.Errores) + "\nMensajes: " + string.Join(" | ", guion.Mensajes));
+            return guion;
+        }
+
+        /// <summary>Chooses the BAC company and a convention (12 card payments, 13 deposits, 14 withdrawals) and its kind of key.</summary>
+        private static void Convenio(Form f, string convenio, string llave)
+        {
+            ImageComboBoxEdit empresa = Campo<ImageComboBoxEdit>(f, "cboEmpBac");
+            empresa.SelectedIndex = 0;
+            ImageComboBoxEdit convenios = Campo<ImageComboBoxEdit>(f, "cboConvBac");
+            convenios.SelectedIndex = Enumerable.Range(0, convenios.Properties.Items.Count)
+                .First(i => Convert.ToString(((DevExpress.XtraEditors.Controls.ComboBoxItem)convenios.Properties.Items[i]).Value) == convenio);
+            Campo<ComboBox>(f, "cboConsultaBac").SelectedValue = Convert.ToDecimal(llave);
+        }
+
+        /// <summary>The deposit's amounts: paid in colones, with what the customer hands over.</summary>
+        private static void Deposito(Form f, string cedula, string monto, string cancelaCon)
+        {
+            Campo<ComboBox>(f, "cbxMoneda").SelectedIndex = 0;
+            Campo<ComboBox>(f, "cbxTipoIdentificacion").SelectedIndex = 0;
+            Campo<TextBox>(f, "textCedula").Text = cedula;
+            Campo<TextBox>(f, "textBoxCancelaCon").Text = cancelaCon;
+            Campo<TextBox>(f, "textMontoDepositar").Text = monto;
+        }
+
+        private object Jornada()
+        {
+            return Caja.Sql("SELECT MAX(JORNADA) FROM TDA_JORNADAS WHERE USUARIO = 'L" + id + "'");
+        }
+
+        [Fact]
+        public void UnDepositoConLaTarjetaLeidaEnElPinPadAcreditaLaCuentaYQuedaRegistrado()
+        {
+            Guion guion = EnRapibac(
+                f => { Convenio(f, "13", "14"); Tecla(f, Keys.F1); },
+                f =>
+                {
+                    Assert.Equal("JUAN PEREZ MORA", Campo<TextBox>(f, "txtNombreClienteBac").Text);
+                    Assert.Equal("colones", Campo<TextBox>(f, "textMonedaCuenta").Text);
+                    Deposito(f, "109870654", "5000", "6000");
+                    Assert.Equal("1000", Campo<TextBox>(f, "textVuelto").Text);
+                    Tecla(f, Keys.F2);
+                },
+                f => Tecla(f, Keys.Escape));
+
+            Assert.Contains(guion.Mensajes, m => m.Contains("Deposito realizado con éxito"));
+            Assert.Equal(15000m, cuenta.Saldo);
+            object jornada = Jornada();
+            Assert.Equal(1L, Convert.ToInt64(Caja.Sql("SELECT COUNT(*) FROM TDA_BAC_APERTURAS WHERE JORNADA = " + jornada)));
+            object consecutivo = Caja.Sql("SELECT MAX(CONSECUTIVO) FROM TDA_BAC_MOVIMIENTOS WHERE JORNADA = " + jornada + " AND ESTADO = 'A' AND MONTO_CONVERS = 5000 AND CONVENIO = '13'");
+            Assert.NotNull(consecutivo);
+            Assert.Equal(Banco("DEPO").Autorizacion, Caja.Sql("SELECT AUTORIZACION FROM TDA_BAC_MOVIMIENTOS WHERE CONSECUTIVO = " + consecutivo));
+            Assert.Equal(5000m, Convert.ToDecimal(Caja.Sql("SELECT TOTAL FROM TDA_RECIBOS_SERV WHERE TIPO = 'RBC' AND ID_TRANS = '" + consecutivo + "' AND USUARIO = 'L" + id + "' AND JORNADA = " + jornada)));
+        }
+
+        private Movimiento Banco(string tipo)
+        {
+            return banco.Movimientos.Single(m => m.Tipo == tipo);
+        }
+    }
+}
