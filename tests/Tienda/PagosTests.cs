@@ -92,6 +92,18 @@ namespace Tests.Tienda
                 .Invoke(efectivo, new object[] { new TextEdit { EditValue = monto }, new KeyEventArgs(Keys.Return) });
         }
 
+        /// <summary>
+        /// Fills the rows of a tender's grid (row name, value) and presses Enter in its amount, as the
+        /// cashier does.
+        /// </summary>
+        private static void Pagar(Control tender, params object[] filasValores)
+        {
+            for (int i = 0; i < filasValores.Length; i += 2)
+                Caja.Field<DevExpress.XtraVerticalGrid.Rows.EditorRow>(tender, (string)filasValores[i]).Properties.Value = filasValores[i + 1];
+            tender.GetType().GetMethod("txtMonto_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(tender, new object[] { null, new KeyEventArgs(Keys.Return) });
+        }
+
         private Action<Form> Responder(params Func<Form, bool>[] pasos)
         {
             return top =>
@@ -324,6 +336,43 @@ namespace Tests.Tienda
             Assert.NotNull(pdf);
             Assert.False(File.Exists("/tmp/rallator/" + factura + ".txt"));
             File.Delete(pdf);
+        }
+
+        #endregion
+
+        #region Job 20: the other in-store tenders
+
+        [Fact]
+        public void UnaVentaPagadaConChequeTransferenciaYEfectivoLlevaSusTresPagos()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            string faja = Producto("Faja", 500m, 13m);
+            long socio = 700000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000L;
+            Caja.Sql("INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, ACEPTAR_CHEQUE, CLIENTE) VALUES (" + socio + ", 'N" + socio + "', 'CHEQUES " + id + "', 'S', 'S')");
+            CApp.bll = new Parametros("NSCF", socio.ToString());
+            string[] antes = PdfPrinter.Jobs();
+            object vuelto = null;
+
+            decimal pedido = Cobrando(pos => { Escanear(pos, camisa); Escanear(pos, faja); }, f =>
+            {
+                Caja.Tecla(f, Keys.F6);
+                Pagar(Panel<ctlCheck>(f), "rowCUENTA", "100-2", "rowAUTORIZACION", "5551", "rowMONTO", 600m);
+                f.btnTransferencia.PerformClick();
+                Pagar(Panel<ctlBankTransfer>(f), "rowAUTORIZACION", "TR77", "rowMONTO", 400m);
+                Efectivo(f, 1000m);
+                vuelto = f.rowVuelto.Properties.Value;
+                Caja.Tecla(f, Keys.F12);
+            });
+
+            Assert.Empty(vistos);
+            Assert.Equal(370m, Numero(vuelto));
+            Assert.Equal("4 600.00 600.00 100-2 5551|25 400.00 400.00 TR77|3 630.00 1000.00", Caja.Sql(
+                "SELECT GROUP_CONCAT(CONCAT_WS(' ', P.TIPO_PAGO, ROUND(P.VALOR, 2), ROUND(P.PAGADO, 2), P.TARJETA, P.AUTORIZACION) ORDER BY P.LINEA SEPARATOR '|') " +
+                "FROM WMS_PAGO_DOCUMENTOS P, DOC_ABONO_DOCUMENTOS A, WMS_DOCUMENTOS F WHERE P.DOCUMENTO = A.RECIBO AND A.DOCUMENTO = F.DOCUMENTO AND F.DOCUMENTO_PADRE = " + pedido));
+            string[] impreso = PdfPrinter.Impreso(antes);
+            Assert.Equal(new[] { "Cheque 600.00", "Transferencia 400.00", "Efectivo 630.00", "Vuelto: 370.00" },
+                impreso.SkipWhile(l => !l.StartsWith("Cheque")).Take(4));
         }
 
         #endregion
