@@ -375,6 +375,35 @@ namespace Tests.Tienda
                 impreso.SkipWhile(l => !l.StartsWith("Cheque")).Take(4));
         }
 
+        [Fact]
+        public void LaFacturaManualLlevaSuSerieNumeroYFechaSinUsarElTalonario()
+        {
+            Caja.Cajero(id);
+            string faja = Producto("Faja", 500m, 13m);
+            Talonario(1000, 7);
+            DateTime emision = DateTime.Today.AddDays(-2);
+            decimal abonado = -1;
+
+            decimal pedido = Cobrando(pos => Escanear(pos, faja), f =>
+            {
+                Caja.Tecla(f, Keys.F10);
+                ctlDatosFactura datos = Panel<ctlDatosFactura>(f);
+                datos.rowEmision.Properties.Value = emision;
+                Efectivo(f, 500m);
+                abonado = Numero(f.rowAbonado.Properties.Value);
+                datos.rowSerie.Properties.Value = "M" + id;
+                datos.rowFactura.Properties.Value = "999";
+                Efectivo(f, 500m);
+                Caja.Tecla(f, Keys.F12);
+            });
+
+            Assert.Equal(new[] { "Ingrese el número de la factura" }, vistos);
+            Assert.Equal(0m, abonado);
+            Assert.Equal("M" + id + "-999 " + emision.ToString("yyyy-MM-dd") + " 500.00", Caja.Sql(
+                "SELECT CONCAT(SERIE, '-', NO_DOCUMENTO, ' ', DATE_FORMAT(FECHA_EMISION, '%Y-%m-%d'), ' ', ROUND(TOTAL, 2)) FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'F' AND DOCUMENTO_PADRE = " + pedido));
+            Assert.Equal(7m, Numero(Caja.Sql("SELECT ACTUAL FROM TDA_TALONARIOS WHERE SERIE = '" + id + "'")));
+        }
+
         #endregion
 
         #region Job 20: credit on account (F5)
