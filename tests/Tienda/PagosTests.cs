@@ -404,6 +404,46 @@ namespace Tests.Tienda
             Assert.Equal(7m, Numero(Caja.Sql("SELECT ACTUAL FROM TDA_TALONARIOS WHERE SERIE = '" + id + "'")));
         }
 
+        [Fact]
+        public void UnValeAbonaLaFacturaQuedaCobradoYNoSeCanjeaOtraVez()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            string faja = Producto("Faja", 500m, 13m);
+            long vale = 800000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000L;
+            Caja.Sql("INSERT INTO DOC_VALES (VALE, VENCE_EL, TIPO, MONTO, ESTADO) VALUES (" + vale + ", ADDDATE(CURDATE(), 30), 'D', 1000, 'E')");
+            Action<frmPayments> canje = f =>
+            {
+                Caja.Tecla(f, Keys.F8);
+                ctlValesyCR vales = Panel<ctlValesyCR>(f);
+                typeof(ctlValesyCR).GetMethod("txtVale_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(vales, new object[] { new TextEdit { EditValue = vale }, new KeyEventArgs(Keys.Return) });
+                typeof(ctlValesyCR).GetMethod("txtMonto_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(vales, new object[] { new TextEdit { EditValue = vales.rowMONTO.Properties.Value }, new KeyEventArgs(Keys.Return) });
+            };
+            object abonado = null;
+
+            decimal pedido = Cobrando(pos => { Escanear(pos, camisa); Escanear(pos, faja); }, f =>
+            {
+                canje(f);
+                Efectivo(f, 630m);
+                Caja.Tecla(f, Keys.F12);
+            });
+            Cobrando(pos => Escanear(pos, faja), f =>
+            {
+                canje(f);
+                abonado = f.rowAbonado.Properties.Value;
+            });
+
+            object factura = Caja.Sql("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido + " AND TIPO_DOCUMENTO = 'F'");
+            Assert.Equal("6 1000.00 " + vale + "|3 630.00 ", Caja.Sql(
+                "SELECT GROUP_CONCAT(CONCAT(P.TIPO_PAGO, ' ', ROUND(P.VALOR, 2), ' ', NVL(P.VALE, '')) ORDER BY P.LINEA SEPARATOR '|') " +
+                "FROM WMS_PAGO_DOCUMENTOS P, DOC_ABONO_DOCUMENTOS A WHERE P.DOCUMENTO = A.RECIBO AND A.DOCUMENTO = " + factura));
+            Assert.Equal("A " + factura, Caja.Sql("SELECT CONCAT(ESTADO, ' ', CAST(FACTURA_COBRO AS DECIMAL(18))) FROM DOC_VALES WHERE VALE = " + vale));
+            Assert.Equal(new[] { "El vale no existe o ya fue canjeado", "Ingrese número de vale", "frmPayments" }, vistos);
+            Assert.Equal(0m, Numero(abonado));
+        }
+
         #endregion
 
         #region Job 20: credit on account (F5)
