@@ -183,6 +183,42 @@ BEGIN
 END;
 //
 
+-- The voucher of a card transaction (TDA_LOG_TARJETAS): card, approval, reference and amount.
+CREATE OR REPLACE FUNCTION TDA_F_TEXTO_VOUCHER(p_id NUMBER) RETURN LONGTEXT AS
+  v_texto LONGTEXT := '';
+BEGIN
+  FOR t IN (SELECT TARJETA, AUTORIZACION, REFERENCIA, MONTO FROM TDA_LOG_TARJETAS WHERE ID_TR_TARJ = p_id) LOOP
+    v_texto := 'VOUCHER TARJETA' || CHR(10) || 'Tarjeta: ' || t.TARJETA || CHR(10) || 'Autorizacion: ' || t.AUTORIZACION || CHR(10) ||
+               'Referencia: ' || t.REFERENCIA || CHR(10) || 'Monto: ' || TDA_F_MONTO(t.MONTO) || CHR(10);
+  END LOOP;
+  RETURN v_texto;
+END;
+//
+
+-- Writes a text to a print file of the print folder (parameter RIMP, /tmp/rallator/ when unset).
+CREATE OR REPLACE PROCEDURE TDA_P_ESCRIBIR_IMPRESION(p_nombre VARCHAR2, p_texto LONGTEXT) AS
+  v_carpeta VARCHAR2(400);
+BEGIN
+  SELECT NVL(MAX(VALOR), '/tmp/rallator/') INTO v_carpeta FROM CG_PARAMETERS WHERE PARAMETRO = 'RIMP' AND VALOR <> '';
+  SET @texto_documento = p_texto;
+  EXECUTE IMMEDIATE 'SELECT @texto_documento INTO DUMPFILE ''' || REPLACE(v_carpeta || p_nombre, '''', '') || '''';
+END;
+//
+
+-- The invoice with the voucher of a card transaction that paid it, in the invoice's file.
+CREATE OR REPLACE PROCEDURE GENERAR_IMPRESION_POSV(p_documento NUMBER, p_formato NUMBER, p_usuario VARCHAR2, p_id NUMBER) AS
+BEGIN
+  TDA_P_ESCRIBIR_IMPRESION(CAST(p_documento AS CHAR) || '.txt', TDA_F_TEXTO_DOCUMENTO(p_documento, p_formato) || CHR(10) || TDA_F_TEXTO_VOUCHER(p_id));
+END;
+//
+
+-- The voucher of a card transaction alone, in a file named after the transaction.
+CREATE OR REPLACE PROCEDURE WMS_P_GENERAR_IMPRVO(p_id NUMBER, p_formato NUMBER, p_usuario VARCHAR2) AS
+BEGIN
+  TDA_P_ESCRIBIR_IMPRESION(CAST(p_id AS CHAR) || '.txt', TDA_F_TEXTO_VOUCHER(p_id));
+END;
+//
+
 -- Writes a document's text (TDA_F_TEXTO_DOCUMENTO) to the file that imprimir.bat prints: the folder of
 -- the print files (parameter RIMP, /tmp/rallator/ when unset), named after the document, or after the
 -- user when TTXT is "U" (the names the program hands imprimir.bat).

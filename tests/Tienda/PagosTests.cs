@@ -444,6 +444,35 @@ namespace Tests.Tienda
             Assert.Equal(0m, Numero(abonado));
         }
 
+        [Fact]
+        public void LaExencionPagaElImpuestoConSuConstanciaYLaFacturaQuedaSinImpuesto()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            object exento = null;
+
+            decimal pedido = Cobrando(pos => Escanear(pos, camisa), f =>
+            {
+                Caja.Tecla(f, Keys.F7);
+                ctlExencionImpuesto exencion = Panel<ctlExencionImpuesto>(f);
+                exento = exencion.rowMONTO.Properties.Value;
+                MethodInfo enter = typeof(ctlExencionImpuesto).GetMethod("txtConstancia_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+                enter.Invoke(exencion, new object[] { null, new KeyEventArgs(Keys.Return) });
+                Caja.Field<DevExpress.XtraVerticalGrid.Rows.EditorRow>(exencion, "rowConstancia").Properties.Value = "EX-" + id;
+                enter.Invoke(exencion, new object[] { null, new KeyEventArgs(Keys.Return) });
+                Efectivo(f, 1000m);
+                Caja.Tecla(f, Keys.F12);
+            });
+
+            Assert.Equal(new[] { "Ingrese el número de constancia de exención" }, vistos);
+            Assert.Equal(130m, Numero(exento));
+            object factura = Caja.Sql("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido + " AND TIPO_DOCUMENTO = 'F'");
+            Assert.Equal("12 130.00 EX-" + id + "|3 1000.00 ", Caja.Sql(
+                "SELECT GROUP_CONCAT(CONCAT(P.TIPO_PAGO, ' ', ROUND(P.VALOR, 2), ' ', NVL(P.AUTORIZACION, '')) ORDER BY P.LINEA SEPARATOR '|') " +
+                "FROM WMS_PAGO_DOCUMENTOS P, DOC_ABONO_DOCUMENTOS A WHERE P.DOCUMENTO = A.RECIBO AND A.DOCUMENTO = " + factura));
+            Assert.Equal(0m, Numero(Caja.Sql("SELECT SUM(NVL(IMPUESTO, 0)) FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + factura)));
+        }
+
         #endregion
 
         #region Job 20: credit on account (F5)
