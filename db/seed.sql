@@ -222,6 +222,6 @@ INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO
 (1401, 3, 1, 'Cliente:', 0, 150, 0, 'DejaVu Sans', 8, 0, 150, 'DejaVu Sans', 8),
 (1401, 4, 1, 'Monto:', 0, 90, 0, 'DejaVu Sans', 8, 0, 90, 'DejaVu Sans', 8);
 -- screens: an export invoice (subtype E) prints as the text document (RV_MPNC03 3) in the invoice's format 1101,
--- written by GENERAR_IMPRESION_POS and printed by imprimir.bat.
-INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPNC02, RV_MPNC03) VALUES
-('DOCUMENTOS TIENDA', 'EX', 'Factura de exportación', 'PDF', '1101', 1, 3);
+-- written by GENERAR_IMPRESION_POS and printed by imprimir.bat (or, with PIXV "NO", as the report CFP).
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPCC03, RV_MPNC02, RV_MPNC03) VALUES
+('DOCUMENTOS TIENDA', 'EX', 'Factura de exportación', 'PDF', '1101', 'CFP', 1, 3);

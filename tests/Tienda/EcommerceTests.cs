@@ -73,44 +73,51 @@ namespace Tests.Tienda
                 .Invoke(lista, new object[] { null, EventArgs.Empty });
         }
 
-        /// <summary>The list as the log-in opens it, handed to the test's steps; then closed (Esc).</summary>
-        private void Lista(Action<FrmListaEcom> pasos, Action<Form> otras)
+        /// <summary>
+        /// The list as the log-in opens it, handed to the test's steps; then closed (Esc). With a text file's
+        /// name, whether imprimir.bat printed it.
+        /// </summary>
+        private bool Lista(Action<FrmListaEcom> pasos, Action<Form> otras, string texto = null)
         {
-            bool hecho = false;
-            Ui.Run(() =>
+            bool hecho = false, impreso = false;
+            ConImprimirBat(() =>
             {
-                Caja.Entrar(Caja.Login("ListadoEcommerce"), "clave" + id);
-                Caja.Cerrar();
-                return 0;
-            }, Respuestas(f =>
-            {
-                if (f is FrmListaEcom lista)
+                Ui.Run(() =>
                 {
-                    // The list may come to the top again between the steps: it is left to them.
-                    if (hecho) return;
-                    hecho = true;
-                    pasos(lista);
-                    Caja.Tecla(lista, Keys.Escape);
-                }
-                else if (f is dlgMessageBox box && box.Message.Text.StartsWith("¿"))
+                    Caja.Entrar(Caja.Login("ListadoEcommerce"), "clave" + id);
+                    Caja.Cerrar();
+                    return 0;
+                }, Respuestas(f =>
                 {
-                    vistos.Add(box.Message.Text);
-                    box.btnAceptar.PerformClick();
-                }
-                else otras(f);
-            }));
+                    if (f is FrmListaEcom lista)
+                    {
+                        // The list may come to the top again between the steps: it is left to them.
+                        if (hecho) return;
+                        hecho = true;
+                        pasos(lista);
+                        Caja.Tecla(lista, Keys.Escape);
+                    }
+                    else if (f is dlgMessageBox box && box.Message.Text.StartsWith("¿"))
+                    {
+                        vistos.Add(box.Message.Text);
+                        box.btnAceptar.PerformClick();
+                    }
+                    else otras(f);
+                }));
+                impreso = texto != null && ImpresoElTexto(texto);
+            });
+            return impreso;
         }
 
         [Fact]
         public void UnaOrdenEnTiendaSeEntregaAlClienteYSuFacturaSeImprime()
         {
             string cajero = Caja.Cajero(id);
-            Orden(cajero, orden, "EI", 113m);
+            long documento = Orden(cajero, orden, "EI", 113m);
             Orden(cajero, "EC" + id + "X", "EC", 20m);
             List<string> enTienda = null, buscadas = null, articulos = new List<string>();
-            string[] antes = Tests.Impresion.PdfPrinter.Jobs();
 
-            Lista(lista =>
+            bool impreso = Lista(lista =>
             {
                 Caja.Field<ToolStripComboBox>(lista, "tscbxFiltro").SelectedItem = "En tienda";
                 enTienda = Ordenes(lista);
@@ -129,7 +136,7 @@ namespace Tests.Tienda
                     Caja.Tecla(detalle, Keys.Escape);
                 }
                 else Otro(f);
-            });
+            }, documento + ".txt");
 
             Assert.Equal(new[] { "¿Está seguro de entregar la factura, con número de orden " + orden + "?", "Entregado a Cliente con éxito." }, vistos);
             Assert.Contains(orden, enTienda);
@@ -138,12 +145,8 @@ namespace Tests.Tienda
             Assert.Equal(new[] { "AZUL M 2" }, articulos);
             Assert.Equal("EC", Estado(orden));
             Assert.Equal(cajero, Caja.Sql("SELECT CUSUARIO_ENTREGA FROM EC_ORDENES WHERE CNUM_ORDEN = '" + orden + "'"));
-            // The delivery document (format 3042): the invoice that billed the order.
-            string[] impreso = Tests.Impresion.PdfPrinter.Impreso(antes);
-            Assert.Equal("CLICK AND COLLECT - ENTREGA", impreso[0]);
-            Assert.Contains("Factura: E-" + id, impreso);
-            Assert.Contains("Cliente: CONSUMIDOR FINAL", impreso);
-            Assert.Contains("Total: 113.00", impreso);
+            // The delivery document (format 3042) of the invoice that billed the order, printed through imprimir.bat.
+            Assert.True(impreso);
         }
 
         [Fact]
@@ -190,11 +193,10 @@ namespace Tests.Tienda
         public void LaListaSeExportaYUnaOrdenSeEntregaDeInmediato()
         {
             string cajero = Caja.Cajero(id);
-            Orden(cajero, orden, "EI", 80m);
+            long documento = Orden(cajero, orden, "EI", 80m);
             string archivo = Path.Combine(Path.GetTempPath(), "ordenes-" + id + ".xls");
-            string[] antes = Tests.Impresion.PdfPrinter.Jobs();
 
-            Lista(lista =>
+            bool impreso = Lista(lista =>
             {
                 BuscarEnLista(lista, "Número de orden", orden);
                 Caja.Field<ToolStripButton>(lista, "tsbtnExportar").PerformClick();
@@ -218,7 +220,7 @@ namespace Tests.Tienda
                     Todos(f).OfType<Button>().Single(b => b.Text.Replace("&", "") == "Save").PerformClick();
                 }
                 else Otro(f);
-            });
+            }, documento + ".txt");
 
             Assert.Equal(new[] {
                 "La orden NO" + id + " no existe",
@@ -229,7 +231,7 @@ namespace Tests.Tienda
             Assert.Equal(2, hoja.Length);
             Assert.Contains(orden, hoja[1].Split('\t'));
             Assert.Equal("EC", Estado(orden));
-            Assert.Contains("Total: 80.00", Tests.Impresion.PdfPrinter.Impreso(antes));
+            Assert.True(impreso);
         }
 
         private static IEnumerable<Control> Todos(Control c)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using RallaTor.GUI.Dialogs.MessageBoxes;
 using Tests.SolveRo;
@@ -68,6 +69,37 @@ namespace Tests.Tienda
             long jornada = Convert.ToInt64(Caja.Sql("SELECT TDA_S_JORNADA.NEXTVAL FROM DUAL"));
             Caja.Sql("INSERT INTO TDA_JORNADAS (JORNADA, CAJA, USUARIO, ESTADO, FECHA_APERTURA, MONTO_APERTURA) VALUES (" + jornada + ", 1, '" + cajero + "', 'A', SYSDATE, 0)");
             return jornada;
+        }
+
+        /// <summary>
+        /// Runs the steps with imprimir.bat where the program starts it, beside itself (Application.StartupPath):
+        /// under the test runner that is beside the runner, where the one the build ships is put for as long as
+        /// the steps run.
+        /// </summary>
+        protected static void ConImprimirBat(Action pasos)
+        {
+            string bat = Path.Combine(Application.StartupPath, "imprimir.bat");
+            bool puesto = !File.Exists(bat);
+            if (puesto)
+                System.Diagnostics.Process.Start("ln", "-s \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "imprimir.bat") + "\" \"" + bat + "\"").WaitForExit();
+            try { pasos(); }
+            finally { if (puesto) File.Delete(bat); }
+        }
+
+        /// <summary>
+        /// Whether the printer PDF printed the text file of this name that imprimir.bat sent it (CUPS names the job
+        /// after the file), and imprimir.bat removed the file; the job's PDF is removed.
+        /// </summary>
+        protected static bool ImpresoElTexto(string archivo)
+        {
+            string salida = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
+            string pdf = null;
+            for (int i = 0; i < 300 && pdf == null; i++, System.Threading.Thread.Sleep(100))
+                pdf = Directory.Exists(salida) ? Directory.GetFiles(salida, archivo + "*.pdf").FirstOrDefault() : null;
+            if (pdf == null)
+                return false;
+            File.Delete(pdf);
+            return !File.Exists("/tmp/rallator/" + archivo);
         }
 
         /// <summary>Answers a message box with Aceptar, noting its text.</summary>

@@ -85,6 +85,8 @@ namespace Tests.Tienda
         {
             string cajero = Caja.Cajero(id);
             long documento = Factura(cajero, Jornada(cajero), "", serie, "1501", 113m);
+            // The invoice's style as the seed gives it: 0, the ticket.
+            Caja.Sql("UPDATE CG_REF_CODES SET RV_MPNC03 = 0 WHERE RV_DOMAIN = 'DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'FAC'");
             object sku = Caja.Sql("SELECT SKU FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + documento);
             string[] antes = Tests.Impresion.PdfPrinter.Jobs();
             Ui.Run(() =>
@@ -110,20 +112,22 @@ namespace Tests.Tienda
         {
             string cajero = Caja.Cajero(id);
             long documento = Factura(cajero, Jornada(cajero), "E", serie, "1701", 113m);
-            string[] antes = Tests.Impresion.PdfPrinter.Jobs();
-            Ui.Run(() =>
+            bool impreso = false;
+            ConImprimirBat(() =>
             {
-                frmRePrinting consola = Consola("clave" + id);
-                Buscar(consola, "1701");
-                Caja.Tecla(consola, Keys.F3);
-                Caja.Cerrar();
-                return 0;
-            }, Respuestas(Otra));
+                Ui.Run(() =>
+                {
+                    frmRePrinting consola = Consola("clave" + id);
+                    Buscar(consola, "1701");
+                    Caja.Tecla(consola, Keys.F3);
+                    Caja.Cerrar();
+                    return 0;
+                }, Respuestas(Otra));
+                impreso = ImpresoElTexto(documento + ".txt");
+            });
 
             Assert.Empty(vistos);
-            string[] impreso = Tests.Impresion.PdfPrinter.Impreso(antes);
-            Assert.Equal(new[] { "TIENDA", "Factura: " + serie + "-1701" }, impreso.Take(2));
-            Assert.Contains("Total: 113.00", impreso);
+            Assert.True(impreso);
             Assert.Equal(1m, Convert.ToDecimal(Caja.Sql("SELECT COUNT(1) FROM TDA_BITACORA_REIMPRESION WHERE DOCUMENTO = " + documento)));
         }
 

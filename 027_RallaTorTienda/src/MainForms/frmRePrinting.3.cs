@@ -259,7 +259,7 @@ namespace RallaTor.Tienda.MainForms
             string formato = Helpers.Nvl(formatoTipoImpresion, cg.DOMAINS[0].RV_MPCC02).ToString();
 
             string exeDir = Application.StartupPath;
-            ProcessStartInfo info = new ProcessStartInfo(exeDir + "\\imprimir.bat ");
+            ProcessStartInfo info = new ProcessStartInfo(exeDir + "\\imprimir.bat");
             info.WindowStyle = ProcessWindowStyle.Hidden;
             if (Helpers.ObjToStr(CApp.GetParam("TTXT")) == "U")
                 info.Arguments = CApp.usuario + ".txt ";

@@ -354,7 +354,7 @@ namespace RallaTor.Tienda.MainForms
                     // imprimir.bat is looked up in the executable's folder. Its only argument is
                     // the text-file name, which is either the user's name or the document number
                     // followed by ".txt".
-                    System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo(batFile + "\\imprimir.bat ");
+                    System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo(batFile + "\\imprimir.bat");
                 info.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
              
                 String param = "";
