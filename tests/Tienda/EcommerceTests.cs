@@ -150,17 +150,17 @@ namespace Tests.Tienda
         }
 
         [Fact]
-        public void UnaOrdenEntregadaNoSeEntregaNiReversaDosVeces()
+        public void UnaOrdenEntregadaSeReimprimePeroNoSeEntregaNiReversaDosVeces()
         {
             string cajero = Caja.Cajero(id);
-            Orden(cajero, orden, "EC", 45m);
+            long documento = Orden(cajero, orden, "EC", 45m);
             string factura = orden.Substring(2);
             List<string> estados = new List<string>();
 
-            Lista(lista =>
+            bool reimpreso = Lista(lista =>
             {
                 BuscarEnLista(lista, "Factura", factura);
-                // Delivered already: F2 refuses.
+                // Delivered already: F2 refuses, F7 reprints its document.
                 Abrir(lista);
                 Caja.Field<ToolStripButton>(lista, "btnReversar").PerformClick();
                 estados.Add(Estado(orden));
@@ -172,11 +172,13 @@ namespace Tests.Tienda
             {
                 if (f is FrmDetalleEcom detalle)
                 {
-                    Caja.Tecla(detalle, FrmDetalleEcom.estado == "EC" ? Keys.F2 : Keys.F7);
+                    if (FrmDetalleEcom.estado == "EC")
+                        Caja.Tecla(detalle, Keys.F2);
+                    Caja.Tecla(detalle, Keys.F7);
                     Caja.Tecla(detalle, Keys.Escape);
                 }
                 else Otro(f);
-            });
+            }, documento + ".txt");
 
             Assert.Equal(new[] {
                 "No se puede entregar el producto ya que no se encuentra en tienda.",
@@ -184,6 +186,7 @@ namespace Tests.Tienda
                 "Reversión realizada con éxito",
                 "No se puede reversar la entrega, pues la factura no está entregada al cliente",
                 "No se puede reimprimir un recibo sin haber hecho la entrega al cliente" }, vistos);
+            Assert.True(reimpreso);
             Assert.Equal(new[] { "EI" }, estados);
             Assert.Equal(cajero, Caja.Sql("SELECT CUSUARIO_REVERSA FROM EC_ORDENES WHERE CNUM_ORDEN = '" + orden + "'"));
             Assert.Equal(DBNull.Value, Caja.Sql("SELECT CUSUARIO_ENTREGA FROM EC_ORDENES WHERE CNUM_ORDEN = '" + orden + "'"));
