@@ -408,3 +408,6 @@ INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
 ('TCVE', '520', 'Tipo de cambio de venta'),
 ('TCCO', '510', 'Tipo de cambio de compra'),
 ('BLLV', '0123456789ABCDEFFEDCBA9876543210', 'Llave de trabajo de las pistas del PIN pad RapiBAC');
+-- written by GENERAR_IMPRESION_POS and printed by imprimir.bat (or, with PIXV "NO", as the report CFP).
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPCC03, RV_MPNC02, RV_MPNC03) VALUES
+('DOCUMENTOS TIENDA', 'EX', 'Factura de exportación', 'PDF', '1101', 'CFP', 1, 3);
