@@ -39,14 +39,10 @@ CREATE TABLE IF NOT EXISTS TDA_LOG_TARJETAS (
   FECHA_FIN DATE
 );
 
--- Mis Puntos at invoicing: the service's redemptions (ID_MAESTRO) of points paid on an invoice, and a points
--- card's category before the invoice (PTS_P_SUBIR_CLI_CAT) with the purchases from which a category holds.
+-- Mis Puntos at invoicing: the service's redemptions (ID_MAESTRO) of points paid on an invoice.
 CREATE TABLE IF NOT EXISTS PTS_REDENCIONES (
   DOCUMENTO NUMBER(18) NOT NULL,
   ID_MAESTRO VARCHAR2(40) NOT NULL,
   FECHA DATE,
   PRIMARY KEY (DOCUMENTO, ID_MAESTRO)
 );
-
-ALTER TABLE PTS_TARJETAS ADD COLUMN IF NOT EXISTS CATEGORIA_ANTERIOR VARCHAR2(20);
-ALTER TABLE PTS_CATEGORIAS ADD COLUMN IF NOT EXISTS COMPRAS_MINIMAS NUMBER(18,2);
