@@ -64,6 +64,10 @@ namespace Tests.Tienda
                     box.btnAceptar.PerformClick();
                     return;
                 }
+                // The billing screen is on top for a moment after a dialog closes: it is no step's, and closing it
+                // would hide it from the rest of the test.
+                if (f is frmMainPOS || f is frmOrderDetail)
+                    return;
                 if (pasos.Count == 0)
                 {
                     f.Close();

@@ -72,7 +72,7 @@ namespace Tests.Tienda
 
         private void Otro(Form f)
         {
-            if (Mensaje(f) || f is frmMainPOS) return;
+            if (Mensaje(f) || f is frmMainPOS || f is RallaTor.Tienda.MainForms.Forms.frmOrderDetail) return;
             vistos.Add(f.GetType().Name + ": " + f.Text);
             f.Close();
         }

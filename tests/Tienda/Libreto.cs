@@ -9,8 +9,8 @@ namespace Tests.Tienda
     /// <summary>
     /// The answers of a cashier to the screens a call shows, in turn: each step gets the screen on top, the
     /// messages shown in between are kept and accepted; with no step left the screen on top is closed. A step
-    /// that fails is kept and closes its screen. The log-in and the billing screen, on top between two dialogs,
-    /// are left alone.
+    /// that fails is kept and closes its screen. Only dialogs shown modally are answered: the log-in, the billing
+    /// screen and the screens the log-in opens, on top between two dialogs, are left alone.
     /// </summary>
     internal sealed class Libreto
     {
@@ -32,7 +32,7 @@ namespace Tests.Tienda
                 box.btnAceptar.PerformClick();
                 return;
             }
-            if (f is RallaTor.Tienda.MainForms.frmMainPOS || f is RallaTor.Tienda.MainForms.frmLogin)
+            if (!f.Modal)
                 return;
             if (pasos.Count == 0)
             {
