@@ -47,6 +47,9 @@ namespace Genesis
 
         public int Port { get; private set; }
 
+        /// <summary>Raised with the method's name as each request arrives, before it is answered.</summary>
+        public event Action<string> Solicitud;
+
         /// <param name="Port">port on 127.0.0.1</param>
         /// <param name="pUsuario">the service user (usrg) that purchases and voids must give</param>
         /// <param name="pClave">its password (pwdg)</param>
@@ -115,6 +118,9 @@ namespace Genesis
                     if (n is XmlElement) p[n.LocalName] = n.InnerText.Trim();
 
             string nombre = metodo == null ? "" : metodo.LocalName;
+            Action<string> aviso = Solicitud;
+            if (aviso != null)
+                aviso(nombre);
             List<KeyValuePair<string, string>> datos;
             lock (Cerrojo)
             {
