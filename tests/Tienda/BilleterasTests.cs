@@ -27,6 +27,10 @@ namespace Tests.Tienda
         private readonly string log = Path.Combine(Path.GetTempPath(), "billeteras-" + Guid.NewGuid().ToString("N")) + "/";
         private readonly List<string> vistos = new List<string>();
 
+        private static readonly System.Reflection.FieldInfo SistemaConfiguracion = typeof(System.Configuration.ConfigurationManager)
+            .GetField("configSystem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+        private readonly object configuracion = SistemaConfiguracion == null ? null : SistemaConfiguracion.GetValue(null);
+
         public BilleterasTests()
         {
             Caja.Preparar(log);
@@ -34,7 +38,27 @@ namespace Tests.Tienda
 
         public void Dispose()
         {
+            Configuracion();
             Directory.Delete(log, true);
+        }
+
+        /// <summary>
+        /// Mono's web-service client puts the web configuration in place of the test's own on its first call, and
+        /// with it goes the test's DalPath (where OracleDAL finds Esquemas.xml): the test's is put back.
+        /// </summary>
+        private void Configuracion()
+        {
+            if (SistemaConfiguracion != null)
+                SistemaConfiguracion.SetValue(null, configuracion);
+        }
+
+        /// <summary>The Genesis stand-in on the port of C_PGEN's address (seed GENW), with the user and password of GENU/GENC.</summary>
+        private Genesis.GenesisHost Genesis()
+        {
+            Genesis.GenesisHost genesis = new Genesis.GenesisHost(8212, "genesis", "genesis");
+            genesis.Solicitud += m => Configuracion();
+            genesis.Start();
+            return genesis;
         }
 
         /// <summary>A product of this price (tax included, 13%); returns its code.</summary>
@@ -92,7 +116,10 @@ namespace Tests.Tienda
                 {
                     if (box.Message.Text != "¿Desea salir y anular el pedido?")
                         vistos.Add(box.Message.Text);
-                    box.btnAceptar.PerformClick();
+                    if (box.Message.Text.EndsWith("¿desea intentar de nuevo?"))
+                        box.btnCancelar.PerformClick();
+                    else
+                        box.btnAceptar.PerformClick();
                     return;
                 }
                 frmPayments pagos = f as frmPayments;
@@ -133,6 +160,89 @@ namespace Tests.Tienda
         {
             return Caja.Field<T>(f, campo);
         }
+
+        #region CrediCuotas EK (Genesis)
+
+        /// <summary>Alt+E, the customer's identification for the whole balance, F11, then F12 invoices.</summary>
+        private static void CobrarConCrediCuotas(frmPayments f, string cedula)
+        {
+            Caja.Tecla(f, Keys.Alt | Keys.E);
+            Control<ctlCredicuotsEk>(f, "cCredCuotsEk").rowCedula.Properties.Value = cedula;
+            Caja.Tecla(f, Keys.F11);
+            Caja.Tecla(f, Keys.F12);
+        }
+
+        /// <summary>The invoice made from the order (0 when none) and its payments of this type.</summary>
+        private static decimal PagadoEnFactura(decimal pedido, int tipo)
+        {
+            return Numero(Caja.Sql("SELECT NVL(SUM(P.VALOR), 0) FROM WMS_DOCUMENTOS F, DOC_ABONO_DOCUMENTOS A, WMS_PAGO_DOCUMENTOS P WHERE F.DOCUMENTO_PADRE = " + pedido +
+                " AND F.TIPO_DOCUMENTO = 'F' AND A.DOCUMENTO = F.DOCUMENTO AND P.DOCUMENTO = A.RECIBO AND P.TIPO_PAGO = " + tipo));
+        }
+
+        [Fact]
+        public void UnaCompraCrediCuotasAprobadaBajaElDisponibleYQuedaEnLosPagos()
+        {
+            Caja.Cajero(id);
+            TipoPago("34", "CrediCuotas EK");
+            string producto = Producto(11300m);
+            Genesis.GenesisHost genesis = Genesis();
+            genesis.AgregarCuenta("1" + id, "ANA MORA", 50000m);
+            // The voucher goes to the printer through imprimir.bat, which the program starts beside itself
+            // (Application.StartupPath): under the test runner, beside the runner, where the test puts the build's.
+            string bat = Path.Combine(Application.StartupPath, "imprimir.bat");
+            bool puesto = !File.Exists(bat);
+            if (puesto)
+                System.Diagnostics.Process.Start("ln", "-s \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "imprimir.bat") + "\" \"" + bat + "\"").WaitForExit();
+            try
+            {
+                decimal pedido = Cobrando(producto, f => CobrarConCrediCuotas(f, "1" + id), null);
+
+                Assert.Empty(vistos);
+                Genesis.GenesisHost.Compra compra = genesis.ObtenerCompras().Single(c => c.Cedula == "1" + id);
+                Assert.Equal(11300m, compra.Monto);
+                Assert.Equal(38700m, genesis.ObtenerCuenta("1" + id).Disponible);
+                Assert.Equal("C " + compra.Id + " ANA MORA", Caja.Sql("SELECT CONCAT(ESTADO, ' ', ID_TRANS_PROV, ' ', NOMBRE) FROM TDA_CREDITOEK_PAGOS WHERE ID_CLIENTE = '1" + id + "'"));
+                Assert.Equal(11300m, PagadoEnFactura(pedido, 34));
+                // The voucher, named after the purchase's line (its text file printed and removed by imprimir.bat).
+                object linea = Caja.Sql("SELECT ID_PAGO FROM TDA_CREDITOEK_PAGOS WHERE ID_CLIENTE = '1" + id + "'");
+                string salida = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
+                string pdf = null;
+                for (int i = 0; i < 300 && pdf == null; i++, System.Threading.Thread.Sleep(100))
+                    pdf = Directory.Exists(salida) ? Directory.GetFiles(salida, linea + ".txt*.pdf").FirstOrDefault() : null;
+                Assert.NotNull(pdf);
+                File.Delete(pdf);
+            }
+            finally
+            {
+                genesis.Stop();
+                if (puesto)
+                    File.Delete(bat);
+            }
+        }
+
+        [Fact]
+        public void CrediCuotasRechazaElSaldoInsuficienteYLaCuentaDesconocidaYNoSeFactura()
+        {
+            Caja.Cajero(id);
+            TipoPago("34", "CrediCuotas EK");
+            string producto = Producto(11300m);
+            Genesis.GenesisHost genesis = Genesis();
+            genesis.AgregarCuenta("1" + id, "ANA MORA", 5000m);
+            try
+            {
+                decimal corta = Cobrando(producto, f => CobrarConCrediCuotas(f, "1" + id), null);
+                decimal desconocida = Cobrando(producto, f => CobrarConCrediCuotas(f, "2" + id), null);
+
+                Assert.Equal(new[] { "Saldo insuficiente: disponible 5000.00", "Cliente no registrado en CrediCuotas" }, vistos);
+                Assert.Empty(genesis.ObtenerCompras());
+                Assert.Equal(5000m, genesis.ObtenerCuenta("1" + id).Disponible);
+                Assert.Equal(new[] { "E 3", "E 2" }, new[] { "1", "2" }.Select(c => (string)Caja.Sql("SELECT CONCAT(ESTADO, ' ', COD_COMPRA) FROM TDA_CREDITOEK_PAGOS WHERE ID_CLIENTE = '" + c + id + "'")));
+                Assert.Equal(0m, Numero(Caja.Sql("SELECT COUNT(1) FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE IN (" + corta + ", " + desconocida + ") AND TIPO_DOCUMENTO = 'F'")));
+            }
+            finally { genesis.Stop(); }
+        }
+
+        #endregion
 
         #region Credix, Monedero Alo, Flexi
 

@@ -859,7 +859,7 @@ namespace RallaTor.Tienda.MainForms.Forms
 
                 if (path != string.Empty)
                 {
-                    System.Diagnostics.ProcessStartInfo processStartInfo = new System.Diagnostics.ProcessStartInfo(path + "\\imprimir.bat ");
+                    System.Diagnostics.ProcessStartInfo processStartInfo = new System.Diagnostics.ProcessStartInfo(path + "\\imprimir.bat");
                     processStartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
                     string file = "";
                     string TTXT = CApp.GetParam("TTXT").ObjToStr();
