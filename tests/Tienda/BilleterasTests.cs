@@ -320,6 +320,62 @@ namespace Tests.Tienda
 
         #endregion
 
+        #region SINPE Móvil
+
+        /// <summary>Alt+I, the payer's identification for the whole balance, F11, then F12 invoices.</summary>
+        private static void CobrarConSinpe(frmPayments f, string cedula)
+        {
+            Caja.Tecla(f, Keys.Alt | Keys.I);
+            Control<ctlSinpeMovil>(f, "cSinpeMovil").rowCedula.Properties.Value = cedula;
+            Caja.Tecla(f, Keys.F11);
+            Caja.Tecla(f, Keys.F12);
+        }
+
+        [Fact]
+        public void UnPagoSinpeMovilSeVinculaASuTransferenciaAlFacturar()
+        {
+            Caja.Cajero(id);
+            TipoPago("37", "SINPE Móvil");
+            string producto = Producto(5650m);
+            SinpeMovil.SinpeMovilHost sinpe = new SinpeMovil.SinpeMovilHost("http://127.0.0.1:8092/sinpe/", "sinpe", "sinpe");
+            string otra = sinpe.Recibir("1" + id, 3000m);
+            string transferencia = sinpe.Recibir("1" + id, 5650m);
+            sinpe.Start();
+            try
+            {
+                decimal pedido = Cobrando(producto, f => CobrarConSinpe(f, "1" + id), null);
+
+                Assert.Empty(vistos);
+                Assert.Equal(pedido.ToString(), sinpe.Documento(transferencia));
+                Assert.Null(sinpe.Documento(otra));
+                Assert.Equal("V 5650.00", Caja.Sql("SELECT CONCAT(ESTADO, ' ', ROUND(MONTO, 2)) FROM SINPE_PAGOS WHERE CEDULA = '1" + id + "'"));
+                Assert.Equal(5650m, PagadoEnFactura(pedido, 37));
+            }
+            finally { sinpe.Stop(); }
+        }
+
+        [Fact]
+        public void SinTransferenciaSinpeDelClienteNoSeFactura()
+        {
+            Caja.Cajero(id);
+            TipoPago("37", "SINPE Móvil");
+            string producto = Producto(5650m);
+            SinpeMovil.SinpeMovilHost sinpe = new SinpeMovil.SinpeMovilHost("http://127.0.0.1:8092/sinpe/", "sinpe", "sinpe");
+            sinpe.Recibir("1" + id, 5000m);
+            sinpe.Start();
+            try
+            {
+                decimal pedido = Cobrando(producto, f => CobrarConSinpe(f, "1" + id), null);
+
+                Assert.Equal(new[] { "No hay una transferencia SINPE Móvil de 1" + id + " por 5,650.00 sin vincular" }, vistos);
+                Assert.Equal("P", Caja.Sql("SELECT ESTADO FROM SINPE_PAGOS WHERE CEDULA = '1" + id + "'"));
+                Assert.Equal(0m, Numero(Caja.Sql("SELECT COUNT(1) FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido + " AND TIPO_DOCUMENTO = 'F'")));
+            }
+            finally { sinpe.Stop(); }
+        }
+
+        #endregion
+
         #region Zunify
 
         /// <summary>F11 on the Zunify control opens frmZunify, which charges the amount at the stand-in.</summary>
