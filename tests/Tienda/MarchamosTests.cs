@@ -34,11 +34,13 @@ namespace Tests.Tienda
         {
             Caja.Preparar(log);
             Caja.Cajero(id);
+            CApp.Sup = null;
             Caja.Sql("INSERT INTO TDA_TALONARIOS (CAJA, SERIE, NUMERO_INICIAL, NUMERO_FINAL, ACTUAL, ACTIVO) VALUES (1, '" + id + "', 1, 1000, 0, 'S')");
         }
 
         public void Dispose()
         {
+            CApp.Sup = null;
             Caja.Sql("DELETE FROM TDA_TALONARIOS WHERE SERIE = '" + id + "'");
             Directory.Delete(log, true);
         }
@@ -242,6 +244,46 @@ namespace Tests.Tienda
             Assert.False(anulando);
             Assert.Equal("C", Sql("SELECT ESTADO FROM AM_RECIBOS WHERE ID = '" + marchamo + "'"));
             Assert.Equal(4m, Convert.ToDecimal(Sql("SELECT SITUACION FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + Recibo())));
+        }
+
+        [Fact]
+        public void UnMarchamoPagadoConTarjetaSeAnulaEnLaTerminal()
+        {
+            string marchamo = Marchamo("C", 20000m);
+            string supervisor = Supervisor();
+            object documento = null;
+            pasos
+                .Paso<FrmMarchamos>(f =>
+                {
+                    Enfocar(Caja.Field<GridView>(f, "gridViewMarch"), "ID", marchamo);
+                    pasos.Luego(f, () => Caja.Tecla(f, Keys.F12));
+                })
+                .Paso<frmPayments>(f => pasos.Luego(f, () => Caja.Tecla(f, Keys.F2)))
+                .Paso<FrmEmisor2>(f => pasos.Luego(f, () => Caja.Tecla(f, Keys.F2)))
+                .Paso<frmPayments>(f => pasos.Luego(f, () => Caja.Tecla(f, Keys.F12)))
+                .Paso<FrmMarchamos>(f => pasos.Luego(f, () => Caja.Tecla(f, Keys.Alt | Keys.A)))
+                .Paso<frmPassword>(f =>
+                {
+                    f.textEdit1.Text = "sup" + id;
+                    pasos.Clic(f, "btnAceptar");
+                })
+                .Paso<FrmMarchamos>(f =>
+                {
+                    documento = Recibo();
+                    Enfocar(Caja.Field<GridView>(f, "gvMarchamos"), "DOCUMENTO", documento);
+                    pasos.Clic(f, "sbtnAceptar");
+                })
+                .Paso<FrmMarchamos>(f => pasos.Luego(f, () => Caja.Tecla(f, Keys.Escape)));
+
+            Marchamos(2);
+
+            object pedido = Sql("SELECT DOCUMENTO_PADRE FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento);
+            // The receipt's card payment, charged on the terminal; the void of the charge approved by the terminal
+            // for the order, recorded under the supervisor.
+            Assert.Equal("1 20000.00 411111******1111", Sql("SELECT CONCAT(TIPO_PAGO, ' ', ROUND(VALOR, 2), ' ', TARJETA) FROM WMS_PAGO_DOCUMENTOS WHERE DOCUMENTO = " + documento));
+            Assert.Equal("Aprobada " + supervisor, Sql("SELECT CONCAT(ESTADO, ' ', USUARIO) FROM TDA_LOG_TARJETAS WHERE TIPO = 'Anulación' AND DOCUMENTO = " + pedido));
+            Assert.Contains("Recibo anulado con éxito", pasos.Mensajes);
+            Assert.Equal("A", Sql("SELECT ESTADO FROM AM_RECIBOS WHERE ID = '" + marchamo + "'"));
         }
     }
 }
