@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using RallaTor.BLL;
+using RallaTor.DAL;
 using RallaTor.GUI;
 using RallaTor.GUI.Dialogs.MessageBoxes;
 using RallaTor.Tienda.MainForms;
@@ -91,6 +92,18 @@ namespace Tests.Tienda
                 .Invoke(efectivo, new object[] { new TextEdit { EditValue = monto }, new KeyEventArgs(Keys.Return) });
         }
 
+        /// <summary>
+        /// Fills the rows of a tender's grid (row name, value) and presses Enter in its amount, as the
+        /// cashier does.
+        /// </summary>
+        private static void Pagar(Control tender, params object[] filasValores)
+        {
+            for (int i = 0; i < filasValores.Length; i += 2)
+                Caja.Field<DevExpress.XtraVerticalGrid.Rows.EditorRow>(tender, (string)filasValores[i]).Properties.Value = filasValores[i + 1];
+            tender.GetType().GetMethod("txtMonto_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(tender, new object[] { null, new KeyEventArgs(Keys.Return) });
+        }
+
         private Action<Form> Responder(params Func<Form, bool>[] pasos)
         {
             return top =>
@@ -154,6 +167,31 @@ namespace Tests.Tienda
             }) }.Concat(pasos).ToArray()));
         }
 
+        /// <summary>
+        /// A business layer whose parameters named here read the value given (the rest as stored): the
+        /// store's settings of one test.
+        /// </summary>
+        private class Parametros : BLLServer
+        {
+            public Parametros(params string[] paresNombreValor)
+            {
+                DefaultConnName = "Oracle.POS";
+                LoadModules("General", DefaultConnName);
+                IDAL general = (IDAL)((ModuleDef)loadModules["General" + DefaultConnName]).module;
+                string casos = "";
+                for (int i = 0; i < paresNombreValor.Length; i += 2)
+                    casos += " WHEN '" + paresNombreValor[i] + "' THEN '" + paresNombreValor[i + 1] + "'";
+                general.QueryMap["GetParam"] = "SELECT CASE '&Param&'" + casos + " ELSE (SELECT VALOR FROM CG_PARAMETERS WHERE PARAMETRO = '&Param&') END FROM DUAL";
+            }
+        }
+
+        /// <summary>The documents of these types made from the order: its invoices (F) and their receipts (R).</summary>
+        private static decimal Documentos(decimal pedido)
+        {
+            return Numero(Caja.Sql("SELECT COUNT(1) FROM WMS_DOCUMENTOS F WHERE F.DOCUMENTO_PADRE = " + pedido +
+                " OR F.DOCUMENTO_PADRE IN (SELECT D.DOCUMENTO FROM WMS_DOCUMENTOS D WHERE D.DOCUMENTO_PADRE = " + pedido + ")"));
+        }
+
         #region Job 3 and 20: cash, the invoice posted and printed
 
         [Fact]
@@ -189,6 +227,288 @@ namespace Tests.Tienda
             }, PdfPrinter.Impreso(antes));
         }
 
+        [Fact]
+        public void ConEfectivoMenorAlTotalNoSeFacturaYEscAnulaElPago()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            object abonado = null, abonadoDespues = null;
+            int cobros = 0;
+
+            decimal pedido = Ui.Run(() =>
+            {
+                try
+                {
+                    frmMainPOS pos = Caja.Facturacion(id);
+                    Escanear(pos, camisa);
+                    Caja.Tecla(pos, Keys.F12);
+                    Caja.Tecla(pos, Keys.F12);
+                    return pos.Order;
+                }
+                finally { Caja.Cerrar(); }
+            }, Responder(Paso<frmPayments>(f =>
+            {
+                if (cobros++ == 0)
+                {
+                    Efectivo(f, 1000m);
+                    abonado = f.rowAbonado.Properties.Value;
+                    Caja.Tecla(f, Keys.F12);
+                }
+                else
+                    abonadoDespues = f.rowAbonado.Properties.Value;
+                Caja.Tecla(f, Keys.Escape);
+            })));
+
+            Assert.Equal(new[] { "El total de la factura es mayor al total abonado" }, vistos);
+            Assert.Equal(2, cobros);
+            Assert.Equal(1000m, Numero(abonado));
+            Assert.Equal(0m, Numero(abonadoDespues));
+            Assert.Equal(0m, Documentos(pedido));
+            Assert.Equal(1m, Numero(Caja.Sql("SELECT SITUACION FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + pedido)));
+        }
+
+        [Fact]
+        public void UnTalonarioAgotadoNoFacturaYUnoVencidoNoCobra()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            Talonario(50, 50);
+
+            decimal pedido = Cobrando(pos => Escanear(pos, camisa), f =>
+            {
+                Efectivo(f, 1130m);
+                Caja.Tecla(f, Keys.F12);
+            });
+            object usadas = Caja.Sql("SELECT ACTUAL FROM TDA_TALONARIOS WHERE SERIE = '" + id + "'");
+            Caja.Sql("UPDATE TDA_TALONARIOS SET ACTUAL = 10, VENCE = ADDDATE(CURDATE(), -1) WHERE SERIE = '" + id + "'");
+            bool cobro = false;
+            Cobrando(pos => Escanear(pos, camisa), f => cobro = f.Visible);
+
+            Assert.Equal(new[]
+            {
+                "Quedan 0 facturas disponibles en el talonario",
+                "Error en el llamado al metodo: Facturacion del modulo: PDV error: El talonario de facturas de la caja esta agotado o vencido\rFACTURA/RECIBO NO CREADA(0)",
+                "frmPayments",
+                "Ya no hay màs facturas disponibles en el talonario vigente"
+            }, vistos);
+            Assert.False(cobro);
+            Assert.Equal(0m, Documentos(pedido));
+            Assert.Equal(50m, Numero(usadas));
+        }
+
+        [Fact]
+        public void EnEstiloCorporativoLaFacturaSeEscribeEnTextoQueImprimirBatImprime()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            Talonario(1000, 7);
+            // The program starts imprimir.bat beside itself (Application.StartupPath): under the test runner,
+            // beside the runner, where the test puts the one the build ships for as long as it runs.
+            string bat = Path.Combine(Application.StartupPath, "imprimir.bat");
+            bool puesto = !File.Exists(bat);
+            if (puesto)
+                System.Diagnostics.Process.Start("ln", "-s \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "imprimir.bat") + "\" \"" + bat + "\"").WaitForExit();
+            string salida = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
+            Caja.Sql("UPDATE CG_REF_CODES SET RV_MPNC03 = 3 WHERE RV_DOMAIN = 'DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'FAC'");
+            decimal pedido;
+            try
+            {
+                pedido = Cobrando(pos => Escanear(pos, camisa), f =>
+                {
+                    Efectivo(f, 1200m);
+                    Caja.Tecla(f, Keys.F12);
+                });
+            }
+            finally
+            {
+                Caja.Sql("UPDATE CG_REF_CODES SET RV_MPNC03 = NULL WHERE RV_DOMAIN = 'DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'FAC'");
+                if (puesto)
+                    File.Delete(bat);
+            }
+
+            Assert.Empty(vistos);
+            object factura = Caja.Sql("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido + " AND TIPO_DOCUMENTO = 'F'");
+            Assert.Equal(id + "-8", Caja.Sql("SELECT CONCAT(SERIE, '-', NO_DOCUMENTO) FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + factura));
+            // The job CUPS printed is named after the text file; imprimir.bat removed the file once printed.
+            string pdf = null;
+            for (int i = 0; i < 300 && pdf == null; i++, System.Threading.Thread.Sleep(100))
+                pdf = Directory.Exists(salida) ? Directory.GetFiles(salida, factura + ".txt*.pdf").FirstOrDefault() : null;
+            Assert.NotNull(pdf);
+            Assert.False(File.Exists("/tmp/rallator/" + factura + ".txt"));
+            File.Delete(pdf);
+        }
+
+        #endregion
+
+        #region Job 20: the other in-store tenders
+
+        [Fact]
+        public void UnaVentaPagadaConChequeTransferenciaYEfectivoLlevaSusTresPagos()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            string faja = Producto("Faja", 500m, 13m);
+            long socio = 700000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000L;
+            Caja.Sql("INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, ACEPTAR_CHEQUE, CLIENTE) VALUES (" + socio + ", 'N" + socio + "', 'CHEQUES " + id + "', 'S', 'S')");
+            CApp.bll = new Parametros("NSCF", socio.ToString());
+            string[] antes = PdfPrinter.Jobs();
+            object vuelto = null;
+
+            decimal pedido = Cobrando(pos => { Escanear(pos, camisa); Escanear(pos, faja); }, f =>
+            {
+                Caja.Tecla(f, Keys.F6);
+                Pagar(Panel<ctlCheck>(f), "rowCUENTA", "100-2", "rowAUTORIZACION", "5551", "rowMONTO", 600m);
+                f.btnTransferencia.PerformClick();
+                Pagar(Panel<ctlBankTransfer>(f), "rowAUTORIZACION", "TR77", "rowMONTO", 400m);
+                Efectivo(f, 1000m);
+                vuelto = f.rowVuelto.Properties.Value;
+                Caja.Tecla(f, Keys.F12);
+            });
+
+            Assert.Empty(vistos);
+            Assert.Equal(370m, Numero(vuelto));
+            Assert.Equal("4 600.00 600.00 100-2 5551|25 400.00 400.00 TR77|3 630.00 1000.00", Caja.Sql(
+                "SELECT GROUP_CONCAT(CONCAT_WS(' ', P.TIPO_PAGO, ROUND(P.VALOR, 2), ROUND(P.PAGADO, 2), P.TARJETA, P.AUTORIZACION) ORDER BY P.LINEA SEPARATOR '|') " +
+                "FROM WMS_PAGO_DOCUMENTOS P, DOC_ABONO_DOCUMENTOS A, WMS_DOCUMENTOS F WHERE P.DOCUMENTO = A.RECIBO AND A.DOCUMENTO = F.DOCUMENTO AND F.DOCUMENTO_PADRE = " + pedido));
+            string[] impreso = PdfPrinter.Impreso(antes);
+            Assert.Equal(new[] { "Cheque 600.00", "Transferencia 400.00", "Efectivo 630.00", "Vuelto: 370.00" },
+                impreso.SkipWhile(l => !l.StartsWith("Cheque")).Take(4));
+        }
+
+        [Fact]
+        public void LaFacturaManualLlevaSuSerieNumeroYFechaSinUsarElTalonario()
+        {
+            Caja.Cajero(id);
+            string faja = Producto("Faja", 500m, 13m);
+            Talonario(1000, 7);
+            DateTime emision = DateTime.Today.AddDays(-2);
+            decimal abonado = -1;
+
+            decimal pedido = Cobrando(pos => Escanear(pos, faja), f =>
+            {
+                Caja.Tecla(f, Keys.F10);
+                ctlDatosFactura datos = Panel<ctlDatosFactura>(f);
+                datos.rowEmision.Properties.Value = emision;
+                Efectivo(f, 500m);
+                abonado = Numero(f.rowAbonado.Properties.Value);
+                datos.rowSerie.Properties.Value = "M" + id;
+                datos.rowFactura.Properties.Value = "999";
+                Efectivo(f, 500m);
+                Caja.Tecla(f, Keys.F12);
+            });
+
+            Assert.Equal(new[] { "Ingrese el número de la factura" }, vistos);
+            Assert.Equal(0m, abonado);
+            Assert.Equal("M" + id + "-999 " + emision.ToString("yyyy-MM-dd") + " 500.00", Caja.Sql(
+                "SELECT CONCAT(SERIE, '-', NO_DOCUMENTO, ' ', DATE_FORMAT(FECHA_EMISION, '%Y-%m-%d'), ' ', ROUND(TOTAL, 2)) FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'F' AND DOCUMENTO_PADRE = " + pedido));
+            Assert.Equal(7m, Numero(Caja.Sql("SELECT ACTUAL FROM TDA_TALONARIOS WHERE SERIE = '" + id + "'")));
+        }
+
+        [Fact]
+        public void UnValeAbonaLaFacturaQuedaCobradoYNoSeCanjeaOtraVez()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            string faja = Producto("Faja", 500m, 13m);
+            long vale = 800000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000L;
+            Caja.Sql("INSERT INTO DOC_VALES (VALE, VENCE_EL, TIPO, MONTO, ESTADO) VALUES (" + vale + ", ADDDATE(CURDATE(), 30), 'D', 1000, 'E')");
+            Action<frmPayments> canje = f =>
+            {
+                Caja.Tecla(f, Keys.F8);
+                ctlValesyCR vales = Panel<ctlValesyCR>(f);
+                typeof(ctlValesyCR).GetMethod("txtVale_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(vales, new object[] { new TextEdit { EditValue = vale }, new KeyEventArgs(Keys.Return) });
+                typeof(ctlValesyCR).GetMethod("txtMonto_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(vales, new object[] { new TextEdit { EditValue = vales.rowMONTO.Properties.Value }, new KeyEventArgs(Keys.Return) });
+            };
+            object abonado = null;
+
+            decimal pedido = Cobrando(pos => { Escanear(pos, camisa); Escanear(pos, faja); }, f =>
+            {
+                canje(f);
+                Efectivo(f, 630m);
+                Caja.Tecla(f, Keys.F12);
+            });
+            Cobrando(pos => Escanear(pos, faja), f =>
+            {
+                canje(f);
+                abonado = f.rowAbonado.Properties.Value;
+            });
+
+            object factura = Caja.Sql("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido + " AND TIPO_DOCUMENTO = 'F'");
+            Assert.Equal("6 1000.00 " + vale + "|3 630.00 ", Caja.Sql(
+                "SELECT GROUP_CONCAT(CONCAT(P.TIPO_PAGO, ' ', ROUND(P.VALOR, 2), ' ', NVL(P.VALE, '')) ORDER BY P.LINEA SEPARATOR '|') " +
+                "FROM WMS_PAGO_DOCUMENTOS P, DOC_ABONO_DOCUMENTOS A WHERE P.DOCUMENTO = A.RECIBO AND A.DOCUMENTO = " + factura));
+            Assert.Equal("A " + factura, Caja.Sql("SELECT CONCAT(ESTADO, ' ', CAST(FACTURA_COBRO AS DECIMAL(18))) FROM DOC_VALES WHERE VALE = " + vale));
+            Assert.Equal(new[] { "El vale no existe o ya fue canjeado", "Ingrese número de vale", "frmPayments" }, vistos);
+            Assert.Equal(0m, Numero(abonado));
+        }
+
+        [Fact]
+        public void LaExencionPagaElImpuestoConSuConstanciaYLaFacturaQuedaSinImpuesto()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            object exento = null;
+
+            decimal pedido = Cobrando(pos => Escanear(pos, camisa), f =>
+            {
+                Caja.Tecla(f, Keys.F7);
+                ctlExencionImpuesto exencion = Panel<ctlExencionImpuesto>(f);
+                exento = exencion.rowMONTO.Properties.Value;
+                MethodInfo enter = typeof(ctlExencionImpuesto).GetMethod("txtConstancia_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+                enter.Invoke(exencion, new object[] { null, new KeyEventArgs(Keys.Return) });
+                Caja.Field<DevExpress.XtraVerticalGrid.Rows.EditorRow>(exencion, "rowConstancia").Properties.Value = "EX-" + id;
+                enter.Invoke(exencion, new object[] { null, new KeyEventArgs(Keys.Return) });
+                Efectivo(f, 1000m);
+                Caja.Tecla(f, Keys.F12);
+            });
+
+            Assert.Equal(new[] { "Ingrese el número de constancia de exención" }, vistos);
+            Assert.Equal(130m, Numero(exento));
+            object factura = Caja.Sql("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido + " AND TIPO_DOCUMENTO = 'F'");
+            Assert.Equal("12 130.00 EX-" + id + "|3 1000.00 ", Caja.Sql(
+                "SELECT GROUP_CONCAT(CONCAT(P.TIPO_PAGO, ' ', ROUND(P.VALOR, 2), ' ', NVL(P.AUTORIZACION, '')) ORDER BY P.LINEA SEPARATOR '|') " +
+                "FROM WMS_PAGO_DOCUMENTOS P, DOC_ABONO_DOCUMENTOS A WHERE P.DOCUMENTO = A.RECIBO AND A.DOCUMENTO = " + factura));
+            Assert.Equal(0m, Numero(Caja.Sql("SELECT SUM(NVL(IMPUESTO, 0)) FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + factura)));
+        }
+
+        #endregion
+
+        #region Job 20: credit on account (F5)
+
+        [Fact]
+        public void ElCreditoDejaLaFacturaConSaldoYVencimientoSinRecibo()
+        {
+            Caja.Cajero(id);
+            string faja = Producto("Faja", 500m, 13m);
+            long socio = 700000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000L;
+            Caja.Sql("INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, LIMITE_CREDITO, PLAZO_PAGO, CREDITO, CLIENTE) VALUES (" + socio + ", 'N" + socio + "', 'CREDITO " + id + "', 1000, 30, 'S', 'S')");
+            Caja.Sql("INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, TIPO_DOCUMENTO, SITUACION, TOTAL, SALDO) VALUES (" + socio + ", " + socio + ", 'F', 3, 300, 300)");
+            CApp.bll = new Parametros("NSCF", socio.ToString());
+            string[] antes = PdfPrinter.Jobs();
+
+            decimal pedido = Cobrando(pos => Escanear(pos, faja), f => Caja.Tecla(f, Keys.F5));
+            string[] impreso = PdfPrinter.Impreso(antes);
+            decimal otro = Cobrando(pos => Escanear(pos, faja), f => Caja.Tecla(f, Keys.F5));
+
+            // The second invoice goes over what is left (700 less 500): the cashier, who holds the
+            // authorization of invoices over the limit (AutFacSLimite), is warned and leaves it on credit.
+            Assert.Equal(new[]
+            {
+                "Esta seguro de dejar la factura a crédito?",
+                "El total de la factura excede al crédito disponible para el cliente", "Esta seguro de dejar la factura a crédito?"
+            }, vistos);
+            string vence = " " + DateTime.Today.AddDays(30).ToString("yyyy-MM-dd") + " 0";
+            Func<decimal, object> factura = p => Caja.Sql("SELECT CONCAT(ROUND(F.SALDO, 2), ' ', DATE_FORMAT(F.FECHA_VENCIMIENTO, '%Y-%m-%d'), ' ', " +
+                "(SELECT COUNT(1) FROM DOC_ABONO_DOCUMENTOS A WHERE A.DOCUMENTO = F.DOCUMENTO)) FROM WMS_DOCUMENTOS F WHERE F.DOCUMENTO_PADRE = " + p);
+            Assert.Equal("500.00" + vence, factura(pedido));
+            Assert.Equal("500.00" + vence, factura(otro));
+            Assert.Contains("Cliente: CREDITO " + id, impreso);
+            Assert.Contains("Total: 500.00", impreso);
+        }
+
         #endregion
     }
 }
+
