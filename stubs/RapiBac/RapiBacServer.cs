@@ -99,7 +99,10 @@ namespace RapiBac
             }
         }
 
-        /// <summary>One HTTP POST a connection: its SOAP envelope in, the answer's out, then the connection is closed.</summary>
+        /// <summary>
+        /// One HTTP POST a connection: its SOAP envelope in, the answer out, then the connection is closed
+        /// (Connection: close), so that a client never sends on a connection of a stand-in that has stopped.
+        /// </summary>
         private void Atender(TcpClient cliente)
         {
             using (cliente)
@@ -107,55 +110,60 @@ namespace RapiBac
                 try
                 {
                     NetworkStream red = cliente.GetStream();
-                    red.ReadTimeout = 30000;
-                    Dictionary<string, string> cabeceras = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-                    string linea = Linea(red);
-                    while ((linea = Linea(red)) != "")
+                    string linea;
+                    if ((linea = Linea(red)) != null && linea != "")
                     {
-                        int dos = linea.IndexOf(':');
-                        if (dos > 0) cabeceras[linea.Substring(0, dos).Trim()] = linea.Substring(dos + 1).Trim();
-                    }
-                    string valor;
-                    if (cabeceras.TryGetValue("Expect", out valor) && valor.ToLowerInvariant().Contains("100-continue"))
-                        Enviar(red, Encoding.ASCII.GetBytes("HTTP/1.1 100 Continue\r\n\r\n"));
-                    int largo = cabeceras.TryGetValue("Content-Length", out valor) ? int.Parse(valor) : 0;
-                    byte[] cuerpo = new byte[largo];
-                    for (int leido = 0, n; leido < largo; leido += n)
-                        if ((n = red.Read(cuerpo, leido, largo - leido)) <= 0) return;
-                    int estado = 200;
-                    byte[] respuesta;
-                    try
-                    {
-                        XmlDocument doc = new XmlDocument();
-                        doc.Load(new MemoryStream(cuerpo));
-                        XmlNode nodo = doc.GetElementsByTagName("request", Espacios.Servicio).Cast<XmlNode>().FirstOrDefault();
-                        if (nodo == null)
-                            throw new InvalidOperationException("Operación no soportada");
-                        Solicitud sol = (Solicitud)new DataContractSerializer(typeof(Solicitud), "request", Espacios.Servicio).ReadObject(new XmlNodeReader(nodo));
-                        Respuesta resp = Responder(sol);
-                        respuesta = Sobre(w =>
+                        Dictionary<string, string> cabeceras = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                        while (!string.IsNullOrEmpty(linea = Linea(red)))
                         {
-                            w.WriteStartElement("ExcecuteTransactionResponse", Espacios.Servicio);
-                            new DataContractSerializer(typeof(Respuesta), "ExcecuteTransactionResult", Espacios.Servicio).WriteObject(w, resp);
-                            w.WriteEndElement();
-                        });
+                            int dos = linea.IndexOf(':');
+                            if (dos > 0) cabeceras[linea.Substring(0, dos).Trim()] = linea.Substring(dos + 1).Trim();
+                        }
+                        string valor;
+                        if (cabeceras.TryGetValue("Expect", out valor) && valor.ToLowerInvariant().Contains("100-continue"))
+                            Enviar(red, Encoding.ASCII.GetBytes("HTTP/1.1 100 Continue\r\n\r\n"));
+                        int largo = cabeceras.TryGetValue("Content-Length", out valor) ? int.Parse(valor) : 0;
+                        byte[] cuerpo = new byte[largo];
+                        for (int leido = 0, n; leido < largo; leido += n)
+                            if ((n = red.Read(cuerpo, leido, largo - leido)) <= 0) return;
+                        int estado = 200;
+                        byte[] respuesta;
+                        try
+                        {
+                            respuesta = Sobre(Cuerpo(cuerpo));
+                        }
+                        catch (Exception ex)
+                        {
+                            estado = 500;
+                            respuesta = Sobre(w => Falla(w, ex.Message));
+                        }
+                        Enviar(red, Encoding.ASCII.GetBytes("HTTP/1.1 " + estado + (estado == 200 ? " OK" : " Internal Server Error")
+                            + "\r\nContent-Type: text/xml; charset=utf-8\r\nContent-Length: " + respuesta.Length + "\r\nConnection: close\r\n\r\n"));
+                        Enviar(red, respuesta);
                     }
-                    catch (Exception ex)
-                    {
-                        estado = 500;
-                        respuesta = Sobre(w => Falla(w, ex.Message));
-                    }
-                    Enviar(red, Encoding.ASCII.GetBytes("HTTP/1.1 " + estado + (estado == 200 ? " OK" : " Internal Server Error")
-                        + "\r\nContent-Type: text/xml; charset=utf-8\r\nContent-Length: " + respuesta.Length + "\r\nConnection: close\r\n\r\n"));
-                    Enviar(red, respuesta);
-                    cliente.Client.Shutdown(SocketShutdown.Send);
-                    byte[] resto = new byte[256];
-                    while (red.Read(resto, 0, resto.Length) > 0) { }
                 }
                 catch (Exception)
                 {
                 }
             }
+        }
+
+        /// <summary>The answer's body to a request's envelope.</summary>
+        private Action<XmlWriter> Cuerpo(byte[] cuerpo)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.Load(new MemoryStream(cuerpo));
+            XmlNode nodo = doc.GetElementsByTagName("request", Espacios.Servicio).Cast<XmlNode>().FirstOrDefault();
+            if (nodo == null)
+                throw new InvalidOperationException("Operación no soportada");
+            Solicitud sol = (Solicitud)new DataContractSerializer(typeof(Solicitud), "request", Espacios.Servicio).ReadObject(new XmlNodeReader(nodo));
+            Respuesta resp = Responder(sol);
+            return w =>
+            {
+                w.WriteStartElement("ExcecuteTransactionResponse", Espacios.Servicio);
+                new DataContractSerializer(typeof(Respuesta), "ExcecuteTransactionResult", Espacios.Servicio).WriteObject(w, resp);
+                w.WriteEndElement();
+            };
         }
 
         private static string Linea(NetworkStream red)
@@ -164,7 +172,7 @@ namespace RapiBac
             int b;
             while ((b = red.ReadByte()) >= 0 && b != '\n')
                 if (b != '\r') sb.Append((char)b);
-            return sb.ToString();
+            return b < 0 && sb.Length == 0 ? null : sb.ToString();
         }
 
         private static void Enviar(NetworkStream red, byte[] datos)

@@ -191,6 +191,90 @@ namespace Tests.Tienda
             Assert.Equal(5000m, Convert.ToDecimal(Caja.Sql("SELECT TOTAL FROM TDA_RECIBOS_SERV WHERE TIPO = 'RBC' AND ID_TRANS = '" + consecutivo + "' AND USUARIO = 'L" + id + "' AND JORNADA = " + jornada)));
         }
 
+        /// <summary>Alt+V lists the shift's movements; the one of this consecutive is chosen and reversed.</summary>
+        private static Action<Form> Reversar(Func<object> consecutivo)
+        {
+            return f =>
+            {
+                Caja.Tecla(f, Keys.Alt | Keys.V);
+                DevExpress.XtraGrid.Views.Grid.GridView vista = Campo<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gCtrlHRevS");
+                string buscado = Convert.ToString(consecutivo());
+                vista.FocusedRowHandle = Enumerable.Range(0, vista.RowCount).Single(r => Convert.ToString(vista.GetRowCellValue(r, "CONSECUTIVO")) == buscado);
+                SimpleButton boton = Campo<SimpleButton>(f, "btnReversarPago");
+                f.BeginInvoke((Action)(() => { ocupado++; try { boton.PerformClick(); } finally { ocupado--; } }));
+            };
+        }
+
+        [Fact]
+        public void UnDepositoReversadoDevuelveElSaldoYQuedaAnulado()
+        {
+            object consecutivo = null;
+            Guion guion = EnRapibac(
+                f => { Convenio(f, "13", "14"); Tecla(f, Keys.F1); },
+                f => { Deposito(f, "109870654", "2500", "2500"); Tecla(f, Keys.F2); },
+                f =>
+                {
+                    consecutivo = Caja.Sql("SELECT MAX(CONSECUTIVO) FROM TDA_BAC_MOVIMIENTOS WHERE JORNADA = " + Jornada());
+                    Assert.Equal(12500m, cuenta.Saldo);
+                    Reversar(() => consecutivo)(f);
+                },
+                f => Tecla(f, Keys.Escape));
+
+            Assert.Contains(guion.Mensajes, m => m.Contains("Reversion realizada con éxito"));
+            Assert.Contains(guion.Mensajes, m => m.Contains("JUAN PEREZ MORA") && m.Contains("2500"));
+            Assert.Equal(10000m, cuenta.Saldo);
+            Assert.True(Banco("DEPO").Reversado);
+            Assert.Equal("R", Caja.Sql("SELECT ESTADO FROM TDA_BAC_MOVIMIENTOS WHERE CONSECUTIVO = " + consecutivo));
+            Assert.Equal("L" + id, Caja.Sql("SELECT REVERSADO_POR FROM TDA_RECIBOS_SERV WHERE TIPO = 'RBC' AND ID_TRANS = '" + consecutivo + "'"));
+        }
+
+        [Fact]
+        public void LosErroresDelServicioSeMuestranYNoSeRegistraNada()
+        {
+            // A movement of the shift that the service never applied (another terminal's, say).
+            object consecutivo = null;
+            Guion guion = EnRapibac(
+                f =>
+                {
+                    // an account the service does not know: it answers 03
+                    Convenio(f, "13", "14");
+                    Campo<TextBox>(f, "txtValorDeBusqueda").Text = "999999999";
+                    Tecla(f, Keys.F1);
+                },
+                f =>
+                {
+                    consecutivo = Caja.Sql("SELECT TDA_S_BACCOMPR.NEXTVAL FROM DUAL");
+                    Caja.Sql("INSERT INTO TDA_BAC_MOVIMIENTOS (CONSECUTIVO, EMPRESA, CONVENIO, TOTAL, MONTO_CONVERS, MONEDA_CUENTA, CLIENTE, SEC_INVOICE, SEC_BAC, JORNADA, ESTADO) VALUES ("
+                        + consecutivo + ", '1', '13', 700, 700, 'colones', 'OTRO CLIENTE', 'X" + id + "', 1, " + Jornada() + ", 'A')");
+                    Reversar(() => consecutivo)(f);
+                },
+                f => Tecla(f, Keys.Escape));
+
+            Assert.Contains("CUENTA O TARJETA NO EXISTE", guion.Mensajes);
+            Assert.Contains("TRANSACCION NO EXISTE", guion.Mensajes);
+            Assert.Equal("A", Caja.Sql("SELECT ESTADO FROM TDA_BAC_MOVIMIENTOS WHERE CONSECUTIVO = " + consecutivo));
+            Assert.Equal(0L, Convert.ToInt64(Caja.Sql("SELECT COUNT(*) FROM TDA_RECIBOS_SERV WHERE TIPO = 'RBC' AND JORNADA = " + Jornada())));
+            Assert.Empty(banco.Movimientos);
+        }
+
+        [Fact]
+        public void UnDepositoSinRespuestaATiempoSeReversaSolo()
+        {
+            // The service takes longer than the 20 s the client waits (tests/App.config).
+            banco.DemoraDepositoMs = 25000;
+            Guion guion = EnRapibac(
+                f => { Convenio(f, "13", "14"); Tecla(f, Keys.F1); },
+                f => { Deposito(f, "109870654", "3000", "3000"); Tecla(f, Keys.F2); },
+                f => Tecla(f, Keys.Escape));
+
+            Assert.Contains("Hubo reversion automatica por time out", guion.Mensajes);
+            Assert.True(Banco("DEPO").Reversado);
+            System.Threading.Thread.Sleep(6000);   // the late deposit is not applied
+            Assert.Equal(10000m, cuenta.Saldo);
+            Assert.Equal(0L, Convert.ToInt64(Caja.Sql("SELECT COUNT(*) FROM TDA_RECIBOS_SERV WHERE TIPO = 'RBC' AND JORNADA = " + Jornada())));
+            Assert.Equal(1L, Convert.ToInt64(Caja.Sql("SELECT COUNT(*) FROM TDA_BAC_BITACORA B WHERE B.TIPO = 'E' AND B.CONSECUTIVO IN (SELECT CONSECUTIVO FROM TDA_BAC_BITACORA WHERE TIPO = 'P' AND JORNADA = " + Jornada() + ")")));
+        }
+
         private Movimiento Banco(string tipo)
         {
             return banco.Movimientos.Single(m => m.Tipo == tipo);
