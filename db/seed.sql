@@ -279,25 +279,25 @@ INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO
 -- screens: the reprint console reads the print style of the invoice's reference row as a number (RV_MPNC03; 0
 -- the ticket), where the payment screen takes a missing one as 0.
 UPDATE CG_REF_CODES SET RV_MPNC03 = 0 WHERE RV_DOMAIN = 'DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'FAC' AND RV_MPNC03 IS NULL;
--- screens: a credit note prints as a ticket on the PDF printer in format 1301 (frmRePrinting F6 and F8, the
+-- screens: a credit note prints as a ticket on the PDF printer in format 1351 (frmRePrinting F6 and F8, the
 -- payment screen after a return): its number, customer, lines and total.
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPNC02, RV_MPNC03) VALUES
-('DOCUMENTOS TIENDA', 'NC', 'Nota de crédito', 'PDF', '1301', 1, 0);
+('DOCUMENTOS TIENDA', 'NC', 'Nota de crédito', 'PDF', '1351', 1, 0);
 INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (FORMATO, SECUENCIA, ALINEACION, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ATRIBUTOS, LINEA_PADRE) VALUES
-(1301, 1, 0, 1, 'NOTA DE CREDITO', 'DejaVu Sans', 9, '', NULL),
-(1301, 2, 0, 813, '', 'DejaVu Sans', 8, '', NULL),
-(1301, 3, 1, 804, '', 'DejaVu Sans', 8, '', NULL),
-(1301, 4, 2, 810, 'Detalle', 'DejaVu Sans', 8, 'HCh', NULL),
-(1301, 5, 1, 809, '', 'DejaVu Sans', 8, '', NULL);
+(1351, 1, 0, 1, 'NOTA DE CREDITO', 'DejaVu Sans', 9, '', NULL),
+(1351, 2, 0, 813, '', 'DejaVu Sans', 8, '', NULL),
+(1351, 3, 1, 804, '', 'DejaVu Sans', 8, '', NULL),
+(1351, 4, 2, 810, 'Detalle', 'DejaVu Sans', 8, 'HCh', NULL),
+(1351, 5, 1, 809, '', 'DejaVu Sans', 8, '', NULL);
 INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO, ALINEACION, ANCHO, LINEAS, TIPO_LETRA, TAMAÑO, ALINEACIONE, ANCHOE, TIPO_LETRAE, TAMAÑOE) VALUES
-(1301, 1, 1, '', 1, 200, 0, 'DejaVu Sans', 9, 1, 200, 'DejaVu Sans', 9),
-(1301, 2, 1, 'Nota de credito: ', 0, 200, 0, 'DejaVu Sans', 8, 0, 200, 'DejaVu Sans', 8),
-(1301, 3, 1, 'Cliente:', 0, 150, 0, 'DejaVu Sans', 8, 0, 150, 'DejaVu Sans', 8),
-(1301, 4, 1, 'Cant', 0, 30, 0, 'DejaVu Sans', 8, 0, 30, 'DejaVu Sans', 8),
-(1301, 4, 2, 'Descripcion', 0, 90, 0, 'DejaVu Sans', 8, 0, 90, 'DejaVu Sans', 8),
-(1301, 4, 3, 'Precio', 2, 60, 0, 'DejaVu Sans', 8, 2, 60, 'DejaVu Sans', 8),
-(1301, 4, 4, 'Total', 2, 60, 0, 'DejaVu Sans', 8, 2, 60, 'DejaVu Sans', 8),
-(1301, 5, 1, 'Total:', 0, 90, 0, 'DejaVu Sans', 8, 0, 90, 'DejaVu Sans', 8);
+(1351, 1, 1, '', 1, 200, 0, 'DejaVu Sans', 9, 1, 200, 'DejaVu Sans', 9),
+(1351, 2, 1, 'Nota de credito: ', 0, 200, 0, 'DejaVu Sans', 8, 0, 200, 'DejaVu Sans', 8),
+(1351, 3, 1, 'Cliente:', 0, 150, 0, 'DejaVu Sans', 8, 0, 150, 'DejaVu Sans', 8),
+(1351, 4, 1, 'Cant', 0, 30, 0, 'DejaVu Sans', 8, 0, 30, 'DejaVu Sans', 8),
+(1351, 4, 2, 'Descripcion', 0, 90, 0, 'DejaVu Sans', 8, 0, 90, 'DejaVu Sans', 8),
+(1351, 4, 3, 'Precio', 2, 60, 0, 'DejaVu Sans', 8, 2, 60, 'DejaVu Sans', 8),
+(1351, 4, 4, 'Total', 2, 60, 0, 'DejaVu Sans', 8, 2, 60, 'DejaVu Sans', 8),
+(1351, 5, 1, 'Total:', 0, 90, 0, 'DejaVu Sans', 8, 0, 90, 'DejaVu Sans', 8);
 -- screens: a receipt prints as a ticket on the PDF printer in format 1401 (frmRePrinting F10): its number,
 -- customer and amount.
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPNC02, RV_MPNC03) VALUES
@@ -313,9 +313,9 @@ INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO
 (1401, 3, 1, 'Cliente:', 0, 150, 0, 'DejaVu Sans', 8, 0, 150, 'DejaVu Sans', 8),
 (1401, 4, 1, 'Monto:', 0, 90, 0, 'DejaVu Sans', 8, 0, 90, 'DejaVu Sans', 8);
 -- screens: an export invoice (subtype E) prints as the text document (RV_MPNC03 3) in the invoice's format 1101,
--- written by GENERAR_IMPRESION_POS and printed by imprimir.bat.
-INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPNC02, RV_MPNC03) VALUES
-('DOCUMENTOS TIENDA', 'EX', 'Factura de exportación', 'PDF', '1101', 1, 3);
+-- written by GENERAR_IMPRESION_POS and printed by imprimir.bat (or, with PIXV "NO", as the report CFP).
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPCC03, RV_MPNC02, RV_MPNC03) VALUES
+('DOCUMENTOS TIENDA', 'EX', 'Factura de exportación', 'PDF', '1101', 'CFP', 1, 3);
 -- card: the card payment on the bank terminal (frmPayments F2 → FrmEmisor2): the virtual card payment on
 -- (TVAC S) through the Banco Nacional (EMI BNCR), and register 1's BN terminal (issuer 2) on 127.0.0.1.
 INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
@@ -408,6 +408,3 @@ INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
 ('TCVE', '520', 'Tipo de cambio de venta'),
 ('TCCO', '510', 'Tipo de cambio de compra'),
 ('BLLV', '0123456789ABCDEFFEDCBA9876543210', 'Llave de trabajo de las pistas del PIN pad RapiBAC');
--- written by GENERAR_IMPRESION_POS and printed by imprimir.bat (or, with PIXV "NO", as the report CFP).
-INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPCC03, RV_MPNC02, RV_MPNC03) VALUES
-('DOCUMENTOS TIENDA', 'EX', 'Factura de exportación', 'PDF', '1101', 'CFP', 1, 3);

@@ -22,7 +22,9 @@ CREATE USER IF NOT EXISTS 'rallator'@'127.0.0.1' IDENTIFIED BY 'rallator';
 GRANT ALL PRIVILEGES ON rallator.* TO 'rallator'@'localhost';
 GRANT ALL PRIVILEGES ON rallator.* TO 'rallator'@'127.0.0.1';
 SQL
-for f in schema/*.sql queries/*.sql seed.sql; do
+# The general and point-of-sale tables first: the files of the other parts add to them (loading a file
+# again changes nothing).
+for f in schema/general.sql schema/pdv.sql schema/*.sql queries/*.sql seed.sql; do
     mariadb -u root rallator < "$f"
 done
 # The registry values the program reads at its start (Caja, Conexion).

@@ -80,6 +80,7 @@ namespace Tests.Tienda
         private bool Lista(Action<FrmListaEcom> pasos, Action<Form> otras, string texto = null)
         {
             bool hecho = false, impreso = false;
+            string[] antes = Tests.Impresion.PdfPrinter.Jobs();
             ConImprimirBat(() =>
             {
                 Ui.Run(() =>
@@ -104,7 +105,7 @@ namespace Tests.Tienda
                     }
                     else otras(f);
                 }));
-                impreso = texto != null && ImpresoElTexto(texto);
+                impreso = texto != null && ImpresoElTexto(texto, antes);
             });
             return impreso;
         }

@@ -87,19 +87,28 @@ namespace Tests.Tienda
         }
 
         /// <summary>
-        /// Whether the printer PDF printed the text file of this name that imprimir.bat sent it (CUPS names the job
-        /// after the file), and imprimir.bat removed the file; the job's PDF is removed.
+        /// Whether the printer PDF printed, after the jobs `antes`, the text file of this name that imprimir.bat
+        /// sent it (CUPS names the job after the file), and imprimir.bat removed the file; the job's PDF is removed.
         /// </summary>
-        protected static bool ImpresoElTexto(string archivo)
+        protected static bool ImpresoElTexto(string archivo, string[] antes)
         {
             string salida = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
             string pdf = null;
             for (int i = 0; i < 300 && pdf == null; i++, System.Threading.Thread.Sleep(100))
-                pdf = Directory.Exists(salida) ? Directory.GetFiles(salida, archivo + "*.pdf").FirstOrDefault() : null;
+                pdf = Directory.Exists(salida) ? Directory.GetFiles(salida, "*.pdf").Except(antes).FirstOrDefault(f => Nombrado(Path.GetFileName(f), archivo)) : null;
             if (pdf == null)
                 return false;
             File.Delete(pdf);
+            for (int i = 0; i < 50 && File.Exists("/tmp/rallator/" + archivo); i++)
+                System.Threading.Thread.Sleep(100);
             return !File.Exists("/tmp/rallator/" + archivo);
+        }
+
+        /// <summary>CUPS names the PDF after the job's title, the file's name with or without its extension.</summary>
+        private static bool Nombrado(string pdf, string archivo)
+        {
+            string nombre = Path.GetFileNameWithoutExtension(archivo);
+            return pdf.StartsWith(archivo) || pdf.StartsWith(nombre + "-job_");
         }
 
         /// <summary>Answers a message box with Aceptar, noting its text.</summary>

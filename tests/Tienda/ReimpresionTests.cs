@@ -113,6 +113,7 @@ namespace Tests.Tienda
             string cajero = Caja.Cajero(id);
             long documento = Factura(cajero, Jornada(cajero), "E", serie, "1701", 113m);
             bool impreso = false;
+            string[] antes = Tests.Impresion.PdfPrinter.Jobs();
             ConImprimirBat(() =>
             {
                 Ui.Run(() =>
@@ -123,7 +124,7 @@ namespace Tests.Tienda
                     Caja.Cerrar();
                     return 0;
                 }, Respuestas(Otra));
-                impreso = ImpresoElTexto(documento + ".txt");
+                impreso = ImpresoElTexto(documento + ".txt", antes);
             });
 
             Assert.Empty(vistos);
