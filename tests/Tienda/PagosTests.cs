@@ -473,6 +473,35 @@ namespace Tests.Tienda
             Assert.Equal(0m, Numero(Caja.Sql("SELECT SUM(NVL(IMPUESTO, 0)) FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + factura)));
         }
 
+        [Fact]
+        public void UnDepositoYElEfectivoAgregadosConF11PaganLaFacturaYNoSeAgreganMas()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            string faja = Producto("Faja", 500m, 13m);
+            object resto = null;
+
+            decimal pedido = Cobrando(pos => { Escanear(pos, camisa); Escanear(pos, faja); }, f =>
+            {
+                Caja.Tecla(f, Keys.Alt | Keys.F6);
+                ctlDeposito deposito = Panel<ctlDeposito>(f);
+                Caja.Field<DevExpress.XtraVerticalGrid.Rows.EditorRow>(deposito, "rowAUTORIZACION").Properties.Value = "BOL-" + id;
+                Caja.Field<DevExpress.XtraVerticalGrid.Rows.EditorRow>(deposito, "rowMONTO").Properties.Value = 1000m;
+                Caja.Tecla(f, Keys.F11);
+                resto = Caja.Field<DevExpress.XtraVerticalGrid.Rows.EditorRow>(Panel<ctlDeposito>(f), "rowMONTO").Properties.Value;
+                Caja.Tecla(f, Keys.F3);
+                Caja.Tecla(f, Keys.F11);
+                Caja.Tecla(f, Keys.F11);
+                Caja.Tecla(f, Keys.F12);
+            });
+
+            Assert.Equal(new[] { "No se pueden agregar mas pagos porque el total a pagar ya ha sido abonado" }, vistos);
+            Assert.Equal(630m, Numero(resto));
+            Assert.Equal("10 1000.00 BOL-" + id + "|3 630.00 ", Caja.Sql(
+                "SELECT GROUP_CONCAT(CONCAT(P.TIPO_PAGO, ' ', ROUND(P.VALOR, 2), ' ', NVL(P.AUTORIZACION, '')) ORDER BY P.LINEA SEPARATOR '|') " +
+                "FROM WMS_PAGO_DOCUMENTOS P, DOC_ABONO_DOCUMENTOS A, WMS_DOCUMENTOS F WHERE P.DOCUMENTO = A.RECIBO AND A.DOCUMENTO = F.DOCUMENTO AND F.DOCUMENTO_PADRE = " + pedido));
+        }
+
         #endregion
 
         #region Job 20: credit on account (F5)

@@ -122,7 +122,7 @@ namespace RallaTor.Tienda.MainForms.Forms
         {
             updateData();
 
-            btnDeposito_Click(sender, e);
+            btnDepositos_Click(sender, e);
         }
 
         private void frmPayments_Activated(object sender, EventArgs e)
