@@ -502,6 +502,36 @@ namespace Tests.Tienda
                 "FROM WMS_PAGO_DOCUMENTOS P, DOC_ABONO_DOCUMENTOS A, WMS_DOCUMENTOS F WHERE P.DOCUMENTO = A.RECIBO AND A.DOCUMENTO = F.DOCUMENTO AND F.DOCUMENTO_PADRE = " + pedido));
         }
 
+        [Fact]
+        public void ElAnticipoDelClientePagaHastaSuSaldoQueLaFacturaConsume()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            string faja = Producto("Faja", 500m, 13m);
+            long socio = 700000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000L;
+            Caja.Sql("INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE) VALUES (" + socio + ", 'N" + socio + "', 'ANTICIPO " + id + "', 'S')");
+            Caja.Sql("INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, TIPO_DOCUMENTO, SITUACION, TOTAL, SALDO, FECHA_EMISION) VALUES (" + socio + ", " + socio + ", 'R', 3, 800, 800, SYSDATE)");
+            CApp.bll = new Parametros("NSCF", socio.ToString());
+            object propuesto = null;
+
+            decimal pedido = Cobrando(pos => { Escanear(pos, camisa); Escanear(pos, faja); }, f =>
+            {
+                Caja.Tecla(f, Keys.F4);
+                propuesto = Caja.Field<DevExpress.XtraVerticalGrid.Rows.EditorRow>(Panel<ctlPagosAnticipados>(f), "rowMONTO").Properties.Value;
+                Pagar(Panel<ctlPagosAnticipados>(f));
+                Pagar(Panel<ctlPagosAnticipados>(f), "rowMONTO", 100m);
+                Efectivo(f, 830m);
+                Caja.Tecla(f, Keys.F12);
+            });
+
+            Assert.Equal(new[] { "El monto a abonar no puede ser mayor al saldo de pagos anticipados del cliente" }, vistos);
+            Assert.Equal(800m, Numero(propuesto));
+            Assert.Equal("15 800.00|3 830.00", Caja.Sql(
+                "SELECT GROUP_CONCAT(CONCAT(P.TIPO_PAGO, ' ', ROUND(P.VALOR, 2)) ORDER BY P.LINEA SEPARATOR '|') " +
+                "FROM WMS_PAGO_DOCUMENTOS P, DOC_ABONO_DOCUMENTOS A, WMS_DOCUMENTOS F WHERE P.DOCUMENTO = A.RECIBO AND A.DOCUMENTO = F.DOCUMENTO AND F.DOCUMENTO_PADRE = " + pedido));
+            Assert.Equal(0m, Numero(Caja.Sql("SELECT SALDO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + socio)));
+        }
+
         #endregion
 
         #region Job 20: credit on account (F5)
