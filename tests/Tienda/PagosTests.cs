@@ -532,6 +532,40 @@ namespace Tests.Tienda
             Assert.Equal(0m, Numero(Caja.Sql("SELECT SALDO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + socio)));
         }
 
+        [Fact]
+        public void ElEngancheCobraSoloSuMontoYQuedaEnLaFactura()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            string faja = Producto("Faja", 500m, 13m);
+            object total = null;
+
+            decimal pedido = Cobrando(pos => { Escanear(pos, camisa); Escanear(pos, faja); }, f =>
+            {
+                Caja.Tecla(f, Keys.Alt | Keys.F7);
+                total = f.rowTotal.Properties.Value;
+                Caja.Tecla(f, Keys.F11);
+                Caja.Tecla(f, Keys.F12);
+            }, Paso<frmEnganche>(e =>
+            {
+                MethodInfo aceptar = typeof(frmEnganche).GetMethod("btnAceptar_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+                e.txtEnganche.EditValue = 1630m;
+                aceptar.Invoke(e, new object[] { null, null });
+                e.txtEnganche.EditValue = 500m;
+                aceptar.Invoke(e, new object[] { null, null });
+            }), Paso<FrmEmisor2>(t =>
+            {
+                vistos.Add("FrmEmisor2");
+                t.DialogResult = DialogResult.Cancel;
+            }));
+
+            Assert.Equal(new[] { "El enganche debe ser menor al total de la factura", "FrmEmisor2" }, vistos);
+            Assert.Equal(500m, Numero(total));
+            Assert.Equal("500.00 1630.00 3 500.00", Caja.Sql(
+                "SELECT CONCAT(ROUND(F.ENGANCHE, 2), ' ', ROUND(F.TOTAL, 2), ' ', P.TIPO_PAGO, ' ', ROUND(P.VALOR, 2)) " +
+                "FROM WMS_DOCUMENTOS F, DOC_ABONO_DOCUMENTOS A, WMS_PAGO_DOCUMENTOS P WHERE F.DOCUMENTO_PADRE = " + pedido + " AND A.DOCUMENTO = F.DOCUMENTO AND P.DOCUMENTO = A.RECIBO"));
+        }
+
         #endregion
 
         #region Job 20: credit on account (F5)
