@@ -473,6 +473,99 @@ namespace Tests.Tienda
             Assert.Equal(0m, Numero(Caja.Sql("SELECT SUM(NVL(IMPUESTO, 0)) FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + factura)));
         }
 
+        [Fact]
+        public void UnDepositoYElEfectivoAgregadosConF11PaganLaFacturaYNoSeAgreganMas()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            string faja = Producto("Faja", 500m, 13m);
+            object resto = null;
+
+            decimal pedido = Cobrando(pos => { Escanear(pos, camisa); Escanear(pos, faja); }, f =>
+            {
+                Caja.Tecla(f, Keys.Alt | Keys.F6);
+                ctlDeposito deposito = Panel<ctlDeposito>(f);
+                Caja.Field<DevExpress.XtraVerticalGrid.Rows.EditorRow>(deposito, "rowAUTORIZACION").Properties.Value = "BOL-" + id;
+                Caja.Field<DevExpress.XtraVerticalGrid.Rows.EditorRow>(deposito, "rowMONTO").Properties.Value = 1000m;
+                Caja.Tecla(f, Keys.F11);
+                resto = Caja.Field<DevExpress.XtraVerticalGrid.Rows.EditorRow>(Panel<ctlDeposito>(f), "rowMONTO").Properties.Value;
+                Caja.Tecla(f, Keys.F3);
+                Caja.Tecla(f, Keys.F11);
+                Caja.Tecla(f, Keys.F11);
+                Caja.Tecla(f, Keys.F12);
+            });
+
+            Assert.Equal(new[] { "No se pueden agregar mas pagos porque el total a pagar ya ha sido abonado" }, vistos);
+            Assert.Equal(630m, Numero(resto));
+            Assert.Equal("10 1000.00 BOL-" + id + "|3 630.00 ", Caja.Sql(
+                "SELECT GROUP_CONCAT(CONCAT(P.TIPO_PAGO, ' ', ROUND(P.VALOR, 2), ' ', NVL(P.AUTORIZACION, '')) ORDER BY P.LINEA SEPARATOR '|') " +
+                "FROM WMS_PAGO_DOCUMENTOS P, DOC_ABONO_DOCUMENTOS A, WMS_DOCUMENTOS F WHERE P.DOCUMENTO = A.RECIBO AND A.DOCUMENTO = F.DOCUMENTO AND F.DOCUMENTO_PADRE = " + pedido));
+        }
+
+        [Fact]
+        public void ElAnticipoDelClientePagaHastaSuSaldoQueLaFacturaConsume()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            string faja = Producto("Faja", 500m, 13m);
+            long socio = 700000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000L;
+            Caja.Sql("INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE) VALUES (" + socio + ", 'N" + socio + "', 'ANTICIPO " + id + "', 'S')");
+            Caja.Sql("INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, TIPO_DOCUMENTO, SITUACION, TOTAL, SALDO, FECHA_EMISION) VALUES (" + socio + ", " + socio + ", 'R', 3, 800, 800, SYSDATE)");
+            CApp.bll = new Parametros("NSCF", socio.ToString());
+            object propuesto = null;
+
+            decimal pedido = Cobrando(pos => { Escanear(pos, camisa); Escanear(pos, faja); }, f =>
+            {
+                Caja.Tecla(f, Keys.F4);
+                propuesto = Caja.Field<DevExpress.XtraVerticalGrid.Rows.EditorRow>(Panel<ctlPagosAnticipados>(f), "rowMONTO").Properties.Value;
+                Pagar(Panel<ctlPagosAnticipados>(f));
+                Pagar(Panel<ctlPagosAnticipados>(f), "rowMONTO", 100m);
+                Efectivo(f, 830m);
+                Caja.Tecla(f, Keys.F12);
+            });
+
+            Assert.Equal(new[] { "El monto a abonar no puede ser mayor al saldo de pagos anticipados del cliente" }, vistos);
+            Assert.Equal(800m, Numero(propuesto));
+            Assert.Equal("15 800.00|3 830.00", Caja.Sql(
+                "SELECT GROUP_CONCAT(CONCAT(P.TIPO_PAGO, ' ', ROUND(P.VALOR, 2)) ORDER BY P.LINEA SEPARATOR '|') " +
+                "FROM WMS_PAGO_DOCUMENTOS P, DOC_ABONO_DOCUMENTOS A, WMS_DOCUMENTOS F WHERE P.DOCUMENTO = A.RECIBO AND A.DOCUMENTO = F.DOCUMENTO AND F.DOCUMENTO_PADRE = " + pedido));
+            Assert.Equal(0m, Numero(Caja.Sql("SELECT SALDO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + socio)));
+        }
+
+        [Fact]
+        public void ElEngancheCobraSoloSuMontoYQuedaEnLaFactura()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            string faja = Producto("Faja", 500m, 13m);
+            object total = null;
+
+            decimal pedido = Cobrando(pos => { Escanear(pos, camisa); Escanear(pos, faja); }, f =>
+            {
+                Caja.Tecla(f, Keys.Alt | Keys.F7);
+                total = f.rowTotal.Properties.Value;
+                Caja.Tecla(f, Keys.F11);
+                Caja.Tecla(f, Keys.F12);
+            }, Paso<frmEnganche>(e =>
+            {
+                MethodInfo aceptar = typeof(frmEnganche).GetMethod("btnAceptar_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+                e.txtEnganche.EditValue = 1630m;
+                aceptar.Invoke(e, new object[] { null, null });
+                e.txtEnganche.EditValue = 500m;
+                aceptar.Invoke(e, new object[] { null, null });
+            }), Paso<FrmEmisor2>(t =>
+            {
+                vistos.Add("FrmEmisor2");
+                t.DialogResult = DialogResult.Cancel;
+            }));
+
+            Assert.Equal(new[] { "El enganche debe ser menor al total de la factura", "FrmEmisor2" }, vistos);
+            Assert.Equal(500m, Numero(total));
+            Assert.Equal("500.00 1630.00 3 500.00", Caja.Sql(
+                "SELECT CONCAT(ROUND(F.ENGANCHE, 2), ' ', ROUND(F.TOTAL, 2), ' ', P.TIPO_PAGO, ' ', ROUND(P.VALOR, 2)) " +
+                "FROM WMS_DOCUMENTOS F, DOC_ABONO_DOCUMENTOS A, WMS_PAGO_DOCUMENTOS P WHERE F.DOCUMENTO_PADRE = " + pedido + " AND A.DOCUMENTO = F.DOCUMENTO AND P.DOCUMENTO = A.RECIBO"));
+        }
+
         #endregion
 
         #region Job 20: credit on account (F5)
