@@ -63,10 +63,13 @@ namespace Tests.Tienda
             }, guion.Respuestas(pasos));
         }
 
-        /// <summary>The cashier's card log row of this kind (Venta, Anulación): the columns given.</summary>
+        /// <summary>
+        /// The card log row of this kind (Venta, Anulación) in the cashier's shift: the columns given. (A void is
+        /// logged under the supervisor who authorized it when there is one.)
+        /// </summary>
         private string Log(string tipo, string columnas)
         {
-            return Convert.ToString(Caja.Sql("SELECT CONCAT_WS('|', " + columnas + ") FROM TDA_LOG_TARJETAS WHERE USUARIO = 'L" + id + "' AND TIPO = '" + tipo + "'"));
+            return Convert.ToString(Caja.Sql("SELECT CONCAT_WS('|', " + columnas + ") FROM TDA_LOG_TARJETAS WHERE JORNADA = (SELECT MAX(JORNADA) FROM TDA_JORNADAS WHERE USUARIO = 'L" + id + "') AND TIPO = '" + tipo + "'"));
         }
 
         [Fact]
