@@ -31,13 +31,41 @@ namespace Tests.Tienda
             .GetField("configSystem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
         private readonly object configuracion = SistemaConfiguracion == null ? null : SistemaConfiguracion.GetValue(null);
 
+        private readonly RallaTor.BLL.BLLServer bll;
+
         public BilleterasTests()
         {
             Caja.Preparar(log);
+            bll = CApp.bll;
+        }
+
+        /// <summary>A business layer whose parameters named here read the value given (the rest as stored).</summary>
+        private class Parametros : RallaTor.BLL.BLLServer
+        {
+            public Parametros(params string[] paresNombreValor)
+            {
+                DefaultConnName = "Oracle.POS";
+                LoadModules("General", DefaultConnName);
+                RallaTor.DAL.IDAL general = (RallaTor.DAL.IDAL)((ModuleDef)loadModules["General" + DefaultConnName]).module;
+                string casos = "";
+                for (int i = 0; i < paresNombreValor.Length; i += 2)
+                    casos += " WHEN '" + paresNombreValor[i] + "' THEN '" + paresNombreValor[i + 1] + "'";
+                general.QueryMap["GetParam"] = "SELECT CASE '&Param&'" + casos + " ELSE (SELECT VALOR FROM CG_PARAMETERS WHERE PARAMETRO = '&Param&') END FROM DUAL";
+            }
+        }
+
+        /// <summary>A customer with this credit limit and payment term, the one new orders take (NSCF); returns it.</summary>
+        private long Cliente(decimal limite, int plazo)
+        {
+            long socio = 710000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000L;
+            Caja.Sql(string.Format(CultureInfo.InvariantCulture, "INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, LIMITE_CREDITO, PLAZO_PAGO, CREDITO, CLIENTE) VALUES ({0}, 'N{0}', 'ASOCIADO {1}', {2}, {3}, 'S', 'S')", socio, id, limite, plazo));
+            CApp.bll = new Parametros("NSCF", socio.ToString());
+            return socio;
         }
 
         public void Dispose()
         {
+            CApp.bll = bll;
             Configuracion();
             Directory.Delete(log, true);
         }
@@ -372,6 +400,53 @@ namespace Tests.Tienda
                 Assert.Equal(0m, Numero(Caja.Sql("SELECT COUNT(1) FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido + " AND TIPO_DOCUMENTO = 'F'")));
             }
             finally { sinpe.Stop(); }
+        }
+
+        #endregion
+
+        #region Association (Alt+A)
+
+        [Fact]
+        public void ElCreditoDeLaAsociacionPagaLaFacturaConSuBoletaYLaLigaAlCliente()
+        {
+            Caja.Cajero(id);
+            TipoPago("31", "Asociaciones");
+            string producto = Producto(5650m);
+            long socio = Cliente(10000m, 15);
+
+            decimal pedido = Cobrando(producto, f =>
+            {
+                Caja.Tecla(f, Keys.Alt | Keys.A);
+                Control<ctlAsociaciones>(f, "cAsociaciones").rowBoleta.Properties.Value = "BO" + id;
+                Caja.Tecla(f, Keys.F11);
+                Caja.Tecla(f, Keys.F12);
+            }, null);
+
+            Assert.Empty(vistos);
+            Assert.Equal(5650m, PagadoEnFactura(pedido, 31));
+            Assert.Equal("BO" + id + " " + DateTime.Today.AddDays(15).ToString("yyyy-MM-dd"), Caja.Sql("SELECT CONCAT(P.AUTORIZACION, ' ', DATE_FORMAT(F.FECHA_VENCIMIENTO, '%Y-%m-%d')) FROM WMS_DOCUMENTOS F, DOC_ABONO_DOCUMENTOS A, WMS_PAGO_DOCUMENTOS P WHERE F.DOCUMENTO_PADRE = " + pedido +
+                " AND F.TIPO_DOCUMENTO = 'F' AND A.DOCUMENTO = F.DOCUMENTO AND P.DOCUMENTO = A.RECIBO AND P.TIPO_PAGO = 31"));
+            Assert.Equal(socio, Numero(Caja.Sql("SELECT SOCIO FROM POS_DOCUMENTOS_X_CLIENTE WHERE DOCUMENTO = " + pedido + " AND TIPO = 'FE'")));
+        }
+
+        [Fact]
+        public void UnaFacturaMayorQueElCreditoDeLaAsociacionNoAbreElPago()
+        {
+            Caja.Cajero(id);
+            TipoPago("31", "Asociaciones");
+            string producto = Producto(15000m);
+            Cliente(10000m, 15);
+            bool abierto = true;
+
+            decimal pedido = Cobrando(producto, f =>
+            {
+                Caja.Tecla(f, Keys.Alt | Keys.A);
+                abierto = Control<ctlAsociaciones>(f, "cAsociaciones") != null;
+            }, null);
+
+            Assert.Equal(new[] { "El total de la factura excede al crédito disponible para el cliente" }, vistos);
+            Assert.False(abierto);
+            Assert.Equal(0m, Numero(Caja.Sql("SELECT COUNT(1) FROM POS_DOCUMENTOS_X_CLIENTE WHERE DOCUMENTO = " + pedido)));
         }
 
         #endregion
