@@ -1401,3 +1401,6 @@ BEGIN
 END;
 //
 DELIMITER ;
+
+-- billeteras: a layaway invoice is marked APARTADO 'S' (frmPayments.btnApartado_Click).
+ALTER TABLE WMS_DOCUMENTOS MODIFY APARTADO VARCHAR2(1);

@@ -451,6 +451,50 @@ namespace Tests.Tienda
 
         #endregion
 
+        #region Layaway (Alt+P)
+
+        [Fact]
+        public void UnApartadoConElDescuentoDelClienteFacturaConSaldoYVencimiento()
+        {
+            Caja.Cajero(id);
+            TipoPago("30", "Apartado");
+            Caja.Sql("REPLACE INTO TDA_DESCUENTOS_APARTADO (TIPO, PORCENTAJE) VALUES ('C', 10)");
+            string producto = Producto(5650m);
+            CApp.bll = new Parametros("PLAP", "30");
+
+            decimal pedido = Cobrando(producto, f => Caja.Tecla(f, Keys.Alt | Keys.P), null,
+                Paso<frmDesc_Apartados>(d => Caja.Tecla(d, Keys.F2)));
+
+            Assert.Equal(new[] { "Esta seguro que desea Generar un Apartado?" }, vistos);
+            Assert.Equal("S 5085.00 " + DateTime.Today.AddDays(30).ToString("yyyy-MM-dd"), Caja.Sql("SELECT CONCAT(APARTADO, ' ', ROUND(SALDO, 2), ' ', DATE_FORMAT(FECHA_VENCIMIENTO, '%Y-%m-%d')) FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido + " AND TIPO_DOCUMENTO = 'F'"));
+            Assert.Equal(565m, Numero(Caja.Sql("SELECT SUM(DESCUENTO) FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + pedido)));
+        }
+
+        [Fact]
+        public void NoHayApartadoConUnPagoYaIngresado()
+        {
+            Caja.Cajero(id);
+            TipoPago("30", "Apartado");
+            TipoPago("32", "Credix");
+            string producto = Producto(5650m);
+
+            decimal pedido = Cobrando(producto, f =>
+            {
+                Caja.Tecla(f, Keys.Alt | Keys.C);
+                ctlCredix credix = Control<ctlCredix>(f, "cCredix");
+                credix.rowCedula.Properties.Value = "1" + id;
+                credix.rowAUTORIZACION.Properties.Value = "CX" + id;
+                credix.rowMONTO.Properties.Value = 1000m;
+                Caja.Tecla(f, Keys.F11);
+                Caja.Tecla(f, Keys.Alt | Keys.P);
+            }, null);
+
+            Assert.Equal(new[] { "Error, no puede realizar un apartado si ya tiene asociada al menos una forma de pago la factura, elimine todas las formas de pago!!" }, vistos);
+            Assert.Equal(0m, Numero(Caja.Sql("SELECT COUNT(1) FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido + " AND TIPO_DOCUMENTO = 'F'")));
+        }
+
+        #endregion
+
         #region Zunify
 
         /// <summary>F11 on the Zunify control opens frmZunify, which charges the amount at the stand-in.</summary>
