@@ -495,6 +495,38 @@ namespace Tests.Tienda
 
         #endregion
 
+        #region Donation of the change (Alt+V)
+
+        [Fact]
+        public void ElVueltoDonadoQuedaEnElPagoConSuBeneficiario()
+        {
+            Caja.Cajero(id);
+            string producto = Producto(1130m);
+            long beneficiario = 720000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000L;
+            Caja.Sql("INSERT INTO TDA_BENEFICIARIOS_DONACION (BENEFICIARIO, NOMBRE, ACTIVO) VALUES (" + beneficiario + ", 'Hogar " + id + "', 'S')");
+            CApp.bll = new Parametros("MODV", "X");
+
+            decimal pedido = Cobrando(producto, f =>
+            {
+                Caja.Tecla(f, Keys.F3);
+                ctlCash efectivo = Caja.Field<DevExpress.XtraEditors.PanelControl>(f, "panelControl3").Controls.OfType<ctlCash>().Single();
+                typeof(ctlCash).GetMethod("txtMonto_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(efectivo, new object[] { new DevExpress.XtraEditors.TextEdit { EditValue = 2000m }, new KeyEventArgs(Keys.Return) });
+                Caja.Tecla(f, Keys.Alt | Keys.V);
+                Caja.Tecla(f, Keys.F12);
+            }, null, Paso<dlgDonaciones>(d =>
+            {
+                Caja.Field<DevExpress.XtraEditors.LookUpEdit>(d, "lueBeneficiario").EditValue = (decimal)beneficiario;
+                Caja.Tecla(d, Keys.F12);
+            }));
+
+            Assert.Empty(vistos);
+            Assert.Equal(beneficiario + " 870.00", Caja.Sql("SELECT CONCAT(ROUND(P.BENEFICIARIO_DONACION), ' ', ROUND(P.DONADO, 2)) FROM WMS_DOCUMENTOS F, DOC_ABONO_DOCUMENTOS A, WMS_PAGO_DOCUMENTOS P WHERE F.DOCUMENTO_PADRE = " + pedido +
+                " AND F.TIPO_DOCUMENTO = 'F' AND A.DOCUMENTO = F.DOCUMENTO AND P.DOCUMENTO = A.RECIBO AND P.TIPO_PAGO = 3"));
+        }
+
+        #endregion
+
         #region Zunify
 
         /// <summary>F11 on the Zunify control opens frmZunify, which charges the amount at the stand-in.</summary>
