@@ -143,9 +143,9 @@ CREATE TABLE IF NOT EXISTS TDA_CREDITOEK_CONSULTAS (
 );
 
 DELIMITER //
--- The text of a CrediCuotas voucher (format p_formato of PAR_FORMATO_IMPRESIONES: its fixed texts, VARIABLE
--- 1, in order) for the purchase p_id of TDA_CREDITOEK_PAGOS: the customer, the service's transaction, the
--- amount and the date of the answer.
+-- The text of a CrediCuotas voucher, which WMS_P_GENERAR_IMPRVO writes in the CrediCuotas formats (format
+-- p_formato of PAR_FORMATO_IMPRESIONES: its fixed texts, VARIABLE 1, in order) for the purchase p_id of
+-- TDA_CREDITOEK_PAGOS: the customer, the service's transaction, the amount and the date of the answer.
 CREATE OR REPLACE FUNCTION TDA_F_TEXTO_VOUCHER_CREDITOEK(p_id NUMBER, p_formato NUMBER) RETURN LONGTEXT AS
   v_texto LONGTEXT := '';
 BEGIN
@@ -161,19 +161,6 @@ BEGIN
             || CASE WHEN c.ESTADO = 'A' THEN 'ANULADA' || CHR(10) ELSE '' END;
   END LOOP;
   RETURN v_texto;
-END;
-//
--- Writes a voucher's text to the file that imprimir.bat prints: the folder of the print files (RIMP,
--- /tmp/rallator/ when unset), named after the voucher, or after the user when TTXT is "U".
-CREATE OR REPLACE PROCEDURE WMS_P_GENERAR_IMPRVO(p_id NUMBER, p_formato NUMBER, p_usuario VARCHAR2) AS
-  v_carpeta VARCHAR2(400);
-  v_archivo VARCHAR2(400);
-BEGIN
-  SELECT NVL(MAX(VALOR), '/tmp/rallator/') INTO v_carpeta FROM CG_PARAMETERS WHERE PARAMETRO = 'RIMP' AND VALOR <> '';
-  SELECT v_carpeta || CASE WHEN MAX(VALOR) = 'U' THEN p_usuario ELSE CAST(p_id AS CHAR) END || '.txt'
-    INTO v_archivo FROM CG_PARAMETERS WHERE PARAMETRO = 'TTXT';
-  SET @texto_voucher = TDA_F_TEXTO_VOUCHER_CREDITOEK(p_id, p_formato);
-  EXECUTE IMMEDIATE 'SELECT @texto_voucher INTO DUMPFILE ''' || REPLACE(v_archivo, '''', '') || '''';
 END;
 //
 DELIMITER ;

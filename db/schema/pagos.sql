@@ -212,10 +212,18 @@ BEGIN
 END;
 //
 
--- The voucher of a card transaction alone, in a file named after the transaction.
+-- The voucher of a card transaction alone, in a file named after the transaction; in the formats of the
+-- CrediCuotas vouchers (DOCUMENTOS TIENDA VFCE, CAFC) the CrediCuotas purchase p_id instead.
 CREATE OR REPLACE PROCEDURE WMS_P_GENERAR_IMPRVO(p_id NUMBER, p_formato NUMBER, p_usuario VARCHAR2) AS
+  v_credicuotas NUMBER;
 BEGIN
-  TDA_P_ESCRIBIR_IMPRESION(CAST(p_id AS CHAR) || '.txt', TDA_F_TEXTO_VOUCHER(p_id));
+  SELECT COUNT(*) INTO v_credicuotas FROM CG_REF_CODES
+   WHERE RV_DOMAIN = 'DOCUMENTOS TIENDA' AND RV_LOW_VALUE IN ('VFCE', 'CAFC') AND RV_MPCC02 = CAST(p_formato AS CHAR);
+  IF v_credicuotas > 0 THEN
+    TDA_P_ESCRIBIR_IMPRESION(CAST(p_id AS CHAR) || '.txt', TDA_F_TEXTO_VOUCHER_CREDITOEK(p_id, p_formato));
+  ELSE
+    TDA_P_ESCRIBIR_IMPRESION(CAST(p_id AS CHAR) || '.txt', TDA_F_TEXTO_VOUCHER(p_id));
+  END IF;
 END;
 //
 
