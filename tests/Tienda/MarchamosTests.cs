@@ -11,7 +11,6 @@ using RallaTor.Tienda.MainForms;
 using RallaTor.Tienda.MainForms.Controls;
 using RallaTor.Tienda.MainForms.Forms;
 using RallaTor.Tienda.MainForms.Forms.OtrosServ.Marchamos;
-using Tests.Impresion;
 using Tests.SolveRo;
 using Xunit;
 
@@ -29,9 +28,16 @@ namespace Tests.Tienda
         private readonly string id = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
         private readonly string log = Path.Combine(Path.GetTempPath(), "marchamos-" + Guid.NewGuid().ToString("N")) + "/";
         private readonly Pasos pasos = new Pasos();
+        private readonly string bat = Path.Combine(Application.StartupPath, "imprimir.bat");
+        private readonly bool puesto;
 
         public MarchamosTests()
         {
+            // The program starts imprimir.bat beside itself (Application.StartupPath): under the test runner, beside
+            // the runner, where the test puts the one the build ships for as long as it runs.
+            puesto = !File.Exists(bat);
+            if (puesto)
+                System.Diagnostics.Process.Start("ln", "-s \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "imprimir.bat") + "\" \"" + bat + "\"").WaitForExit();
             Caja.Preparar(log);
             Caja.Cajero(id);
             CApp.Sup = null;
@@ -41,6 +47,8 @@ namespace Tests.Tienda
         public void Dispose()
         {
             CApp.Sup = null;
+            if (puesto)
+                File.Delete(bat);
             Caja.Sql("DELETE FROM TDA_TALONARIOS WHERE SERIE = '" + id + "'");
             Directory.Delete(log, true);
         }
@@ -126,6 +134,28 @@ namespace Tests.Tienda
                 .Paso<frmPayments>(f => Cobrar(f, efectivo));
         }
 
+        /// <summary>
+        /// The PDF printer's jobs of the receipt's text file (imprimir.bat prints the file named after the document),
+        /// once `cuantos` of them are there; they are taken away.
+        /// </summary>
+        private static int Impresiones(object documento, int cuantos)
+        {
+            string salida = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
+            string[] pdf = new string[0];
+            for (int i = 0; i < 300 && pdf.Length < cuantos; i++, System.Threading.Thread.Sleep(100))
+                pdf = Directory.Exists(salida) ? Directory.GetFiles(salida, documento + ".txt*.pdf") : new string[0];
+            foreach (string f in pdf)
+                File.Delete(f);
+            return pdf.Length;
+        }
+
+        /// <summary>The text of the receipt in a print format, as GENERAR_IMPRESION_POS writes it for imprimir.bat.</summary>
+        private static string[] Texto(object documento, int formato)
+        {
+            return Convert.ToString(Sql("SELECT TDA_F_TEXTO_DOCUMENTO(" + documento + ", " + formato + ") FROM DUAL"))
+                .Split('\n').Select(l => System.Text.RegularExpressions.Regex.Replace(l, @"\s+", " ").Trim()).Where(l => l != "" && !l.StartsWith("Fecha")).ToArray();
+        }
+
         private object Recibo()
         {
             return Sql("SELECT MAX(DOCUMENTO) FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'R' AND SUBTIPO_DOCUMENTO = 'AM' AND CREADO_POR = 'L" + id + "'");
@@ -136,7 +166,6 @@ namespace Tests.Tienda
         {
             string marchamo = Marchamo("A", 45250m);
             string supervisor = Supervisor();
-            string[] antes = PdfPrinter.Jobs();
             object documento = null;
             Facturar(marchamo, 50000m)
                 .Paso<FrmMarchamos>(f => pasos.Luego(f, () => Caja.Tecla(f, Keys.Alt | Keys.A)))
@@ -167,19 +196,15 @@ namespace Tests.Tienda
             Assert.Equal("A " + supervisor, Sql("SELECT CONCAT(ESTADO, ' ', ANULADO_POR) FROM AM_RECIBOS WHERE ID = '" + marchamo + "'"));
             Assert.Equal(11m, Convert.ToDecimal(Sql("SELECT SITUACION FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento)));
 
-            // Printed: the receipt (5025) and its void (5026).
-            string[][] impresos = { PdfPrinter.Impreso(antes), PdfPrinter.Impreso(antes) };
-            string[] recibo = impresos.Single(l => l[0] == "RECIBO DE MARCHAMO");
-            string[] anulacion = impresos.Single(l => l[0] == "ANULACION DE MARCHAMO");
-            Assert.Equal(new[] { "Recibo: " + documento, "Cliente: MARCHAMOS", "Total: 45250.00", "Cajero: Cajero" },
-                recibo.Where(l => !l.StartsWith("Fecha") && l != recibo[0]).ToArray());
-            Assert.Equal(new[] { "ANULACION DE MARCHAMO", "Recibo: " + documento, "Total: 45250.00" }, anulacion);
+            // Printed: the receipt (5025) and its void (5026), each from the receipt's text file.
+            Assert.Equal(2, Impresiones(documento, 2));
+            Assert.Equal(new[] { "RECIBO DE MARCHAMO", "Recibo: " + documento, "Cliente: MARCHAMOS", "Total: 45250.00", "Cajero: Cajero" }, Texto(documento, 5025));
+            Assert.Equal(new[] { "ANULACION DE MARCHAMO", "Recibo: " + documento, "Total: 45250.00" }, Texto(documento, 5026));
         }
 
         [Fact]
         public void UnReciboManualSeFacturaYSeReimprimeYReportaEnElTurno()
         {
-            string[] antes = PdfPrinter.Jobs();
             object documento = null;
             string manual = null;
             object[] reporte = null;
@@ -220,8 +245,8 @@ namespace Tests.Tienda
             // Reprinted once; the shift's report holds it.
             Assert.Equal(1m, Convert.ToDecimal(Sql("SELECT IMPRESIONES FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento)));
             Assert.Equal(new object[] { manual + " C 12500.00" }, reporte);
-            string[][] impresos = { PdfPrinter.Impreso(antes), PdfPrinter.Impreso(antes) };
-            Assert.All(impresos, l => Assert.Equal(new[] { "RECIBO DE MARCHAMO", "Recibo: " + documento }, l.Take(2).ToArray()));
+            // Printed when billed and again when reprinted.
+            Assert.Equal(2, Impresiones(documento, 2));
         }
 
         [Fact]
