@@ -133,6 +133,17 @@ INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
 INSERT IGNORE INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, PRECIO, PORC_IMPUESTO, DESCUENTO_MAXIMO, ESTADO)
 VALUES (900005, '900005', 'MARCHAMO', 0, 0, 0, 'A');
 INSERT IGNORE INTO WMS_SOCIOS (SOCIO, NOMBRE, NIT, CLIENTE) VALUES (900004, 'MARCHAMOS', '900004', 'S');
+('SNPU', 'sinpe', 'Usuario del comercio en el servicio SINPE Móvil'),
+('SNPC', 'sinpe', 'Clave del comercio en el servicio SINPE Móvil'),
+('ZUNM', 'comercio', 'Comercio en el servicio Zunify'),
+('ZUNK', 'llave', 'Llave del comercio en el servicio Zunify');
+-- billeteras: the CrediCuotas voucher (DOCUMENTOS TIENDA / VFCE, format 1301) printed as a text file.
+SET NAMES utf8mb4;
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPNC02) VALUES
+('DOCUMENTOS TIENDA', 'VFCE', 'Voucher CrediCuotas', 'PDF', '1301', 1);
+INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (FORMATO, SECUENCIA, ALINEACION, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ATRIBUTOS, LINEA_PADRE) VALUES
+(1301, 1, 0, 1, 'TIENDA', 'DejaVu Sans', 9, '', NULL),
+(1301, 2, 0, 1, 'COMPROBANTE CREDICUOTAS', 'DejaVu Sans', 9, '', NULL);
 -- tender (frmPayments F12): the parameters the invoicing reads (MDSE "SI" checks the customer's tax
 -- exemption, UMDG "X" prints the generated warranties, TTXT "U" names the print files after the user,
 -- TEID the wait in milliseconds before imprimir.bat prints, RIMP the folder of the print files), the
