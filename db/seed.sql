@@ -133,10 +133,6 @@ INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
 INSERT IGNORE INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, PRECIO, PORC_IMPUESTO, DESCUENTO_MAXIMO, ESTADO)
 VALUES (900005, '900005', 'MARCHAMO', 0, 0, 0, 'A');
 INSERT IGNORE INTO WMS_SOCIOS (SOCIO, NOMBRE, NIT, CLIENTE) VALUES (900004, 'MARCHAMOS', '900004', 'S');
-('SNPU', 'sinpe', 'Usuario del comercio en el servicio SINPE Móvil'),
-('SNPC', 'sinpe', 'Clave del comercio en el servicio SINPE Móvil'),
-('ZUNM', 'comercio', 'Comercio en el servicio Zunify'),
-('ZUNK', 'llave', 'Llave del comercio en el servicio Zunify');
 -- billeteras: the CrediCuotas voucher (DOCUMENTOS TIENDA / VFCE, format 1301) printed as a text file.
 SET NAMES utf8mb4;
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPNC02) VALUES
