@@ -310,5 +310,58 @@ namespace Tests.Tienda
             Assert.Contains("Recibo anulado con éxito", pasos.Mensajes);
             Assert.Equal("A", Sql("SELECT ESTADO FROM AM_RECIBOS WHERE ID = '" + marchamo + "'"));
         }
+
+        [Fact]
+        public void UnMarchamoPagadoConCrediCuotasSeAnulaEnElServicio()
+        {
+            string marchamo = Marchamo("D", 15000m);
+            Supervisor();
+            Sql("INSERT IGNORE INTO WMS_TIPOS_PAGO (TIPO, DESCRIPCION) VALUES ('34', 'CrediCuotas EK')");
+            Genesis.GenesisHost genesis = new Genesis.GenesisHost(8212, "genesis", "genesis");
+            genesis.Solicitud += m => Ajustes.Restaurar();
+            genesis.Start();
+            genesis.AgregarCuenta("1" + id, "ANA MORA", 50000m);
+            object documento = null;
+            try
+            {
+                pasos
+                    .Paso<FrmMarchamos>(f =>
+                    {
+                        Enfocar(Caja.Field<GridView>(f, "gridViewMarch"), "ID", marchamo);
+                        pasos.Luego(f, () => Caja.Tecla(f, Keys.F12));
+                    })
+                    .Paso<frmPayments>(f => pasos.Luego(f, () =>
+                    {
+                        Caja.Tecla(f, Keys.Alt | Keys.E);
+                        Caja.Field<ctlCredicuotsEk>(f, "cCredCuotsEk").rowCedula.Properties.Value = "1" + id;
+                        Caja.Tecla(f, Keys.F11);
+                        Caja.Tecla(f, Keys.F12);
+                    }))
+                    .Paso<FrmMarchamos>(f => pasos.Luego(f, () => Caja.Tecla(f, Keys.Alt | Keys.A)))
+                    .Paso<frmPassword>(f =>
+                    {
+                        f.textEdit1.Text = "sup" + id;
+                        pasos.Clic(f, "btnAceptar");
+                    })
+                    .Paso<FrmMarchamos>(f =>
+                    {
+                        documento = Recibo();
+                        Enfocar(Caja.Field<GridView>(f, "gvMarchamos"), "DOCUMENTO", documento);
+                        pasos.Clic(f, "sbtnAceptar");
+                    })
+                    .Paso<FrmMarchamos>(f => pasos.Luego(f, () => Caja.Tecla(f, Keys.Escape)));
+
+                Marchamos(2);
+            }
+            finally { genesis.Stop(); }
+
+            // The purchase charged for the receipt is voided at the service, its amount given back to the account.
+            Genesis.GenesisHost.Compra compra = genesis.ObtenerCompras().Single(c => c.Cedula == "1" + id);
+            Assert.True(compra.Anulada);
+            Assert.Equal(50000m, genesis.ObtenerCuenta("1" + id).Disponible);
+            Assert.Equal("A " + compra.Id, Sql("SELECT CONCAT(ESTADO, ' ', ID_TRANS_PROV) FROM TDA_CREDITOEK_PAGOS WHERE ID_CLIENTE = '1" + id + "'"));
+            Assert.Contains("Recibo anulado con éxito", pasos.Mensajes);
+            Assert.Equal("A", Sql("SELECT ESTADO FROM AM_RECIBOS WHERE ID = '" + marchamo + "'"));
+        }
     }
 }
