@@ -566,6 +566,53 @@ namespace Tests.Tienda
                 "FROM WMS_DOCUMENTOS F, DOC_ABONO_DOCUMENTOS A, WMS_PAGO_DOCUMENTOS P WHERE F.DOCUMENTO_PADRE = " + pedido + " AND A.DOCUMENTO = F.DOCUMENTO AND P.DOCUMENTO = A.RECIBO"));
         }
 
+        [Fact]
+        public void ElEfectivoEnOtraMonedaSeCobraALaTasaCambiadaConF9()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            string faja = Producto("Faja", 500m, 13m);
+            long moneda = 900 + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000;
+            Caja.Sql("INSERT INTO CG_MONEDAS (MONEDA, DESCRIPCION, SIMBOLO, BASE, TASA_CAMBIO, CLUB) VALUES (" + moneda + ", 'Dolares " + id + "', '$', 'N', 500, 'S')");
+            object enDolares = null, vuelto = null;
+            decimal pedido;
+            try
+            {
+                pedido = Cobrando(pos => { Escanear(pos, camisa); Escanear(pos, faja); }, f =>
+                {
+                    Caja.Tecla(f, Keys.F3);
+                    ctlCash efectivo = Panel<ctlCash>(f);
+                    // The cashier picks the currency in the amount's lookup and leaves it.
+                    LookUpEdit monedas = new LookUpEdit();
+                    monedas.Properties.DataSource = Caja.Field<RallaTor.Model.PDV.DsPDV>(efectivo, "dsPDV1").TDA_V_MONEDAS;
+                    monedas.Properties.ValueMember = "MONEDA";
+                    monedas.EditValue = (decimal)moneda;
+                    typeof(ctlCash).GetMethod("lueMoneda_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(efectivo, new object[] { monedas, EventArgs.Empty });
+                    Caja.Tecla(f, Keys.F9);
+                    enDolares = efectivo.rowMONTO.Properties.Value;
+                    typeof(ctlCash).GetMethod("txtMonto_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(efectivo, new object[] { new TextEdit { EditValue = 4m }, new KeyEventArgs(Keys.Return) });
+                    vuelto = f.rowVuelto.Properties.Value;
+                    Caja.Tecla(f, Keys.F12);
+                }, Paso<frmCambiarTasa>(t =>
+                {
+                    Caja.Field<SpinEdit>(t, "NuevaTasa").Value = 510m;
+                    typeof(frmCambiarTasa).GetMethod("btnAceptar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(t, new object[] { null, null });
+                }));
+            }
+            finally
+            {
+                Caja.Sql("DELETE FROM CG_MONEDAS WHERE MONEDA = " + moneda);
+            }
+
+            Assert.Empty(vistos);
+            Assert.Equal(1630m / 510m, Numero(enDolares));
+            Assert.Equal(410m, Numero(vuelto));
+            Assert.Equal("3 1630.00 2040.00 510.00 " + moneda + " 4.00", Caja.Sql(
+                "SELECT CONCAT_WS(' ', P.TIPO_PAGO, ROUND(P.VALOR, 2), ROUND(P.PAGADO, 2), ROUND(P.TASA_CAMBIO, 2), P.MONEDA, ROUND(P.VALOR_MONEDA, 2)) " +
+                "FROM WMS_PAGO_DOCUMENTOS P, DOC_ABONO_DOCUMENTOS A, WMS_DOCUMENTOS F WHERE P.DOCUMENTO = A.RECIBO AND A.DOCUMENTO = F.DOCUMENTO AND F.DOCUMENTO_PADRE = " + pedido));
+        }
+
         #endregion
 
         #region Job 20: credit on account (F5)
