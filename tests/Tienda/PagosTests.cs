@@ -613,6 +613,47 @@ namespace Tests.Tienda
                 "FROM WMS_PAGO_DOCUMENTOS P, DOC_ABONO_DOCUMENTOS A, WMS_DOCUMENTOS F WHERE P.DOCUMENTO = A.RECIBO AND A.DOCUMENTO = F.DOCUMENTO AND F.DOCUMENTO_PADRE = " + pedido));
         }
 
+        [Fact]
+        public void EscTrasCanjearUnValeAnulaElValeDeSuSaldoYDejaElValeSinCanjear()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            long vale = 800000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000L;
+            Caja.Sql("INSERT INTO DOC_VALES (VALE, VENCE_EL, TIPO, MONTO, ESTADO) VALUES (" + vale + ", ADDDATE(CURDATE(), 30), 'D', 2000, 'E')");
+            decimal generado = 0;
+            int valesEnPedido = -1;
+
+            Ui.Run(() =>
+            {
+                try
+                {
+                    frmMainPOS pos = Caja.Facturacion(id);
+                    Escanear(pos, camisa);
+                    Caja.Tecla(pos, Keys.F12);
+                    valesEnPedido = pos.DsVale.DOC_VALES.Count;
+                    return pos.Order;
+                }
+                finally { Caja.Cerrar(); }
+            }, Responder(Paso<frmPayments>(f =>
+            {
+                Caja.Tecla(f, Keys.F8);
+                ctlValesyCR vales = Panel<ctlValesyCR>(f);
+                typeof(ctlValesyCR).GetMethod("txtVale_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(vales, new object[] { new TextEdit { EditValue = vale }, new KeyEventArgs(Keys.Return) });
+                typeof(ctlValesyCR).GetMethod("txtMonto_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(vales, new object[] { new TextEdit { EditValue = vales.rowMONTO.Properties.Value }, new KeyEventArgs(Keys.Return) });
+                generado = f.ValesGenerados.Single();
+                Caja.Tecla(f, Keys.Escape);
+            }), Paso<RallaTor.Tienda.Dialogs.Refunds.dlgGiftCard>(d =>
+                typeof(RallaTor.Tienda.Dialogs.Refunds.dlgGiftCard).GetMethod("btnAceptar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d, new object[] { null, null }))));
+
+            Assert.Empty(vistos);
+            Assert.NotEqual(0m, generado);
+            Assert.Equal(0, valesEnPedido);
+            Assert.Equal(0m, Numero(Caja.Sql("SELECT COUNT(1) FROM DOC_VALES WHERE VALE = " + generado + " AND ESTADO <> 'N'")));
+            Assert.Equal("E", Caja.Sql("SELECT CONCAT(ESTADO, NVL(FACTURA_COBRO, '')) FROM DOC_VALES WHERE VALE = " + vale));
+        }
+
         #endregion
 
         #region Job 20: credit on account (F5)
