@@ -566,6 +566,94 @@ namespace Tests.Tienda
                 "FROM WMS_DOCUMENTOS F, DOC_ABONO_DOCUMENTOS A, WMS_PAGO_DOCUMENTOS P WHERE F.DOCUMENTO_PADRE = " + pedido + " AND A.DOCUMENTO = F.DOCUMENTO AND P.DOCUMENTO = A.RECIBO"));
         }
 
+        [Fact]
+        public void ElEfectivoEnOtraMonedaSeCobraALaTasaCambiadaConF9()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            string faja = Producto("Faja", 500m, 13m);
+            long moneda = 900 + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000;
+            Caja.Sql("INSERT INTO CG_MONEDAS (MONEDA, DESCRIPCION, SIMBOLO, BASE, TASA_CAMBIO, CLUB) VALUES (" + moneda + ", 'Dolares " + id + "', '$', 'N', 500, 'S')");
+            object enDolares = null, vuelto = null;
+            decimal pedido;
+            try
+            {
+                pedido = Cobrando(pos => { Escanear(pos, camisa); Escanear(pos, faja); }, f =>
+                {
+                    Caja.Tecla(f, Keys.F3);
+                    ctlCash efectivo = Panel<ctlCash>(f);
+                    // The cashier picks the currency in the amount's lookup and leaves it.
+                    LookUpEdit monedas = new LookUpEdit();
+                    monedas.Properties.DataSource = Caja.Field<RallaTor.Model.PDV.DsPDV>(efectivo, "dsPDV1").TDA_V_MONEDAS;
+                    monedas.Properties.ValueMember = "MONEDA";
+                    monedas.EditValue = (decimal)moneda;
+                    typeof(ctlCash).GetMethod("lueMoneda_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(efectivo, new object[] { monedas, EventArgs.Empty });
+                    Caja.Tecla(f, Keys.F9);
+                    enDolares = efectivo.rowMONTO.Properties.Value;
+                    typeof(ctlCash).GetMethod("txtMonto_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(efectivo, new object[] { new TextEdit { EditValue = 4m }, new KeyEventArgs(Keys.Return) });
+                    vuelto = f.rowVuelto.Properties.Value;
+                    Caja.Tecla(f, Keys.F12);
+                }, Paso<frmCambiarTasa>(t =>
+                {
+                    Caja.Field<SpinEdit>(t, "NuevaTasa").Value = 510m;
+                    typeof(frmCambiarTasa).GetMethod("btnAceptar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(t, new object[] { null, null });
+                }));
+            }
+            finally
+            {
+                Caja.Sql("DELETE FROM CG_MONEDAS WHERE MONEDA = " + moneda);
+            }
+
+            Assert.Empty(vistos);
+            Assert.Equal(1630m / 510m, Numero(enDolares));
+            Assert.Equal(410m, Numero(vuelto));
+            Assert.Equal("3 1630.00 2040.00 510.00 " + moneda + " 4.00", Caja.Sql(
+                "SELECT CONCAT_WS(' ', P.TIPO_PAGO, ROUND(P.VALOR, 2), ROUND(P.PAGADO, 2), ROUND(P.TASA_CAMBIO, 2), P.MONEDA, ROUND(P.VALOR_MONEDA, 2)) " +
+                "FROM WMS_PAGO_DOCUMENTOS P, DOC_ABONO_DOCUMENTOS A, WMS_DOCUMENTOS F WHERE P.DOCUMENTO = A.RECIBO AND A.DOCUMENTO = F.DOCUMENTO AND F.DOCUMENTO_PADRE = " + pedido));
+        }
+
+        [Fact]
+        public void EscTrasCanjearUnValeAnulaElValeDeSuSaldoYDejaElValeSinCanjear()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            long vale = 800000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000L;
+            Caja.Sql("INSERT INTO DOC_VALES (VALE, VENCE_EL, TIPO, MONTO, ESTADO) VALUES (" + vale + ", ADDDATE(CURDATE(), 30), 'D', 2000, 'E')");
+            decimal generado = 0;
+            int valesEnPedido = -1;
+
+            Ui.Run(() =>
+            {
+                try
+                {
+                    frmMainPOS pos = Caja.Facturacion(id);
+                    Escanear(pos, camisa);
+                    Caja.Tecla(pos, Keys.F12);
+                    valesEnPedido = pos.DsVale.DOC_VALES.Count;
+                    return pos.Order;
+                }
+                finally { Caja.Cerrar(); }
+            }, Responder(Paso<frmPayments>(f =>
+            {
+                Caja.Tecla(f, Keys.F8);
+                ctlValesyCR vales = Panel<ctlValesyCR>(f);
+                typeof(ctlValesyCR).GetMethod("txtVale_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(vales, new object[] { new TextEdit { EditValue = vale }, new KeyEventArgs(Keys.Return) });
+                typeof(ctlValesyCR).GetMethod("txtMonto_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(vales, new object[] { new TextEdit { EditValue = vales.rowMONTO.Properties.Value }, new KeyEventArgs(Keys.Return) });
+                generado = f.ValesGenerados.Single();
+                Caja.Tecla(f, Keys.Escape);
+            }), Paso<RallaTor.Tienda.Dialogs.Refunds.dlgGiftCard>(d =>
+                typeof(RallaTor.Tienda.Dialogs.Refunds.dlgGiftCard).GetMethod("btnAceptar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d, new object[] { null, null }))));
+
+            Assert.Empty(vistos);
+            Assert.NotEqual(0m, generado);
+            Assert.Equal(0, valesEnPedido);
+            Assert.Equal(0m, Numero(Caja.Sql("SELECT COUNT(1) FROM DOC_VALES WHERE VALE = " + generado + " AND ESTADO <> 'N'")));
+            Assert.Equal("E", Caja.Sql("SELECT CONCAT(ESTADO, NVL(FACTURA_COBRO, '')) FROM DOC_VALES WHERE VALE = " + vale));
+        }
+
         #endregion
 
         #region Job 20: credit on account (F5)
