@@ -229,7 +229,7 @@ BEGIN
   SELECT NVL(MAX(VALOR), '/tmp/rallator/') INTO v_carpeta FROM CG_PARAMETERS WHERE PARAMETRO = 'RIMP' AND VALOR <> '';
   SELECT v_carpeta || CASE WHEN MAX(VALOR) = 'U' THEN p_usuario ELSE CAST(p_documento AS CHAR) END || '.txt'
     INTO v_archivo FROM CG_PARAMETERS WHERE PARAMETRO = 'TTXT';
-  SET @texto_documento = TDA_F_TEXTO_DOCUMENTO(p_documento, p_formato);
+  SET @texto_documento = NVL(TDA_F_TEXTO_RECIBO_SERV(p_documento, p_formato), TDA_F_TEXTO_DOCUMENTO(p_documento, p_formato));
   EXECUTE IMMEDIATE 'SELECT @texto_documento INTO DUMPFILE ''' || REPLACE(v_archivo, '''', '') || '''';
 END;
 //

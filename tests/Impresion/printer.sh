@@ -9,3 +9,5 @@ if ! lpstat -r 2>/dev/null | grep -q "is running"; then
     for i in $(seq 30); do lpstat -r 2>/dev/null | grep -q "is running" && break; sleep 1; done
 fi
 lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null
+# Text files (imprimir.bat) go through pdftops: rendered with pdftocairo they keep fonts whose text pdftotext reads.
+lpadmin -p PDF -o pdftops-renderer-default=pdftocairo

@@ -12,6 +12,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using RallaTor.GUI.Dialogs.MessageBoxes;
 using RallaTor.Tienda.MainForms;
 using RallaTor.Tienda.MainForms.Forms;
+using Tests.Impresion;
 using Tests.SolveRo;
 using Xunit;
 
@@ -167,6 +168,31 @@ namespace Tests.Tienda
             return jornada;
         }
 
+        /// <summary>
+        /// The service payments screen as Servicios opens it, with imprimir.bat, which the program starts beside itself
+        /// (Application.StartupPath: beside the test runner), put there for as long as it runs; the lines of the
+        /// receipts it printed.
+        /// </summary>
+        private long ServiciosImpresos(Guion guion, int recibos, out string[][] impresos)
+        {
+            string[] antes = PdfPrinter.Jobs();
+            string bat = Path.Combine(Application.StartupPath, "imprimir.bat");
+            bool puesto = !File.Exists(bat);
+            if (puesto)
+                System.Diagnostics.Process.Start("ln", "-s \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "imprimir.bat") + "\" \"" + bat + "\"").WaitForExit();
+            try
+            {
+                long jornada = Servicios(guion);
+                impresos = Enumerable.Range(0, recibos).Select(i => PdfPrinter.Impreso(antes)).ToArray();
+                return jornada;
+            }
+            finally
+            {
+                if (puesto)
+                    File.Delete(bat);
+            }
+        }
+
         private static string Texto(object valor)
         {
             return Convert.ToString(valor, System.Globalization.CultureInfo.InvariantCulture);
@@ -200,7 +226,8 @@ namespace Tests.Tienda
                         GridView v = Campo<GridView>(f, "gridView1");
                         reporte = Enumerable.Range(0, v.RowCount).Select(r => new[] { v.GetRowCellValue(r, "TELEFONO"), v.GetRowCellValue(r, "TOTAL") }).ToList();
                     });
-                long jornada = Servicios(guion);
+                string[][] impresos;
+                long jornada = ServiciosImpresos(guion, 1, out impresos);
 
                 RecargasHost.Servidor.Recarga hecha = Assert.Single(proveedor.Recargas.Values);
                 Assert.Equal(new object[] { telefono, 1500m, "FM", "00" }, new object[] { hecha.Telefono, hecha.Monto, hecha.Operador, hecha.Estado });
@@ -208,6 +235,10 @@ namespace Tests.Tienda
                 // The attempt, under the sequence the provider got, is confirmed; the receipt holds the authorization.
                 Assert.Equal("C", Caja.Sql("SELECT ESTADO FROM TDA_BITACORA_RECARGAS WHERE ID_INT = " + hecha.Secuencia + " AND USUARIO = 'L" + id + "' AND TELEFONO = '" + telefono + "'"));
                 Assert.Equal(hecha.Detalle, Caja.Sql("SELECT ID_TRANS FROM TDA_RECIBOS_SERV WHERE TIPO = 'REC' AND JORNADA = " + jornada + " AND TOTAL = 1500 AND ID_LOG = " + hecha.Secuencia));
+                // The receipt printed in its format (5101).
+                string recibo = "FROM TDA_RECIBOS_SERV WHERE TIPO = 'REC' AND JORNADA = " + jornada;
+                Assert.Equal(new[] { "RECARGA TELEFONICA", "Recibo: " + Texto(Caja.Sql("SELECT DOCUMENTO " + recibo)), "Fecha: " + Caja.Sql("SELECT TO_CHAR(FECHA, 'DD/MM/YYYY') " + recibo), "Operador Telefono Autorizacion Monto",
+                    "Full Movil " + telefono + " " + hecha.Detalle + " 1500.00", "Total: 1500.00", "Cajero: Cajero" }, Assert.Single(impresos));
                 Assert.Equal(new object[] { telefono, 1500m }, Assert.Single(reporte));
             }
         }
@@ -369,7 +400,8 @@ namespace Tests.Tienda
                 },
                 f => Clic(f, "sBtnRepWU"),
                 f => reporte = Reporte(Campo<object>(f, "crystalReportViewer1"), 1));
-            Servicios(guion);
+            string[][] impresos;
+            ServiciosImpresos(guion, 2, out impresos);
 
             Assert.Equal("Envío registrado, pendiente de facturar", guion.Mensajes[0]);
             Assert.Contains("El pago ya fue facturado, favor verifique en el reporte", guion.Mensajes);
@@ -377,6 +409,9 @@ namespace Tests.Tienda
             Assert.NotNull(documento);
             // Printed when invoiced and again from the reprint list.
             Assert.Equal(2m, Caja.Sql("SELECT IMPRESIONES FROM WU_TRANSACCIONES WHERE MTCN = '" + mtcn + "'"));
+            string[] recibo = { "WESTERN UNION", "Comprobante: " + Texto(documento), "Fecha: " + Caja.Sql("SELECT TO_CHAR(FECHA, 'DD/MM/YYYY') FROM WU_TRANSACCIONES WHERE MTCN = '" + mtcn + "'"),
+                "Cliente: Ana " + id, "Tipo MTCN Monto", "Envio " + mtcn + " 108.00", "Total: 108.00", "Cajero: Cajero" };
+            Assert.Equal(new[] { recibo, recibo }, impresos);
             object[] fila = Assert.Single(reporte);
             Assert.Equal(new object[] { Texto(documento), "Envio", mtcn, 108d, "Ana " + id }, fila.Take(5).ToArray());
         }
