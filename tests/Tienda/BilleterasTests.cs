@@ -238,7 +238,13 @@ namespace Tests.Tienda
                 for (int i = 0; i < 300 && pdf == null; i++, System.Threading.Thread.Sleep(100))
                     pdf = Directory.Exists(salida) ? Directory.GetFiles(salida, linea + ".txt*.pdf").FirstOrDefault() : null;
                 Assert.NotNull(pdf);
+                System.Threading.Thread.Sleep(500);
+                System.Diagnostics.ProcessStartInfo texto = new System.Diagnostics.ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
+                string[] voucher;
+                using (System.Diagnostics.Process p = System.Diagnostics.Process.Start(texto))
+                    voucher = p.StandardOutput.ReadToEnd().Split('\n').Select(l => System.Text.RegularExpressions.Regex.Replace(l, @"\s+", " ").Trim()).Where(l => l != "").ToArray();
                 File.Delete(pdf);
+                Assert.Equal(new[] { "TIENDA", "COMPROBANTE CREDICUOTAS", "Cliente: 1" + id + " ANA MORA", "Transaccion: " + compra.Id, "Monto: 11300.00" }, voucher.Take(5));
             }
             finally
             {
