@@ -533,6 +533,53 @@ namespace Tests.Tienda
 
         #endregion
 
+        #region The points card's category (FrmCambCatTarj)
+
+        [Fact]
+        public void UnaFacturaQueLlevaLaTarjetaALaCategoriaSiguientePideLaTarjetaNueva()
+        {
+            Caja.Cajero(id);
+            string producto = Producto(5650m);
+            string plata = "P" + id, oro = "O" + id, tarjeta = "T" + id;
+            Caja.Sql("INSERT INTO PTS_CATEGORIAS (CATEGORIA, DESCRIPCION) VALUES ('" + plata + "', 'Plata " + id + "'), ('" + oro + "', 'Oro " + id + "')");
+            Caja.Sql("INSERT INTO PTS_CATEGORIAS_MONTO (CATEGORIA, ORDEN, MONTO_MINIMO) VALUES ('" + plata + "', 1, 0), ('" + oro + "', 2, 10000)");
+            Caja.Sql("INSERT INTO PTS_TARJETAS (TARJETA, CATEGORIA, ESTADO) VALUES ('" + tarjeta + "', '" + plata + "', 'A')");
+            long anterior = 730000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000L;
+            Caja.Sql("INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SITUACION, TOTAL, TARJETA1, FECHA_EMISION) VALUES (" + anterior + ", 'F', 3, 6000, '" + tarjeta + "', SYSDATE)");
+            string mensaje = null;
+            MisPuntos.MisPuntosHost puntos = new MisPuntos.MisPuntosHost(8090);
+            puntos.Agregar(new MisPuntos.MisPuntosHost.Tarjetahabiente { Tarjeta = tarjeta, Cedula = "1" + id, Nombre = "ANA", Apellido1 = "MORA", Email = "ana@correo.com", Acumulados = 0 });
+            puntos.Start();
+            try
+            {
+                Cobrando(producto, f =>
+                {
+                    f.DsPedido.WMS_DOCUMENTOS[0].TARJETA1 = tarjeta;
+                    Caja.Tecla(f, Keys.F3);
+                    ctlCash efectivo = Caja.Field<DevExpress.XtraEditors.PanelControl>(f, "panelControl3").Controls.OfType<ctlCash>().Single();
+                    typeof(ctlCash).GetMethod("txtMonto_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(efectivo, new object[] { new DevExpress.XtraEditors.TextEdit { EditValue = 5650m }, new KeyEventArgs(Keys.Return) });
+                    Caja.Tecla(f, Keys.F12);
+                }, null, Paso<RallaTor.Tienda.MainForms.Forms.MisPuntos.FrmCambCatTarj>(c =>
+                {
+                    mensaje = Caja.Field<Label>(c, "lblMensaje").Text;
+                    Caja.Field<DevExpress.XtraEditors.TextEdit>(c, "txtTarjetaNueva").EditValue = "N" + id;
+                    Caja.Tecla(c, Keys.F12);
+                }));
+
+                Assert.Equal(new string[0], vistos);
+                Assert.Equal("El cliente pasó a la categoría Oro " + id + ". Entréguele la tarjeta de su nueva categoría.", mensaje);
+                Assert.Equal(oro + " R N" + id, Caja.Sql("SELECT CONCAT(CATEGORIA, ' ', ESTADO, ' ', REEMPLAZADA_POR) FROM PTS_TARJETAS WHERE TARJETA = '" + tarjeta + "'"));
+            }
+            finally
+            {
+                puntos.Stop();
+                Caja.Sql("DELETE FROM PTS_CATEGORIAS_MONTO WHERE CATEGORIA IN ('" + plata + "', '" + oro + "')");
+            }
+        }
+
+        #endregion
+
         #region Zunify
 
         /// <summary>F11 on the Zunify control opens frmZunify, which charges the amount at the stand-in.</summary>
