@@ -580,6 +580,39 @@ namespace Tests.Tienda
 
         #endregion
 
+        #region Raffle coupons
+
+        [Fact]
+        public void UnaFacturaGanadoraDeLaRifaRecibeSuVale()
+        {
+            Caja.Cajero(id);
+            string producto = Producto(950000m);
+            long rifa = 740000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000L;
+            Caja.Sql("INSERT INTO TDA_RIFAS (RIFA, DESCRIPCION, FECHA_INICIO, FECHA_FIN, MONTO_MINIMO, CADA, MONTO_VALE, ESTADO) VALUES (" + rifa + ", 'Rifa " + id + "', ADDDATE(CURDATE(), -1), ADDDATE(CURDATE(), 1), 900000, 1, 2500, 'A')");
+            try
+            {
+                decimal pedido = Cobrando(producto, f =>
+                {
+                    Caja.Tecla(f, Keys.F3);
+                    ctlCash efectivo = Caja.Field<DevExpress.XtraEditors.PanelControl>(f, "panelControl3").Controls.OfType<ctlCash>().Single();
+                    typeof(ctlCash).GetMethod("txtMonto_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(efectivo, new object[] { new DevExpress.XtraEditors.TextEdit { EditValue = 950000m }, new KeyEventArgs(Keys.Return) });
+                    Caja.Tecla(f, Keys.F12);
+                }, null);
+
+                Assert.Equal(new[] { "FELICIDADES ESTA COMPRA ES GANADORA" }, vistos);
+                object factura = Caja.Sql("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido + " AND TIPO_DOCUMENTO = 'F'");
+                Assert.Equal(rifa + " E", Caja.Sql("SELECT CONCAT(RIFA, ' ', ESTADO) FROM TDA_RIFAS_GANADORES WHERE DOCUMENTO = " + factura));
+                Assert.Equal("2500.00 E", Caja.Sql("SELECT CONCAT(ROUND(V.MONTO, 2), ' ', V.ESTADO) FROM DOC_VALES V, TDA_RIFAS_GANADORES G WHERE G.DOCUMENTO = " + factura + " AND V.VALE = G.VALE"));
+            }
+            finally
+            {
+                Caja.Sql("UPDATE TDA_RIFAS SET ESTADO = 'I' WHERE RIFA = " + rifa);
+            }
+        }
+
+        #endregion
+
         #region Zunify
 
         /// <summary>F11 on the Zunify control opens frmZunify, which charges the amount at the stand-in.</summary>
