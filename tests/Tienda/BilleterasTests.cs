@@ -238,7 +238,13 @@ namespace Tests.Tienda
                 for (int i = 0; i < 300 && pdf == null; i++, System.Threading.Thread.Sleep(100))
                     pdf = Directory.Exists(salida) ? Directory.GetFiles(salida, linea + ".txt*.pdf").FirstOrDefault() : null;
                 Assert.NotNull(pdf);
+                System.Threading.Thread.Sleep(500);
+                System.Diagnostics.ProcessStartInfo texto = new System.Diagnostics.ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
+                string[] voucher;
+                using (System.Diagnostics.Process p = System.Diagnostics.Process.Start(texto))
+                    voucher = p.StandardOutput.ReadToEnd().Split('\n').Select(l => System.Text.RegularExpressions.Regex.Replace(l, @"\s+", " ").Trim()).Where(l => l != "").ToArray();
                 File.Delete(pdf);
+                Assert.Equal(new[] { "TIENDA", "COMPROBANTE CREDICUOTAS", "Cliente: 1" + id + " ANA MORA", "Transaccion: " + compra.Id, "Monto: 11300.00" }, voucher.Take(5));
             }
             finally
             {
@@ -523,6 +529,86 @@ namespace Tests.Tienda
             Assert.Empty(vistos);
             Assert.Equal(beneficiario + " 870.00", Caja.Sql("SELECT CONCAT(ROUND(P.BENEFICIARIO_DONACION), ' ', ROUND(P.DONADO, 2)) FROM WMS_DOCUMENTOS F, DOC_ABONO_DOCUMENTOS A, WMS_PAGO_DOCUMENTOS P WHERE F.DOCUMENTO_PADRE = " + pedido +
                 " AND F.TIPO_DOCUMENTO = 'F' AND A.DOCUMENTO = F.DOCUMENTO AND P.DOCUMENTO = A.RECIBO AND P.TIPO_PAGO = 3"));
+        }
+
+        #endregion
+
+        #region The points card's category (FrmCambCatTarj)
+
+        [Fact]
+        public void UnaFacturaQueLlevaLaTarjetaALaCategoriaSiguientePideLaTarjetaNueva()
+        {
+            Caja.Cajero(id);
+            string producto = Producto(5650m);
+            string plata = "P" + id, oro = "O" + id, tarjeta = "T" + id;
+            Caja.Sql("INSERT INTO PTS_CATEGORIAS (CATEGORIA, DESCRIPCION) VALUES ('" + plata + "', 'Plata " + id + "'), ('" + oro + "', 'Oro " + id + "')");
+            Caja.Sql("INSERT INTO PTS_CATEGORIAS_MONTO (CATEGORIA, ORDEN, MONTO_MINIMO) VALUES ('" + plata + "', 1, 0), ('" + oro + "', 2, 10000)");
+            Caja.Sql("INSERT INTO PTS_TARJETAS (TARJETA, CATEGORIA, ESTADO) VALUES ('" + tarjeta + "', '" + plata + "', 'A')");
+            long anterior = 730000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000L;
+            Caja.Sql("INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SITUACION, TOTAL, TARJETA1, FECHA_EMISION) VALUES (" + anterior + ", 'F', 3, 6000, '" + tarjeta + "', SYSDATE)");
+            string mensaje = null;
+            MisPuntos.MisPuntosHost puntos = new MisPuntos.MisPuntosHost(8090);
+            puntos.Agregar(new MisPuntos.MisPuntosHost.Tarjetahabiente { Tarjeta = tarjeta, Cedula = "1" + id, Nombre = "ANA", Apellido1 = "MORA", Email = "ana@correo.com", Acumulados = 0 });
+            puntos.Start();
+            try
+            {
+                Cobrando(producto, f =>
+                {
+                    f.DsPedido.WMS_DOCUMENTOS[0].TARJETA1 = tarjeta;
+                    Caja.Tecla(f, Keys.F3);
+                    ctlCash efectivo = Caja.Field<DevExpress.XtraEditors.PanelControl>(f, "panelControl3").Controls.OfType<ctlCash>().Single();
+                    typeof(ctlCash).GetMethod("txtMonto_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(efectivo, new object[] { new DevExpress.XtraEditors.TextEdit { EditValue = 5650m }, new KeyEventArgs(Keys.Return) });
+                    Caja.Tecla(f, Keys.F12);
+                }, null, Paso<RallaTor.Tienda.MainForms.Forms.MisPuntos.FrmCambCatTarj>(c =>
+                {
+                    mensaje = Caja.Field<Label>(c, "lblMensaje").Text;
+                    Caja.Field<DevExpress.XtraEditors.TextEdit>(c, "txtTarjetaNueva").EditValue = "N" + id;
+                    Caja.Tecla(c, Keys.F12);
+                }));
+
+                Assert.Equal(new string[0], vistos);
+                Assert.Equal("El cliente pasó a la categoría Oro " + id + ". Entréguele la tarjeta de su nueva categoría.", mensaje);
+                Assert.Equal(oro + " R N" + id, Caja.Sql("SELECT CONCAT(CATEGORIA, ' ', ESTADO, ' ', REEMPLAZADA_POR) FROM PTS_TARJETAS WHERE TARJETA = '" + tarjeta + "'"));
+            }
+            finally
+            {
+                puntos.Stop();
+                Caja.Sql("DELETE FROM PTS_CATEGORIAS_MONTO WHERE CATEGORIA IN ('" + plata + "', '" + oro + "')");
+            }
+        }
+
+        #endregion
+
+        #region Raffle coupons
+
+        [Fact]
+        public void UnaFacturaGanadoraDeLaRifaRecibeSuVale()
+        {
+            Caja.Cajero(id);
+            string producto = Producto(950000m);
+            long rifa = 740000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000L;
+            Caja.Sql("INSERT INTO TDA_RIFAS (RIFA, DESCRIPCION, FECHA_INICIO, FECHA_FIN, MONTO_MINIMO, CADA, MONTO_VALE, ESTADO) VALUES (" + rifa + ", 'Rifa " + id + "', ADDDATE(CURDATE(), -1), ADDDATE(CURDATE(), 1), 900000, 1, 2500, 'A')");
+            try
+            {
+                decimal pedido = Cobrando(producto, f =>
+                {
+                    Caja.Tecla(f, Keys.F3);
+                    ctlCash efectivo = Caja.Field<DevExpress.XtraEditors.PanelControl>(f, "panelControl3").Controls.OfType<ctlCash>().Single();
+                    typeof(ctlCash).GetMethod("txtMonto_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(efectivo, new object[] { new DevExpress.XtraEditors.TextEdit { EditValue = 950000m }, new KeyEventArgs(Keys.Return) });
+                    Caja.Tecla(f, Keys.F12);
+                }, null);
+
+                Assert.Equal(new[] { "FELICIDADES ESTA COMPRA ES GANADORA" }, vistos);
+                object factura = Caja.Sql("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido + " AND TIPO_DOCUMENTO = 'F'");
+                Assert.Equal(rifa + " E", Caja.Sql("SELECT CONCAT(RIFA, ' ', ESTADO) FROM TDA_RIFAS_GANADORES WHERE DOCUMENTO = " + factura));
+                Assert.Equal("2500.00 E", Caja.Sql("SELECT CONCAT(ROUND(V.MONTO, 2), ' ', V.ESTADO) FROM DOC_VALES V, TDA_RIFAS_GANADORES G WHERE G.DOCUMENTO = " + factura + " AND V.VALE = G.VALE"));
+            }
+            finally
+            {
+                Caja.Sql("UPDATE TDA_RIFAS SET ESTADO = 'I' WHERE RIFA = " + rifa);
+            }
         }
 
         #endregion
