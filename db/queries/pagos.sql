@@ -109,11 +109,6 @@ REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
  'SELECT NVL((SELECT CAST(VALOR AS DECIMAL) FROM CG_PARAMETERS WHERE PARAMETRO = ''MPVA'' AND VALOR <> ''''), 1) FROM DUAL'),
 ('PDV', 'GENERAR_IMPRESION_POS',
  'CALL GENERAR_IMPRESION_POS(&DOCUMENTO&, &FORMATO&, ''&USUARIO&'')'),
--- The warranty certificates of an invoice (report CERG): the warranties made, then read.
-('Reports', 'ExecImpresionGarantias',
- 'CALL WMS_P_GENERAR_GARANTIAS(&DOCUMENTO&)'),
-('Reports', 'dsGarantias.TDA_V_IMPRESION_GARANTIAS',
- 'SELECT DOCUMENTO, SKU, GARANTIA, FACTURA, NOMBRE, DESCRIPCION, SERIE, VENCIMIENTO FROM TDA_V_IMPRESION_GARANTIAS WHERE DOCUMENTO = &DOCUMENTO& AND SKU = &SKU& ORDER BY GARANTIA'),
 -- The tenders' amounts: the tax of the order's lines (or of the documents paid) that an exemption (F7)
 -- covers; the prompt-payment discount (PRPA percent) of a customer's credit invoices paid now; the
 -- order's observation (Alt+F10); the offers on the order's lines, and those that set a price.

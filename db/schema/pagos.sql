@@ -29,11 +29,6 @@ CREATE TABLE IF NOT EXISTS TDA_DESCUENTOS_PTS (
   PRIMARY KEY (DOCUMENTO, LINEA)
 );
 
--- A PLUS membership card: the membership fee paid, the last invoice and the purchases made with it.
-ALTER TABLE PLUS_TARJETAS ADD COLUMN IF NOT EXISTS CUOTA_PAGADA VARCHAR2(1);
-ALTER TABLE PLUS_TARJETAS ADD COLUMN IF NOT EXISTS ULTIMA_FACTURA NUMBER(18);
-ALTER TABLE PLUS_TARJETAS ADD COLUMN IF NOT EXISTS COMPRAS NUMBER(18);
-
 -- The raffles of the store: from FECHA_INICIO to FECHA_FIN every CADA-th invoice of at least
 -- MONTO_MINIMO wins a voucher of MONTO_VALE; the winning invoices, and the prizes not handed over.
 CREATE TABLE IF NOT EXISTS TDA_RIFAS (
@@ -56,13 +51,6 @@ CREATE TABLE IF NOT EXISTS TDA_RIFAS_GANADORES (
   USUARIO VARCHAR2(30),
   FECHA DATE
 );
-
--- The warranty certificates of an invoice's products with their holder (report CERG).
-CREATE OR REPLACE VIEW TDA_V_IMPRESION_GARANTIAS AS
-  SELECT G.DOCUMENTO, G.SKU, G.GARANTIA, D.SERIE || '-' || D.NO_DOCUMENTO FACTURA, S.NOMBRE, K.DESCRIPCION,
-         G.SERIE, G.VENCIMIENTO
-  FROM WMS_GARANTIAS G JOIN WMS_DOCUMENTOS D ON D.DOCUMENTO = G.DOCUMENTO
-       LEFT JOIN WMS_SOCIOS S ON S.SOCIO = D.SOCIO LEFT JOIN WMS_SKUS K ON K.SKU = G.SKU;
 
 DELIMITER //
 -- The posting of an invoice (wms_p_documentos.procesar_facturas_in, in the invoicing's transaction): the

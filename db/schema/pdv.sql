@@ -1404,3 +1404,8 @@ DELIMITER ;
 
 -- billeteras: a layaway invoice is marked APARTADO 'S' (frmPayments.btnApartado_Click).
 ALTER TABLE WMS_DOCUMENTOS MODIFY APARTADO VARCHAR2(1);
+
+-- payments: a PLUS membership card: the membership fee paid, the last invoice and the purchases made with it.
+ALTER TABLE PLUS_TARJETAS ADD COLUMN IF NOT EXISTS CUOTA_PAGADA VARCHAR2(1);
+ALTER TABLE PLUS_TARJETAS ADD COLUMN IF NOT EXISTS ULTIMA_FACTURA NUMBER(18);
+ALTER TABLE PLUS_TARJETAS ADD COLUMN IF NOT EXISTS COMPRAS NUMBER(18);
