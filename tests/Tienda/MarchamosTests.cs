@@ -363,5 +363,43 @@ namespace Tests.Tienda
             Assert.Contains("Recibo anulado con éxito", pasos.Mensajes);
             Assert.Equal("A", Sql("SELECT ESTADO FROM AM_RECIBOS WHERE ID = '" + marchamo + "'"));
         }
+
+        [Fact]
+        public void DesdeElPagoDeServiciosLosMarchamosSeConsultanSinFacturarse()
+        {
+            string marchamo = Marchamo("E", 8000m);
+            string[] pendientes = null;
+            bool pedido = true;
+            pasos
+                .Paso<frmPagoServicios>(f => pasos.Clic(f, "btnMarchamos"))
+                .Paso<FrmMarchamos>(f =>
+                {
+                    GridView lista = Caja.Field<GridView>(f, "gridViewMarch");
+                    pendientes = Enumerable.Range(0, lista.RowCount).Select(i => Convert.ToString(lista.GetRowCellValue(i, "ID"))).ToArray();
+                    Enfocar(lista, "ID", marchamo);
+                    pasos.Luego(f, () => Caja.Tecla(f, Keys.F12));
+                })
+                .Paso<frmPagoServicios>(f =>
+                {
+                    pedido = Application.OpenForms.OfType<frmMainPOS>().Single().DsPedido.WMS_DOCUMENTOS.Count > 0;
+                    pasos.Clic(f, "btnCancelar");
+                });
+
+            Ui.Run(() =>
+            {
+                try
+                {
+                    Caja.Tecla(Caja.Facturacion(id), Keys.Alt | Keys.R);
+                    return true;
+                }
+                finally { Caja.Cerrar(); }
+            }, pasos.Respuesta());
+
+            // Only the service screen's list: the cashier's pending marchamo is shown, and choosing it bills nothing.
+            Assert.True(pasos.Pendientes == 0, string.Join("\n", pasos.Mensajes));
+            Assert.Equal(new[] { marchamo }, pendientes);
+            Assert.False(pedido);
+            Assert.Equal("P", Sql("SELECT ESTADO FROM AM_RECIBOS WHERE ID = '" + marchamo + "'"));
+        }
     }
 }
