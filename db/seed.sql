@@ -111,6 +111,78 @@ INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
 ('TIPO EXONERACION', '06', 'Transitorio IX'),
 ('TIPO EXONERACION', '07', 'Transitorio XVII'),
 ('TIPO EXONERACION', '99', 'Otros');
+
+-- billeteras: the CrediCuotas (Genesis) web service that C_PGEN names: its user, password and address, the
+-- stand-in stubs/Genesis on 127.0.0.1:8212 (the port App.config gives wsGenesis).
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
+('GENU', 'genesis', 'Usuario del servicio CrediCuotas (Genesis)'),
+('GENC', 'genesis', 'Clave del servicio CrediCuotas (Genesis)'),
+('GENW', 'http://127.0.0.1:8212/ws_genesis/service.asmx', 'Dirección del servicio CrediCuotas (Genesis)');
+-- billeteras: the SINPE Móvil (C_PSINPE: SNPU, SNPC) and Zunify (C_PZUNIFY: ZUNM, ZUNK) credentials of the
+-- store; their addresses stay the queries' defaults, the stand-ins stubs/SinpeMovil (127.0.0.1:8092) and
+-- stubs/Zunify (127.0.0.1:8093).
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
+('SNPU', 'sinpe', 'Usuario del comercio en el servicio SINPE Móvil'),
+('SNPC', 'sinpe', 'Clave del comercio en el servicio SINPE Móvil'),
+('ZUNM', 'comercio', 'Comercio en el servicio Zunify'),
+('ZUNK', 'llave', 'Llave del comercio en el servicio Zunify');
+-- screens: the reprint of an invoice of subtype C (the fiscal credit invoice, frmRePrinting) and of a
+-- consolidated invoice go on the pre-printed form (RV_MPNC03 1): the reports CFP and FCP, the base report of a
+-- printed document on the PDF printer.
+-- The e-commerce list (FrmListaEcom) filters its orders by state, and its search looks them up by order or
+-- invoice number (the typed text stands in for @).
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC03, RV_MPNC03) VALUES
+('DOCUMENTOS TIENDA', 'CF', 'Factura de crédito fiscal', 'CFP', 1),
+('DOCUMENTOS TIENDA', 'FC', 'Factura consolidada', 'FCP', 1);
+INSERT IGNORE INTO WMS_POSDOCTOS (CODIGO, FORMATO, BASE_FORMATO, CODIGO_FORMATO, NO_COPIAS, PREIMPRESION, IMPRESORA, TIPO)
+VALUES ('CFP', 10, 'XRDocumento', 'CFP', 1, NULL, 'PDF', 'FACTURA'), ('FCP', 13, 'XRDocumento', 'FCP', 1, NULL, 'PDF', 'FACTURA CONSOLIDADA');
+INSERT IGNORE INTO CG_USER_FILTERS (FILTER_NAME, WHERE_CLAUSE, USER_ID, MODULE_NAME) VALUES
+('En tienda', 'AND CCOD_ESTADO = ''EI''', 'ADMIN', 'EnviosListadoPos'),
+('Entregadas a cliente', 'AND CCOD_ESTADO = ''EC''', 'ADMIN', 'EnviosListadoPos'),
+('Número de orden', 'AND CNUM_ORDEN = ''@''', 'ADMIN', 'EnviosListado_Combo'),
+('Factura', 'AND CFACTURA = ''@''', 'ADMIN', 'EnviosListado_Combo');
+-- screens: the promissory note (PAGARE) and the warranty certificate (CERG) print on the PDF printer.
+INSERT IGNORE INTO WMS_POSDOCTOS (CODIGO, FORMATO, BASE_FORMATO, CODIGO_FORMATO, NO_COPIAS, PREIMPRESION, IMPRESORA, TIPO) VALUES
+('PAGARE', 11, 'XRPagare', 'PAGARE', 1, NULL, 'PDF', 'PAGARE'),
+('CERG', 12, 'XRGarantia', 'CERG', 1, NULL, 'PDF', 'GARANTIA');
+-- screens: the text document of an e-commerce order delivered to its customer (FrmDetalleEcom,
+-- FrmEntregaInmediata: format 3042, written by GENERAR_IMPRESION_POS and printed by imprimir.bat): the
+-- invoice that billed the order, its date, customer, products and total.
+INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (FORMATO, SECUENCIA, ALINEACION, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ATRIBUTOS, LINEA_PADRE) VALUES
+(3042, 1, 0, 1, 'CLICK AND COLLECT - ENTREGA', 'DejaVu Sans Mono', 9, '', NULL),
+(3042, 2, 0, 813, '', 'DejaVu Sans Mono', 9, '', NULL),
+(3042, 3, 0, 802, '', 'DejaVu Sans Mono', 9, '', NULL),
+(3042, 4, 0, 804, '', 'DejaVu Sans Mono', 9, '', NULL),
+(3042, 5, 0, 810, 'Cant Descripcion Total', 'DejaVu Sans Mono', 9, '', NULL),
+(3042, 6, 0, 809, '', 'DejaVu Sans Mono', 9, '', NULL);
+INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO, ALINEACION, ANCHO, LINEAS, TIPO_LETRA, TAMAÑO, ALINEACIONE, ANCHOE, TIPO_LETRAE, TAMAÑOE) VALUES
+(3042, 2, 1, 'Factura: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(3042, 3, 1, 'Fecha: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(3042, 4, 1, 'Cliente:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(3042, 6, 1, 'Total:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9);
+-- marchamo: the BN service payments of frmPagoServicios (the Agua panel): the bank, agency and channel codes
+-- the BN service is asked with (BNBC, BNAG, BNCA), its user (BNUS, BNPW), the extra copies of a receipt (BNCI)
+-- and the pause between them in milliseconds (BNCT); the receipt prints with the format of DOCUMENTOS TIENDA /
+-- RBN.
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
+('BNBC', '151', 'Servicios BN: código del banco'),
+('BNAG', '1', 'Servicios BN: código de la agencia'),
+('BNCA', 'POS', 'Servicios BN: tipo de canal'),
+('BNUS', 'POS', 'Servicios BN: usuario del servicio'),
+('BNPW', '', 'Servicios BN: clave del servicio'),
+('BNCI', '0', 'Servicios BN: copias adicionales del recibo'),
+('BNCT', '0', 'Servicios BN: pausa entre copias (ms)');
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPNC02) VALUES
+('DOCUMENTOS TIENDA', 'RBN', 'Recibo de servicios BN', 'PDF', '5030', 1);
+-- card: the card payment on the bank terminal (frmPayments F2 → FrmEmisor2): the virtual card payment on
+-- (TVAC S) through the Banco Nacional (EMI BNCR), and register 1's BN terminal (issuer 2) on 127.0.0.1.
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
+('TVAC', 'S', 'Pago con tarjeta virtual (S)'),
+('EMI', 'BNCR', 'Emisor de las tarjetas: BNCR Banco Nacional, otro Banco de Costa Rica');
+INSERT IGNORE INTO TDA_TERMINALES_TARJETA (CAJA, EMISOR, HOST, PUERTO, LLAVE) VALUES (1, 2, '127.0.0.1', '5810', 'BNCR0001');
+-- card: the tenders points (16) and gift card (14) of the payment screen (Alt+O, Alt+G), paid through the
+-- "Mis Puntos" service (C_PPTS: http://127.0.0.1:8090/ when its parameters are unset).
+INSERT IGNORE INTO WMS_TIPOS_PAGO (TIPO, DESCRIPCION) VALUES ('16', 'Puntos'), ('14', 'Gift Card');
 -- marchamo: the BN service payments of frmPagoServicios (the Agua panel): the bank, agency and channel codes
 -- the BN service is asked with (BNBC, BNAG, BNCA), its user (BNUS, BNPW), the extra copies of a receipt (BNCI)
 -- and the pause between them in milliseconds (BNCT); the receipt prints with the format of DOCUMENTOS TIENDA /
@@ -133,6 +205,30 @@ INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
 INSERT IGNORE INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, PRECIO, PORC_IMPUESTO, DESCUENTO_MAXIMO, ESTADO)
 VALUES (900005, '900005', 'MARCHAMO', 0, 0, 0, 'A');
 INSERT IGNORE INTO WMS_SOCIOS (SOCIO, NOMBRE, NIT, CLIENTE) VALUES (900004, 'MARCHAMOS', '900004', 'S');
+-- telco: the phone top-ups (frmPagoServicios, Telefonía): the provider whose top-ups go through the web service
+-- WS_RecargasH2HSkt (QCARGA) and the operators; the Nicaragua top-ups (Claro NIC): the store's account at the
+-- provider (HMUS user, HMPW key, HMSU branch), the least top-up in dollars (HMMI) and the dollar's buying and
+-- selling rates (HMDC, HMDV); the receipt formats (DOCUMENTOS TIENDA, RV_MPCC02) of a phone top-up (REC), a
+-- Nicaragua top-up (RHM), a Western Union transfer (RWU) and a bill of CNFL, AyA or DHL (RCN, RAY, RDH).
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
+('PROVEEDORES RECARGA', 'QCARGA', 'QCarga'),
+('OPERADORES RECARGA', 'ICE', 'ICE Kolbi'),
+('OPERADORES RECARGA', 'MOV', 'Movistar'),
+('OPERADORES RECARGA', 'FM', 'Full Movil');
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
+('HMUS', 'TIENDA01', 'Recargas Nicaragua: usuario'),
+('HMPW', 'clave01', 'Recargas Nicaragua: clave de acceso'),
+('HMSU', '1', 'Recargas Nicaragua: cuenta de la sucursal'),
+('HMMI', '1', 'Recargas Nicaragua: monto minimo en dolares'),
+('HMDC', '530', 'Recargas Nicaragua: tipo de cambio de compra'),
+('HMDV', '540', 'Recargas Nicaragua: tipo de cambio de venta');
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPNC02) VALUES
+('DOCUMENTOS TIENDA', 'REC', 'Recibo de recarga telefonica', 'PDF', '5101', 1),
+('DOCUMENTOS TIENDA', 'RHM', 'Recibo de recarga Nicaragua', 'PDF', '5102', 1),
+('DOCUMENTOS TIENDA', 'RWU', 'Comprobante Western Union', 'PDF', '5103', 1),
+('DOCUMENTOS TIENDA', 'RCN', 'Recibo de pago CNFL', 'PDF', '5104', 1),
+('DOCUMENTOS TIENDA', 'RAY', 'Recibo de pago AyA', 'PDF', '5105', 1),
+('DOCUMENTOS TIENDA', 'RDH', 'Recibo de pago DHL', 'PDF', '5106', 1);
 -- billeteras: the CrediCuotas voucher (DOCUMENTOS TIENDA / VFCE, format 1301) printed as a text file.
 SET NAMES utf8mb4;
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPNC02) VALUES
@@ -180,6 +276,46 @@ INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO
 (1101, 6, 2, 'Monto', 2, 90, 0, 'DejaVu Sans', 8, 2, 90, 'DejaVu Sans', 8),
 (1101, 7, 1, 'Vuelto:', 0, 90, 0, 'DejaVu Sans', 8, 0, 90, 'DejaVu Sans', 8),
 (1101, 8, 1, '', 0, 200, 0, 'DejaVu Sans', 8, 0, 200, 'DejaVu Sans', 8);
+-- screens: the reprint console reads the print style of the invoice's reference row as a number (RV_MPNC03; 0
+-- the ticket), where the payment screen takes a missing one as 0.
+UPDATE CG_REF_CODES SET RV_MPNC03 = 0 WHERE RV_DOMAIN = 'DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'FAC' AND RV_MPNC03 IS NULL;
+-- screens: a credit note prints as a ticket on the PDF printer in format 1301 (frmRePrinting F6 and F8, the
+-- payment screen after a return): its number, customer, lines and total.
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPNC02, RV_MPNC03) VALUES
+('DOCUMENTOS TIENDA', 'NC', 'Nota de crédito', 'PDF', '1301', 1, 0);
+INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (FORMATO, SECUENCIA, ALINEACION, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ATRIBUTOS, LINEA_PADRE) VALUES
+(1301, 1, 0, 1, 'NOTA DE CREDITO', 'DejaVu Sans', 9, '', NULL),
+(1301, 2, 0, 813, '', 'DejaVu Sans', 8, '', NULL),
+(1301, 3, 1, 804, '', 'DejaVu Sans', 8, '', NULL),
+(1301, 4, 2, 810, 'Detalle', 'DejaVu Sans', 8, 'HCh', NULL),
+(1301, 5, 1, 809, '', 'DejaVu Sans', 8, '', NULL);
+INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO, ALINEACION, ANCHO, LINEAS, TIPO_LETRA, TAMAÑO, ALINEACIONE, ANCHOE, TIPO_LETRAE, TAMAÑOE) VALUES
+(1301, 1, 1, '', 1, 200, 0, 'DejaVu Sans', 9, 1, 200, 'DejaVu Sans', 9),
+(1301, 2, 1, 'Nota de credito: ', 0, 200, 0, 'DejaVu Sans', 8, 0, 200, 'DejaVu Sans', 8),
+(1301, 3, 1, 'Cliente:', 0, 150, 0, 'DejaVu Sans', 8, 0, 150, 'DejaVu Sans', 8),
+(1301, 4, 1, 'Cant', 0, 30, 0, 'DejaVu Sans', 8, 0, 30, 'DejaVu Sans', 8),
+(1301, 4, 2, 'Descripcion', 0, 90, 0, 'DejaVu Sans', 8, 0, 90, 'DejaVu Sans', 8),
+(1301, 4, 3, 'Precio', 2, 60, 0, 'DejaVu Sans', 8, 2, 60, 'DejaVu Sans', 8),
+(1301, 4, 4, 'Total', 2, 60, 0, 'DejaVu Sans', 8, 2, 60, 'DejaVu Sans', 8),
+(1301, 5, 1, 'Total:', 0, 90, 0, 'DejaVu Sans', 8, 0, 90, 'DejaVu Sans', 8);
+-- screens: a receipt prints as a ticket on the PDF printer in format 1401 (frmRePrinting F10): its number,
+-- customer and amount.
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPNC02, RV_MPNC03) VALUES
+('DOCUMENTOS TIENDA', 'RP', 'Recibo', 'PDF', '1401', 1, 0);
+INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (FORMATO, SECUENCIA, ALINEACION, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ATRIBUTOS, LINEA_PADRE) VALUES
+(1401, 1, 0, 1, 'RECIBO', 'DejaVu Sans', 9, '', NULL),
+(1401, 2, 0, 813, '', 'DejaVu Sans', 8, '', NULL),
+(1401, 3, 1, 804, '', 'DejaVu Sans', 8, '', NULL),
+(1401, 4, 1, 809, '', 'DejaVu Sans', 8, '', NULL);
+INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO, ALINEACION, ANCHO, LINEAS, TIPO_LETRA, TAMAÑO, ALINEACIONE, ANCHOE, TIPO_LETRAE, TAMAÑOE) VALUES
+(1401, 1, 1, '', 1, 200, 0, 'DejaVu Sans', 9, 1, 200, 'DejaVu Sans', 9),
+(1401, 2, 1, 'Recibo: ', 0, 200, 0, 'DejaVu Sans', 8, 0, 200, 'DejaVu Sans', 8),
+(1401, 3, 1, 'Cliente:', 0, 150, 0, 'DejaVu Sans', 8, 0, 150, 'DejaVu Sans', 8),
+(1401, 4, 1, 'Monto:', 0, 90, 0, 'DejaVu Sans', 8, 0, 90, 'DejaVu Sans', 8);
+-- screens: an export invoice (subtype E) prints as the text document (RV_MPNC03 3) in the invoice's format 1101,
+-- written by GENERAR_IMPRESION_POS and printed by imprimir.bat.
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPNC02, RV_MPNC03) VALUES
+('DOCUMENTOS TIENDA', 'EX', 'Factura de exportación', 'PDF', '1101', 1, 3);
 -- card: the card payment on the bank terminal (frmPayments F2 → FrmEmisor2): the virtual card payment on
 -- (TVAC S) through the Banco Nacional (EMI BNCR), and register 1's BN terminal (issuer 2) on 127.0.0.1.
 INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
@@ -224,3 +360,129 @@ INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO
 (5025, 6, 1, 'Cajero:', 0, 150, 0, 'DejaVu Sans', 8, 0, 150, 'DejaVu Sans', 8),
 (5026, 2, 1, 'Recibo: ', 0, 200, 0, 'DejaVu Sans', 8, 0, 200, 'DejaVu Sans', 8),
 (5026, 3, 1, 'Total:', 0, 90, 0, 'DejaVu Sans', 8, 0, 90, 'DejaVu Sans', 8);
+-- rapibac: the RapiBAC screen (FrmRapibac). Its company (BACE) and conventions (12 card payments,
+-- 13 deposits, 14 withdrawals) with their kinds of key (13 card number typed, 14 account by card or
+-- number, 15 withdrawal by card); the service's transactions by the codes the screen asks for; the
+-- currencies and kinds of id it lists; the register's terminal, user and password at the service
+-- (the stand-in stubs/RapiBac), copies and wait; the limits (RBAC deposit, BRMX withdrawal), the cash
+-- fund (BFDO), the rates (TCVE sell, TCCO buy) and the PIN pad's working key (BLLV); the print
+-- formats of its receipts (DOCUMENTOS TIENDA).
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
+('RAPIBAC', 'BACE', '1'),
+('MONEDAS BAC', '1', 'Colon'),
+('MONEDAS BAC', '2', 'Dolar'),
+('MONEDAS RETIRO BAC', '1', 'Colon'),
+('TIPO IDENTIFICACION BAC', '1', 'Cédula física'),
+('TIPO IDENTIFICACION BAC', '2', 'Cédula jurídica'),
+('TIPO IDENTIFICACION BAC', '3', 'DIMEX');
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPNC02) VALUES
+('DOCUMENTOS TIENDA', 'RTBAC', 'Pago de tarjeta RapiBAC', 'PDF', '3041', 1),
+('DOCUMENTOS TIENDA', 'RDBAC', 'Depósito RapiBAC', 'PDF', '3042', 1),
+('DOCUMENTOS TIENDA', 'RRBAC', 'Retiro RapiBAC', 'PDF', '3043', 1),
+('DOCUMENTOS TIENDA', 'RTCBAC', 'Mesa de cambio RapiBAC', 'PDF', '3045', 1),
+('DOCUMENTOS TIENDA', 'RABAC', 'Reversión RapiBAC', 'PDF', '3046', 1);
+INSERT IGNORE INTO TDA_BAC_CONVENIOS (COD_EMPRESA, NOMBRE_EMPRESA, COD_CONVENIO, NOMBRE_CONVENIO) VALUES
+(1, 'BAC CREDOMATIC', 12, 'Pago de tarjetas'),
+(1, 'BAC CREDOMATIC', 13, 'Depósitos a cuenta'),
+(1, 'BAC CREDOMATIC', 14, 'Retiros de cuenta');
+INSERT IGNORE INTO TDA_BAC_LLAVES (COD_EMPRESA, COD_CONVENIO, TIPO_LLAVE, DESCRIPCION) VALUES
+(1, 12, 13, 'Número de tarjeta'),
+(1, 13, 14, 'Cuenta (tarjeta o número)'),
+(1, 14, 15, 'Tarjeta de débito');
+INSERT IGNORE INTO TDA_BAC_TRANSACCIONES (CODIGO, ID, NOMBRE, INTEGRADO) VALUES
+('APTE', 1, 'AperturaTerminal', 'N'),
+('DECU', 100, 'ConsultaCuentaBancaria', 'S'),
+('DEPO', 103, 'DepositoCuentaBancaria', 'S'),
+('CRCB', 104, 'ConsultaRetiroCuentaBancaria', 'S'),
+('RECU', 105, 'RetiroCuentaBancaria', 'S'),
+('COPA', 120, 'ConsultaPagoTarjetaCredito', 'S'),
+('PATA', 121, 'PagoTarjetaCredito', 'S'),
+('COTA', 123, 'ConsultaDocumentosTarjeta', 'N'),
+('RPATA', 122, 'ReversarPagoTarjetaCredito', 'N');
+INSERT IGNORE INTO TDA_BAC_PARAMETROS (CAJA, TERMINAL, TIENDA, USUARIO, CLAVE, CANT_IMPRESIONES, TIEMPO) VALUES
+(1, 'T0000001', 'TIENDA 1', 'rapibac', 'rapibac', 1, 0);
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
+('RBAC', '1000000', 'Monto máximo de depósito RapiBAC'),
+('BRMX', '200000', 'Monto máximo de retiro RapiBAC'),
+('BFDO', '500000', 'Fondo de la caja para RapiBAC'),
+('TCVE', '520', 'Tipo de cambio de venta'),
+('TCCO', '510', 'Tipo de cambio de compra'),
+('BLLV', '0123456789ABCDEFFEDCBA9876543210', 'Llave de trabajo de las pistas del PIN pad RapiBAC');
+-- written by GENERAR_IMPRESION_POS and printed by imprimir.bat (or, with PIXV "NO", as the report CFP).
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPCC03, RV_MPNC02, RV_MPNC03) VALUES
+('DOCUMENTOS TIENDA', 'EX', 'Factura de exportación', 'PDF', '1101', 'CFP', 1, 3);
+-- telco2: the receipts of frmPagoServicios' services (formats 5101-5106 of DOCUMENTOS TIENDA REC, RHM, RWU, RCN,
+-- RAY, RDH), written by GENERAR_IMPRESION_POS (TDA_F_TEXTO_RECIBO_SERV) and printed by imprimir.bat: the
+-- receipt's number, date, customer, the service paid with its phone or reference, authorization and amount,
+-- the total and the cashier.
+SET NAMES utf8mb4;
+INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (FORMATO, SECUENCIA, ALINEACION, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ATRIBUTOS, LINEA_PADRE) VALUES
+(5101, 1, 0, 1, 'RECARGA TELEFONICA', 'DejaVu Sans Mono', 9, '', NULL),
+(5101, 2, 0, 813, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5101, 3, 0, 802, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5101, 4, 0, 810, 'Operador Telefono Autorizacion Monto', 'DejaVu Sans Mono', 9, '', NULL),
+(5101, 5, 0, 809, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5101, 6, 0, 819, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5102, 1, 0, 1, 'RECARGA CLARO NICARAGUA', 'DejaVu Sans Mono', 9, '', NULL),
+(5102, 2, 0, 813, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5102, 3, 0, 802, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5102, 4, 0, 810, 'Servicio Telefono Transaccion Monto US$', 'DejaVu Sans Mono', 9, '', NULL),
+(5102, 5, 0, 809, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5102, 6, 0, 819, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5103, 1, 0, 1, 'WESTERN UNION', 'DejaVu Sans Mono', 9, '', NULL),
+(5103, 2, 0, 813, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5103, 3, 0, 802, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5103, 4, 0, 804, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5103, 5, 0, 810, 'Tipo MTCN Monto', 'DejaVu Sans Mono', 9, '', NULL),
+(5103, 6, 0, 809, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5103, 7, 0, 819, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5104, 1, 0, 1, 'PAGO DE ELECTRICIDAD CNFL', 'DejaVu Sans Mono', 9, '', NULL),
+(5104, 2, 0, 813, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5104, 3, 0, 802, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5104, 4, 0, 804, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5104, 5, 0, 810, 'Servicio NIS Monto', 'DejaVu Sans Mono', 9, '', NULL),
+(5104, 6, 0, 809, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5104, 7, 0, 819, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5105, 1, 0, 1, 'PAGO DE AGUA AyA', 'DejaVu Sans Mono', 9, '', NULL),
+(5105, 2, 0, 813, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5105, 3, 0, 802, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5105, 4, 0, 804, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5105, 5, 0, 810, 'Servicio Numero de servicio Monto', 'DejaVu Sans Mono', 9, '', NULL),
+(5105, 6, 0, 809, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5105, 7, 0, 819, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5106, 1, 0, 1, 'PAGO DE ENVIOS DHL', 'DejaVu Sans Mono', 9, '', NULL),
+(5106, 2, 0, 813, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5106, 3, 0, 802, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5106, 4, 0, 804, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5106, 5, 0, 810, 'Servicio Guia Monto', 'DejaVu Sans Mono', 9, '', NULL),
+(5106, 6, 0, 809, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5106, 7, 0, 819, '', 'DejaVu Sans Mono', 9, '', NULL);
+INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO, ALINEACION, ANCHO, LINEAS, TIPO_LETRA, TAMAÑO, ALINEACIONE, ANCHOE, TIPO_LETRAE, TAMAÑOE) VALUES
+(5101, 2, 1, 'Recibo: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5101, 3, 1, 'Fecha: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5101, 5, 1, 'Total:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5101, 6, 1, 'Cajero:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5102, 2, 1, 'Recibo: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5102, 3, 1, 'Fecha: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5102, 5, 1, 'Total US$:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5102, 6, 1, 'Cajero:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5103, 2, 1, 'Comprobante: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5103, 3, 1, 'Fecha: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5103, 4, 1, 'Cliente:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5103, 6, 1, 'Total:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5103, 7, 1, 'Cajero:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5104, 2, 1, 'Recibo: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5104, 3, 1, 'Fecha: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5104, 4, 1, 'Cliente:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5104, 6, 1, 'Total:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5104, 7, 1, 'Cajero:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5105, 2, 1, 'Recibo: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5105, 3, 1, 'Fecha: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5105, 4, 1, 'Cliente:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5105, 6, 1, 'Total:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5105, 7, 1, 'Cajero:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5106, 2, 1, 'Recibo: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5106, 3, 1, 'Fecha: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5106, 4, 1, 'Cliente:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5106, 6, 1, 'Total:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5106, 7, 1, 'Cajero:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9);

@@ -32,6 +32,7 @@ namespace Tests.Tienda
 
         public void Dispose()
         {
+            Caja.Sql("DELETE FROM TDA_TALONARIOS WHERE SERIE = '" + id + "'");
             Directory.Delete(log, true);
         }
 
@@ -62,14 +63,36 @@ namespace Tests.Tienda
             }, guion.Respuestas(pasos));
         }
 
-        /// <summary>The cashier's card log row of this kind (Venta, Anulación): the columns given.</summary>
+        /// <summary>
+        /// The card log row of this kind (Venta, Anulación) in the cashier's shift: the columns given. (A void is
+        /// logged under the supervisor who authorized it when there is one.)
+        /// </summary>
         private string Log(string tipo, string columnas)
         {
-            return Convert.ToString(Caja.Sql("SELECT CONCAT_WS('|', " + columnas + ") FROM TDA_LOG_TARJETAS WHERE USUARIO = 'L" + id + "' AND TIPO = '" + tipo + "'"));
+            return Convert.ToString(Caja.Sql("SELECT CONCAT_WS('|', " + columnas + ") FROM TDA_LOG_TARJETAS WHERE JORNADA = (SELECT MAX(JORNADA) FROM TDA_JORNADAS WHERE USUARIO = 'L" + id + "') AND TIPO = '" + tipo + "'"));
         }
 
         [Fact]
-        public void UnCobroAprobadoQuedaEnElReciboYSeAnulaEnLaTerminalSiElPedidoYaNoSeFactura()
+        public void UnCobroAprobadoPagaLaFacturaConSuTarjetaYAutorizacion()
+        {
+            string codigo = Producto(15000m);
+            Caja.Sql("INSERT INTO TDA_TALONARIOS (CAJA, SERIE, NUMERO_INICIAL, NUMERO_FINAL, ACTUAL, ACTIVO) VALUES (1, '" + id + "', 1, 1000, 0, 'S')");
+
+            decimal pedido = Cobrar(codigo,
+                Guion.Paso<frmPayments>(f => guion.Tecla(f, Keys.F2)),
+                Guion.Paso<FrmEmisor2>(f => guion.Tecla(f, Keys.F2)),
+                Guion.Paso<frmPayments>(f => guion.Tecla(f, Keys.F12)));
+
+            object factura = Caja.Sql("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido + " AND TIPO_DOCUMENTO = 'F'");
+            Assert.Empty(guion.Mensajes);
+            string autorizacion = Log("Venta", "AUTORIZACION");
+            Assert.Equal(6, autorizacion.Length);
+            Assert.Equal(pedido + "|15000.0000|Aprobada|411111******1111", Log("Venta", "DOCUMENTO, MONTO, ESTADO, TARJETA"));
+            Assert.Equal("1|15000.00|2|411111******1111|" + autorizacion, Caja.Sql("SELECT CONCAT_WS('|', P.TIPO_PAGO, ROUND(P.VALOR, 2), P.EMISOR, P.TARJETA, P.AUTORIZACION) FROM WMS_PAGO_DOCUMENTOS P, DOC_ABONO_DOCUMENTOS A WHERE P.DOCUMENTO = A.RECIBO AND A.DOCUMENTO = " + factura));
+        }
+
+        [Fact]
+        public void UnCobroAprobadoNoSeDejaConEscYSeAnulaEnLaTerminalSiElPedidoYaNoSeFactura()
         {
             string codigo = Producto(15000m);
             string[] pago = null;
