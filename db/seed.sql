@@ -448,3 +448,21 @@ INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO
 (5106, 4, 1, 'Cliente:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
 (5106, 6, 1, 'Total:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
 (5106, 7, 1, 'Cajero:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9);
+
+-- The BN service receipt (DOCUMENTOS TIENDA RBN, format 5030), printed as the other service receipts are
+-- (TDA_F_TEXTO_RECIBO_SERV): its number, date, customer, the service paid with its reference and amount,
+-- the total and the cashier.
+INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (FORMATO, SECUENCIA, ALINEACION, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ATRIBUTOS, LINEA_PADRE) VALUES
+(5030, 1, 0, 1, 'PAGO DE SERVICIOS BN', 'DejaVu Sans Mono', 9, '', NULL),
+(5030, 2, 0, 813, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5030, 3, 0, 802, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5030, 4, 0, 804, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5030, 5, 0, 810, 'Servicio Recibo Monto', 'DejaVu Sans Mono', 9, '', NULL),
+(5030, 6, 0, 809, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5030, 7, 0, 819, '', 'DejaVu Sans Mono', 9, '', NULL);
+INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO, ALINEACION, ANCHO, LINEAS, TIPO_LETRA, TAMAÑO, ALINEACIONE, ANCHOE, TIPO_LETRAE, TAMAÑOE) VALUES
+(5030, 2, 1, 'Recibo: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5030, 3, 1, 'Fecha: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5030, 4, 1, 'Cliente:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5030, 6, 1, 'Total:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5030, 7, 1, 'Cajero:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9);
