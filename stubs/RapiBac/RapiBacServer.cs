@@ -51,6 +51,7 @@ namespace RapiBac
         private readonly HashSet<string> abiertas = new HashSet<string>();
         private readonly Dictionary<string, Cuenta> consultas = new Dictionary<string, Cuenta>();
         private int traza;
+        private readonly List<TcpClient> abiertos = new List<TcpClient>();
 
         public readonly List<Cuenta> Cuentas = new List<Cuenta>();
         public readonly List<Movimiento> Movimientos = new List<Movimiento>();
@@ -83,9 +84,13 @@ namespace RapiBac
             new Thread(Escuchar) { IsBackground = true }.Start();
         }
 
+        /// <summary>Stops listening and closes the connections still open (an answer still delayed is not sent).</summary>
         public void Dispose()
         {
             listener.Stop();
+            lock (abiertos)
+                foreach (TcpClient c in abiertos.ToArray())
+                    c.Close();
         }
 
         private void Escuchar()
@@ -105,6 +110,7 @@ namespace RapiBac
         /// </summary>
         private void Atender(TcpClient cliente)
         {
+            lock (abiertos) abiertos.Add(cliente);
             using (cliente)
             {
                 try
@@ -119,9 +125,9 @@ namespace RapiBac
                             int dos = linea.IndexOf(':');
                             if (dos > 0) cabeceras[linea.Substring(0, dos).Trim()] = linea.Substring(dos + 1).Trim();
                         }
+                        // no interim "100 Continue" is sent: a client that asked for one sends the body after a short
+                        // wait anyway, and one sent late may be taken as the answer
                         string valor;
-                        if (cabeceras.TryGetValue("Expect", out valor) && valor.ToLowerInvariant().Contains("100-continue"))
-                            Enviar(red, Encoding.ASCII.GetBytes("HTTP/1.1 100 Continue\r\n\r\n"));
                         int largo = cabeceras.TryGetValue("Content-Length", out valor) ? int.Parse(valor) : 0;
                         byte[] cuerpo = new byte[largo];
                         for (int leido = 0, n; leido < largo; leido += n)
@@ -140,10 +146,20 @@ namespace RapiBac
                         Enviar(red, Encoding.ASCII.GetBytes("HTTP/1.1 " + estado + (estado == 200 ? " OK" : " Internal Server Error")
                             + "\r\nContent-Type: text/xml; charset=utf-8\r\nContent-Length: " + respuesta.Length + "\r\nConnection: close\r\n\r\n"));
                         Enviar(red, respuesta);
+                        // the answer is sent; what the client may still send (a line end) is read before closing,
+                        // so that the close does not reset the connection before the client has read the answer
+                        cliente.Client.Shutdown(SocketShutdown.Send);
+                        red.ReadTimeout = 5000;
+                        byte[] resto = new byte[256];
+                        while (red.Read(resto, 0, resto.Length) > 0) { }
                     }
                 }
                 catch (Exception)
                 {
+                }
+                finally
+                {
+                    lock (abiertos) abiertos.Remove(cliente);
                 }
             }
         }

@@ -91,7 +91,8 @@ namespace Tests.Tienda
                     box.btnAceptar.PerformClick();
                     return;
                 }
-                if (f is frmMainPOS)
+                // only the screens the test opened are closed; billing (and its order) stay to the test
+                if (!(f is FrmExpress || f is FrmImprGuia))
                     return;
                 if (cola.Count == 0)
                 {

@@ -78,8 +78,8 @@ namespace Tests.Tienda
                     return;
                 if (pasos.Count == 0)
                 {
-                    // the billing screen is left to the test, which closes it when the key it pressed returns
-                    if (!(f is frmMainPOS))
+                    // only the screens the test opened are closed; billing (and its order) stay to the test
+                    if (f is frmPagoServicios || f is FrmRapibac)
                         f.Close();
                     return;
                 }
@@ -260,8 +260,8 @@ namespace Tests.Tienda
         [Fact]
         public void UnDepositoSinRespuestaATiempoSeReversaSolo()
         {
-            // The service takes longer than the 20 s the client waits (tests/App.config).
-            banco.DemoraDepositoMs = 25000;
+            // The service takes longer than the 30 s the client waits (tests/App.config).
+            banco.DemoraDepositoMs = 35000;
             Guion guion = EnRapibac(
                 f => { Convenio(f, "13", "14"); Tecla(f, Keys.F1); },
                 f => { Deposito(f, "109870654", "3000", "3000"); Tecla(f, Keys.F2); },
