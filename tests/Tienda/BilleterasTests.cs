@@ -31,13 +31,41 @@ namespace Tests.Tienda
             .GetField("configSystem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
         private readonly object configuracion = SistemaConfiguracion == null ? null : SistemaConfiguracion.GetValue(null);
 
+        private readonly RallaTor.BLL.BLLServer bll;
+
         public BilleterasTests()
         {
             Caja.Preparar(log);
+            bll = CApp.bll;
+        }
+
+        /// <summary>A business layer whose parameters named here read the value given (the rest as stored).</summary>
+        private class Parametros : RallaTor.BLL.BLLServer
+        {
+            public Parametros(params string[] paresNombreValor)
+            {
+                DefaultConnName = "Oracle.POS";
+                LoadModules("General", DefaultConnName);
+                RallaTor.DAL.IDAL general = (RallaTor.DAL.IDAL)((ModuleDef)loadModules["General" + DefaultConnName]).module;
+                string casos = "";
+                for (int i = 0; i < paresNombreValor.Length; i += 2)
+                    casos += " WHEN '" + paresNombreValor[i] + "' THEN '" + paresNombreValor[i + 1] + "'";
+                general.QueryMap["GetParam"] = "SELECT CASE '&Param&'" + casos + " ELSE (SELECT VALOR FROM CG_PARAMETERS WHERE PARAMETRO = '&Param&') END FROM DUAL";
+            }
+        }
+
+        /// <summary>A customer with this credit limit and payment term, the one new orders take (NSCF); returns it.</summary>
+        private long Cliente(decimal limite, int plazo)
+        {
+            long socio = 710000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000L;
+            Caja.Sql(string.Format(CultureInfo.InvariantCulture, "INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, LIMITE_CREDITO, PLAZO_PAGO, CREDITO, CLIENTE) VALUES ({0}, 'N{0}', 'ASOCIADO {1}', {2}, {3}, 'S', 'S')", socio, id, limite, plazo));
+            CApp.bll = new Parametros("NSCF", socio.ToString());
+            return socio;
         }
 
         public void Dispose()
         {
+            CApp.bll = bll;
             Configuracion();
             Directory.Delete(log, true);
         }
@@ -210,7 +238,13 @@ namespace Tests.Tienda
                 for (int i = 0; i < 300 && pdf == null; i++, System.Threading.Thread.Sleep(100))
                     pdf = Directory.Exists(salida) ? Directory.GetFiles(salida, linea + ".txt*.pdf").FirstOrDefault() : null;
                 Assert.NotNull(pdf);
+                System.Threading.Thread.Sleep(500);
+                System.Diagnostics.ProcessStartInfo texto = new System.Diagnostics.ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
+                string[] voucher;
+                using (System.Diagnostics.Process p = System.Diagnostics.Process.Start(texto))
+                    voucher = p.StandardOutput.ReadToEnd().Split('\n').Select(l => System.Text.RegularExpressions.Regex.Replace(l, @"\s+", " ").Trim()).Where(l => l != "").ToArray();
                 File.Delete(pdf);
+                Assert.Equal(new[] { "TIENDA", "COMPROBANTE CREDICUOTAS", "Cliente: 1" + id + " ANA MORA", "Transaccion: " + compra.Id, "Monto: 11300.00" }, voucher.Take(5));
             }
             finally
             {
@@ -372,6 +406,209 @@ namespace Tests.Tienda
                 Assert.Equal(0m, Numero(Caja.Sql("SELECT COUNT(1) FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido + " AND TIPO_DOCUMENTO = 'F'")));
             }
             finally { sinpe.Stop(); }
+        }
+
+        #endregion
+
+        #region Association (Alt+A)
+
+        [Fact]
+        public void ElCreditoDeLaAsociacionPagaLaFacturaConSuBoletaYLaLigaAlCliente()
+        {
+            Caja.Cajero(id);
+            TipoPago("31", "Asociaciones");
+            string producto = Producto(5650m);
+            long socio = Cliente(10000m, 15);
+
+            decimal pedido = Cobrando(producto, f =>
+            {
+                Caja.Tecla(f, Keys.Alt | Keys.A);
+                Control<ctlAsociaciones>(f, "cAsociaciones").rowBoleta.Properties.Value = "BO" + id;
+                Caja.Tecla(f, Keys.F11);
+                Caja.Tecla(f, Keys.F12);
+            }, null);
+
+            Assert.Empty(vistos);
+            Assert.Equal(5650m, PagadoEnFactura(pedido, 31));
+            Assert.Equal("BO" + id + " " + DateTime.Today.AddDays(15).ToString("yyyy-MM-dd"), Caja.Sql("SELECT CONCAT(P.AUTORIZACION, ' ', DATE_FORMAT(F.FECHA_VENCIMIENTO, '%Y-%m-%d')) FROM WMS_DOCUMENTOS F, DOC_ABONO_DOCUMENTOS A, WMS_PAGO_DOCUMENTOS P WHERE F.DOCUMENTO_PADRE = " + pedido +
+                " AND F.TIPO_DOCUMENTO = 'F' AND A.DOCUMENTO = F.DOCUMENTO AND P.DOCUMENTO = A.RECIBO AND P.TIPO_PAGO = 31"));
+            Assert.Equal(socio, Numero(Caja.Sql("SELECT SOCIO FROM POS_DOCUMENTOS_X_CLIENTE WHERE DOCUMENTO = " + pedido + " AND TIPO = 'FE'")));
+        }
+
+        [Fact]
+        public void UnaFacturaMayorQueElCreditoDeLaAsociacionNoAbreElPago()
+        {
+            Caja.Cajero(id);
+            TipoPago("31", "Asociaciones");
+            string producto = Producto(15000m);
+            Cliente(10000m, 15);
+            bool abierto = true;
+
+            decimal pedido = Cobrando(producto, f =>
+            {
+                Caja.Tecla(f, Keys.Alt | Keys.A);
+                abierto = Control<ctlAsociaciones>(f, "cAsociaciones") != null;
+            }, null);
+
+            Assert.Equal(new[] { "El total de la factura excede al crédito disponible para el cliente" }, vistos);
+            Assert.False(abierto);
+            Assert.Equal(0m, Numero(Caja.Sql("SELECT COUNT(1) FROM POS_DOCUMENTOS_X_CLIENTE WHERE DOCUMENTO = " + pedido)));
+        }
+
+        #endregion
+
+        #region Layaway (Alt+P)
+
+        [Fact]
+        public void UnApartadoConElDescuentoDelClienteFacturaConSaldoYVencimiento()
+        {
+            Caja.Cajero(id);
+            TipoPago("30", "Apartado");
+            Caja.Sql("REPLACE INTO TDA_DESCUENTOS_APARTADO (TIPO, PORCENTAJE) VALUES ('C', 10)");
+            string producto = Producto(5650m);
+            CApp.bll = new Parametros("PLAP", "30");
+
+            decimal pedido = Cobrando(producto, f => Caja.Tecla(f, Keys.Alt | Keys.P), null,
+                Paso<frmDesc_Apartados>(d => Caja.Tecla(d, Keys.F2)));
+
+            Assert.Equal(new[] { "Esta seguro que desea Generar un Apartado?" }, vistos);
+            Assert.Equal("S 5085.00 " + DateTime.Today.AddDays(30).ToString("yyyy-MM-dd"), Caja.Sql("SELECT CONCAT(APARTADO, ' ', ROUND(SALDO, 2), ' ', DATE_FORMAT(FECHA_VENCIMIENTO, '%Y-%m-%d')) FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido + " AND TIPO_DOCUMENTO = 'F'"));
+            Assert.Equal(565m, Numero(Caja.Sql("SELECT SUM(DESCUENTO) FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + pedido)));
+        }
+
+        [Fact]
+        public void NoHayApartadoConUnPagoYaIngresado()
+        {
+            Caja.Cajero(id);
+            TipoPago("30", "Apartado");
+            TipoPago("32", "Credix");
+            string producto = Producto(5650m);
+
+            decimal pedido = Cobrando(producto, f =>
+            {
+                Caja.Tecla(f, Keys.Alt | Keys.C);
+                ctlCredix credix = Control<ctlCredix>(f, "cCredix");
+                credix.rowCedula.Properties.Value = "1" + id;
+                credix.rowAUTORIZACION.Properties.Value = "CX" + id;
+                credix.rowMONTO.Properties.Value = 1000m;
+                Caja.Tecla(f, Keys.F11);
+                Caja.Tecla(f, Keys.Alt | Keys.P);
+            }, null);
+
+            Assert.Equal(new[] { "Error, no puede realizar un apartado si ya tiene asociada al menos una forma de pago la factura, elimine todas las formas de pago!!" }, vistos);
+            Assert.Equal(0m, Numero(Caja.Sql("SELECT COUNT(1) FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido + " AND TIPO_DOCUMENTO = 'F'")));
+        }
+
+        #endregion
+
+        #region Donation of the change (Alt+V)
+
+        [Fact]
+        public void ElVueltoDonadoQuedaEnElPagoConSuBeneficiario()
+        {
+            Caja.Cajero(id);
+            string producto = Producto(1130m);
+            long beneficiario = 720000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000L;
+            Caja.Sql("INSERT INTO TDA_BENEFICIARIOS_DONACION (BENEFICIARIO, NOMBRE, ACTIVO) VALUES (" + beneficiario + ", 'Hogar " + id + "', 'S')");
+            CApp.bll = new Parametros("MODV", "X");
+
+            decimal pedido = Cobrando(producto, f =>
+            {
+                Caja.Tecla(f, Keys.F3);
+                ctlCash efectivo = Caja.Field<DevExpress.XtraEditors.PanelControl>(f, "panelControl3").Controls.OfType<ctlCash>().Single();
+                typeof(ctlCash).GetMethod("txtMonto_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(efectivo, new object[] { new DevExpress.XtraEditors.TextEdit { EditValue = 2000m }, new KeyEventArgs(Keys.Return) });
+                Caja.Tecla(f, Keys.Alt | Keys.V);
+                Caja.Tecla(f, Keys.F12);
+            }, null, Paso<dlgDonaciones>(d =>
+            {
+                Caja.Field<DevExpress.XtraEditors.LookUpEdit>(d, "lueBeneficiario").EditValue = (decimal)beneficiario;
+                Caja.Tecla(d, Keys.F12);
+            }));
+
+            Assert.Empty(vistos);
+            Assert.Equal(beneficiario + " 870.00", Caja.Sql("SELECT CONCAT(ROUND(P.BENEFICIARIO_DONACION), ' ', ROUND(P.DONADO, 2)) FROM WMS_DOCUMENTOS F, DOC_ABONO_DOCUMENTOS A, WMS_PAGO_DOCUMENTOS P WHERE F.DOCUMENTO_PADRE = " + pedido +
+                " AND F.TIPO_DOCUMENTO = 'F' AND A.DOCUMENTO = F.DOCUMENTO AND P.DOCUMENTO = A.RECIBO AND P.TIPO_PAGO = 3"));
+        }
+
+        #endregion
+
+        #region The points card's category (FrmCambCatTarj)
+
+        [Fact]
+        public void UnaFacturaQueLlevaLaTarjetaALaCategoriaSiguientePideLaTarjetaNueva()
+        {
+            Caja.Cajero(id);
+            string producto = Producto(5650m);
+            string plata = "P" + id, oro = "O" + id, tarjeta = "T" + id;
+            Caja.Sql("INSERT INTO PTS_CATEGORIAS (CATEGORIA, DESCRIPCION) VALUES ('" + plata + "', 'Plata " + id + "'), ('" + oro + "', 'Oro " + id + "')");
+            Caja.Sql("INSERT INTO PTS_CATEGORIAS_MONTO (CATEGORIA, ORDEN, MONTO_MINIMO) VALUES ('" + plata + "', 1, 0), ('" + oro + "', 2, 10000)");
+            Caja.Sql("INSERT INTO PTS_TARJETAS (TARJETA, CATEGORIA, ESTADO) VALUES ('" + tarjeta + "', '" + plata + "', 'A')");
+            long anterior = 730000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000L;
+            Caja.Sql("INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SITUACION, TOTAL, TARJETA1, FECHA_EMISION) VALUES (" + anterior + ", 'F', 3, 6000, '" + tarjeta + "', SYSDATE)");
+            string mensaje = null;
+            MisPuntos.MisPuntosHost puntos = new MisPuntos.MisPuntosHost(8090);
+            puntos.Agregar(new MisPuntos.MisPuntosHost.Tarjetahabiente { Tarjeta = tarjeta, Cedula = "1" + id, Nombre = "ANA", Apellido1 = "MORA", Email = "ana@correo.com", Acumulados = 0 });
+            puntos.Start();
+            try
+            {
+                Cobrando(producto, f =>
+                {
+                    f.DsPedido.WMS_DOCUMENTOS[0].TARJETA1 = tarjeta;
+                    Caja.Tecla(f, Keys.F3);
+                    ctlCash efectivo = Caja.Field<DevExpress.XtraEditors.PanelControl>(f, "panelControl3").Controls.OfType<ctlCash>().Single();
+                    typeof(ctlCash).GetMethod("txtMonto_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(efectivo, new object[] { new DevExpress.XtraEditors.TextEdit { EditValue = 5650m }, new KeyEventArgs(Keys.Return) });
+                    Caja.Tecla(f, Keys.F12);
+                }, null, Paso<RallaTor.Tienda.MainForms.Forms.MisPuntos.FrmCambCatTarj>(c =>
+                {
+                    mensaje = Caja.Field<Label>(c, "lblMensaje").Text;
+                    Caja.Field<DevExpress.XtraEditors.TextEdit>(c, "txtTarjetaNueva").EditValue = "N" + id;
+                    Caja.Tecla(c, Keys.F12);
+                }));
+
+                Assert.Equal(new string[0], vistos);
+                Assert.Equal("El cliente pasó a la categoría Oro " + id + ". Entréguele la tarjeta de su nueva categoría.", mensaje);
+                Assert.Equal(oro + " R N" + id, Caja.Sql("SELECT CONCAT(CATEGORIA, ' ', ESTADO, ' ', REEMPLAZADA_POR) FROM PTS_TARJETAS WHERE TARJETA = '" + tarjeta + "'"));
+            }
+            finally
+            {
+                puntos.Stop();
+                Caja.Sql("DELETE FROM PTS_CATEGORIAS_MONTO WHERE CATEGORIA IN ('" + plata + "', '" + oro + "')");
+            }
+        }
+
+        #endregion
+
+        #region Raffle coupons
+
+        [Fact]
+        public void UnaFacturaGanadoraDeLaRifaRecibeSuVale()
+        {
+            Caja.Cajero(id);
+            string producto = Producto(950000m);
+            long rifa = 740000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000L;
+            Caja.Sql("INSERT INTO TDA_RIFAS (RIFA, DESCRIPCION, FECHA_INICIO, FECHA_FIN, MONTO_MINIMO, CADA, MONTO_VALE, ESTADO) VALUES (" + rifa + ", 'Rifa " + id + "', ADDDATE(CURDATE(), -1), ADDDATE(CURDATE(), 1), 900000, 1, 2500, 'A')");
+            try
+            {
+                decimal pedido = Cobrando(producto, f =>
+                {
+                    Caja.Tecla(f, Keys.F3);
+                    ctlCash efectivo = Caja.Field<DevExpress.XtraEditors.PanelControl>(f, "panelControl3").Controls.OfType<ctlCash>().Single();
+                    typeof(ctlCash).GetMethod("txtMonto_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(efectivo, new object[] { new DevExpress.XtraEditors.TextEdit { EditValue = 950000m }, new KeyEventArgs(Keys.Return) });
+                    Caja.Tecla(f, Keys.F12);
+                }, null);
+
+                Assert.Equal(new[] { "FELICIDADES ESTA COMPRA ES GANADORA" }, vistos);
+                object factura = Caja.Sql("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido + " AND TIPO_DOCUMENTO = 'F'");
+                Assert.Equal(rifa + " E", Caja.Sql("SELECT CONCAT(RIFA, ' ', ESTADO) FROM TDA_RIFAS_GANADORES WHERE DOCUMENTO = " + factura));
+                Assert.Equal("2500.00 E", Caja.Sql("SELECT CONCAT(ROUND(V.MONTO, 2), ' ', V.ESTADO) FROM DOC_VALES V, TDA_RIFAS_GANADORES G WHERE G.DOCUMENTO = " + factura + " AND V.VALE = G.VALE"));
+            }
+            finally
+            {
+                Caja.Sql("UPDATE TDA_RIFAS SET ESTADO = 'I' WHERE RIFA = " + rifa);
+            }
         }
 
         #endregion
