@@ -302,33 +302,6 @@ INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO
 -- written by GENERAR_IMPRESION_POS and printed by imprimir.bat (or, with PIXV "NO", as the report CFP).
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPCC03, RV_MPNC02, RV_MPNC03) VALUES
 ('DOCUMENTOS TIENDA', 'EX', 'Factura de exportación', 'PDF', '1101', 'CFP', 1, 3);
--- card: the card payment on the bank terminal (frmPayments F2 → FrmEmisor2): the virtual card payment on
--- (TVAC S) through the Banco Nacional (EMI BNCR), and register 1's BN terminal (issuer 2) on 127.0.0.1.
-INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
-('TVAC', 'S', 'Pago con tarjeta virtual (S)'),
-('EMI', 'BNCR', 'Emisor de las tarjetas: BNCR Banco Nacional, otro Banco de Costa Rica');
-INSERT IGNORE INTO TDA_TERMINALES_TARJETA (CAJA, EMISOR, HOST, PUERTO, LLAVE) VALUES (1, 2, '127.0.0.1', '5810', 'BNCR0001');
--- card: the tenders points (16) and gift card (14) of the payment screen (Alt+O, Alt+G), paid through the
--- "Mis Puntos" service (C_PPTS: http://127.0.0.1:8090/ when its parameters are unset).
-INSERT IGNORE INTO WMS_TIPOS_PAGO (TIPO, DESCRIPCION) VALUES ('16', 'Puntos'), ('14', 'Gift Card');
-
--- billeteras: the CrediCuotas (Genesis) web service that C_PGEN names: its user, password and address, the
--- stand-in stubs/Genesis on 127.0.0.1:8212 (the port App.config gives wsGenesis).
-INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
-('GENU', 'genesis', 'Usuario del servicio CrediCuotas (Genesis)'),
-('GENC', 'genesis', 'Clave del servicio CrediCuotas (Genesis)'),
-('GENW', 'http://127.0.0.1:8212/ws_genesis/service.asmx', 'Dirección del servicio CrediCuotas (Genesis)');
--- billeteras: the SINPE Móvil (C_PSINPE: SNPU, SNPC) and Zunify (C_PZUNIFY: ZUNM, ZUNK) credentials of the
--- store; their addresses stay the queries' defaults, the stand-ins stubs/SinpeMovil (127.0.0.1:8092) and
--- stubs/Zunify (127.0.0.1:8093).
-INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
-('SNPU', 'sinpe', 'Usuario del comercio en el servicio SINPE Móvil'),
-('SNPC', 'sinpe', 'Clave del comercio en el servicio SINPE Móvil'),
-('ZUNM', 'comercio', 'Comercio en el servicio Zunify'),
-('ZUNK', 'llave', 'Llave del comercio en el servicio Zunify');
--- written by GENERAR_IMPRESION_POS and printed by imprimir.bat.
-INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPNC02, RV_MPNC03) VALUES
-('DOCUMENTOS TIENDA', 'EX', 'Factura de exportación', 'PDF', '1101', 1, 3);
 -- marchamo: the receipt of a marchamo billed (format 5025, also its reprint) and of its void (5026), printed
 -- by GENERAR_IMPRESION_POS from the receipt document: its number, date, customer, total and cashier.
 INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (FORMATO, SECUENCIA, ALINEACION, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ATRIBUTOS, LINEA_PADRE) VALUES
@@ -397,9 +370,6 @@ INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
 ('TCVE', '520', 'Tipo de cambio de venta'),
 ('TCCO', '510', 'Tipo de cambio de compra'),
 ('BLLV', '0123456789ABCDEFFEDCBA9876543210', 'Llave de trabajo de las pistas del PIN pad RapiBAC');
--- written by GENERAR_IMPRESION_POS and printed by imprimir.bat (or, with PIXV "NO", as the report CFP).
-INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPCC03, RV_MPNC02, RV_MPNC03) VALUES
-('DOCUMENTOS TIENDA', 'EX', 'Factura de exportación', 'PDF', '1101', 'CFP', 1, 3);
 -- telco2: the receipts of frmPagoServicios' services (formats 5101-5106 of DOCUMENTOS TIENDA REC, RHM, RWU, RCN,
 -- RAY, RDH), written by GENERAR_IMPRESION_POS (TDA_F_TEXTO_RECIBO_SERV) and printed by imprimir.bat: the
 -- receipt's number, date, customer, the service paid with its phone or reference, authorization and amount,
