@@ -229,13 +229,13 @@ INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00,
 ('DOCUMENTOS TIENDA', 'RCN', 'Recibo de pago CNFL', 'PDF', '5104', 1),
 ('DOCUMENTOS TIENDA', 'RAY', 'Recibo de pago AyA', 'PDF', '5105', 1),
 ('DOCUMENTOS TIENDA', 'RDH', 'Recibo de pago DHL', 'PDF', '5106', 1);
--- billeteras: the CrediCuotas voucher (DOCUMENTOS TIENDA / VFCE, format 1301) printed as a text file.
+-- billeteras: the CrediCuotas voucher (DOCUMENTOS TIENDA / VFCE, format 1391) printed as a text file.
 SET NAMES utf8mb4;
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPNC02) VALUES
-('DOCUMENTOS TIENDA', 'VFCE', 'Voucher CrediCuotas', 'PDF', '1301', 1);
+('DOCUMENTOS TIENDA', 'VFCE', 'Voucher CrediCuotas', 'PDF', '1391', 1);
 INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (FORMATO, SECUENCIA, ALINEACION, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ATRIBUTOS, LINEA_PADRE) VALUES
-(1301, 1, 0, 1, 'TIENDA', 'DejaVu Sans', 9, '', NULL),
-(1301, 2, 0, 1, 'COMPROBANTE CREDICUOTAS', 'DejaVu Sans', 9, '', NULL);
+(1391, 1, 0, 1, 'TIENDA', 'DejaVu Sans', 9, '', NULL),
+(1391, 2, 0, 1, 'COMPROBANTE CREDICUOTAS', 'DejaVu Sans', 9, '', NULL);
 -- tender (frmPayments F12): the parameters the invoicing reads (MDSE "SI" checks the customer's tax
 -- exemption, UMDG "X" prints the generated warranties, TTXT "U" names the print files after the user,
 -- TEID the wait in milliseconds before imprimir.bat prints, RIMP the folder of the print files), the

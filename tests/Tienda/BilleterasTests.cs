@@ -29,7 +29,7 @@ namespace Tests.Tienda
 
         private static readonly System.Reflection.FieldInfo SistemaConfiguracion = typeof(System.Configuration.ConfigurationManager)
             .GetField("configSystem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
-        private readonly object configuracion = SistemaConfiguracion == null ? null : SistemaConfiguracion.GetValue(null);
+        private static readonly Type SistemaCliente = typeof(System.Configuration.ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem");
 
         private readonly RallaTor.BLL.BLLServer bll;
 
@@ -74,10 +74,10 @@ namespace Tests.Tienda
         /// Mono's web-service client puts the web configuration in place of the test's own on its first call, and
         /// with it goes the test's DalPath (where OracleDAL finds Esquemas.xml): the test's is put back.
         /// </summary>
-        private void Configuracion()
+        private static void Configuracion()
         {
-            if (SistemaConfiguracion != null)
-                SistemaConfiguracion.SetValue(null, configuracion);
+            if (SistemaConfiguracion != null && SistemaCliente != null && !SistemaCliente.IsInstanceOfType(SistemaConfiguracion.GetValue(null)))
+                SistemaConfiguracion.SetValue(null, Activator.CreateInstance(SistemaCliente, true));
         }
 
         /// <summary>The Genesis stand-in on the port of C_PGEN's address (seed GENW), with the user and password of GENU/GENC.</summary>
