@@ -183,20 +183,6 @@ INSERT IGNORE INTO TDA_TERMINALES_TARJETA (CAJA, EMISOR, HOST, PUERTO, LLAVE) VA
 -- card: the tenders points (16) and gift card (14) of the payment screen (Alt+O, Alt+G), paid through the
 -- "Mis Puntos" service (C_PPTS: http://127.0.0.1:8090/ when its parameters are unset).
 INSERT IGNORE INTO WMS_TIPOS_PAGO (TIPO, DESCRIPCION) VALUES ('16', 'Puntos'), ('14', 'Gift Card');
--- marchamo: the BN service payments of frmPagoServicios (the Agua panel): the bank, agency and channel codes
--- the BN service is asked with (BNBC, BNAG, BNCA), its user (BNUS, BNPW), the extra copies of a receipt (BNCI)
--- and the pause between them in milliseconds (BNCT); the receipt prints with the format of DOCUMENTOS TIENDA /
--- RBN.
-INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
-('BNBC', '151', 'Servicios BN: código del banco'),
-('BNAG', '1', 'Servicios BN: código de la agencia'),
-('BNCA', 'POS', 'Servicios BN: tipo de canal'),
-('BNUS', 'POS', 'Servicios BN: usuario del servicio'),
-('BNPW', '', 'Servicios BN: clave del servicio'),
-('BNCI', '0', 'Servicios BN: copias adicionales del recibo'),
-('BNCT', '0', 'Servicios BN: pausa entre copias (ms)');
-INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPNC02) VALUES
-('DOCUMENTOS TIENDA', 'RBN', 'Recibo de servicios BN', 'PDF', '5030', 1);
 -- marchamo: the product a marchamo is billed as (SKMA, its code; the price is the receipt's amount) and the
 -- customer its order is billed to (CLMA).
 INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
@@ -316,30 +302,6 @@ INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO
 -- written by GENERAR_IMPRESION_POS and printed by imprimir.bat.
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPNC02, RV_MPNC03) VALUES
 ('DOCUMENTOS TIENDA', 'EX', 'Factura de exportación', 'PDF', '1101', 1, 3);
--- card: the card payment on the bank terminal (frmPayments F2 → FrmEmisor2): the virtual card payment on
--- (TVAC S) through the Banco Nacional (EMI BNCR), and register 1's BN terminal (issuer 2) on 127.0.0.1.
-INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
-('TVAC', 'S', 'Pago con tarjeta virtual (S)'),
-('EMI', 'BNCR', 'Emisor de las tarjetas: BNCR Banco Nacional, otro Banco de Costa Rica');
-INSERT IGNORE INTO TDA_TERMINALES_TARJETA (CAJA, EMISOR, HOST, PUERTO, LLAVE) VALUES (1, 2, '127.0.0.1', '5810', 'BNCR0001');
--- card: the tenders points (16) and gift card (14) of the payment screen (Alt+O, Alt+G), paid through the
--- "Mis Puntos" service (C_PPTS: http://127.0.0.1:8090/ when its parameters are unset).
-INSERT IGNORE INTO WMS_TIPOS_PAGO (TIPO, DESCRIPCION) VALUES ('16', 'Puntos'), ('14', 'Gift Card');
-
--- billeteras: the CrediCuotas (Genesis) web service that C_PGEN names: its user, password and address, the
--- stand-in stubs/Genesis on 127.0.0.1:8212 (the port App.config gives wsGenesis).
-INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
-('GENU', 'genesis', 'Usuario del servicio CrediCuotas (Genesis)'),
-('GENC', 'genesis', 'Clave del servicio CrediCuotas (Genesis)'),
-('GENW', 'http://127.0.0.1:8212/ws_genesis/service.asmx', 'Dirección del servicio CrediCuotas (Genesis)');
--- billeteras: the SINPE Móvil (C_PSINPE: SNPU, SNPC) and Zunify (C_PZUNIFY: ZUNM, ZUNK) credentials of the
--- store; their addresses stay the queries' defaults, the stand-ins stubs/SinpeMovil (127.0.0.1:8092) and
--- stubs/Zunify (127.0.0.1:8093).
-INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
-('SNPU', 'sinpe', 'Usuario del comercio en el servicio SINPE Móvil'),
-('SNPC', 'sinpe', 'Clave del comercio en el servicio SINPE Móvil'),
-('ZUNM', 'comercio', 'Comercio en el servicio Zunify'),
-('ZUNK', 'llave', 'Llave del comercio en el servicio Zunify');
 -- marchamo: the receipt of a marchamo billed (format 5025, also its reprint) and of its void (5026), printed
 -- by GENERAR_IMPRESION_POS from the receipt document: its number, date, customer, total and cashier.
 INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (FORMATO, SECUENCIA, ALINEACION, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ATRIBUTOS, LINEA_PADRE) VALUES
@@ -411,3 +373,96 @@ INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
 -- written by GENERAR_IMPRESION_POS and printed by imprimir.bat (or, with PIXV "NO", as the report CFP).
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC00, RV_MPCC02, RV_MPCC03, RV_MPNC02, RV_MPNC03) VALUES
 ('DOCUMENTOS TIENDA', 'EX', 'Factura de exportación', 'PDF', '1101', 'CFP', 1, 3);
+-- telco2: the receipts of frmPagoServicios' services (formats 5101-5106 of DOCUMENTOS TIENDA REC, RHM, RWU, RCN,
+-- RAY, RDH), written by GENERAR_IMPRESION_POS (TDA_F_TEXTO_RECIBO_SERV) and printed by imprimir.bat: the
+-- receipt's number, date, customer, the service paid with its phone or reference, authorization and amount,
+-- the total and the cashier.
+SET NAMES utf8mb4;
+INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (FORMATO, SECUENCIA, ALINEACION, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ATRIBUTOS, LINEA_PADRE) VALUES
+(5101, 1, 0, 1, 'RECARGA TELEFONICA', 'DejaVu Sans Mono', 9, '', NULL),
+(5101, 2, 0, 813, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5101, 3, 0, 802, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5101, 4, 0, 810, 'Operador Telefono Autorizacion Monto', 'DejaVu Sans Mono', 9, '', NULL),
+(5101, 5, 0, 809, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5101, 6, 0, 819, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5102, 1, 0, 1, 'RECARGA CLARO NICARAGUA', 'DejaVu Sans Mono', 9, '', NULL),
+(5102, 2, 0, 813, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5102, 3, 0, 802, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5102, 4, 0, 810, 'Servicio Telefono Transaccion Monto US$', 'DejaVu Sans Mono', 9, '', NULL),
+(5102, 5, 0, 809, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5102, 6, 0, 819, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5103, 1, 0, 1, 'WESTERN UNION', 'DejaVu Sans Mono', 9, '', NULL),
+(5103, 2, 0, 813, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5103, 3, 0, 802, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5103, 4, 0, 804, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5103, 5, 0, 810, 'Tipo MTCN Monto', 'DejaVu Sans Mono', 9, '', NULL),
+(5103, 6, 0, 809, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5103, 7, 0, 819, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5104, 1, 0, 1, 'PAGO DE ELECTRICIDAD CNFL', 'DejaVu Sans Mono', 9, '', NULL),
+(5104, 2, 0, 813, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5104, 3, 0, 802, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5104, 4, 0, 804, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5104, 5, 0, 810, 'Servicio NIS Monto', 'DejaVu Sans Mono', 9, '', NULL),
+(5104, 6, 0, 809, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5104, 7, 0, 819, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5105, 1, 0, 1, 'PAGO DE AGUA AyA', 'DejaVu Sans Mono', 9, '', NULL),
+(5105, 2, 0, 813, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5105, 3, 0, 802, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5105, 4, 0, 804, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5105, 5, 0, 810, 'Servicio Numero de servicio Monto', 'DejaVu Sans Mono', 9, '', NULL),
+(5105, 6, 0, 809, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5105, 7, 0, 819, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5106, 1, 0, 1, 'PAGO DE ENVIOS DHL', 'DejaVu Sans Mono', 9, '', NULL),
+(5106, 2, 0, 813, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5106, 3, 0, 802, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5106, 4, 0, 804, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5106, 5, 0, 810, 'Servicio Guia Monto', 'DejaVu Sans Mono', 9, '', NULL),
+(5106, 6, 0, 809, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5106, 7, 0, 819, '', 'DejaVu Sans Mono', 9, '', NULL);
+INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO, ALINEACION, ANCHO, LINEAS, TIPO_LETRA, TAMAÑO, ALINEACIONE, ANCHOE, TIPO_LETRAE, TAMAÑOE) VALUES
+(5101, 2, 1, 'Recibo: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5101, 3, 1, 'Fecha: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5101, 5, 1, 'Total:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5101, 6, 1, 'Cajero:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5102, 2, 1, 'Recibo: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5102, 3, 1, 'Fecha: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5102, 5, 1, 'Total US$:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5102, 6, 1, 'Cajero:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5103, 2, 1, 'Comprobante: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5103, 3, 1, 'Fecha: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5103, 4, 1, 'Cliente:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5103, 6, 1, 'Total:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5103, 7, 1, 'Cajero:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5104, 2, 1, 'Recibo: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5104, 3, 1, 'Fecha: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5104, 4, 1, 'Cliente:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5104, 6, 1, 'Total:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5104, 7, 1, 'Cajero:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5105, 2, 1, 'Recibo: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5105, 3, 1, 'Fecha: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5105, 4, 1, 'Cliente:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5105, 6, 1, 'Total:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5105, 7, 1, 'Cajero:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5106, 2, 1, 'Recibo: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5106, 3, 1, 'Fecha: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5106, 4, 1, 'Cliente:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5106, 6, 1, 'Total:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5106, 7, 1, 'Cajero:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9);
+
+-- The BN service receipt (DOCUMENTOS TIENDA RBN, format 5030), printed as the other service receipts are
+-- (TDA_F_TEXTO_RECIBO_SERV): its number, date, customer, the service paid with its reference and amount,
+-- the total and the cashier.
+INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (FORMATO, SECUENCIA, ALINEACION, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ATRIBUTOS, LINEA_PADRE) VALUES
+(5030, 1, 0, 1, 'PAGO DE SERVICIOS BN', 'DejaVu Sans Mono', 9, '', NULL),
+(5030, 2, 0, 813, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5030, 3, 0, 802, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5030, 4, 0, 804, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5030, 5, 0, 810, 'Servicio Recibo Monto', 'DejaVu Sans Mono', 9, '', NULL),
+(5030, 6, 0, 809, '', 'DejaVu Sans Mono', 9, '', NULL),
+(5030, 7, 0, 819, '', 'DejaVu Sans Mono', 9, '', NULL);
+INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO, ALINEACION, ANCHO, LINEAS, TIPO_LETRA, TAMAÑO, ALINEACIONE, ANCHOE, TIPO_LETRAE, TAMAÑOE) VALUES
+(5030, 2, 1, 'Recibo: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5030, 3, 1, 'Fecha: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5030, 4, 1, 'Cliente:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5030, 6, 1, 'Total:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(5030, 7, 1, 'Cajero:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9);

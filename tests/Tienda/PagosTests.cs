@@ -473,6 +473,187 @@ namespace Tests.Tienda
             Assert.Equal(0m, Numero(Caja.Sql("SELECT SUM(NVL(IMPUESTO, 0)) FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + factura)));
         }
 
+        [Fact]
+        public void UnDepositoYElEfectivoAgregadosConF11PaganLaFacturaYNoSeAgreganMas()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            string faja = Producto("Faja", 500m, 13m);
+            object resto = null;
+
+            decimal pedido = Cobrando(pos => { Escanear(pos, camisa); Escanear(pos, faja); }, f =>
+            {
+                Caja.Tecla(f, Keys.Alt | Keys.F6);
+                ctlDeposito deposito = Panel<ctlDeposito>(f);
+                Caja.Field<DevExpress.XtraVerticalGrid.Rows.EditorRow>(deposito, "rowAUTORIZACION").Properties.Value = "BOL-" + id;
+                Caja.Field<DevExpress.XtraVerticalGrid.Rows.EditorRow>(deposito, "rowMONTO").Properties.Value = 1000m;
+                Caja.Tecla(f, Keys.F11);
+                resto = Caja.Field<DevExpress.XtraVerticalGrid.Rows.EditorRow>(Panel<ctlDeposito>(f), "rowMONTO").Properties.Value;
+                Caja.Tecla(f, Keys.F3);
+                Caja.Tecla(f, Keys.F11);
+                Caja.Tecla(f, Keys.F11);
+                Caja.Tecla(f, Keys.F12);
+            });
+
+            Assert.Equal(new[] { "No se pueden agregar mas pagos porque el total a pagar ya ha sido abonado" }, vistos);
+            Assert.Equal(630m, Numero(resto));
+            Assert.Equal("10 1000.00 BOL-" + id + "|3 630.00 ", Caja.Sql(
+                "SELECT GROUP_CONCAT(CONCAT(P.TIPO_PAGO, ' ', ROUND(P.VALOR, 2), ' ', NVL(P.AUTORIZACION, '')) ORDER BY P.LINEA SEPARATOR '|') " +
+                "FROM WMS_PAGO_DOCUMENTOS P, DOC_ABONO_DOCUMENTOS A, WMS_DOCUMENTOS F WHERE P.DOCUMENTO = A.RECIBO AND A.DOCUMENTO = F.DOCUMENTO AND F.DOCUMENTO_PADRE = " + pedido));
+        }
+
+        [Fact]
+        public void ElAnticipoDelClientePagaHastaSuSaldoQueLaFacturaConsume()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            string faja = Producto("Faja", 500m, 13m);
+            long socio = 700000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000L;
+            Caja.Sql("INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE) VALUES (" + socio + ", 'N" + socio + "', 'ANTICIPO " + id + "', 'S')");
+            Caja.Sql("INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, TIPO_DOCUMENTO, SITUACION, TOTAL, SALDO, FECHA_EMISION) VALUES (" + socio + ", " + socio + ", 'R', 3, 800, 800, SYSDATE)");
+            CApp.bll = new Parametros("NSCF", socio.ToString());
+            object propuesto = null;
+
+            decimal pedido = Cobrando(pos => { Escanear(pos, camisa); Escanear(pos, faja); }, f =>
+            {
+                Caja.Tecla(f, Keys.F4);
+                propuesto = Caja.Field<DevExpress.XtraVerticalGrid.Rows.EditorRow>(Panel<ctlPagosAnticipados>(f), "rowMONTO").Properties.Value;
+                Pagar(Panel<ctlPagosAnticipados>(f));
+                Pagar(Panel<ctlPagosAnticipados>(f), "rowMONTO", 100m);
+                Efectivo(f, 830m);
+                Caja.Tecla(f, Keys.F12);
+            });
+
+            Assert.Equal(new[] { "El monto a abonar no puede ser mayor al saldo de pagos anticipados del cliente" }, vistos);
+            Assert.Equal(800m, Numero(propuesto));
+            Assert.Equal("15 800.00|3 830.00", Caja.Sql(
+                "SELECT GROUP_CONCAT(CONCAT(P.TIPO_PAGO, ' ', ROUND(P.VALOR, 2)) ORDER BY P.LINEA SEPARATOR '|') " +
+                "FROM WMS_PAGO_DOCUMENTOS P, DOC_ABONO_DOCUMENTOS A, WMS_DOCUMENTOS F WHERE P.DOCUMENTO = A.RECIBO AND A.DOCUMENTO = F.DOCUMENTO AND F.DOCUMENTO_PADRE = " + pedido));
+            Assert.Equal(0m, Numero(Caja.Sql("SELECT SALDO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + socio)));
+        }
+
+        [Fact]
+        public void ElEngancheCobraSoloSuMontoYQuedaEnLaFactura()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            string faja = Producto("Faja", 500m, 13m);
+            object total = null;
+
+            decimal pedido = Cobrando(pos => { Escanear(pos, camisa); Escanear(pos, faja); }, f =>
+            {
+                Caja.Tecla(f, Keys.Alt | Keys.F7);
+                total = f.rowTotal.Properties.Value;
+                Caja.Tecla(f, Keys.F11);
+                Caja.Tecla(f, Keys.F12);
+            }, Paso<frmEnganche>(e =>
+            {
+                MethodInfo aceptar = typeof(frmEnganche).GetMethod("btnAceptar_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+                e.txtEnganche.EditValue = 1630m;
+                aceptar.Invoke(e, new object[] { null, null });
+                e.txtEnganche.EditValue = 500m;
+                aceptar.Invoke(e, new object[] { null, null });
+            }), Paso<FrmEmisor2>(t =>
+            {
+                vistos.Add("FrmEmisor2");
+                t.DialogResult = DialogResult.Cancel;
+            }));
+
+            Assert.Equal(new[] { "El enganche debe ser menor al total de la factura", "FrmEmisor2" }, vistos);
+            Assert.Equal(500m, Numero(total));
+            Assert.Equal("500.00 1630.00 3 500.00", Caja.Sql(
+                "SELECT CONCAT(ROUND(F.ENGANCHE, 2), ' ', ROUND(F.TOTAL, 2), ' ', P.TIPO_PAGO, ' ', ROUND(P.VALOR, 2)) " +
+                "FROM WMS_DOCUMENTOS F, DOC_ABONO_DOCUMENTOS A, WMS_PAGO_DOCUMENTOS P WHERE F.DOCUMENTO_PADRE = " + pedido + " AND A.DOCUMENTO = F.DOCUMENTO AND P.DOCUMENTO = A.RECIBO"));
+        }
+
+        [Fact]
+        public void ElEfectivoEnOtraMonedaSeCobraALaTasaCambiadaConF9()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            string faja = Producto("Faja", 500m, 13m);
+            long moneda = 900 + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000;
+            Caja.Sql("INSERT INTO CG_MONEDAS (MONEDA, DESCRIPCION, SIMBOLO, BASE, TASA_CAMBIO, CLUB) VALUES (" + moneda + ", 'Dolares " + id + "', '$', 'N', 500, 'S')");
+            object enDolares = null, vuelto = null;
+            decimal pedido;
+            try
+            {
+                pedido = Cobrando(pos => { Escanear(pos, camisa); Escanear(pos, faja); }, f =>
+                {
+                    Caja.Tecla(f, Keys.F3);
+                    ctlCash efectivo = Panel<ctlCash>(f);
+                    // The cashier picks the currency in the amount's lookup and leaves it.
+                    LookUpEdit monedas = new LookUpEdit();
+                    monedas.Properties.DataSource = Caja.Field<RallaTor.Model.PDV.DsPDV>(efectivo, "dsPDV1").TDA_V_MONEDAS;
+                    monedas.Properties.ValueMember = "MONEDA";
+                    monedas.EditValue = (decimal)moneda;
+                    typeof(ctlCash).GetMethod("lueMoneda_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(efectivo, new object[] { monedas, EventArgs.Empty });
+                    Caja.Tecla(f, Keys.F9);
+                    enDolares = efectivo.rowMONTO.Properties.Value;
+                    typeof(ctlCash).GetMethod("txtMonto_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(efectivo, new object[] { new TextEdit { EditValue = 4m }, new KeyEventArgs(Keys.Return) });
+                    vuelto = f.rowVuelto.Properties.Value;
+                    Caja.Tecla(f, Keys.F12);
+                }, Paso<frmCambiarTasa>(t =>
+                {
+                    Caja.Field<SpinEdit>(t, "NuevaTasa").Value = 510m;
+                    typeof(frmCambiarTasa).GetMethod("btnAceptar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(t, new object[] { null, null });
+                }));
+            }
+            finally
+            {
+                Caja.Sql("DELETE FROM CG_MONEDAS WHERE MONEDA = " + moneda);
+            }
+
+            Assert.Empty(vistos);
+            Assert.Equal(1630m / 510m, Numero(enDolares));
+            Assert.Equal(410m, Numero(vuelto));
+            Assert.Equal("3 1630.00 2040.00 510.00 " + moneda + " 4.00", Caja.Sql(
+                "SELECT CONCAT_WS(' ', P.TIPO_PAGO, ROUND(P.VALOR, 2), ROUND(P.PAGADO, 2), ROUND(P.TASA_CAMBIO, 2), P.MONEDA, ROUND(P.VALOR_MONEDA, 2)) " +
+                "FROM WMS_PAGO_DOCUMENTOS P, DOC_ABONO_DOCUMENTOS A, WMS_DOCUMENTOS F WHERE P.DOCUMENTO = A.RECIBO AND A.DOCUMENTO = F.DOCUMENTO AND F.DOCUMENTO_PADRE = " + pedido));
+        }
+
+        [Fact]
+        public void EscTrasCanjearUnValeAnulaElValeDeSuSaldoYDejaElValeSinCanjear()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            long vale = 800000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000L;
+            Caja.Sql("INSERT INTO DOC_VALES (VALE, VENCE_EL, TIPO, MONTO, ESTADO) VALUES (" + vale + ", ADDDATE(CURDATE(), 30), 'D', 2000, 'E')");
+            decimal generado = 0;
+            int valesEnPedido = -1;
+
+            Ui.Run(() =>
+            {
+                try
+                {
+                    frmMainPOS pos = Caja.Facturacion(id);
+                    Escanear(pos, camisa);
+                    Caja.Tecla(pos, Keys.F12);
+                    valesEnPedido = pos.DsVale.DOC_VALES.Count;
+                    return pos.Order;
+                }
+                finally { Caja.Cerrar(); }
+            }, Responder(Paso<frmPayments>(f =>
+            {
+                Caja.Tecla(f, Keys.F8);
+                ctlValesyCR vales = Panel<ctlValesyCR>(f);
+                typeof(ctlValesyCR).GetMethod("txtVale_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(vales, new object[] { new TextEdit { EditValue = vale }, new KeyEventArgs(Keys.Return) });
+                typeof(ctlValesyCR).GetMethod("txtMonto_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(vales, new object[] { new TextEdit { EditValue = vales.rowMONTO.Properties.Value }, new KeyEventArgs(Keys.Return) });
+                generado = f.ValesGenerados.Single();
+                Caja.Tecla(f, Keys.Escape);
+            }), Paso<RallaTor.Tienda.Dialogs.Refunds.dlgGiftCard>(d =>
+                typeof(RallaTor.Tienda.Dialogs.Refunds.dlgGiftCard).GetMethod("btnAceptar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d, new object[] { null, null }))));
+
+            Assert.Empty(vistos);
+            Assert.NotEqual(0m, generado);
+            Assert.Equal(0, valesEnPedido);
+            Assert.Equal(0m, Numero(Caja.Sql("SELECT COUNT(1) FROM DOC_VALES WHERE VALE = " + generado + " AND ESTADO <> 'N'")));
+            Assert.Equal("E", Caja.Sql("SELECT CONCAT(ESTADO, NVL(FACTURA_COBRO, '')) FROM DOC_VALES WHERE VALE = " + vale));
+        }
+
         #endregion
 
         #region Job 20: credit on account (F5)
