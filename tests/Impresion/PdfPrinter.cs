@@ -38,6 +38,22 @@ namespace Tests.Impresion
             throw new TimeoutException("La impresora PDF no escribio el documento");
         }
 
+        /// <summary>
+        /// The PDF that the printer wrote, after the jobs `antes`, for the text file of this name that imprimir.bat
+        /// sent it (CUPS names the job after the file's title, with or without its extension); null if none came.
+        /// </summary>
+        public static string DelTexto(string archivo, string[] antes)
+        {
+            string nombre = Path.GetFileNameWithoutExtension(archivo);
+            for (int i = 0; i < 300; i++, Thread.Sleep(100))
+            {
+                string pdf = Jobs().Except(antes).FirstOrDefault(f => Path.GetFileName(f).StartsWith(archivo) || Path.GetFileName(f).StartsWith(nombre + "-job_"));
+                if (pdf != null)
+                    return pdf;
+            }
+            return null;
+        }
+
         private static string Salida(string programa, string argumentos)
         {
             ProcessStartInfo psi = new ProcessStartInfo(programa, argumentos) { UseShellExecute = false, RedirectStandardOutput = true };

@@ -221,6 +221,7 @@ namespace Tests.Tienda
             bool puesto = !File.Exists(bat);
             if (puesto)
                 System.Diagnostics.Process.Start("ln", "-s \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "imprimir.bat") + "\" \"" + bat + "\"").WaitForExit();
+            string[] antes = Tests.Impresion.PdfPrinter.Jobs();
             try
             {
                 decimal pedido = Cobrando(producto, f => CobrarConCrediCuotas(f, "1" + id), null);
@@ -233,10 +234,7 @@ namespace Tests.Tienda
                 Assert.Equal(11300m, PagadoEnFactura(pedido, 34));
                 // The voucher, named after the purchase's line (its text file printed and removed by imprimir.bat).
                 object linea = Caja.Sql("SELECT ID_PAGO FROM TDA_CREDITOEK_PAGOS WHERE ID_CLIENTE = '1" + id + "'");
-                string salida = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
-                string pdf = null;
-                for (int i = 0; i < 300 && pdf == null; i++, System.Threading.Thread.Sleep(100))
-                    pdf = Directory.Exists(salida) ? Directory.GetFiles(salida, linea + ".txt*.pdf").FirstOrDefault() : null;
+                string pdf = Tests.Impresion.PdfPrinter.DelTexto(linea + ".txt", antes);
                 Assert.NotNull(pdf);
                 System.Threading.Thread.Sleep(500);
                 System.Diagnostics.ProcessStartInfo texto = new System.Diagnostics.ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };

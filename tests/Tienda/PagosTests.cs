@@ -308,7 +308,7 @@ namespace Tests.Tienda
             bool puesto = !File.Exists(bat);
             if (puesto)
                 System.Diagnostics.Process.Start("ln", "-s \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "imprimir.bat") + "\" \"" + bat + "\"").WaitForExit();
-            string salida = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
+            string[] antes = PdfPrinter.Jobs();
             Caja.Sql("UPDATE CG_REF_CODES SET RV_MPNC03 = 3 WHERE RV_DOMAIN = 'DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'FAC'");
             decimal pedido;
             try
@@ -330,9 +330,7 @@ namespace Tests.Tienda
             object factura = Caja.Sql("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido + " AND TIPO_DOCUMENTO = 'F'");
             Assert.Equal(id + "-8", Caja.Sql("SELECT CONCAT(SERIE, '-', NO_DOCUMENTO) FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + factura));
             // The job CUPS printed is named after the text file; imprimir.bat removed the file once printed.
-            string pdf = null;
-            for (int i = 0; i < 300 && pdf == null; i++, System.Threading.Thread.Sleep(100))
-                pdf = Directory.Exists(salida) ? Directory.GetFiles(salida, factura + ".txt*.pdf").FirstOrDefault() : null;
+            string pdf = PdfPrinter.DelTexto(factura + ".txt", antes);
             Assert.NotNull(pdf);
             Assert.False(File.Exists("/tmp/rallator/" + factura + ".txt"));
             File.Delete(pdf);

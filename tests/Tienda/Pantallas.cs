@@ -92,23 +92,13 @@ namespace Tests.Tienda
         /// </summary>
         protected static bool ImpresoElTexto(string archivo, string[] antes)
         {
-            string salida = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
-            string pdf = null;
-            for (int i = 0; i < 300 && pdf == null; i++, System.Threading.Thread.Sleep(100))
-                pdf = Directory.Exists(salida) ? Directory.GetFiles(salida, "*.pdf").Except(antes).FirstOrDefault(f => Nombrado(Path.GetFileName(f), archivo)) : null;
+            string pdf = Tests.Impresion.PdfPrinter.DelTexto(archivo, antes);
             if (pdf == null)
                 return false;
             File.Delete(pdf);
             for (int i = 0; i < 50 && File.Exists("/tmp/rallator/" + archivo); i++)
                 System.Threading.Thread.Sleep(100);
             return !File.Exists("/tmp/rallator/" + archivo);
-        }
-
-        /// <summary>CUPS names the PDF after the job's title, the file's name with or without its extension.</summary>
-        private static bool Nombrado(string pdf, string archivo)
-        {
-            string nombre = Path.GetFileNameWithoutExtension(archivo);
-            return pdf.StartsWith(archivo) || pdf.StartsWith(nombre + "-job_");
         }
 
         /// <summary>Answers a message box with Aceptar, noting its text.</summary>
