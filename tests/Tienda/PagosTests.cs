@@ -612,6 +612,40 @@ namespace Tests.Tienda
         }
 
         [Fact]
+        public void UnValeMayorQueLaFacturaDejaSuSaldoEnUnValeQueSeImprime()
+        {
+            Caja.Cajero(id);
+            string camisa = Producto("Camisa", 1130m, 13m);
+            long vale = 800000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000L;
+            Caja.Sql("INSERT INTO DOC_VALES (VALE, VENCE_EL, TIPO, MONTO, ESTADO) VALUES (" + vale + ", ADDDATE(CURDATE(), 30), 'D', 2000, 'E')");
+            string[] antes = PdfPrinter.Jobs();
+            decimal generado = 0;
+
+            decimal pedido = Cobrando(pos => Escanear(pos, camisa), f =>
+            {
+                Caja.Tecla(f, Keys.F8);
+                ctlValesyCR vales = Panel<ctlValesyCR>(f);
+                typeof(ctlValesyCR).GetMethod("txtVale_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(vales, new object[] { new TextEdit { EditValue = vale }, new KeyEventArgs(Keys.Return) });
+                typeof(ctlValesyCR).GetMethod("txtMonto_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(vales, new object[] { new TextEdit { EditValue = vales.rowMONTO.Properties.Value }, new KeyEventArgs(Keys.Return) });
+                generado = f.ValesGenerados.Single();
+                Caja.Tecla(f, Keys.F12);
+            }, Paso<RallaTor.Tienda.Dialogs.Refunds.dlgGiftCard>(d =>
+                typeof(RallaTor.Tienda.Dialogs.Refunds.dlgGiftCard).GetMethod("btnAceptar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d, new object[] { null, null })));
+
+            Assert.Equal(new[] { "Asegúrese que la impresora tenga listo el vale o certificado a imprimir para continuar" }, vistos);
+            object factura = Caja.Sql("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido + " AND TIPO_DOCUMENTO = 'F'");
+            Assert.Equal("A " + factura, Caja.Sql("SELECT CONCAT(ESTADO, ' ', CAST(FACTURA_COBRO AS DECIMAL(18))) FROM DOC_VALES WHERE VALE = " + vale));
+            Assert.Equal("D E 870.00", Caja.Sql("SELECT CONCAT_WS(' ', TIPO, ESTADO, ROUND(MONTO, 2)) FROM DOC_VALES WHERE VALE = " + generado));
+            // The voucher of the balance, printed by its report VALE (after the invoice where that prints too).
+            string[] impreso = PdfPrinter.Impreso(antes);
+            if (impreso[0] != "VALE")
+                impreso = PdfPrinter.Impreso(antes);
+            Assert.Equal(new[] { "VALE", "Vale: " + generado, "Monto: 870.00", "Vence: " + DateTime.Today.AddDays(30).ToString("dd/MM/yyyy") }, impreso);
+        }
+
+        [Fact]
         public void EscTrasCanjearUnValeAnulaElValeDeSuSaldoYDejaElValeSinCanjear()
         {
             Caja.Cajero(id);
