@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using RallaTor.GUI;
 using RallaTor.Utils;
@@ -205,30 +206,89 @@ namespace Tests.Tienda
 
         #region F8 receivables, F7 prepayments
 
+        /// <summary>
+        /// Opens a tender of the payment screen by its key, presses Enter in its amount (the amount typed, or the one
+        /// the screen proposes), as the cashier does; then presses the key given there.
+        /// </summary>
+        private static void Pago(frmPayments f, Keys tender, string control, decimal? monto, Keys tecla)
+        {
+            Caja.Tecla(f, tender);
+            Control c = Caja.Field<PanelControl>(f, "panelControl3").Controls[control];
+            c.GetType().GetMethod("txtMonto_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(c, new object[] { new TextEdit { EditValue = monto }, new KeyEventArgs(Keys.Return) });
+            if (tecla != Keys.None)
+                Caja.Tecla(f, tecla);
+        }
+
+        /// <summary>The receipt of the shift that pays the invoice: its payments (type and amount) and what it covers of it.</summary>
+        private static string Recibo(long factura, long jornada)
+        {
+            return Convert.ToString(Caja.Sql("SELECT CONCAT(GROUP_CONCAT(CONCAT(P.TIPO_PAGO, ':', ROUND(P.VALOR, 2)) ORDER BY P.TIPO_PAGO, P.LINEA SEPARATOR ' '), ' = ', ROUND(MAX(A.VALOR), 2)) FROM DOC_ABONO_DOCUMENTOS A, WMS_DOCUMENTOS R, WMS_PAGO_DOCUMENTOS P WHERE A.DOCUMENTO = " + factura +
+                " AND R.DOCUMENTO = A.RECIBO AND R.TIPO_DOCUMENTO = 'R' AND R.JORNADA = " + jornada + " AND P.DOCUMENTO = R.DOCUMENTO"), CultureInfo.InvariantCulture);
+        }
+
         [Fact]
-        public void F8CobraParteDeUnaFacturaDeCreditoEnUnReciboDeLaJornadaYNoMasQueSuSaldo()
+        public void F8LlevaLaFacturaDeCreditoALaPantallaDePagosQueLaCobraEnUnReciboDeLaJornadaCuandoCubreSuSaldo()
         {
             long jornada = Jornada();
             string nit = "N" + id;
             long factura = Factura(Socio(nit), null, "OTRO", 200m, 200m);
-            Libreto libreto = new Libreto();
-
-            List<string> filas = Entrando(Keys.F8, libreto, login =>
+            Libreto libreto = new Libreto(f =>
             {
-                frmPagoCredito f = Pantalla<frmPagoCredito>();
-                Buscar(f, nit);
-                List<string> lista = Filas(f, "gvDatos", "NO_DOCUMENTO", "SALDO");
-                Escribir(f, "txtMonto", "80");
-                Pulsar(f, "btnCobrar");
-                Escribir(f, "txtMonto", "150");
-                Pulsar(f, "btnCobrar");
-                return lista;
+                frmPayments pago = (frmPayments)f;
+                Pago(pago, Keys.F3, "ctlCash", 80m, Keys.F12);
+                Pago(pago, Keys.F3, "ctlCash", 120m, Keys.F12);
             });
 
-            Assert.Equal(new[] { factura + " 200.0000" }, filas);
-            Assert.Equal(new[] { "Cobro registrado", "El monto debe ser mayor que cero y no mayor que el saldo de la factura" }, libreto.Mensajes);
-            Assert.Equal(120m, Valor("SELECT SALDO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + factura));
-            Assert.Equal(80m, Valor("SELECT SUM(P.VALOR) FROM WMS_DOCUMENTOS R, WMS_PAGO_DOCUMENTOS P WHERE P.DOCUMENTO = R.DOCUMENTO AND R.TIPO_DOCUMENTO = 'R' AND R.DOCUMENTO_PADRE = " + factura + " AND R.JORNADA = " + jornada));
+            List<string>[] filas = Entrando(Keys.F8, libreto, login =>
+            {
+                frmPagoCredito f = Pantalla<frmPagoCredito>();
+                Pulsar(f, "btnCobrar");
+                Buscar(f, nit);
+                List<string> antes = Filas(f, "gvDatos", "NO_DOCUMENTO", "SALDO");
+                Pulsar(f, "btnCobrar");
+                return new[] { antes, Filas(f, "gvDatos", "NO_DOCUMENTO", "SALDO") };
+            });
+
+            Assert.Equal(new[] { factura + " 200.0000" }, filas[0]);
+            Assert.Empty(filas[1]);
+            Assert.Equal(new[] { "Seleccione la factura a cobrar", "El total de la factura es mayor al total abonado" }, libreto.Mensajes);
+            Assert.Equal(0m, Valor("SELECT SALDO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + factura));
+            Assert.Equal("3:80.00 3:120.00 = 200.00", Recibo(factura, jornada));
+        }
+
+        [Fact]
+        public void F8ConProntoPagoAltF8ElDescuentoDelClienteCubreParteDeLaFactura()
+        {
+            long jornada = Jornada();
+            string nit = "N" + id;
+            long factura = Factura(Socio(nit), null, "OTRO", 200m, 200m);
+            object antes = Caja.Sql("SELECT MAX(VALOR) FROM CG_PARAMETERS WHERE PARAMETRO = 'PRPA'");
+            Caja.Sql("REPLACE INTO CG_PARAMETERS (PARAMETRO, VALOR) VALUES ('PRPA', '5')");
+            Libreto libreto = new Libreto(f =>
+            {
+                frmPayments pago = (frmPayments)f;
+                Pago(pago, Keys.Alt | Keys.F8, "ctlProntoPago", null, Keys.None);
+                Pago(pago, Keys.F3, "ctlCash", 190m, Keys.F12);
+            });
+            try
+            {
+                Entrando(Keys.F8, libreto, login =>
+                {
+                    frmPagoCredito f = Pantalla<frmPagoCredito>();
+                    Buscar(f, nit);
+                    Pulsar(f, "btnCobrar");
+                    return 0;
+                });
+            }
+            finally
+            {
+                Caja.Sql(antes == null || antes is DBNull ? "DELETE FROM CG_PARAMETERS WHERE PARAMETRO = 'PRPA'" : "UPDATE CG_PARAMETERS SET VALOR = '" + antes + "' WHERE PARAMETRO = 'PRPA'");
+            }
+
+            Assert.Empty(libreto.Mensajes);
+            Assert.Equal(0m, Valor("SELECT SALDO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + factura));
+            Assert.Equal("3:190.00 8:10.00 = 200.00", Recibo(factura, jornada));
         }
 
         [Fact]

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Globalization;
-using DevExpress.XtraEditors;
 using RallaTor.GUI;
 using RallaTor.Utils;
 
@@ -10,51 +9,32 @@ namespace RallaTor.Tienda.MainForms.Forms
 {
     /// <summary>
     /// Cobro de Facturas: lists the credit invoices that still have a balance, of the customer (NIT or name)
-    /// or invoice number typed, and takes a cash payment of the focused one into a receipt of the open shift
-    /// (the invoice's balance goes down by it). frmLogin opens it once, keeps it, and calls Init again each
-    /// time it comes back; closing it only hides it.
+    /// or invoice number typed, and hands the focused one, in a payment session, to the payment screen
+    /// (frmPayments without an order), whose receipt of the open shift lowers the invoice's balance. frmLogin
+    /// opens it once, keeps it, and calls Init again each time it comes back; closing it only hides it.
     /// </summary>
     public class frmPagoCredito : frmGridBase
     {
-        private TextEdit txtMonto;
-
         public frmPagoCredito()
         {
             CrearFiltro("Cliente (NIT o nombre) o factura", 200, 300, 180);
-            txtMonto = Texto("txtMonto", 108, 140, 3);
             CrearPantalla("frmPagoCredito", "Cobro de Facturas", "Facturas", new Size(720, 420), false, false,
-                Etiqueta("lblMonto", "Monto a cobrar", 12, 90), txtMonto,
                 Boton("btnCobrar", "&Cobrar", 256, 110, 4, this.btnCobrar_Click));
             pnlAcciones.Name = "pnlCobro";
-            gvDatos.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gvFacturas_FocusedRowChanged);
             ocultarAlCerrar = true;
         }
 
-        /// <summary>Starts a new search: clears the filter, the list and the amount.</summary>
+        /// <summary>Starts a new search: clears the filter and the list.</summary>
         public override void Init(object[] pArgs)
         {
             base.Init(pArgs);
             LimpiarBusqueda();
-            txtMonto.EditValue = null;
             txtFiltro.Focus();
         }
 
         protected override void LlenarGrid()
         {
             LlenarPorFiltro("FacturasCredito");
-            MostrarSaldo();
-        }
-
-        /// <summary>The amount proposed is the whole balance of the focused invoice.</summary>
-        private void MostrarSaldo()
-        {
-            DataRow row = FilaActual();
-            txtMonto.EditValue = row == null ? null : (object)Convert.ToDecimal(row["SALDO"]).ToString("0.00", CultureInfo.CurrentCulture);
-        }
-
-        private void gvFacturas_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
-        {
-            MostrarSaldo();
         }
 
         private void btnCobrar_Click(object sender, EventArgs e)
@@ -65,28 +45,24 @@ namespace RallaTor.Tienda.MainForms.Forms
                 CApp.ShowMessage("Seleccione la factura a cobrar", "Cobro de Facturas", true);
                 return;
             }
-            decimal monto, jornada;
-            if (!MontoValido(txtMonto.EditValue, out monto) || monto > Convert.ToDecimal(row["SALDO"]))
-            {
-                CApp.ShowMessage("El monto debe ser mayor que cero y no mayor que el saldo de la factura", "Cobro de Facturas", true);
-                return;
-            }
+            decimal jornada;
             if (!JornadaAbierta(out jornada))
                 return;
-            try
+            decimal? socio = SocioPorNit(Convert.ToString(row["NIT"]));
+            if (socio == null)
+                return;
+            string documento = Convert.ToDecimal(row["DOCUMENTO"]).ToString(CultureInfo.InvariantCulture);
+            decimal sesion = Convert.ToDecimal(CApp.GetSequence("TDA_S_SESION_COBRO"));
+            QueryParams qp = new QueryParams();
+            qp.AddReplaceParam("SESION", sesion.ToString(CultureInfo.InvariantCulture));
+            qp.AddReplaceParam("DOCUMENTO", documento);
+            CApp.bll.ExecuteSql("FacturaASesionCobro", qp, "PDV");
+            using (frmPayments pmt = new frmPayments())
             {
-                QueryParams qp = new QueryParams();
-                qp.AddReplaceParam("DOCUMENTO", Convert.ToDecimal(row["DOCUMENTO"]).ToString(CultureInfo.InvariantCulture));
-                qp.AddReplaceParam("MONTO", monto.ToString(CultureInfo.InvariantCulture));
-                ParametrosCaja(qp, jornada);
-                CApp.bll.ExecuteSql("CobroFacturaCredito", qp, "PDV");
-                CApp.ShowMessage("Cobro registrado", "Cobro de Facturas");
-                LlenarGrid();
+                pmt.Init(new object[] { socio, sesion, documento });
+                pmt.ShowDialog(this);
             }
-            catch (Exception ex)
-            {
-                CApp.ShowMessage(ex.Message, "Cobro de Facturas", true);
-            }
+            LlenarGrid();
         }
     }
 }

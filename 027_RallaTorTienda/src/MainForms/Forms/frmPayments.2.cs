@@ -479,6 +479,7 @@ namespace RallaTor.Tienda.MainForms.Forms {
                     qParams.AddReplaceParam("SOCIO", cliente.ToString());
                     qParams.AddReplaceParam("SESION", sesion.ToString());
                     Helpers.Merge(CApp.bll.getTypedDataSet(DsFactura.GetType(), DsFactura.WMS_DOCUMENTOS.TableName, qParams, "FacturasAlCredito"), this.DsFactura);
+                    updateData();
                 }
 
                 qParams.Clear();
