@@ -548,30 +548,6 @@ BEGIN
   RETURN 'N';
 END;
 //
--- A receipt (R) of the shift that pays p_monto in cash (payment type 3) of a credit invoice, up to its
--- balance; the invoice's balance goes down by what was paid.
-CREATE OR REPLACE PROCEDURE POS_P_COBRO_CREDITO(p_documento NUMBER, p_monto NUMBER, p_usuario VARCHAR2,
-                                                p_caja NUMBER, p_jornada NUMBER) AS
-  v_socio NUMBER;
-  v_saldo NUMBER;
-  v_valor NUMBER;
-  v_recibo NUMBER;
-BEGIN
-  SELECT SOCIO, NVL(SALDO, 0) INTO v_socio, v_saldo FROM WMS_DOCUMENTOS WHERE DOCUMENTO = p_documento;
-  v_valor := LEAST(p_monto, v_saldo);
-  IF v_valor <= 0 THEN
-    RETURN;
-  END IF;
-  v_recibo := WMS_S_DOCUMENTO.NEXTVAL;
-  INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, TIPO_DOCUMENTO, SITUACION, TOTAL, DOCUMENTO_PADRE, FECHA_EMISION,
-                              USUARIO1, CREADO_POR, CAJA, JORNADA)
-  VALUES (v_recibo, v_socio, 'R', 3, v_valor, p_documento, SYSDATE, p_usuario, p_usuario, p_caja, p_jornada);
-  INSERT INTO DOC_ABONO_DOCUMENTOS (RECIBO, DOCUMENTO, VALOR, TIPO_DOCUMENTO) VALUES (v_recibo, p_documento, v_valor, 'F');
-  INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, TIPO_PAGO, LINEA, VALOR, PAGADO, TASA_CAMBIO, VALOR_MONEDA, FECHA)
-  VALUES (v_recibo, 3, 1, v_valor, v_valor, 1, v_valor, SYSDATE);
-  UPDATE WMS_DOCUMENTOS SET SALDO = NVL(SALDO, 0) - v_valor WHERE DOCUMENTO = p_documento;
-END;
-//
 -- A prepayment: a receipt (R) of the shift with no invoice, paid in cash, whose balance is the amount.
 CREATE OR REPLACE PROCEDURE POS_P_PAGO_ANTICIPADO(p_socio NUMBER, p_monto NUMBER, p_usuario VARCHAR2,
                                                   p_caja NUMBER, p_jornada NUMBER) AS
