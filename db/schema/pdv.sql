@@ -893,9 +893,7 @@ ALTER TABLE WMS_PAGO_DOCUMENTOS ADD COLUMN IF NOT EXISTS TARJETA VARCHAR2(100);
 ALTER TABLE WMS_PAGO_DOCUMENTOS ADD COLUMN IF NOT EXISTS AUTORIZACION VARCHAR2(100);
 ALTER TABLE WMS_PAGO_DOCUMENTOS ADD COLUMN IF NOT EXISTS VALE NUMBER(18);
 
--- The vouchers issued for what is left of a voucher (dlgGiftCard), and the VAT percentage of a
--- product (GetIVA), with which a voucher of type A becomes a credit note.
-CREATE SEQUENCE IF NOT EXISTS DOC_S_VALE;
+-- The VAT percentage of a product (GetIVA), with which a voucher of type A becomes a credit note.
 ALTER TABLE WMS_SKUS ADD COLUMN IF NOT EXISTS PORCENTAJE_IVA NUMBER(18,4);
 
 -- The CrediCuotas EK purchases of a receipt, under the reference that the invoicing charges them by

@@ -57,7 +57,7 @@ namespace RallaTor.Tienda.Dialogs.Refunds
             qp.AddReplaceParam("VALE", Helpers.StringToLong(valeOriginal).ToString());
             object vence = CApp.bll.GetSingleValue("VenceVale", qp, "PDV");
 
-            decimal vale = Convert.ToDecimal(CApp.GetSecuence("DOC_S_VALE"));
+            decimal vale = Convert.ToDecimal(CApp.GetSecuence("WMS_S_VALE"));
 
             DsPDV.DOC_VALESRow nuevo = Program.FrmMainPos.DsVale.DOC_VALES.NewDOC_VALESRow();
             nuevo.VALE = vale;
