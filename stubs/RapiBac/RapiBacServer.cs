@@ -6,10 +6,12 @@
 // terminal's working key, 3DES CBC with a zero IV) or by its number (field 7); a deposit (field 6, the amount
 // in cents, field 5 the currency: 1 colones, 2 dollars) goes to the account the same invoice queried and must
 // be in the account's currency; a withdrawal needs the balance; a reversal takes back the movement of that
-// invoice once. Every answer carries its own trace number; movements and balances live in memory.
+// invoice once. A credit card (found by its track 2) is queried for its holder and paid (field 12 the currency
+// paid in, 13 that of the card's balance): the payment lowers what the card owes. Every answer carries its own
+// trace number; movements and balances live in memory.
 // Codes: 00 approved, 03 account or card unknown, 06 currency not that of the account, 12 terminal, user or
-// transaction not valid, 13 amount not valid, 25 the movement to reverse is unknown or reversed, 51 balance
-// not enough.
+// transaction not valid, 13 amount not valid (or above what the card owes), 25 the movement to reverse is
+// unknown or reversed, 51 balance not enough.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -55,6 +57,10 @@ namespace RapiBac
 
         public readonly List<Cuenta> Cuentas = new List<Cuenta>();
         public readonly List<Movimiento> Movimientos = new List<Movimiento>();
+        /// <summary>Credit cards: Tarjeta the card number, Saldo what it owes.</summary>
+        public readonly List<Cuenta> Tarjetas = new List<Cuenta>();
+        /// <summary>The agency's code, first on each card-payment voucher.</summary>
+        public string Agencia = "0101";
 
         /// <summary>How long a deposit takes before it is applied and answered (a slow host).</summary>
         public int DemoraDepositoMs;
@@ -75,6 +81,13 @@ namespace RapiBac
         {
             Cuenta c = new Cuenta { Numero = numero, Titular = titular, Cedula = cedula, Moneda = moneda, Saldo = saldo, Tarjeta = tarjeta };
             lock (candado) Cuentas.Add(c);
+            return c;
+        }
+
+        public Cuenta AgregarTarjeta(string numero, string titular, string moneda, decimal saldo)
+        {
+            Cuenta c = new Cuenta { Numero = numero, Tarjeta = numero, Titular = titular, Cedula = "", Moneda = moneda, Saldo = saldo };
+            lock (candado) Tarjetas.Add(c);
             return c;
         }
 
@@ -247,6 +260,8 @@ namespace RapiBac
                 case "DepositoCuentaBancaria": return Depositar(terminal, t, campos);
                 case "ConsultaRetiroCuentaBancaria": return ConsultarCuenta(terminal, t, campos);
                 case "RetiroCuentaBancaria": return Retirar(terminal, t, campos);
+                case "ConsultaPagoTarjetaCredito": return ConsultarTarjeta(campos);
+                case "PagoTarjetaCredito": return PagarTarjeta(terminal, t, campos);
                 case "ReversarDepositoEnCuentaBancaria": return Reversar(terminal, t, "DEPO");
                 case "ReversarRetiroDeCuentaBancaria": return Reversar(terminal, t, "RETI");
                 default: return Error("12", "TRANSACCION NO VALIDA: " + t.Name);
@@ -316,6 +331,82 @@ namespace RapiBac
                 m.Aplicado = true;
                 return Exito(Campos("00", "RETIRO APLICADO", m.Autorizacion), Recibo(m, "RETIRO DE CUENTA", campos));
             }
+        }
+
+        /// <summary>The card of the track, paid in the currency of its balance: the holder (54); no exchange rate (58) applies.</summary>
+        private Respuesta ConsultarTarjeta(Dictionary<int, string> campos)
+        {
+            Cuenta c;
+            Respuesta error = Tarjeta(campos, out c);
+            if (error != null)
+                return error;
+            List<Campo> respuesta = Campos("00", "APROBADA");
+            respuesta.Add(new Campo { Id = 54, Name = "Cliente", Value = c.Titular });
+            respuesta.Add(new Campo { Id = 58, Name = "TipoCambio", Value = "" });
+            return Exito(respuesta);
+        }
+
+        private Respuesta PagarTarjeta(string terminal, Transaccion t, Dictionary<int, string> campos)
+        {
+            lock (candado)
+            {
+                Cuenta c;
+                Respuesta error = Tarjeta(campos, out c);
+                if (error != null)
+                    return error;
+                decimal monto = Monto(campos);
+                if (monto > c.Saldo)
+                    return Error("13", "MONTO MAYOR AL SALDO DE LA TARJETA");
+                Movimiento m = new Movimiento { Terminal = terminal, Invoice = t.Invoice, Secuencia = t.Sequence, Tipo = "PATA", Cuenta = c, Monto = monto, Autorizacion = Autorizacion() };
+                Movimientos.Add(m);
+                c.Saldo -= monto;
+                m.Aplicado = true;
+                return Exito(Campos("00", "PAGO APLICADO", m.Autorizacion), ReciboPago(m));
+            }
+        }
+
+        /// <summary>The card of the track (field 2) with the amount (6) and the currencies (12 paid, 13 the balance's) it can take.</summary>
+        private Respuesta Tarjeta(Dictionary<int, string> campos, out Cuenta c)
+        {
+            string valor, pagada;
+            c = null;
+            if (campos.TryGetValue(2, out valor) && valor.Trim() != "")
+            {
+                string pan = Pista(valor.Trim());
+                lock (candado) c = Tarjetas.FirstOrDefault(x => x.Tarjeta == pan);
+            }
+            if (c == null)
+                return Error("03", "CUENTA O TARJETA NO EXISTE");
+            if (Monto(campos) <= 0)
+                return Error("13", "MONTO NO VALIDO");
+            string saldo = campos.TryGetValue(13, out valor) && valor == "2" ? "dólares" : "colones";
+            if (saldo != c.Moneda || (campos.TryGetValue(12, out pagada) ? pagada : "") != (campos.TryGetValue(13, out valor) ? valor : ""))
+                return Error("06", "LA MONEDA NO ES LA DE LA TARJETA");
+            return null;
+        }
+
+        /// <summary>
+        /// The card payment's voucher, read by words: the agency's code after the heading (up to its first 0),
+        /// then invoice, terminal, batch, reference, date, time, authorization, card; the customer (between
+        /// "Cliente:" and "Monto "), the amount with its currency and the exchange rate, "NO APLICA".
+        /// </summary>
+        private string ReciboPago(Movimiento m)
+        {
+            DateTime ahora = DateTime.Now;
+            return string.Join("\n", new[]
+            {
+                "AGENCIA RAPIBAC " + Agencia,
+                "PAGO TARJETA DE CREDITO",
+                "Factura " + m.Invoice + "-" + m.Secuencia,
+                "Terminal: " + m.Terminal + " Lote: " + m.Secuencia + " Ref: " + m.Invoice,
+                "Fecha Hora Autorizacion",
+                ahora.ToString("dd/MM/yyyy") + " " + ahora.ToString("HH:mm:ss") + " " + m.Autorizacion,
+                "Tarjeta No. " + Mascara(m.Cuenta.Tarjeta),
+                "Cliente: " + m.Cuenta.Titular,
+                "Monto pagado en " + (m.Cuenta.Moneda == "dólares" ? "$" : "¢") + " " + m.Monto.ToString("0.00", CultureInfo.InvariantCulture),
+                "Tipo cambio: NO APLICA",
+                "GRACIAS POR SU VISITA"
+            });
         }
 
         private Respuesta Reversar(string terminal, Transaccion t, string tipo)

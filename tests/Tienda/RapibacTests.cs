@@ -191,6 +191,38 @@ namespace Tests.Tienda
             Assert.Equal(5000m, Convert.ToDecimal(Caja.Sql("SELECT TOTAL FROM TDA_RECIBOS_SERV WHERE TIPO = 'RBC' AND ID_TRANS = '" + consecutivo + "' AND USUARIO = 'L" + id + "' AND JORNADA = " + jornada)));
         }
 
+        [Fact]
+        public void UnPagoDeTarjetaLeidaEnElPinPadBajaSuSaldoYQuedaRegistrado()
+        {
+            Cuenta tarjeta = banco.AgregarTarjeta(Tarjeta, "JUAN PEREZ MORA", "colones", 80000m);
+            Guion guion = EnRapibac(
+                f => { Convenio(f, "12", "13"); Tecla(f, Keys.F1); },
+                f =>
+                {
+                    Assert.NotEqual("", Campo<TextBox>(f, "txtNombreClienteBac").Text);
+                    Campo<ComboBox>(f, "cboTipoIdentificacion").SelectedIndex = 0;
+                    Campo<TextBox>(f, "txtIdentificacion").Text = "109870654";
+                    Campo<ComboBox>(f, "cboMonedaPago").SelectedIndex = 0;
+                    Campo<ComboBox>(f, "cboMonedaSaldo").SelectedIndex = 0;
+                    Campo<TextBox>(f, "txtMontoPago").Text = "25000";
+                    Campo<TextBox>(f, "txtMontoPagado").Text = "30000";
+                    Tecla(f, Keys.F10);
+                },
+                f => Tecla(f, Keys.Escape));
+
+            Assert.Contains(guion.Mensajes, m => m.Contains("Cliente: JUAN PEREZ MORA") && m.Contains("Vuelto: 5000"));
+            Assert.Contains(guion.Mensajes, m => m.Contains("Pago realizado con éxito"));
+            Assert.Equal(55000m, tarjeta.Saldo);
+            Assert.Equal(10000m, cuenta.Saldo);
+            object jornada = Jornada();
+            object consecutivo = Caja.Sql("SELECT MAX(CONSECUTIVO) FROM TDA_BAC_MOVIMIENTOS WHERE JORNADA = " + jornada + " AND CONVENIO = '12' AND ESTADO = 'A'");
+            Assert.NotNull(consecutivo);
+            Assert.Equal(Banco("PATA").Autorizacion, Caja.Sql("SELECT AUTORIZACION FROM TDA_BAC_MOVIMIENTOS WHERE CONSECUTIVO = " + consecutivo));
+            Assert.Equal("JUAN PEREZ MORA|XXXXXXXXXXXX1111|NO APLICA|25000|5000", Caja.Sql("SELECT CLIENTE || '|' || NUM_TARJETA || '|' || TIPO_CAMBIO || '|' || "
+                + "CAST(MONTO_TRANSAC AS SIGNED) || '|' || CAST(VUELTO AS SIGNED) FROM TDA_BAC_MOVIMIENTOS WHERE CONSECUTIVO = " + consecutivo));
+            Assert.Equal(25000m, Convert.ToDecimal(Caja.Sql("SELECT TOTAL FROM TDA_RECIBOS_SERV WHERE TIPO = 'RBC' AND ID_TRANS = '" + consecutivo + "' AND JORNADA = " + jornada)));
+        }
+
         /// <summary>Alt+V lists the shift's movements; the one of this consecutive is chosen and reversed.</summary>
         private static Action<Form> Reversar(Func<object> consecutivo)
         {
