@@ -187,6 +187,7 @@ namespace RapiBac
                 throw new InvalidOperationException("Operación no soportada");
             Solicitud sol = (Solicitud)new DataContractSerializer(typeof(Solicitud), "request", Espacios.Servicio).ReadObject(new XmlNodeReader(nodo));
             Respuesta resp = Responder(sol);
+
             return w =>
             {
                 w.WriteStartElement("ExcecuteTransactionResponse", Espacios.Servicio);
@@ -329,7 +330,7 @@ namespace RapiBac
                 Movimientos.Add(m);
                 c.Saldo -= monto;
                 m.Aplicado = true;
-                return Exito(Campos("00", "RETIRO APLICADO", m.Autorizacion), Recibo(m, "RETIRO DE CUENTA", campos));
+                return Exito(Campos("00", "RETIRO APLICADO", m.Autorizacion), ReciboRetiro(m));
             }
         }
 
@@ -519,7 +520,7 @@ namespace RapiBac
         }
 
         /// <summary>
-        /// The printed voucher, one line a row, values in columns (words split by single spaces, empty
+        /// The printed voucher of a deposit or reversal, one line a row, values in columns (words split by single spaces, empty
         /// columns between them): agency, transaction, invoice, terminal/batch/date/time, date/time/authorization,
         /// customer, account, amount, exchange rate.
         /// </summary>
@@ -547,6 +548,35 @@ namespace RapiBac
                 Columnas(0, "Cuenta:", 16, Mascara(m.Cuenta.Numero)),
                 "Monto: " + monto + " " + m.Cuenta.Moneda,
                 "",
+                "",
+                Columnas(0, "Tipo", 1, "de", 2, "cambio:", 20, "No", 21, "aplica"),
+                "GRACIAS POR SU VISITA"
+            });
+        }
+
+        /// <summary>
+        /// The withdrawal's voucher, one line a row, values in columns: the agency (line 1), the transaction
+        /// (4), terminal, batch and reference (6), date, time and authorization (9), the account (11) and
+        /// the exchange rate, "No aplica" (14).
+        /// </summary>
+        private string ReciboRetiro(Movimiento m)
+        {
+            DateTime ahora = DateTime.Now;
+            return string.Join("\n", new[]
+            {
+                "AGENTE RAPIBAC " + m.Terminal,
+                Agencia,
+                "COMPROBANTE",
+                "",
+                "RETIRO DE CUENTA",
+                "",
+                Columnas(0, "Terminal:", 1, m.Terminal, 2, "Lote:", 3, m.Secuencia.ToString(), 4, "Factura:", 5, m.Invoice + "-" + m.Secuencia, 6, "Ref:", 7, m.Invoice),
+                "",
+                "Fecha Hora Autorizacion",
+                Columnas(0, ahora.ToString("dd/MM/yyyy"), 4, ahora.ToString("HH:mm:ss"), 15, m.Autorizacion),
+                "Cliente: " + m.Cuenta.Titular,
+                Columnas(0, "Cuenta:", 16, Mascara(m.Cuenta.Numero)),
+                "Monto: " + m.Monto.ToString("0.00", CultureInfo.InvariantCulture) + " " + m.Cuenta.Moneda,
                 "",
                 Columnas(0, "Tipo", 1, "de", 2, "cambio:", 20, "No", 21, "aplica"),
                 "GRACIAS POR SU VISITA"

@@ -223,6 +223,35 @@ namespace Tests.Tienda
             Assert.Equal(25000m, Convert.ToDecimal(Caja.Sql("SELECT TOTAL FROM TDA_RECIBOS_SERV WHERE TIPO = 'RBC' AND ID_TRANS = '" + consecutivo + "' AND JORNADA = " + jornada)));
         }
 
+        [Fact]
+        public void UnRetiroConLaTarjetaLeidaEnElPinPadDebitaLaCuentaYQuedaRegistrado()
+        {
+            Guion guion = EnRapibac(
+                f =>
+                {
+                    Convenio(f, "14", "15");
+                    Campo<ComboBox>(f, "cbxMonedaRetiro").SelectedIndex = 0;
+                    Campo<TextBox>(f, "textPagaRetiros").Text = "4000";
+                    Tecla(f, Keys.F1);
+                },
+                f =>
+                {
+                    Assert.Equal("4000.00 Colones", Campo<TextBox>(f, "textMontoConfirma").Text);
+                    Tecla(f, Keys.F3);
+                },
+                f => Tecla(f, Keys.Escape));
+
+            Assert.Contains(guion.Mensajes, m => m.Contains("Retiro realizado con éxito"));
+            Assert.Equal(6000m, cuenta.Saldo);
+            object jornada = Jornada();
+            object consecutivo = Caja.Sql("SELECT MAX(CONSECUTIVO) FROM TDA_BAC_MOVIMIENTOS WHERE JORNADA = " + jornada + " AND CONVENIO = '14' AND ESTADO = 'A'");
+            Assert.NotNull(consecutivo);
+            Movimiento retiro = Banco("RETI");
+            Assert.Equal("T0000001|" + retiro.Invoice + "|" + retiro.Autorizacion + "|XXXXX" + cuenta.Numero.Substring(5) + "|No aplica|4000",
+                Caja.Sql("SELECT TERMINAL || '|' || REFERENCIA || '|' || AUTORIZACION || '|' || NUM_TARJETA || '|' || TIPO_CAMBIO || '|' || CAST(MONTO_RETIRO AS SIGNED) FROM TDA_BAC_MOVIMIENTOS WHERE CONSECUTIVO = " + consecutivo));
+            Assert.Equal(4000m, Convert.ToDecimal(Caja.Sql("SELECT TOTAL FROM TDA_RECIBOS_SERV WHERE TIPO = 'RBC' AND ID_TRANS = '" + consecutivo + "' AND JORNADA = " + jornada)));
+        }
+
         /// <summary>Alt+V lists the shift's movements; the one of this consecutive is chosen and reversed.</summary>
         private static Action<Form> Reversar(Func<object> consecutivo)
         {
