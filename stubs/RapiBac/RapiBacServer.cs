@@ -187,7 +187,6 @@ namespace RapiBac
                 throw new InvalidOperationException("Operación no soportada");
             Solicitud sol = (Solicitud)new DataContractSerializer(typeof(Solicitud), "request", Espacios.Servicio).ReadObject(new XmlNodeReader(nodo));
             Respuesta resp = Responder(sol);
-
             return w =>
             {
                 w.WriteStartElement("ExcecuteTransactionResponse", Espacios.Servicio);
