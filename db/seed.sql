@@ -466,3 +466,43 @@ INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO
 (5030, 4, 1, 'Cliente:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
 (5030, 6, 1, 'Total:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
 (5030, 7, 1, 'Cajero:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9);
+
+-- rapibac2: the RapiBAC receipts (TDA_RECIBOS_SERV RBC) in the formats of their convention, 3041 card payment
+-- (RTBAC), 3044 deposit (RDBAC: 3042 is the e-commerce delivery's format, which FrmDetalleEcom names),
+-- 3043 withdrawal (RRBAC), written by GENERAR_IMPRESION_POS
+-- (TDA_F_TEXTO_RECIBO_SERV): the receipt's number, date, the company with the movement and its amount, the
+-- total and the cashier.
+SET NAMES utf8mb4;
+UPDATE CG_REF_CODES SET RV_MPCC02 = '3044' WHERE RV_DOMAIN = 'DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'RDBAC';
+INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (FORMATO, SECUENCIA, ALINEACION, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ATRIBUTOS, LINEA_PADRE) VALUES
+(3041, 1, 0, 1, 'PAGO DE TARJETA RAPIBAC', 'DejaVu Sans Mono', 9, '', NULL),
+(3041, 2, 0, 813, '', 'DejaVu Sans Mono', 9, '', NULL),
+(3041, 3, 0, 802, '', 'DejaVu Sans Mono', 9, '', NULL),
+(3041, 4, 0, 810, 'Empresa Comprobante Monto', 'DejaVu Sans Mono', 9, '', NULL),
+(3041, 5, 0, 809, '', 'DejaVu Sans Mono', 9, '', NULL),
+(3041, 6, 0, 819, '', 'DejaVu Sans Mono', 9, '', NULL),
+(3044, 1, 0, 1, 'DEPOSITO RAPIBAC', 'DejaVu Sans Mono', 9, '', NULL),
+(3044, 2, 0, 813, '', 'DejaVu Sans Mono', 9, '', NULL),
+(3044, 3, 0, 802, '', 'DejaVu Sans Mono', 9, '', NULL),
+(3044, 4, 0, 810, 'Empresa Comprobante Monto', 'DejaVu Sans Mono', 9, '', NULL),
+(3044, 5, 0, 809, '', 'DejaVu Sans Mono', 9, '', NULL),
+(3044, 6, 0, 819, '', 'DejaVu Sans Mono', 9, '', NULL),
+(3043, 1, 0, 1, 'RETIRO RAPIBAC', 'DejaVu Sans Mono', 9, '', NULL),
+(3043, 2, 0, 813, '', 'DejaVu Sans Mono', 9, '', NULL),
+(3043, 3, 0, 802, '', 'DejaVu Sans Mono', 9, '', NULL),
+(3043, 4, 0, 810, 'Empresa Comprobante Monto', 'DejaVu Sans Mono', 9, '', NULL),
+(3043, 5, 0, 809, '', 'DejaVu Sans Mono', 9, '', NULL),
+(3043, 6, 0, 819, '', 'DejaVu Sans Mono', 9, '', NULL);
+INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO, ALINEACION, ANCHO, LINEAS, TIPO_LETRA, TAMAÑO, ALINEACIONE, ANCHOE, TIPO_LETRAE, TAMAÑOE) VALUES
+(3041, 2, 1, 'Recibo: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(3041, 3, 1, 'Fecha: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(3041, 5, 1, 'Total:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(3041, 6, 1, 'Cajero:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(3044, 2, 1, 'Recibo: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(3044, 3, 1, 'Fecha: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(3044, 5, 1, 'Total:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(3044, 6, 1, 'Cajero:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(3043, 2, 1, 'Recibo: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(3043, 3, 1, 'Fecha: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(3043, 5, 1, 'Total:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(3043, 6, 1, 'Cajero:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9);

@@ -10,7 +10,8 @@ DELIMITER //
 -- its reference, authorization and amount (810, under the line's text), total (809) and cashier (819).
 -- The receipts are those of TDA_RECIBOS_SERV, and the Western Union sends and payouts invoiced (RWU),
 -- whose customer is the sender of a send and the beneficiary of a payout, and whose amount is the amount
--- with its charges, as the shift report gives them. NULL when the document is no receipt of a type that
+-- with its charges, as the shift report gives them. A RapiBAC receipt (RBC) prints in the format of its
+-- convention (PROVEEDOR): 12 card payment RTBAC, 13 deposit RDBAC, 14 withdrawal RRBAC. NULL when the document is no receipt of a type that
 -- prints in this format (CG_REF_CODES "DOCUMENTOS TIENDA", RV_MPCC02).
 CREATE OR REPLACE FUNCTION TDA_F_TEXTO_RECIBO_SERV(p_documento NUMBER, p_formato NUMBER) RETURN LONGTEXT AS
   v_texto LONGTEXT;
@@ -18,7 +19,7 @@ CREATE OR REPLACE FUNCTION TDA_F_TEXTO_RECIBO_SERV(p_documento NUMBER, p_formato
 BEGIN
   FOR r IN (SELECT R.DOCUMENTO, R.FECHA, R.SERVICIO, R.CLIENTE, R.TELEFONO, R.REFERENCIA, R.AUTORIZACION, R.TOTAL,
                    (SELECT MAX(U.NOMBRE) FROM CG_USUARIOS U WHERE U.USUARIO = R.USUARIO) CAJERO
-              FROM (SELECT S.DOCUMENTO, S.TIPO, S.FECHA, NVL(S.OPERADOR, S.SERVICIO) SERVICIO, S.CLIENTE, S.TELEFONO,
+              FROM (SELECT S.DOCUMENTO, DECODE(S.TIPO, 'RBC', DECODE(S.PROVEEDOR, '12', 'RTBAC', '13', 'RDBAC', '14', 'RRBAC', S.TIPO), S.TIPO) TIPO, S.FECHA, NVL(S.OPERADOR, S.SERVICIO) SERVICIO, S.CLIENTE, S.TELEFONO,
                            NVL(S.REFERENCIA, S.TELEFONO) REFERENCIA, S.ID_TRANS AUTORIZACION, S.TOTAL, S.USUARIO
                       FROM TDA_RECIBOS_SERV S
                     UNION ALL

@@ -166,20 +166,69 @@ namespace Tests.Tienda
             return Caja.Sql("SELECT MAX(JORNADA) FROM TDA_JORNADAS WHERE USUARIO = 'L" + id + "'");
         }
 
+        /// <summary>The PDF printer's jobs of the receipt's text file (imprimir.bat prints the file named after the document).</summary>
+        private static int Impresiones(object documento, int cuantos)
+        {
+            string salida = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
+            string[] pdf = new string[0];
+            for (int i = 0; i < 300 && pdf.Length < cuantos; i++, System.Threading.Thread.Sleep(100))
+                pdf = Directory.Exists(salida) ? Directory.GetFiles(salida, documento + ".txt*.pdf") : new string[0];
+            return pdf.Length;
+        }
+
+        /// <summary>The rows of a report's table as the Crystal stand-in holds them.</summary>
+        private static List<object[]> Reporte(Form f, int tabla)
+        {
+            CrystalDecisions.CrystalReports.Engine.ReportDocument rep = (CrystalDecisions.CrystalReports.Engine.ReportDocument)
+                Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(f, "crystalReportViewer1").ReportSource;
+            CrystalDecisions.CrystalReports.Engine.Table t = rep.Database.Tables[tabla];
+            System.Data.DataTable data = (System.Data.DataTable)typeof(CrystalDecisions.CrystalReports.Engine.Table)
+                .GetProperty("Data", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(t);
+            return data.Rows.Cast<System.Data.DataRow>().Select(r => r.ItemArray).ToList();
+        }
+
         [Fact]
         public void UnDepositoConLaTarjetaLeidaEnElPinPadAcreditaLaCuentaYQuedaRegistrado()
         {
-            Guion guion = EnRapibac(
-                f => { Convenio(f, "13", "14"); Tecla(f, Keys.F1); },
-                f =>
-                {
-                    Assert.Equal("JUAN PEREZ MORA", Campo<TextBox>(f, "txtNombreClienteBac").Text);
-                    Assert.Equal("colones", Campo<TextBox>(f, "textMonedaCuenta").Text);
-                    Deposito(f, "109870654", "5000", "6000");
-                    Assert.Equal("1000", Campo<TextBox>(f, "textVuelto").Text);
-                    Tecla(f, Keys.F2);
-                },
-                f => Tecla(f, Keys.Escape));
+            // The program starts imprimir.bat beside itself (Application.StartupPath): beside the runner, for this test.
+            string bat = Path.Combine(Application.StartupPath, "imprimir.bat");
+            bool puesto = !File.Exists(bat);
+            if (puesto)
+                System.Diagnostics.Process.Start("ln", "-s \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "imprimir.bat") + "\" \"" + bat + "\"").WaitForExit();
+            object documento = null;
+            List<object[]> reporte = null;
+            Guion guion;
+            try
+            {
+                guion = EnRapibac(
+                    f => { Convenio(f, "13", "14"); Tecla(f, Keys.F1); },
+                    f =>
+                    {
+                        Assert.Equal("JUAN PEREZ MORA", Campo<TextBox>(f, "txtNombreClienteBac").Text);
+                        Assert.Equal("colones", Campo<TextBox>(f, "textMonedaCuenta").Text);
+                        Deposito(f, "109870654", "5000", "6000");
+                        Assert.Equal("1000", Campo<TextBox>(f, "textVuelto").Text);
+                        Tecla(f, Keys.F2);
+                    },
+                    // Alt+C the shift's report, Alt+R and F11 the receipt printed again
+                    f => Tecla(f, Keys.Alt | Keys.C),
+                    f => { reporte = Reporte(f, 0); Tecla(f, Keys.Alt | Keys.R); },
+                    f =>
+                    {
+                        documento = Caja.Sql("SELECT MAX(DOCUMENTO) FROM TDA_RECIBOS_SERV WHERE TIPO = 'RBC' AND USUARIO = 'L" + id + "'");
+                        Assert.Equal(1, Impresiones(documento, 1));
+                        DevExpress.XtraGrid.Views.Grid.GridView vista = Campo<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridCRepJornS");
+                        vista.FocusedRowHandle = Enumerable.Range(0, vista.RowCount).Single(r => Convert.ToString(vista.GetRowCellValue(r, "DOCUMENTO")) == Convert.ToString(documento));
+                        Tecla(f, Keys.F11);
+                    },
+                    f => Tecla(f, Keys.Escape));
+                Assert.Equal(2, Impresiones(documento, 2));
+            }
+            finally
+            {
+                if (puesto)
+                    File.Delete(bat);
+            }
 
             Assert.Contains(guion.Mensajes, m => m.Contains("Deposito realizado con éxito"));
             Assert.Equal(15000m, cuenta.Saldo);
@@ -189,6 +238,15 @@ namespace Tests.Tienda
             Assert.NotNull(consecutivo);
             Assert.Equal(Banco("DEPO").Autorizacion, Caja.Sql("SELECT AUTORIZACION FROM TDA_BAC_MOVIMIENTOS WHERE CONSECUTIVO = " + consecutivo));
             Assert.Equal(5000m, Convert.ToDecimal(Caja.Sql("SELECT TOTAL FROM TDA_RECIBOS_SERV WHERE TIPO = 'RBC' AND ID_TRANS = '" + consecutivo + "' AND USUARIO = 'L" + id + "' AND JORNADA = " + jornada)));
+            // the receipt in the deposit's format (3044), printed once at the deposit and once again
+            Assert.Equal(1L, Convert.ToInt64(Caja.Sql("SELECT IMPRESIONES FROM TDA_RECIBOS_SERV WHERE DOCUMENTO = " + documento)));
+            string texto = Convert.ToString(Caja.Sql("SELECT TDA_F_TEXTO_RECIBO_SERV(" + documento + ", 3044) FROM DUAL"));
+            Assert.Contains("DEPOSITO RAPIBAC", texto);
+            Assert.Contains("Recibo: " + documento, texto);
+            Assert.Contains(" " + consecutivo + " ", texto);
+            // the report: the deposit in colones, its authorization
+            object[] fila = reporte.Single(r => Convert.ToString(r[2]) == Convert.ToString(documento));
+            Assert.Equal(new object[] { Convert.ToString(consecutivo), 0d, 5000d, Banco("DEPO").Autorizacion }, new[] { fila[0], fila[3], fila[4], fila[5] });
         }
 
         [Fact]
