@@ -118,8 +118,8 @@ namespace RapiBac
         }
 
         /// <summary>
-        /// One HTTP POST a connection: its SOAP envelope in, the answer out, then the connection is closed
-        /// (Connection: close), so that a client never sends on a connection of a stand-in that has stopped.
+        /// An HTTP POST: its SOAP envelope in, the answer out with Connection: close, so that a client does not
+        /// keep the connection for a stand-in that may stop; a request sent on it all the same is answered.
         /// </summary>
         private void Atender(TcpClient cliente)
         {
@@ -130,8 +130,11 @@ namespace RapiBac
                 {
                     NetworkStream red = cliente.GetStream();
                     string linea;
-                    if ((linea = Linea(red)) != null && linea != "")
+                    while ((linea = Linea(red)) != null)
                     {
+                        // a line end the client sends after a body
+                        if (linea == "")
+                            continue;
                         Dictionary<string, string> cabeceras = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
                         while (!string.IsNullOrEmpty(linea = Linea(red)))
                         {
@@ -159,12 +162,10 @@ namespace RapiBac
                         Enviar(red, Encoding.ASCII.GetBytes("HTTP/1.1 " + estado + (estado == 200 ? " OK" : " Internal Server Error")
                             + "\r\nContent-Type: text/xml; charset=utf-8\r\nContent-Length: " + respuesta.Length + "\r\nConnection: close\r\n\r\n"));
                         Enviar(red, respuesta);
-                        // the answer is sent; what the client may still send (a line end) is read before closing,
-                        // so that the close does not reset the connection before the client has read the answer
-                        cliente.Client.Shutdown(SocketShutdown.Send);
+                        // the connection is closed by the client after it has read the answer (so that the close
+                        // does not reset it first); a request it still sent on it before it saw the close is
+                        // answered too, and a connection left idle is closed
                         red.ReadTimeout = 5000;
-                        byte[] resto = new byte[256];
-                        while (red.Read(resto, 0, resto.Length) > 0) { }
                     }
                 }
                 catch (Exception)
