@@ -180,5 +180,38 @@ namespace Tests.Tienda
             Assert.Contains("Peso Mayor al Permitido", mensajes);
             Assert.Equal(0L, Convert.ToInt64(Caja.Sql("SELECT COUNT(*) FROM EXP_ORDENES WHERE CREADO_POR = 'L" + id + "'")));
         }
+
+        [Fact]
+        public void UnPaqueteLlegadoSeEntregaAlClienteYSeReversaLaEntrega()
+        {
+            // a parcel guided at another store to this one (BREE)
+            object orden = Caja.Sql("SELECT EXP_S_ORDENES.NEXTVAL FROM DUAL");
+            string guia = "EXP" + Convert.ToInt64(orden).ToString("00000000");
+            Caja.Sql("INSERT INTO EXP_ORDENES (IDORDEN, GUIA, BODORIGEN, BODDESTINO, NOMBCLI_E, APEL1CLI_E, APEL2CLI_E, NOMBCLI_R, APEL1CLI_R, APEL2CLI_R, MONTO, PESO, TIPO, ESTADO, FACTURA, CREADO_POR, CREADO_EL) VALUES ("
+                + orden + ", '" + guia + "', '" + destino + "', '" + origen + "', 'ANA', 'MORA', 'SOTO', 'LUIS', 'ROJAS', 'VEGA', 2500, 3, 'T', 'GG', 'A01-1', 'OTRA', SYSDATE)");
+            string entregado = null;
+            EnExpress(
+                f =>
+                {
+                    Clic(f, "sBtnEntrega");
+                    Campo<ToolStripComboBox>(f, "cbxOpcionesBusqueda").SelectedIndex = 1;
+                    Campo<ToolStripTextBox>(f, "txtBusqueda").Text = guia;
+                    Campo<ToolStripButton>(f, "btnBuscar").PerformClick();
+                    Assert.Equal(Convert.ToString(orden), Campo<TextBox>(f, "txtidei").Text);
+                    Assert.Equal("GG", Campo<TextBox>(f, "txtEstado").Text);
+                    Clic(f, "sBtnEntregar");
+                },
+                f =>
+                {
+                    entregado = Campo<TextBox>(f, "txtEstado").Text;
+                    Campo<ToolStripButton>(f, "btnReversar").PerformClick();
+                },
+                f => Assert.Equal("EI", Campo<TextBox>(f, "txtEstado").Text));
+
+            Assert.Equal("EC", entregado);
+            Assert.Contains("Entregado al cliente almacenado con éxito", mensajes);
+            Assert.Contains("Reversar Entregado al cliente realizado con éxito", mensajes);
+            Assert.Equal("EI|L" + id, Caja.Sql("SELECT ESTADO || '|' || MODIFICADO_POR FROM EXP_ORDENES WHERE IDORDEN = " + orden));
+        }
     }
 }
