@@ -492,7 +492,7 @@ namespace RapiBac
             return (100000 + (Interlocked.Increment(ref traza) * 7919) % 900000).ToString();
         }
 
-        private static readonly string[] Nombres = { "CodigoRespuesta", "Mensaje", "Estado", "Cliente", "Destino", "Moneda", "SaldoInsuficiente", "TipoCedula", "Conversion" };
+        private static readonly string[] Nombres = { "CodigoRespuesta", "Message", "Estado", "Cliente", "Destino", "Moneda", "SaldoInsuficiente", "TipoCedula", "Conversion" };
 
         private static List<Campo> Campos(params string[] valores)
         {

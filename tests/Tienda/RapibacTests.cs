@@ -35,6 +35,9 @@ namespace Tests.Tienda
 
         public RapibacTests()
         {
+            // Mono's service client completes its calls on pool threads: enough of them at once, so that an
+            // answer already sent is not left unread behind the screen's waiting call.
+            System.Threading.ThreadPool.SetMinThreads(16, 16);
             Caja.Preparar(log);
             Caja.Cajero(id);
             // Program.Main reads the PIN pad's port from the registry value LectorBac.
@@ -249,11 +252,10 @@ namespace Tests.Tienda
             Assert.Equal(new object[] { Convert.ToString(consecutivo), 0d, 5000d, Banco("DEPO").Autorizacion }, new[] { fila[0], fila[3], fila[4], fila[5] });
         }
 
-        [Fact]
-        public void UnPagoDeTarjetaLeidaEnElPinPadBajaSuSaldoYQuedaRegistrado()
+        /// <summary>Convention 12, the card read on the PIN pad (F1), then the payment of this amount in colones (F10).</summary>
+        private Guion PagoDeTarjeta(string monto, string cancelaCon)
         {
-            Cuenta tarjeta = banco.AgregarTarjeta(Tarjeta, "JUAN PEREZ MORA", "colones", 80000m);
-            Guion guion = EnRapibac(
+            return EnRapibac(
                 f => { Convenio(f, "12", "13"); Tecla(f, Keys.F1); },
                 f =>
                 {
@@ -262,11 +264,18 @@ namespace Tests.Tienda
                     Campo<TextBox>(f, "txtIdentificacion").Text = "109870654";
                     Campo<ComboBox>(f, "cboMonedaPago").SelectedIndex = 0;
                     Campo<ComboBox>(f, "cboMonedaSaldo").SelectedIndex = 0;
-                    Campo<TextBox>(f, "txtMontoPago").Text = "25000";
-                    Campo<TextBox>(f, "txtMontoPagado").Text = "30000";
+                    Campo<TextBox>(f, "txtMontoPago").Text = monto;
+                    Campo<TextBox>(f, "txtMontoPagado").Text = cancelaCon;
                     Tecla(f, Keys.F10);
                 },
                 f => Tecla(f, Keys.Escape));
+        }
+
+        [Fact]
+        public void UnPagoDeTarjetaLeidaEnElPinPadBajaSuSaldoYQuedaRegistrado()
+        {
+            Cuenta tarjeta = banco.AgregarTarjeta(Tarjeta, "JUAN PEREZ MORA", "colones", 80000m);
+            Guion guion = PagoDeTarjeta("25000", "30000");
 
             Assert.Contains(guion.Mensajes, m => m.Contains("Cliente: JUAN PEREZ MORA") && m.Contains("Vuelto: 5000"));
             Assert.Contains(guion.Mensajes, m => m.Contains("Pago realizado con éxito"));
@@ -308,6 +317,22 @@ namespace Tests.Tienda
             Assert.Equal("T0000001|" + retiro.Invoice + "|" + retiro.Autorizacion + "|XXXXX" + cuenta.Numero.Substring(5) + "|No aplica|4000",
                 Caja.Sql("SELECT TERMINAL || '|' || REFERENCIA || '|' || AUTORIZACION || '|' || NUM_TARJETA || '|' || TIPO_CAMBIO || '|' || CAST(MONTO_RETIRO AS SIGNED) FROM TDA_BAC_MOVIMIENTOS WHERE CONSECUTIVO = " + consecutivo));
             Assert.Equal(4000m, Convert.ToDecimal(Caja.Sql("SELECT TOTAL FROM TDA_RECIBOS_SERV WHERE TIPO = 'RBC' AND ID_TRANS = '" + consecutivo + "' AND JORNADA = " + jornada)));
+        }
+
+        [Fact]
+        public void UnPagoMayorQueLaDeudaDeLaTarjetaSeRechazaYNoSeRegistra()
+        {
+            Cuenta tarjeta = banco.AgregarTarjeta(Tarjeta, "JUAN PEREZ MORA", "colones", 20000m);
+            Guion guion = PagoDeTarjeta("25000", "25000");
+
+            Assert.Contains(guion.Mensajes, m => m.Contains("Error de transacción con el proveedor"));
+            Assert.Equal(20000m, tarjeta.Saldo);
+            Assert.Empty(banco.Movimientos);
+            object jornada = Jornada();
+            Assert.Equal(0L, Convert.ToInt64(Caja.Sql("SELECT COUNT(*) FROM TDA_BAC_MOVIMIENTOS WHERE JORNADA = " + jornada)));
+            Assert.Equal(0L, Convert.ToInt64(Caja.Sql("SELECT COUNT(*) FROM TDA_RECIBOS_SERV WHERE TIPO = 'RBC' AND JORNADA = " + jornada)));
+            // the request, its answer and the error are in the service's log
+            Assert.Equal(1L, Convert.ToInt64(Caja.Sql("SELECT COUNT(*) FROM TDA_BAC_BITACORA WHERE TIPO = 'E' AND DESCRIPCION LIKE 'MONTO MAYOR AL SALDO DE LA TARJETA%' AND CONSECUTIVO IN (SELECT CONSECUTIVO FROM TDA_BAC_BITACORA WHERE TIPO = 'P' AND JORNADA = " + jornada + ")")));
         }
 
         /// <summary>Alt+V lists the shift's movements; the one of this consecutive is chosen and reversed.</summary>
