@@ -21,10 +21,10 @@ namespace Tests.Impresion
             return Directory.Exists(salida) ? Directory.GetFiles(salida, "*.pdf") : new string[0];
         }
 
-        /// <summary>The lines of the PDF that the printer writes for the job sent after `antes`.</summary>
+        /// <summary>The lines of the PDF that the printer writes for the job sent after `antes` (waiting up to 90 s: a screen may reach its printing only after a service call of its own).</summary>
         public static string[] Impreso(string[] antes)
         {
-            for (int i = 0; i < 300; i++)
+            for (int i = 0; i < 900; i++)
             {
                 string pdf = Directory.Exists(salida) ? Directory.GetFiles(salida, "*.pdf").Except(antes).FirstOrDefault() : null;
                 if (pdf != null && Salida("lpstat", "-o PDF").Trim() == "")
