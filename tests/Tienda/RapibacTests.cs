@@ -175,7 +175,7 @@ namespace Tests.Tienda
             string salida = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
             string[] pdf = new string[0];
             for (int i = 0; i < 300 && pdf.Length < cuantos; i++, System.Threading.Thread.Sleep(100))
-                pdf = Directory.Exists(salida) ? Directory.GetFiles(salida, documento + ".txt*.pdf") : new string[0];
+                pdf = Directory.Exists(salida) ? Directory.GetFiles(salida, "*.pdf").Where(f => Path.GetFileName(f).StartsWith(documento + ".txt") || Path.GetFileName(f).StartsWith(documento + "-job_")).ToArray() : new string[0];
             return pdf.Length;
         }
 
