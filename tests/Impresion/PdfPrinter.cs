@@ -15,9 +15,15 @@ namespace Tests.Impresion
     {
         private static readonly string salida = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
 
-        /// <summary>The PDFs written so far.</summary>
+        /// <summary>
+        /// The PDFs written so far. A test that prints starts here: the text documents that earlier tests wrote into
+        /// the print folder without imprimir.bat beside them are cleared, since the database server writes no file twice.
+        /// </summary>
         public static string[] Jobs()
         {
+            if (Directory.Exists("/tmp/rallator"))
+                foreach (string txt in Directory.GetFiles("/tmp/rallator", "*.txt"))
+                    File.Delete(txt);
             return Directory.Exists(salida) ? Directory.GetFiles(salida, "*.pdf") : new string[0];
         }
 
