@@ -53,7 +53,7 @@ namespace Tests.Impresion
             string nombre = Path.GetFileNameWithoutExtension(archivo);
             for (int i = 0; i < 300; i++, Thread.Sleep(100))
             {
-                string pdf = Jobs().Except(antes).FirstOrDefault(f => Path.GetFileName(f).StartsWith(archivo) || Path.GetFileName(f).StartsWith(nombre + "-job_"));
+                string pdf = (Directory.Exists(salida) ? Directory.GetFiles(salida, "*.pdf") : new string[0]).Except(antes).FirstOrDefault(f => Path.GetFileName(f).StartsWith(archivo) || Path.GetFileName(f).StartsWith(nombre + "-job_"));
                 if (pdf != null)
                     return pdf;
             }
