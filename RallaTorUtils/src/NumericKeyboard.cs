@@ -52,7 +52,27 @@ namespace RallaTor.Utils
 
         private void tecla_Click(object sender, EventArgs e)
         {
-            SendKeys.Send((string)((Control)sender).Tag);
+            // The key goes to the focused control as the keyboard's would (key down, its character, key
+            // up), through the control's own message handling: Mono's SendKeys types nothing.
+            Control destino = FindForm();
+            while (destino is ContainerControl && ((ContainerControl)destino).ActiveControl != null)
+                destino = ((ContainerControl)destino).ActiveControl;
+            if (destino == null || destino == FindForm())
+                return;
+            string envio = (string)((Control)sender).Tag;
+            Keys tecla = envio == "{BACKSPACE}" ? Keys.Back : envio == "{ENTER}" ? Keys.Enter : Keys.D0 + (envio[0] - '0');
+            char caracter = envio == "{BACKSPACE}" ? '\b' : envio == "{ENTER}" ? '\r' : envio[0];
+            Enviar(destino, 0x100, (int)tecla);  // WM_KEYDOWN
+            if (!destino.IsDisposed)
+                Enviar(destino, 0x102, caracter);  // WM_CHAR
+            if (!destino.IsDisposed)
+                Enviar(destino, 0x101, (int)tecla);  // WM_KEYUP
+        }
+
+        private static void Enviar(Control destino, int mensaje, int valor)
+        {
+            Message m = Message.Create(destino.Handle, mensaje, (IntPtr)valor, IntPtr.Zero);
+            destino.WindowTarget.OnMessage(ref m);
         }
     }
 }

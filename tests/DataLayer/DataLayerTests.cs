@@ -11,8 +11,10 @@ namespace Tests.DataLayer
 {
     /// <summary>
     /// The data layer as the program calls it (CApp.bll): BLLServer, the DAL modules, the query catalogue,
-    /// against the MariaDB that tests/run.sh prepares (db/setup.sh). Each test makes its own rows.
+    /// against the MariaDB that tests/run.sh prepares (db/setup.sh). Each test makes its own rows. They run
+    /// one at a time with the printing tests, whose DAL modules write the same log file.
     /// </summary>
+    [Collection("PDF printer")]
     public class DataLayerTests
     {
         private const string Conn = "Oracle.POS";

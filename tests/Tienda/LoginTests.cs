@@ -57,6 +57,35 @@ namespace Tests.Tienda
         }
 
         [Fact]
+        public void TrasSalirDeLaFacturacionElTecladoDeLaPantallaEntraConUnaClaveNumerica()
+        {
+            string clave = (100000 + DateTime.Now.Ticks % 900000).ToString();
+            Caja.Sql("INSERT INTO CG_USUARIOS (USUARIO, NOMBRE, PASSWORD) VALUES ('N" + id + "', 'Cajero', SHA2('" + clave + "', 256))");
+            Caja.Sql("INSERT INTO CG_USUARIOS_X_MODULO (USUARIO, MODULO) VALUES ('N" + id + "', 'RALLATOR_TIENDA')");
+            Caja.Sql("INSERT INTO TDA_JORNADAS (JORNADA, CAJA, USUARIO, ESTADO, FECHA_APERTURA, MONTO_APERTURA) VALUES (TDA_S_JORNADA.NEXTVAL, 1, 'N" + id + "', 'A', SYSDATE, 0)");
+
+            string pasos = Ui.Run(() =>
+            {
+                frmLogin login = Caja.Login("Facturacion");
+                Caja.Entrar(login, clave);
+                frmMainPOS pos = Application.OpenForms.OfType<frmMainPOS>().Single();
+                string vistos = pos.Visible + " ";
+                Caja.Tecla(pos, Keys.Escape);
+                vistos += pos.Visible + " " + login.Visible + " ";
+                Caja.Tecla(login, Keys.F9);
+                // The keypad's keys, as the cashier touches them: the digits, a wrong one taken back, Enter.
+                TableLayoutPanel teclado = (TableLayoutPanel)Caja.Field<RallaTor.Utils.NumericKeyboard>(login, "numericKeyboard1").Controls[0];
+                foreach (string tecla in clave.Substring(0, 3).Select(c => c.ToString()).Concat(new[] { "9", "←" }).Concat(clave.Substring(3).Select(c => c.ToString())).Concat(new[] { "Enter" }))
+                    teclado.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == tecla).PerformClick();
+                vistos += pos.Visible + " " + CApp.usuario;
+                Caja.Cerrar();
+                return vistos;
+            }, f => f.Close());
+
+            Assert.Equal("True False True True N" + id, pasos);
+        }
+
+        [Fact]
         public void UnaClaveErradaLoDiceYBorraElCampo()
         {
             CApp.usuario = "NADIE";

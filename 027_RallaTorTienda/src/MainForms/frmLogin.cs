@@ -511,8 +511,14 @@ namespace RallaTor.Tienda.MainForms
             //Elimoinar si Existen Procesos abiertos del POS
             foreach (Process proceso in Process.GetProcesses())
             {
-                if (proceso.ProcessName == "POSRetail" || proceso.ProcessName == "POSRetail.vshost")
-                    proceso.Kill();
+                // A process that ends while the list is read has no name left to read and nothing to kill;
+                // its error would open a message box whose loop takes the quit of Application.Exit.
+                try
+                {
+                    if (proceso.ProcessName == "POSRetail" || proceso.ProcessName == "POSRetail.vshost")
+                        proceso.Kill();
+                }
+                catch (InvalidOperationException) { }
             }
         }
 
