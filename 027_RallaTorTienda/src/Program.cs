@@ -195,6 +195,8 @@ namespace RallaTor.Tienda
             wdw.Hide();
             FrmLogin.ShowInTaskbar = true;
             FrmLogin.Show();
+            // A log-in left shown behind the screen takes the keys back (Mono leaves them with the hidden screen).
+            FrmLogin.Activate();
         }
     }
 }

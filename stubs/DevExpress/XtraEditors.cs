@@ -355,7 +355,7 @@ namespace DevExpress.XtraEditors
             Control content = CreatePopupControl();
             if (content == null) return;
             var host = new ToolStripControlHost(content) { AutoSize = false, Size = content.Size, Margin = Padding.Empty, Padding = Padding.Empty };
-            dropDown = new ToolStripDropDown { AutoSize = true, Padding = Padding.Empty };
+            dropDown = new PopupDropDown { AutoSize = true, Padding = Padding.Empty };
             dropDown.Items.Add(host);
             ToolStripDropDown shown = dropDown;
             dropDown.Closed += (s, e) =>
@@ -369,6 +369,20 @@ namespace DevExpress.XtraEditors
         }
 
         public void ClosePopup() { if (IsPopupOpen) dropDown.Close(); }
+
+        /// <summary>
+        /// A drop-down that gives the keys back when it closes: Mono's keeps the application's keys captured after
+        /// Close() (only its own dismissals give them back), so that after a pick with the mouse the form took no
+        /// key and the capture outlived the drop-down it disposed. ToolStrip.OnItemClicked gives them back.
+        /// </summary>
+        private sealed class PopupDropDown : ToolStripDropDown
+        {
+            protected override void OnClosed(ToolStripDropDownClosedEventArgs e)
+            {
+                OnItemClicked(new ToolStripItemClickedEventArgs(null));
+                base.OnClosed(e);
+            }
+        }
 
         /// <summary>Takes the value picked in the drop-down.</summary>
         protected void AcceptPopupValue(object value)
@@ -414,7 +428,12 @@ namespace DevExpress.XtraEditors
     public class ComboBoxEdit : PopupBaseEdit
     {
         public ComboBoxEdit() : this(new RepositoryItemComboBox()) { }
-        internal ComboBoxEdit(RepositoryItem item) : base(item) { }
+
+        // Clearing the items leaves no item chosen, so that choosing the first of the new items is a change.
+        internal ComboBoxEdit(RepositoryItem item) : base(item)
+        {
+            Properties.Items.CollectionChanged += (s, e) => { if (Properties.Items.Count == 0) EditValue = null; };
+        }
 
         public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)base.Properties;
 

@@ -152,9 +152,10 @@ namespace DevExpress.XtraLayout
 
         internal LayoutControlFocusHelper(LayoutControl layout) { this.layout = layout; }
 
-        /// <summary>The item whose control has the focus (null when none has).</summary>
+        /// <summary>The item whose control has the focus or, when the focus is elsewhere, had it last (null when none had).</summary>
         public object SelectedComponent =>
-            layout.Root.Descendants().OfType<LayoutControlItem>().FirstOrDefault(i => i.Control != null && i.Control.ContainsFocus);
+            layout.Root.Descendants().OfType<LayoutControlItem>().FirstOrDefault(i => i.Control != null
+                && (i.Control.ContainsFocus || i.Control == layout.ActiveControl || i.Control.Contains(layout.ActiveControl)));
 
         /// <summary>Focuses the control of the first item, in layout order, that can take it.</summary>
         public void FocusFirst()

@@ -254,9 +254,11 @@ namespace DevExpress.XtraVerticalGrid
             editor.InplaceReadOnly = p.ReadOnly || !OptionsBehavior.Editable;
             Appearance.RecordValue.ApplyTo(editor);
             var cell = new Cell { Row = row, Properties = p, Record = record, Editor = editor };
+            // The handler is hooked to the repository item that the row's editors share (and that outlives the
+            // editors a Rebuild disposes): it takes only the changes of its own editor.
             editor.EditValueChanged += (s, e) =>
             {
-                if (updating) return;
+                if (updating || s != editor) return;
                 SetCellValue(p, record, editor.EditValue);
                 CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(row, record, editor.EditValue));
             };

@@ -78,6 +78,21 @@ namespace Tests.Tienda
             return Application.OpenForms.OfType<frmMainPOS>().Single();
         }
 
+        /// <summary>
+        /// Types into the screen's own editor that a repository item made (a vertical grid's cell) and presses Enter
+        /// in it, through the editor's own key handling, as the cashier's keyboard does.
+        /// </summary>
+        public static void Teclear(Control pantalla, DevExpress.XtraEditors.Repository.RepositoryItem edicion, string texto)
+        {
+            Func<Control, Control[]> todos = null;
+            todos = c => c.Controls.Cast<Control>().SelectMany(h => new[] { h }.Concat(todos(h))).ToArray();
+            TextBox caja = todos(pantalla).OfType<DevExpress.XtraEditors.TextEdit>().Where(t => t.Properties == edicion)
+                .Select(t => t.Controls.OfType<TextBox>().First()).Single();
+            caja.Text = texto;
+            Message tecla = Message.Create(caja.Handle, 0x100, (IntPtr)Keys.Return, IntPtr.Zero);  // WM_KEYDOWN
+            caja.WindowTarget.OnMessage(ref tecla);
+        }
+
         /// <summary>Presses a key on a form, through the form's own KeyDown handler.</summary>
         public static void Tecla(Form form, Keys key)
         {

@@ -88,8 +88,7 @@ namespace Tests.Tienda
         {
             Caja.Tecla(f, Keys.F3);
             ctlCash efectivo = Panel<ctlCash>(f);
-            typeof(ctlCash).GetMethod("txtMonto_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(efectivo, new object[] { new TextEdit { EditValue = monto }, new KeyEventArgs(Keys.Return) });
+            Caja.Teclear(efectivo, efectivo.rowMONTO.Properties.RowEdit, monto.ToString(CultureInfo.CurrentCulture));
         }
 
         /// <summary>

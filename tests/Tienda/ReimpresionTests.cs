@@ -24,10 +24,7 @@ namespace Tests.Tienda
         private void Buscar(frmRePrinting consola, string numero)
         {
             Caja.Field<DevExpress.XtraVerticalGrid.Rows.MultiEditorRow>(consola, "mrowFactura").PropertiesCollection[0].Value = serie;
-            DevExpress.XtraEditors.TextEdit editor = new DevExpress.XtraEditors.TextEdit { Text = numero };
-            editor.EditValue = numero;
-            typeof(frmRePrinting).GetMethod("txtFactura_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(consola, new object[] { editor, new KeyEventArgs(Keys.Enter) });
+            Caja.Teclear(consola, Caja.Field<DevExpress.XtraEditors.Repository.RepositoryItem>(consola, "txtFactura"), numero);
         }
 
         /// <summary>The console of the cashier with this password: the log-in with ReImpresiones chosen.</summary>
@@ -166,9 +163,7 @@ namespace Tests.Tienda
                 frmRePrinting consola = Consola("clave" + id);
                 Caja.Tecla(consola, Keys.F10);
                 Caja.Field<DevExpress.XtraVerticalGrid.Rows.MultiEditorRow>(consola, "rowRecibo").PropertiesCollection[0].Value = serie;
-                DevExpress.XtraEditors.TextEdit editor = new DevExpress.XtraEditors.TextEdit { EditValue = "1602", Text = "1602" };
-                typeof(frmRePrinting).GetMethod("repRecibo_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(consola, new object[] { editor, new KeyEventArgs(Keys.Enter) });
+                Caja.Teclear(consola, Caja.Field<DevExpress.XtraEditors.Repository.RepositoryItem>(consola, "repRecibo"), "1602");
                 Caja.Tecla(consola, Keys.F12);
                 Caja.Cerrar();
                 return 0;
@@ -280,9 +275,7 @@ namespace Tests.Tienda
                 frmRePrinting consola = Consola("clave" + id);
                 Caja.Tecla(consola, Keys.F9);
                 Caja.Field<DevExpress.XtraVerticalGrid.Rows.MultiEditorRow>(consola, "multiEditorRow2").PropertiesCollection[0].Value = serie;
-                DevExpress.XtraEditors.TextEdit editor = new DevExpress.XtraEditors.TextEdit { EditValue = "5001", Text = "5001" };
-                typeof(frmRePrinting).GetMethod("txtFacturaFC_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(consola, new object[] { editor, new KeyEventArgs(Keys.Enter) });
+                Caja.Teclear(consola, Caja.Field<DevExpress.XtraEditors.Repository.RepositoryItem>(consola, "txtFacturaFC"), "5001");
                 Caja.Tecla(consola, Keys.F12);
                 Caja.Cerrar();
                 return 0;

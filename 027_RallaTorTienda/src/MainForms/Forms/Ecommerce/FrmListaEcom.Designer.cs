@@ -258,6 +258,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Ecommerce
             this.txtBusqueda.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtBusqueda.Name = "txtBusqueda";
             this.txtBusqueda.Size = new System.Drawing.Size(100, 30);
+            this.txtBusqueda.TextBox.MinimumSize = new System.Drawing.Size(100, 0);  // Mono lays a tool strip's text box out one pixel wide
             this.txtBusqueda.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtBusqueda_KeyDown);
             // 
             // btnBuscar

@@ -1084,6 +1084,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Express
             // 
             this.txtBusqueda.Name = "txtBusqueda";
             this.txtBusqueda.Size = new System.Drawing.Size(160, 25);
+            this.txtBusqueda.TextBox.MinimumSize = new System.Drawing.Size(160, 0);  // Mono lays a tool strip's text box out one pixel wide
             // 
             // btnBuscar
             // 
