@@ -322,7 +322,9 @@ namespace Genesis
             }
             h.Start();
             Console.WriteLine("Genesis listening on 127.0.0.1:" + h.Port);
-            Console.ReadLine();
+            // Started in the background (input closed), it serves until it is stopped.
+            if (Console.ReadLine() == null)
+                Thread.Sleep(Timeout.Infinite);
             h.Stop();
         }
     }

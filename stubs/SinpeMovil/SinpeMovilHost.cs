@@ -169,7 +169,9 @@ namespace SinpeMovil
             }
             h.Start();
             Console.WriteLine("SINPE Móvil listening");
-            Console.ReadLine();
+            // Started in the background (input closed), it serves until it is stopped.
+            if (Console.ReadLine() == null)
+                Thread.Sleep(Timeout.Infinite);
             h.Stop();
         }
     }

@@ -168,7 +168,9 @@ namespace Zunify
                 args.Length > 3 ? decimal.Parse(args[3], Inv) : 100000m);
             h.Start();
             Console.WriteLine("Zunify listening");
-            Console.ReadLine();
+            // Started in the background (input closed), it serves until it is stopped.
+            if (Console.ReadLine() == null)
+                Thread.Sleep(Timeout.Infinite);
             h.Stop();
         }
     }
