@@ -503,6 +503,9 @@ namespace DevExpress.XtraEditors
         protected override object ValueOfUnlistedItem(object item) => null;
 
         protected override object ParseEditText(string text) => EditValue;
+
+        // The text takes no typing: with the focus too it shows the item's description, not its value.
+        protected override string GetEditText(object value) => Properties.GetDisplayText(value);
     }
 
     public class LookUpEdit : PopupBaseEdit
