@@ -506,3 +506,48 @@ INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO
 (3043, 3, 1, 'Fecha: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
 (3043, 5, 1, 'Total:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
 (3043, 6, 1, 'Cajero:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9);
+-- screens: the reprint console reprints a warranty (F11) as the print settings of its classification say
+-- (every warranty is of classification 1): a ticket in format 1451 on the PDF printer, with the warranty's
+-- number, product and serial.
+INSERT IGNORE INTO WMS_GARANTIAS_X_CLASIFICACION (CLASIFICACION, TIPO_IMPRESION, FORMATO, IMPRESION, IMPRESION_FORMULARIO, IMPRESORA) VALUES
+(1, '0', NULL, '1451', '1451', 'PDF');
+INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (FORMATO, SECUENCIA, ALINEACION, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ATRIBUTOS, LINEA_PADRE) VALUES
+(1451, 1, 0, 1, 'GARANTIA', 'DejaVu Sans', 9, '', NULL),
+(1451, 2, 0, 860, '', 'DejaVu Sans', 8, '', NULL),
+(1451, 3, 1, 863, '', 'DejaVu Sans', 8, '', NULL),
+(1451, 4, 1, 861, '', 'DejaVu Sans', 8, '', NULL);
+INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO, ALINEACION, ANCHO, LINEAS, TIPO_LETRA, TAMAÑO, ALINEACIONE, ANCHOE, TIPO_LETRAE, TAMAÑOE) VALUES
+(1451, 1, 1, '', 1, 200, 0, 'DejaVu Sans', 9, 1, 200, 'DejaVu Sans', 9),
+(1451, 2, 1, 'Garantia: ', 0, 200, 0, 'DejaVu Sans', 8, 0, 200, 'DejaVu Sans', 8),
+(1451, 3, 1, 'Producto: ', 0, 100, 0, 'DejaVu Sans', 8, 0, 100, 'DejaVu Sans', 8),
+(1451, 3, 2, '', 0, 150, 0, 'DejaVu Sans', 8, 0, 150, 'DejaVu Sans', 8),
+(1451, 4, 1, 'Serie: ', 0, 200, 0, 'DejaVu Sans', 8, 0, 200, 'DejaVu Sans', 8);
+-- RapiBAC's reversal receipt (RABAC, format 3046) and currency exchange receipt (RTCBAC, format 3045), written
+-- by GENERAR_IMPRESION_POS (TDA_F_TEXTO_RECIBO_SERV): the number, date, customer, the movement (or the
+-- exchange's rate and conversion) with its amount, the total and the cashier.
+INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (FORMATO, SECUENCIA, ALINEACION, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ATRIBUTOS, LINEA_PADRE) VALUES
+(3046, 1, 0, 1, 'REVERSION RAPIBAC', 'DejaVu Sans Mono', 9, '', NULL),
+(3046, 2, 0, 813, '', 'DejaVu Sans Mono', 9, '', NULL),
+(3046, 3, 0, 802, '', 'DejaVu Sans Mono', 9, '', NULL),
+(3046, 4, 0, 804, '', 'DejaVu Sans Mono', 9, '', NULL),
+(3046, 5, 0, 810, 'Movimiento Referencia Monto', 'DejaVu Sans Mono', 9, '', NULL),
+(3046, 6, 0, 809, '', 'DejaVu Sans Mono', 9, '', NULL),
+(3046, 7, 0, 819, '', 'DejaVu Sans Mono', 9, '', NULL),
+(3045, 1, 0, 1, 'MESA DE CAMBIO RAPIBAC', 'DejaVu Sans Mono', 9, '', NULL),
+(3045, 2, 0, 813, '', 'DejaVu Sans Mono', 9, '', NULL),
+(3045, 3, 0, 802, '', 'DejaVu Sans Mono', 9, '', NULL),
+(3045, 4, 0, 804, '', 'DejaVu Sans Mono', 9, '', NULL),
+(3045, 5, 0, 810, 'Tipo de cambio Conversion Monto', 'DejaVu Sans Mono', 9, '', NULL),
+(3045, 6, 0, 809, '', 'DejaVu Sans Mono', 9, '', NULL),
+(3045, 7, 0, 819, '', 'DejaVu Sans Mono', 9, '', NULL);
+INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO, ALINEACION, ANCHO, LINEAS, TIPO_LETRA, TAMAÑO, ALINEACIONE, ANCHOE, TIPO_LETRAE, TAMAÑOE) VALUES
+(3046, 2, 1, 'Recibo: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(3046, 3, 1, 'Fecha: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(3046, 4, 1, 'Cliente:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(3046, 6, 1, 'Total:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(3046, 7, 1, 'Cajero:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(3045, 2, 1, 'Recibo: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(3045, 3, 1, 'Fecha: ', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(3045, 4, 1, 'Cliente:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(3045, 6, 1, 'Total:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
+(3045, 7, 1, 'Cajero:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9);

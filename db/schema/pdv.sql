@@ -1125,7 +1125,8 @@ ALTER TABLE WMS_DOCUMENTOS ADD COLUMN IF NOT EXISTS PUNTOS NUMBER(18,4);
 
 -- Warranties (job 13): a product carries MESES_GARANTIA months of warranty; invoicing an order makes one
 -- warranty per unit of each such line (WMS_P_GENERAR_GARANTIAS, run again it makes only the missing ones),
--- due that many months from the day, whose serial number and plate the cashier then captures.
+-- due that many months from the day, whose serial number and plate the cashier then captures. The invoice
+-- takes over the warranties of its order (its lines keep the order's line numbers), serials and all.
 ALTER TABLE WMS_SKUS ADD COLUMN IF NOT EXISTS MESES_GARANTIA NUMBER(4);
 ALTER TABLE WMS_GARANTIAS ADD COLUMN IF NOT EXISTS LINEA NUMBER(18);
 CREATE SEQUENCE IF NOT EXISTS WMS_S_GARANTIA START WITH 1;
@@ -1133,6 +1134,9 @@ DELIMITER //
 CREATE OR REPLACE PROCEDURE WMS_P_GENERAR_GARANTIAS(p_documento NUMBER) AS
   v_hechas NUMBER;
 BEGIN
+  UPDATE WMS_GARANTIAS SET DOCUMENTO = p_documento
+   WHERE DOCUMENTO = (SELECT MAX(DOCUMENTO_PADRE) FROM WMS_DOCUMENTOS WHERE DOCUMENTO = p_documento AND TIPO_DOCUMENTO = 'F')
+     AND LINEA IN (SELECT LINEA FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = p_documento);
   FOR l IN (SELECT L.LINEA, L.SKU, CEIL(L.CANTIDAD) CANTIDAD, K.MESES_GARANTIA
               FROM WMS_SKUS_X_DOCUMENTO L JOIN WMS_SKUS K ON K.SKU = L.SKU
              WHERE L.DOCUMENTO = p_documento AND L.CANTIDAD > 0 AND NVL(K.MESES_GARANTIA, 0) > 0) LOOP
@@ -1145,6 +1149,24 @@ BEGIN
 END;
 //
 DELIMITER ;
+
+-- The reprint console's warranties (F11): those of an invoice found by its series and number that no line
+-- has applied yet (SKU_GARANTIA), each reprinted as its classification says (WMS_GARANTIAS_X_CLASIFICACION:
+-- a ticket, TIPO_IMPRESION 0, in the format IMPRESION or IMPRESION_FORMULARIO, on the printer IMPRESORA).
+ALTER TABLE WMS_GARANTIAS ADD COLUMN IF NOT EXISTS CLASIFICACION NUMBER(18) DEFAULT 1;
+CREATE TABLE IF NOT EXISTS WMS_GARANTIAS_X_CLASIFICACION (
+  CLASIFICACION NUMBER(18) NOT NULL PRIMARY KEY,
+  TIPO_IMPRESION VARCHAR2(1),
+  FORMATO VARCHAR2(30),
+  IMPRESION VARCHAR2(30),
+  IMPRESION_FORMULARIO VARCHAR2(30),
+  IMPRESORA VARCHAR2(100)
+);
+CREATE OR REPLACE VIEW TDA_V_GARANTIAS_X_FACTURA AS
+  SELECT G.DOCUMENTO, G.SKU, G.GARANTIA, K.DESCRIPCION, D.SERIE, D.NO_DOCUMENTO
+  FROM WMS_GARANTIAS G JOIN WMS_DOCUMENTOS D ON D.DOCUMENTO = G.DOCUMENTO LEFT JOIN WMS_SKUS K ON K.SKU = G.SKU
+  WHERE D.TIPO_DOCUMENTO = 'F'
+    AND NOT EXISTS (SELECT 1 FROM WMS_SKUS_X_DOCUMENTO L WHERE L.SKU_GARANTIA = G.GARANTIA);
 
 -- Associations (job 16): the solidarity associations whose members (customers) buy with a discount, a
 -- percentage for each payment group they pay with (FrmOpcGrupoPago.eTipoPago: Comercial, Credomatic,

@@ -11,7 +11,10 @@ DELIMITER //
 -- The receipts are those of TDA_RECIBOS_SERV, and the Western Union sends and payouts invoiced (RWU),
 -- whose customer is the sender of a send and the beneficiary of a payout, and whose amount is the amount
 -- with its charges, as the shift report gives them. A RapiBAC receipt (RBC) prints in the format of its
--- convention (PROVEEDOR): 12 card payment RTBAC, 13 deposit RDBAC, 14 withdrawal RRBAC. NULL when the document is no receipt of a type that
+-- convention (PROVEEDOR): 12 card payment RTBAC, 13 deposit RDBAC, 14 withdrawal RRBAC; a reversed RapiBAC
+-- movement (TDA_BAC_MOVIMIENTOS, by its consecutive) prints as RABAC, the movement with its reference, number
+-- and amount, reversed by whom; a RapiBAC currency exchange (TDA_BAC_MESA_CAMBIO) as RTCBAC, its rate,
+-- conversion and the amount handed over. NULL when the document is no receipt of a type that
 -- prints in this format (CG_REF_CODES "DOCUMENTOS TIENDA", RV_MPCC02).
 CREATE OR REPLACE FUNCTION TDA_F_TEXTO_RECIBO_SERV(p_documento NUMBER, p_formato NUMBER) RETURN LONGTEXT AS
   v_texto LONGTEXT;
@@ -25,7 +28,15 @@ BEGIN
                     UNION ALL
                     SELECT W.DOCUMENTO, 'RWU', W.FECHA, DECODE(W.TIPO, 'E', 'Envio', 'Pago'), DECODE(W.TIPO, 'E', W.REMITENTE, W.BENEFICIARIO),
                            NULL, W.MTCN, NULL, W.MONTO + NVL(W.CARGOS, 0), W.USUARIO_FACT
-                      FROM WU_TRANSACCIONES W) R
+                      FROM WU_TRANSACCIONES W
+                    UNION ALL
+                    SELECT M.CONSECUTIVO, 'RABAC', M.FECHA_REVERSION, M.NOMBRE_CONVENIO, M.CLIENTE, NULL, M.REFERENCIA,
+                           CAST(M.CONSECUTIVO AS CHAR), NVL(M.MONTO_CONVERS, NVL(M.MONTO_RETIRO, M.TOTAL)), M.REVERSADO_POR
+                      FROM TDA_BAC_MOVIMIENTOS M WHERE M.ESTADO = 'R'
+                    UNION ALL
+                    SELECT T.DOCUMENTO, 'RTCBAC', T.FECHA, TDA_F_MONTO(T.TIPO_CAMBIO), T.CLIENTE, NULL, TDA_F_MONTO(T.CONVERSION),
+                           NULL, T.MONTO, T.CAJERO
+                      FROM TDA_BAC_MESA_CAMBIO T) R
              WHERE R.DOCUMENTO = p_documento
                AND EXISTS (SELECT 1 FROM CG_REF_CODES C WHERE C.RV_DOMAIN = 'DOCUMENTOS TIENDA' AND C.RV_LOW_VALUE = R.TIPO AND C.RV_MPCC02 = p_formato)
              LIMIT 1) LOOP

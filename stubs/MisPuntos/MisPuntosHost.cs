@@ -328,6 +328,9 @@ namespace MisPuntos
         {
             int port = args.Length > 0 ? int.Parse(args[0]) : 8090;
             MisPuntosHost host = new MisPuntosHost(port);
+            // The gift cards issued to the store, not yet active (sold, they are activated with their amount).
+            for (int i = 1; i < args.Length; i++)
+                host.AgregarRegalo(args[i], false, 0m);
             host.Start();
             Console.WriteLine("Mis Puntos stand-in on http://127.0.0.1:" + host.Port + "/");
             if (Console.ReadLine() == null)

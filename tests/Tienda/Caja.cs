@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -6,6 +8,8 @@ using RallaTor.Controls;
 using RallaTor.DAL;
 using RallaTor.GUI;
 using RallaTor.Tienda.MainForms;
+using RallaTor.Tienda.MainForms.Controls;
+using RallaTor.Tienda.MainForms.Forms;
 using Xunit;
 
 namespace Tests.Tienda
@@ -91,6 +95,42 @@ namespace Tests.Tienda
             caja.Text = texto;
             Message tecla = Message.Create(caja.Handle, 0x100, (IntPtr)Keys.Return, IntPtr.Zero);  // WM_KEYDOWN
             caja.WindowTarget.OnMessage(ref tecla);
+        }
+
+        /// <summary>
+        /// Runs the steps with imprimir.bat where the program starts it, beside itself (Application.StartupPath):
+        /// under the test runner that is beside the runner, where the one the build ships is put for as long as
+        /// the steps run.
+        /// </summary>
+        public static void ConImprimirBat(Action pasos)
+        {
+            string bat = Path.Combine(Application.StartupPath, "imprimir.bat");
+            bool puesto = !File.Exists(bat);
+            if (puesto)
+                System.Diagnostics.Process.Start("ln", "-s \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "imprimir.bat") + "\" \"" + bat + "\"").WaitForExit();
+            try { pasos(); }
+            finally { if (puesto) File.Delete(bat); }
+        }
+
+        /// <summary>Scans a product's code into the order, as the scanner's Enter does.</summary>
+        public static void Escanear(frmMainPOS pos, string codigo)
+        {
+            pos.pos.ctlAddSkus1.txtSku.Text = codigo;
+            pos.pos.ctlAddSkus1.txtSku_KeyPress(null, new KeyPressEventArgs((char)Keys.Enter));
+        }
+
+        /// <summary>The tender control that a key opened in the payment panel.</summary>
+        public static T Panel<T>(frmPayments f) where T : Control
+        {
+            return Field<DevExpress.XtraEditors.PanelControl>(f, "panelControl3").Controls.OfType<T>().Single();
+        }
+
+        /// <summary>Types an amount in the cash control's amount row and presses Enter.</summary>
+        public static void Efectivo(frmPayments f, decimal monto)
+        {
+            Tecla(f, Keys.F3);
+            ctlCash efectivo = Panel<ctlCash>(f);
+            Teclear(efectivo, efectivo.rowMONTO.Properties.RowEdit, monto.ToString(CultureInfo.CurrentCulture));
         }
 
         /// <summary>Presses a key on a form, through the form's own KeyDown handler.</summary>

@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using CrystalDecisions.Windows.Forms;
+using RallaTor.Tienda.MainForms;
 using RallaTor.Tienda.MainForms.Forms;
 using RallaTor.Tienda.MainForms.Forms.CierreConsol;
 using Tests.SolveRo;
@@ -21,9 +22,36 @@ namespace Tests.Tienda
         public void LaJornadaSeCierraConSusTotalesYSuRegistroPorCajero()
         {
             string cajero = Caja.Cajero(id);
-            long jornada = Jornada(cajero);
-            Factura(cajero, jornada, "", "J", "1", 113m);
-            Factura(cajero, jornada, "", "J", "2", 50.5m);
+            Caja.Sql("INSERT INTO TDA_TALONARIOS (CAJA, SERIE, NUMERO_INICIAL, NUMERO_FINAL, ACTUAL, ACTIVO) VALUES (1, '" + id + "', 1, 100, 0, 'S')");
+            string[] productos = { Producto(113m), Producto(50m) };
+            try
+            {
+                // Two cash sales of the shift, billed and paid on the payment screen, which posts their receipts.
+                Ui.Run(() =>
+                {
+                    try
+                    {
+                        frmMainPOS pos = Caja.Facturacion(id);
+                        foreach (string producto in productos)
+                        {
+                            Caja.Escanear(pos, producto);
+                            Caja.Tecla(pos, Keys.F12);
+                        }
+                        return 0;
+                    }
+                    finally { Caja.Cerrar(); }
+                }, Respuestas(f =>
+                {
+                    if (f is frmPayments pago)
+                    {
+                        Caja.Efectivo(pago, Convert.ToDecimal(pago.rowTotal.Properties.Value));
+                        Caja.Tecla(pago, Keys.F12);
+                    }
+                    else if (!(f is frmMainPOS || f is frmLogin || f is frmOrderDetail)) Otro(f);
+                }));
+            }
+            finally { Caja.Sql("DELETE FROM TDA_TALONARIOS WHERE SERIE = '" + id + "'"); }
+            long jornada = Convert.ToInt64(Caja.Sql("SELECT JORNADA FROM TDA_JORNADAS WHERE USUARIO = '" + cajero + "' AND ESTADO = 'A'"));
             string total = null;
             int pagos = 0;
             DataTable registro = null;
@@ -61,10 +89,10 @@ namespace Tests.Tienda
             }));
 
             Assert.Equal(new[] { "¿Cerrar la jornada " + jornada + "?", "Jornada cerrada" }, vistos);
-            Assert.Equal("Total de la jornada: " + 163.5m.ToString("N2"), total);
+            Assert.Equal("Total de la jornada: " + 163m.ToString("N2"), total);
             Assert.Equal(1, pagos);
             Assert.Equal(2, registro.Rows.Count);
-            Assert.Equal(163.5m, registro.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["VALOR"])));
+            Assert.Equal(163m, registro.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["VALOR"])));
             Assert.Equal("C", Caja.Sql("SELECT ESTADO FROM TDA_JORNADAS WHERE JORNADA = " + jornada));
             Assert.Equal(1m, Convert.ToDecimal(Caja.Sql("SELECT COUNT(1) FROM TDA_JORNADAS WHERE JORNADA = " + jornada + " AND FECHA_CIERRE IS NOT NULL")));
         }

@@ -94,11 +94,19 @@ namespace Tests.Tienda
             return Convert.ToString(Caja.Sql("SELECT MAX(NNUMCOMPROBANTE) FROM TDA_BN_REQ WHERE NCODEMPRESA = " + empresa));
         }
 
-        [Fact]
-        public void UnReciboBNSePagaSeReportaYSeReversaEnElBanco()
+        /// <summary>A table of the Crystal report the screen shows, as the stand-in holds it.</summary>
+        private static DataTable Reporte(frmPagoServicios f, string tabla)
         {
-            DataTable pendientes = null, reporte = null;
-            string nombre = null;
+            object rep = Caja.Field<CrystalDecisions.Windows.Forms.CrystalReportViewer>(f, "crystalReportViewer1").ReportSource;
+            var t = ((CrystalDecisions.CrystalReports.Engine.ReportDocument)rep).Database.Tables[tabla];
+            return (DataTable)t.GetType().GetProperty("Data", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(t);
+        }
+
+        [Fact]
+        public void UnReciboBNSePagaSeReversaYElReporteCuentaSoloLoCobrado()
+        {
+            DataTable pendientes = null, reporte = null, encabezado = null;
+            string nombre = null, reversado = null, cobrado = null;
             pasos
                 .Paso<frmPagoServicios>(f => Consultar(f, "S" + id))
                 .Paso<frmPagoServicios>(f =>
@@ -107,24 +115,32 @@ namespace Tests.Tienda
                     nombre = Caja.Field<Control>(f, "txtNombClient").Text;
                     pasos.Clic(f, "sbtnPagar");
                 })
-                .Paso<frmPagoServicios>(f => pasos.Clic(f, "sBtnRepAgua"))
-                .Paso<frmPagoServicios>(f =>
-                {
-                    object rep = Caja.Field<CrystalDecisions.Windows.Forms.CrystalReportViewer>(f, "crystalReportViewer1").ReportSource;
-                    var tabla = ((CrystalDecisions.CrystalReports.Engine.ReportDocument)rep).Database.Tables["DETALLE"];
-                    reporte = (DataTable)tabla.GetType().GetProperty("Data", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tabla);
-                    pasos.Clic(f, "btnAgua");
-                })
-                .Paso<frmPagoServicios>(f => pasos.Clic(f, "sBtnRev"))
+                // The payment reversed.
+                .Paso<frmPagoServicios>(f => { reversado = Comprobante(); pasos.Clic(f, "sBtnRev"); })
                 .Paso<frmPagoServicios>(f =>
                 {
                     GridView lista = Caja.Field<GridView>(f, "gridView4");
                     for (int i = 0; i < lista.RowCount; i++)
-                        if (Convert.ToString(lista.GetRowCellValue(i, "COMPROBANTE")) == Comprobante())
+                        if (Convert.ToString(lista.GetRowCellValue(i, "COMPROBANTE")) == reversado)
                             lista.FocusedRowHandle = i;
                     pasos.Clic(f, "sBtnRevP");
                 })
-                .Paso<frmPagoServicios>(f => pasos.Clic(f, "btnCancelar"));
+                // The receipt, owed again, paid again; then an amount above the next one, which the bank refuses.
+                .Paso<frmPagoServicios>(f => Consultar(f, "S" + id))
+                .Paso<frmPagoServicios>(f => pasos.Clic(f, "sbtnPagar"))
+                .Paso<frmPagoServicios>(f => { cobrado = Comprobante(); Consultar(f, "S" + id); })
+                .Paso<frmPagoServicios>(f =>
+                {
+                    Caja.Field<Control>(f, "txtmonto").Text = "7000";
+                    pasos.Clic(f, "sbtnPagar");
+                })
+                .Paso<frmPagoServicios>(f => pasos.Clic(f, "sBtnRepAgua"))
+                .Paso<frmPagoServicios>(f =>
+                {
+                    reporte = Reporte(f, "DETALLE");
+                    encabezado = Reporte(f, "ENCABEZADO");
+                    pasos.Clic(f, "btnCancelar");
+                });
 
             EnServicios();
 
@@ -132,20 +148,25 @@ namespace Tests.Tienda
             Assert.Equal("Cliente " + id, nombre);
             Assert.Equal(new[] { "R1" + id, "R2" + id }, pendientes.Rows.Cast<DataRow>().Select(r => r["RECIBO"].ToString()).ToArray());
             Assert.Equal(5000m, pendientes.Rows[0]["MONTO"]);
-            Assert.Contains("Pago realizado con éxito", pasos.Mensajes);
+            Assert.Equal(2, pasos.Mensajes.Count(m => m == "Pago realizado con éxito"));
             Assert.Contains("Reversión realizada con éxito", pasos.Mensajes);
+            Assert.Contains(pasos.Mensajes, m => m.StartsWith("06 Monto inválido"));
 
-            // The payment as the program recorded it: the request, the bank's answer, the receipt of the till.
-            string comprobante = Comprobante();
-            Assert.Equal("00", Caja.Sql("SELECT STRCODRES FROM TDA_BN_RES WHERE NNUMCOMPROBANTE = " + comprobante));
-            Assert.Equal(5000m, Convert.ToDecimal(Caja.Sql("SELECT TOTAL FROM TDA_RECIBOS_SERV WHERE TIPO = 'RBN' AND ID_TRANS = '" + comprobante + "'")));
-            Assert.Equal(1, reporte.Rows.Cast<DataRow>().Count(r => r["COMPROBANTE"].ToString() == comprobante));
+            // The payment as the program recorded it: the request, the bank's answer, the receipt of the till with
+            // the service's holder, printed so.
+            Assert.Equal("00", Caja.Sql("SELECT STRCODRES FROM TDA_BN_RES WHERE NNUMCOMPROBANTE = " + cobrado));
+            object recibo = Caja.Sql("SELECT DOCUMENTO FROM TDA_RECIBOS_SERV WHERE TIPO = 'RBN' AND ID_TRANS = '" + cobrado + "'");
+            Assert.Equal(5000m, Convert.ToDecimal(Caja.Sql("SELECT TOTAL FROM TDA_RECIBOS_SERV WHERE DOCUMENTO = " + recibo)));
+            Assert.Contains("Cliente: Cliente " + id, Convert.ToString(Caja.Sql("SELECT TDA_F_TEXTO_RECIBO_SERV(" + recibo + ", 5030) FROM DUAL")));
 
-            // Reversed: marked on the request, and at the bank the receipt is owed again.
-            Assert.Equal("L" + id, Caja.Sql("SELECT REVERSADO_POR FROM TDA_BN_REQ WHERE NNUMCOMPROBANTE = " + comprobante));
-            Transaccion t = Banco.Value.BuscarTransaccion(empresa, 1, int.Parse(comprobante));
-            Assert.Equal("2", t.Estado);
-            Assert.Equal(5000m, viejo.Pendiente);
+            // Reversed: marked on the request, and at the bank the receipt was owed again (and then paid).
+            Assert.Equal("L" + id, Caja.Sql("SELECT REVERSADO_POR FROM TDA_BN_REQ WHERE NNUMCOMPROBANTE = " + reversado));
+            Assert.Equal("2", Banco.Value.BuscarTransaccion(empresa, 1, int.Parse(reversado)).Estado);
+            Assert.Equal(0m, viejo.Pendiente);
+
+            // The shift's report counts what was collected: neither the reversed payment nor the refused one.
+            Assert.Equal(new[] { cobrado }, reporte.Rows.Cast<DataRow>().Select(r => r["COMPROBANTE"].ToString()).ToArray());
+            Assert.Equal("5000", encabezado.Rows[0]["TOTAL"]);
         }
 
         [Fact]

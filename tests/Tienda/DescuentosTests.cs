@@ -129,7 +129,8 @@ namespace Tests.Tienda
 
             Assert.Empty(vistos);
             Assert.Equal(113m, totales[0]);
-            Assert.Equal(101.70m, totales[1]);
+            // 101.70, in whole colones as the order's total is kept
+            Assert.Equal(102m, totales[1]);
         }
 
         [Fact]
@@ -160,7 +161,7 @@ namespace Tests.Tienda
 
             Assert.Empty(vistos);
             Assert.Contains("15", maximo);
-            Assert.Equal(146.70m, total);
+            Assert.Equal(147m, total);
         }
 
         [Fact]
@@ -214,7 +215,7 @@ namespace Tests.Tienda
             }, Respuestas(Otro));
 
             Assert.Empty(vistos);
-            Assert.Equal(new object[] { 90.40m, 10.40m, 113m }, visto);
+            Assert.Equal(new object[] { 90m, 10.40m, 113m }, visto);
         }
 
         [Fact]

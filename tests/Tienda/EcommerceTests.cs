@@ -81,7 +81,7 @@ namespace Tests.Tienda
         {
             bool hecho = false, impreso = false;
             string[] antes = Tests.Impresion.PdfPrinter.Jobs();
-            ConImprimirBat(() =>
+            Caja.ConImprimirBat(() =>
             {
                 Ui.Run(() =>
                 {

@@ -69,18 +69,28 @@ namespace Tests.Tienda
 
         /// <summary>
         /// An invoice issued today (number = its document), of this customer, shift, vendor, total and balance,
-        /// paid in cash (payment type 3) for what is not on credit.
+        /// paid in cash (payment type 3) for what is not on credit, on a receipt of the shift as the payment screen
+        /// posts it.
         /// </summary>
         private static long Factura(long? socio, long? jornada, string vendedor, decimal total, decimal saldo = 0)
         {
             long documento = Convert.ToInt64(Caja.Sql("SELECT WMS_S_DOCUMENTO.NEXTVAL FROM DUAL"));
+            string turno = jornada?.ToString() ?? "NULL";
             Caja.Sql(string.Format(CultureInfo.InvariantCulture,
                 "INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, TIPO_DOCUMENTO, SITUACION, SERIE, NO_DOCUMENTO, FECHA_EMISION, TOTAL, SALDO, USUARIO1, CREADO_POR, CAJA, JORNADA) VALUES ({0}, {1}, 'F', 3, 'L', '{0}', SYSDATE, {2}, {3}, '{4}', '{4}', 1, {5})",
-                documento, socio?.ToString() ?? "NULL", total, saldo, vendedor, jornada?.ToString() ?? "NULL"));
+                documento, socio?.ToString() ?? "NULL", total, saldo, vendedor, turno));
             if (total > saldo)
+            {
+                long recibo = Convert.ToInt64(Caja.Sql("SELECT WMS_S_DOCUMENTO.NEXTVAL FROM DUAL"));
+                Caja.Sql(string.Format(CultureInfo.InvariantCulture,
+                    "INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, TIPO_DOCUMENTO, TOTAL, DOCUMENTO_PADRE, USUARIO1, CREADO_POR, CAJA, JORNADA) VALUES ({0}, {1}, 'R', {2}, {3}, '{4}', '{4}', 1, {5})",
+                    recibo, socio?.ToString() ?? "NULL", total - saldo, documento, vendedor, turno));
                 Caja.Sql(string.Format(CultureInfo.InvariantCulture,
                     "INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, TIPO_PAGO, LINEA, VALOR, PAGADO, TASA_CAMBIO, VALOR_MONEDA, FECHA) VALUES ({0}, 3, 1, {1}, {1}, 1, {1}, SYSDATE)",
-                    documento, total - saldo));
+                    recibo, total - saldo));
+                Caja.Sql(string.Format(CultureInfo.InvariantCulture,
+                    "INSERT INTO DOC_ABONO_DOCUMENTOS (RECIBO, DOCUMENTO, VALOR, TIPO_DOCUMENTO) VALUES ({0}, {1}, {2}, 'F')", recibo, documento, total - saldo));
+            }
             return documento;
         }
 

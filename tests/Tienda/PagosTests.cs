@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
 using RallaTor.BLL;
 using RallaTor.DAL;
 using RallaTor.GUI;
@@ -16,6 +17,7 @@ using RallaTor.Tienda.MainForms.Forms;
 using Tests.Impresion;
 using Tests.SolveRo;
 using Xunit;
+using static Tests.Tienda.Caja;
 
 namespace Tests.Tienda
 {
@@ -66,29 +68,9 @@ namespace Tests.Tienda
             Caja.Sql("INSERT INTO TDA_TALONARIOS (CAJA, SERIE, NUMERO_INICIAL, NUMERO_FINAL, ACTUAL, ACTIVO) VALUES (1, '" + id + "', 1, " + final + ", " + usadas + ", 'S')");
         }
 
-        private static void Escanear(frmMainPOS pos, string codigo)
-        {
-            pos.pos.ctlAddSkus1.txtSku.Text = codigo;
-            pos.pos.ctlAddSkus1.txtSku_KeyPress(null, new KeyPressEventArgs((char)Keys.Enter));
-        }
-
         private static decimal Numero(object valor)
         {
             return Convert.ToDecimal(valor);
-        }
-
-        /// <summary>The tender control that a key opened in the payment panel.</summary>
-        private static T Panel<T>(frmPayments f) where T : Control
-        {
-            return Caja.Field<PanelControl>(f, "panelControl3").Controls.OfType<T>().Single();
-        }
-
-        /// <summary>Types an amount in the cash control's amount row and presses Enter.</summary>
-        private static void Efectivo(frmPayments f, decimal monto)
-        {
-            Caja.Tecla(f, Keys.F3);
-            ctlCash efectivo = Panel<ctlCash>(f);
-            Caja.Teclear(efectivo, efectivo.rowMONTO.Properties.RowEdit, monto.ToString(CultureInfo.CurrentCulture));
         }
 
         /// <summary>
@@ -224,6 +206,54 @@ namespace Tests.Tienda
                 "1.00 Camisa 1130.00 1130.00", "1.00 Faja 500.00 500.00", "Total: 1630.00", "Efectivo 1630.00",
                 "Vuelto: 370.00", "MIL SEISCIENTOS TREINTA CON", "00/100"
             }, PdfPrinter.Impreso(antes));
+        }
+
+        [Fact]
+        public void UnTotalConCentimosSeRedondeaAUnidadesYSePagaExacto()
+        {
+            Caja.Cajero(id);
+            string tele = Producto("Tele", 8900m, 13m);
+            string cable = Producto("Cable", 282.50m, 13m);
+            Talonario(1000, 0);
+            object total = null;
+
+            decimal pedido = Cobrando(pos => { Escanear(pos, tele); Escanear(pos, cable); }, f =>
+            {
+                total = f.rowTotal.Properties.Value;
+                Efectivo(f, Numero(total));
+                Caja.Tecla(f, Keys.F12);
+            });
+
+            Assert.Empty(vistos);
+            Assert.Equal(9183m, Numero(total));
+            Assert.Equal(9183m, Numero(Caja.Sql("SELECT TOTAL FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido + " AND TIPO_DOCUMENTO = 'F'")));
+        }
+
+        [Fact]
+        public void LaGarantiaDeUnProductoVendidoPasaALaFacturaConSuSerieYSeImprime()
+        {
+            Caja.Cajero(id);
+            string tele = Producto("Tele", 8900m, 13m);
+            Caja.Sql("UPDATE WMS_SKUS SET MESES_GARANTIA = 12 WHERE SKU_ALTERNO = '" + tele + "'");
+            Talonario(1000, 0);
+            string[] antes = PdfPrinter.Jobs();
+
+            decimal pedido = Cobrando(pos => Escanear(pos, tele), f =>
+            {
+                Efectivo(f, 8900m);
+                Caja.Tecla(f, Keys.F12);
+            }, Paso<frmGarantias>(g =>
+            {
+                ((System.Data.DataTable)Caja.Field<GridControl>(g, "gcGarantias").DataSource).Rows[0]["SERIE"] = "SN" + id;
+                Caja.Tecla(g, Keys.F12);
+            }));
+
+            Assert.Equal(new[] { "Asegúrese que la impresora tenga lista la garantía a imprimir para continuar" }, vistos);
+            object factura = Caja.Sql("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido + " AND TIPO_DOCUMENTO = 'F'");
+            Assert.Equal("SN" + id, Caja.Sql("SELECT GROUP_CONCAT(SERIE) FROM WMS_GARANTIAS WHERE DOCUMENTO IN (" + pedido + ", " + factura + ")"));
+            Assert.Equal(Numero(factura), Numero(Caja.Sql("SELECT DOCUMENTO FROM WMS_GARANTIAS WHERE SERIE = 'SN" + id + "'")));
+            // The invoice's ticket and the certificate.
+            Assert.Contains("Serie: SN" + id, PdfPrinter.Impreso(antes).Concat(PdfPrinter.Impreso(antes)));
         }
 
         [Fact]

@@ -36,12 +36,9 @@ namespace Tests.Tienda
         /// </summary>
         protected long Factura(string cajero, long jornada, string subtipo, string serie, string numero, decimal precio)
         {
-            long sku = 700000000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000000L;
+            string sku = Producto(precio).Substring(1);
             long documento = Convert.ToInt64(Caja.Sql("SELECT WMS_S_DOCUMENTO.NEXTVAL FROM DUAL"));
             decimal impuesto = Math.Round(precio - precio / 1.13m, 2);
-            Caja.Sql(string.Format(CultureInfo.InvariantCulture,
-                "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, PRECIO, PORC_IMPUESTO, DESCUENTO_MAXIMO, ESTADO) VALUES ({0}, 'P{0}', 'Producto {0}', {1}, 13, 0, 'A')",
-                sku, precio));
             Caja.Sql(string.Format(CultureInfo.InvariantCulture,
                 "INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, TIPO_DOCUMENTO, SUBTIPO_DOCUMENTO, SERIE, NO_DOCUMENTO, FECHA_EMISION, TOTAL, SALDO, SITUACION, CREADO_POR, CAJA, JORNADA) " +
                 "VALUES ({0}, 1, 'F', '{1}', '{2}', '{3}', SYSDATE, {4}, 0, 3, '{5}', 1, {6})",
@@ -52,8 +49,8 @@ namespace Tests.Tienda
             // Paid in cash (3) on a receipt of the shift that pays the invoice, as the payment screen posts it.
             long recibo = Convert.ToInt64(Caja.Sql("SELECT WMS_S_DOCUMENTO.NEXTVAL FROM DUAL"));
             Caja.Sql(string.Format(CultureInfo.InvariantCulture,
-                "INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, TIPO_DOCUMENTO, FECHA_EMISION, TOTAL, SALDO, SITUACION, CREADO_POR, CAJA, JORNADA, DOCUMENTO_PADRE) " +
-                "VALUES ({0}, 1, 'R', SYSDATE, {1}, 0, 3, '{2}', 1, {3}, {4})",
+                "INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, TIPO_DOCUMENTO, FECHA_EMISION, TOTAL, SALDO, CREADO_POR, CAJA, JORNADA, DOCUMENTO_PADRE) " +
+                "VALUES ({0}, 1, 'R', SYSDATE, {1}, 0, '{2}', 1, {3}, {4})",
                 recibo, precio, cajero, jornada, documento));
             Caja.Sql(string.Format(CultureInfo.InvariantCulture,
                 "INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, TIPO_PAGO, LINEA, VALOR, PAGADO, TASA_CAMBIO, MONEDA, VALOR_MONEDA, FECHA) VALUES ({0}, 3, 1, {1}, {1}, 1, 1, {1}, SYSDATE)",
@@ -63,27 +60,22 @@ namespace Tests.Tienda
             return documento;
         }
 
+        /// <summary>A product of this price (tax included, 13%); returns the code it is scanned by.</summary>
+        protected static string Producto(decimal precio)
+        {
+            long sku = 700000000000L + Math.Abs(Guid.NewGuid().GetHashCode()) % 100000000000L;
+            Caja.Sql(string.Format(CultureInfo.InvariantCulture,
+                "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, PRECIO, PORC_IMPUESTO, DESCUENTO_MAXIMO, ESTADO) VALUES ({0}, 'P{0}', 'Producto {0}', {1}, 13, 0, 'A')",
+                sku, precio));
+            return "P" + sku;
+        }
+
         /// <summary>A shift of the cashier open on register 1.</summary>
         protected static long Jornada(string cajero)
         {
             long jornada = Convert.ToInt64(Caja.Sql("SELECT TDA_S_JORNADA.NEXTVAL FROM DUAL"));
             Caja.Sql("INSERT INTO TDA_JORNADAS (JORNADA, CAJA, USUARIO, ESTADO, FECHA_APERTURA, MONTO_APERTURA) VALUES (" + jornada + ", 1, '" + cajero + "', 'A', SYSDATE, 0)");
             return jornada;
-        }
-
-        /// <summary>
-        /// Runs the steps with imprimir.bat where the program starts it, beside itself (Application.StartupPath):
-        /// under the test runner that is beside the runner, where the one the build ships is put for as long as
-        /// the steps run.
-        /// </summary>
-        protected static void ConImprimirBat(Action pasos)
-        {
-            string bat = Path.Combine(Application.StartupPath, "imprimir.bat");
-            bool puesto = !File.Exists(bat);
-            if (puesto)
-                System.Diagnostics.Process.Start("ln", "-s \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "imprimir.bat") + "\" \"" + bat + "\"").WaitForExit();
-            try { pasos(); }
-            finally { if (puesto) File.Delete(bat); }
         }
 
         /// <summary>

@@ -193,15 +193,10 @@ namespace Tests.Tienda
         [Fact]
         public void UnDepositoConLaTarjetaLeidaEnElPinPadAcreditaLaCuentaYQuedaRegistrado()
         {
-            // The program starts imprimir.bat beside itself (Application.StartupPath): beside the runner, for this test.
-            string bat = Path.Combine(Application.StartupPath, "imprimir.bat");
-            bool puesto = !File.Exists(bat);
-            if (puesto)
-                System.Diagnostics.Process.Start("ln", "-s \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "imprimir.bat") + "\" \"" + bat + "\"").WaitForExit();
             object documento = null;
             List<object[]> reporte = null;
-            Guion guion;
-            try
+            Guion guion = null;
+            Caja.ConImprimirBat(() =>
             {
                 guion = EnRapibac(
                     f => { Convenio(f, "13", "14"); Tecla(f, Keys.F1); },
@@ -226,12 +221,7 @@ namespace Tests.Tienda
                     },
                     f => Tecla(f, Keys.Escape));
                 Assert.Equal(2, Impresiones(documento, 2));
-            }
-            finally
-            {
-                if (puesto)
-                    File.Delete(bat);
-            }
+            });
 
             Assert.Contains(guion.Mensajes, m => m.Contains("Deposito realizado con éxito"));
             Assert.Equal(15000m, cuenta.Saldo);
@@ -350,19 +340,22 @@ namespace Tests.Tienda
         }
 
         [Fact]
-        public void UnDepositoReversadoDevuelveElSaldoYQuedaAnulado()
+        public void UnDepositoReversadoDevuelveElSaldoYQuedaAnuladoConSuRecibo()
         {
             object consecutivo = null;
-            Guion guion = EnRapibac(
+            string[] antes = null;
+            Guion guion = null;
+            Caja.ConImprimirBat(() => guion = EnRapibac(
                 f => { Convenio(f, "13", "14"); Tecla(f, Keys.F1); },
                 f => { Deposito(f, "109870654", "2500", "2500"); Tecla(f, Keys.F2); },
                 f =>
                 {
                     consecutivo = Caja.Sql("SELECT MAX(CONSECUTIVO) FROM TDA_BAC_MOVIMIENTOS WHERE JORNADA = " + Jornada());
                     Assert.Equal(12500m, cuenta.Saldo);
+                    antes = Tests.Impresion.PdfPrinter.Jobs();
                     Reversar(() => consecutivo)(f);
                 },
-                f => Tecla(f, Keys.Escape));
+                f => Tecla(f, Keys.Escape)));
 
             Assert.Contains(guion.Mensajes, m => m.Contains("Reversion realizada con éxito"));
             Assert.Contains(guion.Mensajes, m => m.Contains("JUAN PEREZ MORA") && m.Contains("2500"));
@@ -370,6 +363,12 @@ namespace Tests.Tienda
             Assert.True(Banco("DEPO").Reversado);
             Assert.Equal("R", Caja.Sql("SELECT ESTADO FROM TDA_BAC_MOVIMIENTOS WHERE CONSECUTIVO = " + consecutivo));
             Assert.Equal("L" + id, Caja.Sql("SELECT REVERSADO_POR FROM TDA_RECIBOS_SERV WHERE TIPO = 'RBC' AND ID_TRANS = '" + consecutivo + "'"));
+            // the reversal's receipt in its format (3046), printed
+            Assert.NotNull(Tests.Impresion.PdfPrinter.DelTexto(consecutivo + ".txt", antes));
+            string texto = Convert.ToString(Caja.Sql("SELECT TDA_F_TEXTO_RECIBO_SERV(" + consecutivo + ", 3046) FROM DUAL"));
+            Assert.Contains("REVERSION RAPIBAC", texto);
+            Assert.Contains("Recibo: " + consecutivo, texto);
+            Assert.Contains("Total: 2500.00", texto);
         }
 
         [Fact]

@@ -111,7 +111,7 @@ namespace Tests.Tienda
             long documento = Factura(cajero, Jornada(cajero), "E", serie, "1701", 113m);
             bool impreso = false;
             string[] antes = Tests.Impresion.PdfPrinter.Jobs();
-            ConImprimirBat(() =>
+            Caja.ConImprimirBat(() =>
             {
                 Ui.Run(() =>
                 {
@@ -257,6 +257,43 @@ namespace Tests.Tienda
             Assert.Equal(new[] { "CERTIFICADO DE GARANTÍA", "Garantía: " + numero, "Factura: " + serie + "-4001", "Cliente: CONSUMIDOR FINAL",
                                  "Producto: Producto " + sku, "Vence: " + DateTime.Today.AddMonths(12).ToString("dd/MM/yyyy") }, garantia);
             Assert.Equal(2m, Convert.ToDecimal(Caja.Sql("SELECT COUNT(1) FROM TDA_BITACORA_REIMPRESION WHERE DOCUMENTO = " + documento)));
+        }
+
+        [Fact]
+        public void LasGarantiasDeUnaFacturaSeListanConF11YLaElegidaSeReimprime()
+        {
+            string cajero = Caja.Cajero(id);
+            long documento = Factura(cajero, Jornada(cajero), "", serie, "6001", 113m);
+            object sku = Caja.Sql("SELECT SKU FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + documento);
+            Caja.Sql("UPDATE WMS_SKUS SET MESES_GARANTIA = 12 WHERE SKU = " + sku);
+            // The invoice's warranty as invoicing makes it, with the serial that the warranty dialog saves.
+            RallaTor.Utils.QueryParams qp = new RallaTor.Utils.QueryParams();
+            qp.AddReplaceParam("DOCUMENTO", documento.ToString());
+            RallaTor.GUI.CApp.bll.ExecuteSql("GenerarGarantiasdeProducto", qp, "PDV");
+            object garantia = Caja.Sql("SELECT GARANTIA FROM WMS_GARANTIAS WHERE DOCUMENTO = " + documento);
+            qp = new RallaTor.Utils.QueryParams();
+            qp.AddReplaceParam("GARANTIA", garantia.ToString());
+            qp.AddReplaceParam("SERIE", "SN" + serie);
+            qp.AddReplaceParam("PLACA", "");
+            RallaTor.GUI.CApp.bll.ExecuteSql("ActualizarGarantia", qp, "PDV");
+            string[] antes = Tests.Impresion.PdfPrinter.Jobs();
+            int listadas = 0;
+            Ui.Run(() =>
+            {
+                frmRePrinting consola = Consola("clave" + id);
+                Caja.Tecla(consola, Keys.F11);
+                Caja.Field<DevExpress.XtraVerticalGrid.Rows.MultiEditorRow>(consola, "merFactura").PropertiesCollection[0].Value = serie;
+                Caja.Teclear(consola, Caja.Field<DevExpress.XtraEditors.Repository.RepositoryItem>(consola, "txtFactGar"), "6001");
+                listadas = Caja.Field<RallaTor.Model.PDV.DsGarantias>(consola, "dsGarantias1").TDA_V_GARANTIAS_X_FACTURA.Count;
+                Clic(consola, "btnPrintWarranty");
+                Caja.Cerrar();
+                return 0;
+            }, Respuestas(Otra));
+
+            Assert.Empty(vistos);
+            Assert.Equal(1, listadas);
+            Assert.Equal(new[] { "GARANTIA", "Garantia: " + garantia, "Producto: " + sku + " Producto " + sku, "Serie: SN" + serie },
+                Tests.Impresion.PdfPrinter.Impreso(antes));
         }
 
         [Fact]

@@ -12,7 +12,7 @@ namespace RallaTor.Tienda.MainForms.Forms.FacturaElect
     /// <summary>
     /// The customer of the electronic invoice (the receiver that Hacienda knows, table FE_CLIENTES):
     /// the caller puts the identification in mIdentificacion and shows the form; the cashier creates
-    /// the customer, corrects its data or picks another one (Frm_FE_Buscar_Proveedor). When it is
+    /// the customer, corrects its data or types another identification. When it is
     /// saved, mCon_Datos is true and mIdentificacion holds the saved identification (digits only);
     /// when the form is left without saving, mCon_Datos is false.
     /// </summary>
@@ -30,7 +30,6 @@ namespace RallaTor.Tienda.MainForms.Forms.FacturaElect
         private ComboBox cbxTipoIdentificacion;
         private LabelControl lblIdentificacion;
         private TextEdit txtIdentificacion;
-        private SimpleButton btnBuscar;
         private LabelControl lblNombre;
         private TextEdit txtNombre;
         private LabelControl lblCorreo;
@@ -196,24 +195,6 @@ namespace RallaTor.Tienda.MainForms.Forms.FacturaElect
                 txtCorreo.Focus();
         }
 
-        private void btnBuscar_Click(object sender, EventArgs e)
-        {
-            using (Frm_FE_Buscar_Proveedor buscar = new Frm_FE_Buscar_Proveedor())
-            {
-                if (buscar.ShowDialog(this) == DialogResult.OK && buscar.mIdentificacion != string.Empty)
-                {
-                    try
-                    {
-                        CargarCliente(SoloDigitos(buscar.mIdentificacion));
-                    }
-                    catch (Exception ex)
-                    {
-                        CApp.ShowMessage(ex.Message, "Cliente - Factura Electrónica", true);
-                    }
-                }
-            }
-        }
-
         private void txtIdentificacion_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
@@ -256,9 +237,6 @@ namespace RallaTor.Tienda.MainForms.Forms.FacturaElect
         {
             switch (e.KeyCode)
             {
-                case Keys.F2:
-                    btnBuscar.PerformClick();
-                    break;
                 case Keys.F12:
                     btnAceptar.PerformClick();
                     break;
@@ -287,7 +265,6 @@ namespace RallaTor.Tienda.MainForms.Forms.FacturaElect
             this.cbxTipoIdentificacion = new System.Windows.Forms.ComboBox();
             this.lblIdentificacion = new DevExpress.XtraEditors.LabelControl();
             this.txtIdentificacion = new DevExpress.XtraEditors.TextEdit();
-            this.btnBuscar = new DevExpress.XtraEditors.SimpleButton();
             this.lblNombre = new DevExpress.XtraEditors.LabelControl();
             this.txtNombre = new DevExpress.XtraEditors.TextEdit();
             this.lblCorreo = new DevExpress.XtraEditors.LabelControl();
@@ -368,18 +345,6 @@ namespace RallaTor.Tienda.MainForms.Forms.FacturaElect
             this.txtIdentificacion.Size = new System.Drawing.Size(230, 26);
             this.txtIdentificacion.TabIndex = 2;
             this.txtIdentificacion.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtIdentificacion_KeyDown);
-            // 
-            // btnBuscar
-            // 
-            this.btnBuscar.AllowFocus = false;
-            this.btnBuscar.Appearance.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Bold);
-            this.btnBuscar.Appearance.Options.UseFont = true;
-            this.btnBuscar.Location = new System.Drawing.Point(438, 86);
-            this.btnBuscar.Name = "btnBuscar";
-            this.btnBuscar.Size = new System.Drawing.Size(110, 34);
-            this.btnBuscar.TabIndex = 3;
-            this.btnBuscar.Text = "[F2] Buscar";
-            this.btnBuscar.Click += new System.EventHandler(this.btnBuscar_Click);
             // 
             // lblNombre
             // 
@@ -481,7 +446,6 @@ namespace RallaTor.Tienda.MainForms.Forms.FacturaElect
             this.Controls.Add(this.lblCorreo);
             this.Controls.Add(this.txtNombre);
             this.Controls.Add(this.lblNombre);
-            this.Controls.Add(this.btnBuscar);
             this.Controls.Add(this.txtIdentificacion);
             this.Controls.Add(this.lblIdentificacion);
             this.Controls.Add(this.cbxTipoIdentificacion);
