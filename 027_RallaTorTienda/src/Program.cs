@@ -161,6 +161,7 @@ namespace RallaTor.Tienda
             FrmLogin = frm1;
 
             CApp.InitSkinsDesigners();
+            Application.Idle += new EventHandler(LoginTakesKeysBack);
             Application.Run(FrmLogin);
 
         }
@@ -197,6 +198,19 @@ namespace RallaTor.Tienda
             FrmLogin.Show();
             // A log-in left shown behind the screen takes the keys back (Mono leaves them with the hidden screen).
             FrmLogin.Activate();
+        }
+
+        /// <summary>
+        /// Under Mono with no window manager nothing gives the keys back to the log-in when a window shown over it
+        /// closes: when the log-in is the only window shown and none of its controls has the focus, it takes them.
+        /// </summary>
+        private static void LoginTakesKeysBack(object sender, EventArgs e)
+        {
+            foreach (Form form in Application.OpenForms)
+                if (form != FrmLogin && form.Visible)
+                    return;
+            if (FrmLogin.Visible && !FrmLogin.ContainsFocus && FrmLogin.ActiveControl != null)
+                FrmLogin.ActiveControl.Focus();
         }
     }
 }

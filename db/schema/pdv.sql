@@ -548,15 +548,17 @@ BEGIN
   RETURN 'N';
 END;
 //
--- A prepayment: a receipt (R) of the shift with no invoice, paid in cash, whose balance is the amount.
+-- A prepayment: a receipt (R) of the shift with no invoice, paid in cash, whose balance is the amount; numbered
+-- by its document in the series of the register's invoice book.
 CREATE OR REPLACE PROCEDURE POS_P_PAGO_ANTICIPADO(p_socio NUMBER, p_monto NUMBER, p_usuario VARCHAR2,
                                                   p_caja NUMBER, p_jornada NUMBER) AS
   v_recibo NUMBER;
 BEGIN
   v_recibo := WMS_S_DOCUMENTO.NEXTVAL;
-  INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, TIPO_DOCUMENTO, SITUACION, TOTAL, SALDO, FECHA_EMISION,
+  INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SERIE, NO_DOCUMENTO, SOCIO, TIPO_DOCUMENTO, SITUACION, TOTAL, SALDO, FECHA_EMISION,
                               USUARIO1, CREADO_POR, CAJA, JORNADA)
-  VALUES (v_recibo, p_socio, 'R', 3, p_monto, p_monto, SYSDATE, p_usuario, p_usuario, p_caja, p_jornada);
+  VALUES (v_recibo, (SELECT MIN(SERIE) FROM TDA_TALONARIOS WHERE CAJA = p_caja AND NVL(ACTIVO, 'S') = 'S'), v_recibo,
+          p_socio, 'R', 3, p_monto, p_monto, SYSDATE, p_usuario, p_usuario, p_caja, p_jornada);
   INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, TIPO_PAGO, LINEA, VALOR, PAGADO, TASA_CAMBIO, VALOR_MONEDA, FECHA)
   VALUES (v_recibo, 3, 1, p_monto, p_monto, 1, p_monto, SYSDATE);
 END;
@@ -585,7 +587,8 @@ BEGIN
 END;
 //
 -- A consolidated invoice (FC) of a customer's invoices between two dates that are in no other one: its
--- total is theirs (dates as YYYY-MM-DD) and each invoice keeps its number. Nothing is made when there is none.
+-- total is theirs (dates as YYYY-MM-DD), its series that of the register's invoice book, and each invoice keeps its
+-- number. Nothing is made when there is none.
 CREATE OR REPLACE PROCEDURE POS_P_CONSOLIDAR_FACTURAS(p_socio NUMBER, p_desde VARCHAR2, p_hasta VARCHAR2, p_usuario VARCHAR2,
                                                       p_caja NUMBER, p_jornada NUMBER) AS
   v_total NUMBER;
@@ -598,9 +601,11 @@ BEGIN
     RETURN;
   END IF;
   v_consolidada := WMS_S_DOCUMENTO.NEXTVAL;
-  INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, TIPO_DOCUMENTO, SITUACION, TOTAL, NO_DOCUMENTO, FECHA_EMISION,
+  INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, TIPO_DOCUMENTO, SITUACION, TOTAL, SERIE, NO_DOCUMENTO, FECHA_EMISION,
                               CREADO_POR, CAJA, JORNADA)
-  VALUES (v_consolidada, p_socio, 'FC', 3, v_total, CAST(v_consolidada AS VARCHAR2(30)), SYSDATE, p_usuario, p_caja, p_jornada);
+  VALUES (v_consolidada, p_socio, 'FC', 3, v_total,
+          (SELECT MIN(SERIE) FROM TDA_TALONARIOS WHERE CAJA = p_caja AND NVL(ACTIVO, 'S') = 'S'),
+          CAST(v_consolidada AS VARCHAR2(30)), SYSDATE, p_usuario, p_caja, p_jornada);
   UPDATE WMS_DOCUMENTOS SET FACTURA_CONSOLIDADA = v_consolidada
    WHERE SOCIO = p_socio AND TIPO_DOCUMENTO = 'F' AND SITUACION = 3 AND FACTURA_CONSOLIDADA IS NULL
      AND TO_CHAR(FECHA_EMISION, 'YYYY-MM-DD') BETWEEN p_desde AND p_hasta;
@@ -912,7 +917,7 @@ CREATE TABLE IF NOT EXISTS TDA_PAGOS_CREDICUOTSEK (
 
 -- The SINPE Móvil transfers, ESTADO 'V' once linked to a document (SINPE_P_VINCULA_PAGO); the
 -- SINPE Móvil payment control records each payment taken as a pending one (ESTADO 'P') under the
--- order or the document a receipt pays, which the invoicing reads back (ObtCliente) to link it.
+-- order or the document a receipt pays, which the invoicing reads back, newest first (ObtCliente), to link it.
 CREATE SEQUENCE IF NOT EXISTS SINPE_S_PAGOS;
 
 DELIMITER //

@@ -26,6 +26,8 @@ namespace Tests.Tienda
         private readonly string id = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
         private readonly string log = Path.Combine(Path.GetTempPath(), "billeteras-" + Guid.NewGuid().ToString("N")) + "/";
         private readonly List<string> vistos = new List<string>();
+        /// <summary>How many times Cobrando presses F12 on the order.</summary>
+        private int cobros = 1;
 
         private static readonly System.Reflection.FieldInfo SistemaConfiguracion = typeof(System.Configuration.ConfigurationManager)
             .GetField("configSystem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
@@ -130,7 +132,8 @@ namespace Tests.Tienda
                     frmMainPOS pos = Caja.Facturacion(id);
                     Escanear(pos, producto);
                     decimal pedido = pos.Order;
-                    Caja.Tecla(pos, Keys.F12);
+                    for (int i = 0; i < cobros; i++)
+                        Caja.Tecla(pos, Keys.F12);
                     return pedido;
                 }
                 finally { Caja.Cerrar(); }
@@ -387,21 +390,30 @@ namespace Tests.Tienda
         }
 
         [Fact]
-        public void SinTransferenciaSinpeDelClienteNoSeFactura()
+        public void SinTransferenciaSinpeDelClienteNoSeFacturaYElPedidoSePagaConLaDeOtro()
         {
             Caja.Cajero(id);
             TipoPago("37", "SINPE Móvil");
             string producto = Producto(5650m);
             SinpeMovil.SinpeMovilHost sinpe = new SinpeMovil.SinpeMovilHost("http://127.0.0.1:8092/sinpe/", "sinpe", "sinpe");
             sinpe.Recibir("1" + id, 5000m);
+            string transferencia = sinpe.Recibir("2" + id, 5650m);
             sinpe.Start();
             try
             {
-                decimal pedido = Cobrando(producto, f => CobrarConSinpe(f, "1" + id), null);
+                // Refused, the payment is left with Esc; F12 again, and the payer who did transfer pays the same order.
+                cobros = 2;
+                decimal pedido = Cobrando(producto, f =>
+                {
+                    CobrarConSinpe(f, "1" + id);
+                    Assert.Equal(0m, Numero(Caja.Sql("SELECT COUNT(1) FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + f.DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO + " AND TIPO_DOCUMENTO = 'F'")));
+                    Caja.Tecla(f, Keys.Escape);
+                }, f => CobrarConSinpe(f, "2" + id));
 
                 Assert.Equal(new[] { "No hay una transferencia SINPE Móvil de 1" + id + " por 5,650.00 sin vincular" }, vistos);
                 Assert.Equal("P", Caja.Sql("SELECT ESTADO FROM SINPE_PAGOS WHERE CEDULA = '1" + id + "'"));
-                Assert.Equal(0m, Numero(Caja.Sql("SELECT COUNT(1) FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido + " AND TIPO_DOCUMENTO = 'F'")));
+                Assert.Equal(pedido.ToString(), sinpe.Documento(transferencia));
+                Assert.Equal(5650m, PagadoEnFactura(pedido, 37));
             }
             finally { sinpe.Stop(); }
         }

@@ -257,7 +257,8 @@ namespace Tests.Tienda
         {
             string codigo = Producto(50m, 0m);
             long socio = Nuevo();
-            string nit = (100000000L + socio % 900000000L).ToString();
+            // A legal entity: a 10-digit id, of type 02.
+            string nit = (3000000000L + socio % 1000000000L).ToString();
             Caja.Sql("INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, LIMITE_CREDITO, CLIENTE) VALUES (" + socio + ", '" + nit + "', 'CREDITO " + id + "', 1000, 'S')");
 
             decimal documento = Ui.Run(() => EnCaja(pos =>
@@ -287,7 +288,7 @@ namespace Tests.Tienda
 
             Assert.Equal(new[] { "Por favor cree el cliente para Hacienda", "Digite un correo electrónico válido" }, mensajes);
             Assert.Equal(socio + "|" + nit, Caja.Sql("SELECT CONCAT(SOCIO, '|', DIRECCION2) FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento));
-            Assert.Equal("CREDITO " + id + "|" + socio, Caja.Sql("SELECT CONCAT(NOMBRE, '|', SOCIO) FROM FE_CLIENTES WHERE IDENTIFICACION = '" + nit + "'"));
+            Assert.Equal("CREDITO " + id + "|" + socio + "|02", Caja.Sql("SELECT CONCAT(NOMBRE, '|', SOCIO, '|', TIPO_IDENTIFICACION) FROM FE_CLIENTES WHERE IDENTIFICACION = '" + nit + "'"));
         }
 
         [Fact]

@@ -199,6 +199,7 @@ namespace Tests.Tienda
                     Campo<ToolStripButton>(f, "btnBuscar").PerformClick();
                     Assert.Equal(Convert.ToString(orden), Campo<TextBox>(f, "txtidei").Text);
                     Assert.Equal("GG", Campo<TextBox>(f, "txtEstado").Text);
+                    Assert.Equal(2500m, Convert.ToDecimal(Campo<TextBox>(f, "txtmontoei").Text));
                     Clic(f, "sBtnEntregar");
                 },
                 f =>

@@ -41,6 +41,7 @@ namespace Tests.Tienda
         public void Dispose()
         {
             Caja.Sql("UPDATE TDA_JORNADAS SET ESTADO = 'C' WHERE USUARIO = '" + cajero + "'");
+            Caja.Sql("DELETE FROM TDA_TALONARIOS WHERE SERIE = '" + id + "'");
             Directory.Delete(log, true);
         }
 
@@ -57,6 +58,24 @@ namespace Tests.Tienda
             long jornada = Convert.ToInt64(Caja.Sql("SELECT TDA_S_JORNADA.NEXTVAL FROM DUAL"));
             Caja.Sql("INSERT INTO TDA_JORNADAS (JORNADA, CAJA, USUARIO, ESTADO, FECHA_APERTURA, MONTO_APERTURA) VALUES (" + jornada + ", 1, '" + cajero + "', 'A', SYSDATE, 0)");
             return jornada;
+        }
+
+        /// <summary>The invoice book of register 1 for this test, series id; it is taken away when the test ends.</summary>
+        private void Talonario()
+        {
+            Caja.Sql("INSERT INTO TDA_TALONARIOS (CAJA, SERIE, NUMERO_INICIAL, NUMERO_FINAL, ACTUAL, ACTIVO) VALUES (1, '" + id + "', 1, 1000, 0, 'S')");
+        }
+
+        /// <summary>The reprint console (Alt+F2) with this key pressed and this number typed in the tab it opened; returns the value call reads.</summary>
+        private T Reimprimiendo<T>(Keys tecla, string campo, string numero, Func<frmRePrinting, T> call)
+        {
+            return Entrando(Keys.Alt | Keys.F2, new Libreto(), login =>
+            {
+                frmRePrinting consola = Pantalla<frmRePrinting>();
+                Caja.Tecla(consola, tecla);
+                Caja.Teclear(consola, Caja.Field<DevExpress.XtraEditors.Repository.RepositoryItem>(consola, campo), numero);
+                return call(consola);
+            });
         }
 
         /// <summary>A customer of this NIT; returns its code.</summary>
@@ -241,6 +260,7 @@ namespace Tests.Tienda
         public void F8LlevaLaFacturaDeCreditoALaPantallaDePagosQueLaCobraEnUnReciboDeLaJornadaCuandoCubreSuSaldo()
         {
             long jornada = Jornada();
+            Talonario();
             string nit = "N" + id;
             long factura = Factura(Socio(nit), null, "OTRO", 200m, 200m);
             Libreto libreto = new Libreto(f =>
@@ -249,6 +269,7 @@ namespace Tests.Tienda
                 Pago(pago, Keys.F3, "ctlCash", 80m, Keys.F12);
                 Pago(pago, Keys.F3, "ctlCash", 120m, Keys.F12);
             });
+            string[] antes = Tests.Impresion.PdfPrinter.Jobs();
 
             List<string>[] filas = Entrando(Keys.F8, libreto, login =>
             {
@@ -265,6 +286,14 @@ namespace Tests.Tienda
             Assert.Equal(new[] { "Seleccione la factura a cobrar", "El total de la factura es mayor al total abonado" }, libreto.Mensajes);
             Assert.Equal(0m, Valor("SELECT SALDO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + factura));
             Assert.Equal("3:80.00 3:120.00 = 200.00", Recibo(factura, jornada));
+
+            // The receipt is numbered by its document in the series of the register's invoice book: it prints so, and
+            // the reprint console finds it by that number (F10) and reprints it (F12).
+            string numero = Convert.ToInt64(Caja.Sql("SELECT MAX(RECIBO) FROM DOC_ABONO_DOCUMENTOS WHERE DOCUMENTO = " + factura)).ToString();
+            Assert.Contains("Recibo: " + id + "-" + numero, Tests.Impresion.PdfPrinter.Impreso(antes));
+            antes = Tests.Impresion.PdfPrinter.Jobs();
+            Reimprimiendo(Keys.F10, "repRecibo", numero, consola => { Caja.Tecla(consola, Keys.F12); return 0; });
+            Assert.Contains("Recibo: " + id + "-" + numero, Tests.Impresion.PdfPrinter.Impreso(antes));
         }
 
         [Fact]
@@ -305,6 +334,7 @@ namespace Tests.Tienda
         public void F7RegistraElPagoAnticipadoDelClienteYNoDeUnNitDesconocido()
         {
             long jornada = Jornada();
+            Talonario();
             string nit = "N" + id;
             long socio = Socio(nit);
             Libreto libreto = new Libreto();
@@ -323,6 +353,8 @@ namespace Tests.Tienda
             Assert.Equal(new[] { "No existe un cliente con ese NIT", "Pago anticipado registrado" }, libreto.Mensajes);
             Assert.Equal(new[] { nit + " 300.0000" }, filas);
             Assert.Equal(300m, Valor("SELECT SUM(SALDO) FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'R' AND DOCUMENTO_PADRE IS NULL AND SOCIO = " + socio + " AND JORNADA = " + jornada));
+            // numbered by its document in the series of the register's invoice book
+            Assert.Equal(id, Caja.Sql("SELECT SERIE FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'R' AND NO_DOCUMENTO = DOCUMENTO AND SOCIO = " + socio));
         }
 
         #endregion
@@ -357,6 +389,7 @@ namespace Tests.Tienda
         public void AltF1ConsolidaLasFacturasDelClienteUnaSolaVez()
         {
             Jornada();
+            Talonario();
             string nit = "N" + id;
             long socio = Socio(nit);
             long primera = Factura(socio, null, "OTRO", 100m);
@@ -380,6 +413,10 @@ namespace Tests.Tienda
             Assert.Equal(new[] { "No existe un cliente con ese NIT", "Facturas consolidadas", "No hay facturas que consolidar" }, libreto.Mensajes);
             object consolidada = Caja.Sql("SELECT MAX(FACTURA_CONSOLIDADA) FROM WMS_DOCUMENTOS WHERE DOCUMENTO IN (" + primera + ", " + segunda + ") HAVING COUNT(DISTINCT FACTURA_CONSOLIDADA) = 1 AND COUNT(FACTURA_CONSOLIDADA) = 2");
             Assert.Equal(150m, Valor("SELECT TOTAL FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'FC' AND DOCUMENTO = " + consolidada));
+            // It has the series of the register's invoice book, in which the reprint console finds it by its number (F9).
+            string numero = Convert.ToString(Caja.Sql("SELECT NO_DOCUMENTO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + consolidada));
+            Assert.Equal(id, Reimprimiendo(Keys.F9, "txtFacturaFC", numero, consola =>
+                Convert.ToString(Caja.Field<DevExpress.XtraVerticalGrid.Rows.MultiEditorRow>(consola, "multiEditorRow2").PropertiesCollection[0].Value)));
         }
 
         #endregion

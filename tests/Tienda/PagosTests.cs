@@ -227,6 +227,8 @@ namespace Tests.Tienda
             Assert.Empty(vistos);
             Assert.Equal(9183m, Numero(total));
             Assert.Equal(9183m, Numero(Caja.Sql("SELECT TOTAL FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido + " AND TIPO_DOCUMENTO = 'F'")));
+            // Each line's price, rounded to cents, and its tax still add up to the product's price.
+            Assert.Equal("282.5000 8900.0000", Caja.Sql("SELECT GROUP_CONCAT(L.PRECIO_UNITARIO + L.IMPUESTO ORDER BY L.LINEA DESC SEPARATOR ' ') FROM WMS_SKUS_X_DOCUMENTO L, WMS_DOCUMENTOS F WHERE L.DOCUMENTO = F.DOCUMENTO AND F.DOCUMENTO_PADRE = " + pedido + " AND F.TIPO_DOCUMENTO = 'F'"));
         }
 
         [Fact]

@@ -284,6 +284,13 @@ namespace RallaTor.Tienda.MainForms.Forms
             consecutivoDocRecibo = Convert.ToDecimal(CApp.GetSequence("WMS_S_DOCUMENTO"));
 
             newWMS_DOCUMENTOSRow.DOCUMENTO = consecutivoDocRecibo;
+            // The receipt is numbered by its document, in the series of the register's invoice book.
+            newWMS_DOCUMENTOSRow.NO_DOCUMENTO = consecutivoDocRecibo.ToString();
+            QueryParams qpSerie = new QueryParams();
+            qpSerie.AddReplaceParam("CAJA", Helpers.ObjToStr(Program.Caja));
+            object serie = CApp.bll.GetSingleValue("SerieTalonario", qpSerie, "PDV");
+            if (serie != null && serie != DBNull.Value)
+                newWMS_DOCUMENTOSRow.SERIE = serie.ToString();
             newWMS_DOCUMENTOSRow.SOCIO = socio;
             newWMS_DOCUMENTOSRow.TIPO_DOCUMENTO = "R";
             newWMS_DOCUMENTOSRow.TOTAL = pValue;

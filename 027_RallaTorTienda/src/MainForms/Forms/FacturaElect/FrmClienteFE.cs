@@ -176,6 +176,11 @@ namespace RallaTor.Tienda.MainForms.Forms.FacturaElect
         private void FrmClienteFE_Load(object sender, EventArgs e)
         {
             vCon_Datos = false;
+            // The translation empties the combos: the identification types are put back after it.
+            object[] tipos = new object[cbxTipoIdentificacion.Items.Count];
+            cbxTipoIdentificacion.Items.CopyTo(tipos, 0);
+            CApp.TraducirForm(this);
+            cbxTipoIdentificacion.Items.AddRange(tipos);
             try
             {
                 CargarCliente(SoloDigitos(vIdentificacion));
@@ -184,7 +189,6 @@ namespace RallaTor.Tienda.MainForms.Forms.FacturaElect
             {
                 CApp.ShowMessage(ex.Message, "Cliente - Factura Electrónica", true);
             }
-            CApp.TraducirForm(this);
         }
 
         private void FrmClienteFE_Shown(object sender, EventArgs e)
