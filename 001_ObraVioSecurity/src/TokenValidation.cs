@@ -95,6 +95,14 @@ namespace ObraVio.Security
         private static MD5 md5 = new MD5CryptoServiceProvider();
         private static readonly IFormatProvider format = CultureInfo.GetCultureInfo("en-US");
 
+        private static byte[] ComputeMd5(byte[] data)
+        {
+            lock (md5)
+            {
+                return md5.ComputeHash(data);
+            }
+        }
+
         public static Boolean isAuthorizedBuy(string Seed, string ReloadID, string Amount, string Time, string token)
         {
             var guid = Guid.NewGuid();
@@ -102,7 +110,7 @@ namespace ObraVio.Security
             try
             {
                 tokenstring = string.Format(format, "{0}{1}{2}{3}", Time, Amount, ReloadID, Seed).Replace(".00", string.Empty).Replace(".0", string.Empty);
-                return Convert.ToBase64String(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(tokenstring))) == token;
+                return Convert.ToBase64String(ComputeMd5(System.Text.Encoding.UTF8.GetBytes(tokenstring))) == token;
             }
             catch (Exception e) { }
             return false;
@@ -115,7 +123,7 @@ namespace ObraVio.Security
             try
             {
                 tokenstring = string.Format(format, "{0}{1}", queryObject.Time, Seed).Replace(".00", string.Empty).Replace(".0", string.Empty);
-                return Convert.ToBase64String(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(tokenstring))) == token;
+                return Convert.ToBase64String(ComputeMd5(System.Text.Encoding.UTF8.GetBytes(tokenstring))) == token;
             }
             catch (Exception e) { }
             return false;
@@ -130,7 +138,7 @@ namespace ObraVio.Security
             {
                 Time = ((DateTime.UtcNow).Subtract(dtOrigin).TotalSeconds).ToString().Replace(".00", string.Empty).Replace(".0", string.Empty);
                 tokenstring = string.Format(format, "{0}{1}{2}{3}", Time, buyObject.Amount, buyObject.ReloadID, buyObject.Seed).Replace(".00", string.Empty).Replace(".0", string.Empty);
-                token = Convert.ToBase64String(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(tokenstring)));
+                token = Convert.ToBase64String(ComputeMd5(System.Text.Encoding.UTF8.GetBytes(tokenstring)));
             }
             catch (Exception e) { return string.Empty; }
             return token;
@@ -145,7 +153,7 @@ namespace ObraVio.Security
             {
                 Time = ((DateTime.UtcNow).Subtract(dtOrigin).TotalSeconds).ToString().Replace(".00", string.Empty).Replace(".0", string.Empty);
                 tokenstring = string.Format(format, "{0}{1}", Time, query.Seed).Replace(".00", string.Empty).Replace(".0", string.Empty);
-                token = Convert.ToBase64String(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(tokenstring)));
+                token = Convert.ToBase64String(ComputeMd5(System.Text.Encoding.UTF8.GetBytes(tokenstring)));
             }
             catch (Exception e) { return string.Empty; }
             return token;
@@ -153,7 +161,7 @@ namespace ObraVio.Security
 
         public static string CreateSeed(string texto)
         {
-            var hashedString = BitConverter.ToString(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(texto))).Replace("-", string.Empty);
+            var hashedString = BitConverter.ToString(ComputeMd5(System.Text.Encoding.UTF8.GetBytes(texto))).Replace("-", string.Empty);
             return sha1_hash(hashedString);
         }
 
