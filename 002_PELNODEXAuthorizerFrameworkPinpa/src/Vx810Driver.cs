@@ -313,37 +313,43 @@ namespace PELNODEX.Authorizer.Framework.Pinpad
                 if (openPort())
                 {
                     StringBuilder outputData = new StringBuilder();
-                    outputData.Append("02");           //command code 1 = '02',
-                    outputData.Append((string)position.ToString()); // 1 = master key memory position
-                    outputData.Append(masterKey);
-
-                    writePort(formatStringToSend(outputData));      //command 1
-                    //Esperar el ACK del PINPAD
-                    if (waitACK())
+                    try
                     {
-                        //Recibir respuesta a commando
-                        if (waitData())
+                        outputData.Append("02");           //command code 1 = '02',
+                        outputData.Append((string)position.ToString()); // 1 = master key memory position
+                        outputData.Append(masterKey);
+
+                        writePort(formatStringToSend(outputData));      //command 1
+                        //Esperar el ACK del PINPAD
+                        if (waitACK())
                         {
-                            // The reply must echo "02" plus the position in uppercase hex at
-                            // readedData[1..3]. Position 3 expects "023". A reply shorter than 4
-                            // characters throws in Substring and ends in the catch.
-                            string strResponse = "02" + position.ToString("X");
-                            if (readedData.Substring(1, 3) == strResponse)
+                            //Recibir respuesta a commando
+                            if (waitData())
                             {
-                                // ACK only on a matching reply. On a mismatch, neither ACK nor NAK
-                                // is sent.
-                                sendACK();
-                                returnCode = true;
+                                // The reply must echo "02" plus the position in uppercase hex at
+                                // readedData[1..3]. Position 3 expects "023". A reply shorter than 4
+                                // characters throws in Substring and ends in the catch.
+                                string strResponse = "02" + position.ToString("X");
+                                if (readedData.Substring(1, 3) == strResponse)
+                                {
+                                    // ACK only on a matching reply. On a mismatch, neither ACK nor NAK
+                                    // is sent.
+                                    sendACK();
+                                    returnCode = true;
+                                }
+                                else
+                                    error = "Formato de mensaje inválido desde el PINPAD";
                             }
                             else
-                                error = "Formato de mensaje inválido desde el PINPAD";
+                                error = "Error en la lectura de datos desde el PINPAD";
                         }
                         else
-                            error = "Error en la lectura de datos desde el PINPAD";
+                            error = "Error de comunicación con el PINPAD";
                     }
-                    else
-                        error = "Error de comunicación con el PINPAD";
-                    closePort();
+                    finally
+                    {
+                        closePort();
+                    }
                 }
             }
             catch (Exception ex)
@@ -459,47 +465,53 @@ namespace PELNODEX.Authorizer.Framework.Pinpad
                 if (openPort())
                 {
                     StringBuilder outputData = new StringBuilder();
-                    // Fields are the card number, a 0x1C separator, then the working key, followed
-                    // by the fixed option codes below.
-                    outputData.Append("Z62" + '.' + cardNumber + (char)0x1C + workingKey);
-                    outputData.Append("04");        //Pinblock ANSI X9.8
-                    outputData.Append("12");
-                    outputData.Append("Y");
-                    // Each message is padded to at least 16 characters and closed with 0x1C,
-                    // except the last one.
-                    outputData.Append((string.Format("{0,-16}", message1)) + (char)0x1C);
-                    outputData.Append((string.Format("{0,-16}", message2)) + (char)0x1C);
-                    outputData.Append(string.Format("{0,-16}", procesingMessage));
-                    writePort(formatStringToSend(outputData));          //WithSeparator2
-                    //Esperar el ACK del PINPAD
-                    if (waitACK())
+                    try
                     {
-                        //Recibir respuesta a commando
-                        if (waitData())
+                        // Fields are the card number, a 0x1C separator, then the working key, followed
+                        // by the fixed option codes below.
+                        outputData.Append("Z62" + '.' + cardNumber + (char)0x1C + workingKey);
+                        outputData.Append("04");        //Pinblock ANSI X9.8
+                        outputData.Append("12");
+                        outputData.Append("Y");
+                        // Each message is padded to at least 16 characters and closed with 0x1C,
+                        // except the last one.
+                        outputData.Append((string.Format("{0,-16}", message1)) + (char)0x1C);
+                        outputData.Append((string.Format("{0,-16}", message2)) + (char)0x1C);
+                        outputData.Append(string.Format("{0,-16}", procesingMessage));
+                        writePort(formatStringToSend(outputData));          //WithSeparator2
+                        //Esperar el ACK del PINPAD
+                        if (waitACK())
                         {
-                            // "71." may appear anywhere in the reply. Only its presence is
-                            // checked, not its position.
-                            if (readedData.IndexOf("71.") >= 0)
+                            //Recibir respuesta a commando
+                            if (waitData())
                             {
-                                // The PIN block is read as 16 characters starting at index 9. A
-                                // shorter reply throws, so neither ACK nor NAK is sent, and the
-                                // method returns false.
-                                pinBlock = readedData.Substring(9, 16);
-                                returnCode = true;
-                                sendACK();
+                                // "71." may appear anywhere in the reply. Only its presence is
+                                // checked, not its position.
+                                if (readedData.IndexOf("71.") >= 0)
+                                {
+                                    // The PIN block is read as 16 characters starting at index 9. A
+                                    // shorter reply throws, so neither ACK nor NAK is sent, and the
+                                    // method returns false.
+                                    pinBlock = readedData.Substring(9, 16);
+                                    returnCode = true;
+                                    sendACK();
+                                }
+                                else
+                                {
+                                    sendNAK();
+                                    error = "Formato de mensaje inválido desde el PINPAD";
+                                }
                             }
                             else
-                            {
-                                sendNAK();
-                                error = "Formato de mensaje inválido desde el PINPAD";
-                            }
+                                error = "Error en la lectura de datos desde el PINPAD";
                         }
                         else
-                            error = "Error en la lectura de datos desde el PINPAD";
+                            error = "Error de comunicación con el PINPAD";
                     }
-                    else
-                        error = "Error de comunicación con el PINPAD";
-                    closePort();
+                    finally
+                    {
+                        closePort();
+                    }
                 }
             }
             catch (Exception ex)
@@ -558,111 +570,117 @@ namespace PELNODEX.Authorizer.Framework.Pinpad
                 if (openPort())
                 {
                     StringBuilder outputData = new StringBuilder();
-                    outputData.Append("Q4" + '0' + '.');
-                    outputData.Append("0000"); //host tpdu
-                    outputData.Append("00");   //wait step 2
-                    outputData.Append("00");   //display transaction approved
-                    // track 2, trak1, chn, lf4dgt, card brand on pinpad, en lugar del numero de plazos enviar el monto de la venta
-                    outputData.Append(stringFunctions.formatString(magMessage, 16, ' ', TextAlignement.Center));
-                    // The amount is right aligned in 16 characters, sent where this command's
-                    // layout otherwise takes the number of installments.
-                    outputData.Append(stringFunctions.formatString(amountMessage, 16, ' ', TextAlignement.Right));
-                    // pedir llave de magstripe
-                    if (magStripeWK.Length > 0)
-                    { 
-                        // Fixed layout assumes a 32-character key and a one-digit index. The key
-                        // length is not checked, and an index of 10 or more adds a digit that
-                        // shifts every later field.
-                        outputData.Append(magStripeWK);
-                        outputData.Append(magStripeMKIndex.ToString());
-                    }
-                    else
-                    { 
-                        // With no key, 32 zeros and index "0" keep the field the same width, so
-                        // the fields after it stay in place.
-                        outputData.Append("00000000000000000000000000000000");
-                        outputData.Append("0");
-                    }
-                    // empty separator
-                    outputData.Append('0');
-                    // get pinblock?
-                    if (getPin)
+                    try
                     {
-                        outputData.Append("1");
-                        outputData.Append(pinBlockWK);
-                        outputData.Append(pinBlockMKIndex.ToString());
-                    }
-                    else
-                    {
-                        outputData.Append("0");
-                        // Same zero filler when no PIN is wanted, after the "0" flag, keeping the
-                        // PIN-key field at a fixed width.
-                        outputData.Append("00000000000000000000000000000000");
-                        outputData.Append("0");
-                    }
-                    // pin message
-                    outputData.Append(stringFunctions.formatString(pinMessage, 16, ' ', TextAlignement.Center));
-
-                    writePort(formatStringToSend(outputData));
-                    //Esperar el ACK del PINPAD
-                    if (waitACK())
-                    {
-                        //Recibir respuesta a commando
-                        if (waitData())
-                        {
-                            // The reply code "81." sits at positions 1 to 3, and a one-character
-                            // result code follows at position 4. Only "0" is parsed.
-                            if (readedData.Substring(1, 3) == "81.")
-                            {
-                                errorCode = readedData.Substring(4, 1);
-                                if (errorCode == "0")
-                                {
-                                    string[] responseValues;
-                                    // Drops the first 6 and the last 2 characters, then splits on
-                                    // 0x1C. Example: a 50-character reply splits indices 6 to 47.
-                                    // At least 8 fields are needed, or 11 when getPin is set. With
-                                    // fewer, the index throws, earlier fields stay assigned, and
-                                    // no ACK is sent.
-                                    responseValues = readedData.Substring(6, readedData.Length  - 8).Split('\x1C');
-                                    
-                                    // Trailing NUL padding is removed from the tracks only.
-                                    track2 = responseValues[0].TrimEnd('\x00');
-                                    track1 = responseValues[1].TrimEnd('\x00');
-                                    cardHolderName = responseValues[2];
-                                    lastFourDigits = responseValues[3];
-                                    // Only the last four digits are kept. With four of them the
-                                    // result is 20 characters, whatever the real card length.
-                                    cardNumber = "XXXXXXXXXXXXXXXX" + lastFourDigits;
-                                    cardBrand = responseValues[4];
-                                    cardBrandAbb = responseValues[5];
-                                    cardType = responseValues[6];
-                                    cardExpDate = responseValues[7];
-                                    
-                                    if (getPin)
-                                    {
-                                        // Fields 8 and 9 are not read. The PIN block is field 10
-                                        // without its first two characters.
-                                        pinBlock = responseValues[10].Substring(2);
-                                    }
-                                    returnCode = true;
-                                }
-                                // ACK goes out for any "81." reply. With a nonzero errorCode,
-                                // returnCode stays false and error is not set, so callers must
-                                // read errorCode.
-                                sendACK();
-                            }
-                            else
-                            {
-                                sendNAK();
-                                error = "Formato de mensaje inválido desde el PINPAD";
-                            }
+                        outputData.Append("Q4" + '0' + '.');
+                        outputData.Append("0000"); //host tpdu
+                        outputData.Append("00");   //wait step 2
+                        outputData.Append("00");   //display transaction approved
+                        // track 2, trak1, chn, lf4dgt, card brand on pinpad, en lugar del numero de plazos enviar el monto de la venta
+                        outputData.Append(stringFunctions.formatString(magMessage, 16, ' ', TextAlignement.Center));
+                        // The amount is right aligned in 16 characters, sent where this command's
+                        // layout otherwise takes the number of installments.
+                        outputData.Append(stringFunctions.formatString(amountMessage, 16, ' ', TextAlignement.Right));
+                        // pedir llave de magstripe
+                        if (magStripeWK.Length > 0)
+                        { 
+                            // Fixed layout assumes a 32-character key and a one-digit index. The key
+                            // length is not checked, and an index of 10 or more adds a digit that
+                            // shifts every later field.
+                            outputData.Append(magStripeWK);
+                            outputData.Append(magStripeMKIndex.ToString());
                         }
                         else
-                            error = "Error en la lectura de datos desde el PINPAD";
+                        { 
+                            // With no key, 32 zeros and index "0" keep the field the same width, so
+                            // the fields after it stay in place.
+                            outputData.Append("00000000000000000000000000000000");
+                            outputData.Append("0");
+                        }
+                        // empty separator
+                        outputData.Append('0');
+                        // get pinblock?
+                        if (getPin)
+                        {
+                            outputData.Append("1");
+                            outputData.Append(pinBlockWK);
+                            outputData.Append(pinBlockMKIndex.ToString());
+                        }
+                        else
+                        {
+                            outputData.Append("0");
+                            // Same zero filler when no PIN is wanted, after the "0" flag, keeping the
+                            // PIN-key field at a fixed width.
+                            outputData.Append("00000000000000000000000000000000");
+                            outputData.Append("0");
+                        }
+                        // pin message
+                        outputData.Append(stringFunctions.formatString(pinMessage, 16, ' ', TextAlignement.Center));
+
+                        writePort(formatStringToSend(outputData));
+                        //Esperar el ACK del PINPAD
+                        if (waitACK())
+                        {
+                            //Recibir respuesta a commando
+                            if (waitData())
+                            {
+                                // The reply code "81." sits at positions 1 to 3, and a one-character
+                                // result code follows at position 4. Only "0" is parsed.
+                                if (readedData.Substring(1, 3) == "81.")
+                                {
+                                    errorCode = readedData.Substring(4, 1);
+                                    if (errorCode == "0")
+                                    {
+                                        string[] responseValues;
+                                        // Drops the first 6 and the last 2 characters, then splits on
+                                        // 0x1C. Example: a 50-character reply splits indices 6 to 47.
+                                        // At least 8 fields are needed, or 11 when getPin is set. With
+                                        // fewer, the index throws, earlier fields stay assigned, and
+                                        // no ACK is sent.
+                                        responseValues = readedData.Substring(6, readedData.Length  - 8).Split('\x1C');
+                                    
+                                        // Trailing NUL padding is removed from the tracks only.
+                                        track2 = responseValues[0].TrimEnd('\x00');
+                                        track1 = responseValues[1].TrimEnd('\x00');
+                                        cardHolderName = responseValues[2];
+                                        lastFourDigits = responseValues[3];
+                                        // Only the last four digits are kept. With four of them the
+                                        // result is 20 characters, whatever the real card length.
+                                        cardNumber = "XXXXXXXXXXXXXXXX" + lastFourDigits;
+                                        cardBrand = responseValues[4];
+                                        cardBrandAbb = responseValues[5];
+                                        cardType = responseValues[6];
+                                        cardExpDate = responseValues[7];
+                                    
+                                        if (getPin)
+                                        {
+                                            // Fields 8 and 9 are not read. The PIN block is field 10
+                                            // without its first two characters.
+                                            pinBlock = responseValues[10].Substring(2);
+                                        }
+                                        returnCode = true;
+                                    }
+                                    // ACK goes out for any "81." reply. With a nonzero errorCode,
+                                    // returnCode stays false and error is not set, so callers must
+                                    // read errorCode.
+                                    sendACK();
+                                }
+                                else
+                                {
+                                    sendNAK();
+                                    error = "Formato de mensaje inválido desde el PINPAD";
+                                }
+                            }
+                            else
+                                error = "Error en la lectura de datos desde el PINPAD";
+                        }
+                        else
+                            error = "Error de comunicación con el PINPAD";
                     }
-                    else
-                        error = "Error de comunicación con el PINPAD";
-                    closePort();
+                    finally
+                    {
+                        closePort();
+                    }
                 }
             }
             catch (Exception ex)
