@@ -49,9 +49,9 @@ namespace PELNODEX.Authorizer.Framework.XmlOperator
             if (node != null)
             {
                 node.InnerText = value;
-                // InnerXml replaces the text set above and parses value as markup, so a value that
-                // is not well-formed throws here.
-                node.InnerXml = value;
+                // InnerXml replaces the text set above with value escaped, so it is stored as
+                // plain text.
+                node.InnerXml = System.Security.SecurityElement.Escape(value);
             }
         }
 
