@@ -941,12 +941,12 @@ namespace RallaTor.BLL
         }
         public DataSet getConnTypedDataSet(Type dsType, String tableName, String connName)
         {
-            if (defaultConnName != null)
+            if (connName != null)
             {
                 return getConnTypedDataSet(dsType, tableName, connName, (QueryParams)null, (String)null);
             }
             else
-                throw new Exception("No hay conexión por default");
+                throw new Exception("No hay conexión establecida");
         }
         public DataSet getConnTypedDataSet(Type dsType, String tableName, String connName, QueryParams pList)
         {
