@@ -10,8 +10,8 @@ namespace RallaTor.BLL.PDV
     public class PDV
     {
 	    /// <summary>
-	    /// These statics are shared by every caller, so two concurrent calls to Facturacion
-	    /// overwrite each other's datasets.
+	    /// These statics are shared by every caller, so calls to Facturacion are serialized
+	    /// to keep them from overwriting each other's datasets.
 	    /// </summary>
 	    private static BLLServer    bll;
         private static DsPDV DsFactura;
@@ -21,6 +21,7 @@ namespace RallaTor.BLL.PDV
         private static DsPDV DsVale;
         private static DsPDV DsVale2;
         private static decimal? Jornada;
+        private static readonly object FacturacionLock = new object();
         
         public PDV() 
         {
@@ -83,11 +84,11 @@ namespace RallaTor.BLL.PDV
                 pars.AddReplaceParam("MONTO", DsRecibo.PAGO_ANTICIPADO[0].MONTO.ToString());
                 bll.ExecuteSql("CobrarPagoAnticipado", pars, "PDV");
             }
-            if (DsPedido.WMS_DOCUMENTOS.Count > 0)
+            if (DsPedido.WMS_DOCUMENTOS.Count > 0 && DsFactura.WMS_DOCUMENTOS.Count > 0)
             {
                 QueryParams pars = new QueryParams();
-                // The invoice number is read from DsFactura, so an order with an empty invoice
-                // dataset throws here and rolls the whole save back.
+                // The invoice number is read from DsFactura, so these procedures run only when
+                // an invoice is saved with the order.
                 pars.AddReplaceParam("DOCUMENTO", DsFactura.WMS_DOCUMENTOS[0].DOCUMENTO.ToString());
                 bll.ExecuteSql("wms_p_ponderar_precio", pars, "PDV");
                 bll.ExecuteSql("wms_p_documentos.procesar_facturas_in", pars, "PDV");
@@ -115,6 +116,7 @@ namespace RallaTor.BLL.PDV
         /// </summary>
         public static void Facturacion(BLLServer bllInstance, IDAL dalInstance, ref object[] pArgs)
         {
+            lock (FacturacionLock)
             try
             {
                 dalInstance.BeginTransaction();
