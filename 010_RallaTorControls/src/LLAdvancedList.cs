@@ -218,7 +218,8 @@ namespace RallaTor.Controls
             dlg = new dlgAdvancedList();
 
             dlg.dataView = DataBindings["EditValue"].DataSource as DataView;
-            // Unlike the dialog path, the table is not cleared here before the query.
+            // As in the dialog path, the table is cleared here before the query.
+            dlg.dataView.Table.Clear();
             dlg.llToolbar.SetDataBinding(dlg.dataView);
 
             dlg.Grid.DataSource = dlg.dataView;
