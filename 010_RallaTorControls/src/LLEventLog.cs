@@ -100,6 +100,7 @@ namespace RallaTor.Controls
         {
             // A failed load is retried on every write.
             if (!loaded) LoadConfig();
+            if (!loaded) return;
 
             if (state.ToUpper() != "OFF")
             {
