@@ -16,8 +16,8 @@ namespace RallaTor.Controls
         private object oldTag;        
 
         /// <summary>
-        /// Copy of the caller's QueryParams taken before GetRow adds its condition, so they can be
-        /// put back afterwards.
+        /// The caller's QueryParams, kept while GetRow queries with a copy that carries its condition,
+        /// so they can be put back afterwards.
         /// </summary>
         private QueryParams oldExternPList;
 
@@ -253,14 +253,15 @@ namespace RallaTor.Controls
 			}
 			else
 			{
-                this.oldExternPList = this.externPList.Clone();
+                this.oldExternPList = this.externPList;
+                this.externPList = this.externPList.Clone();
 
-                // This changes the caller's own QueryParams object; the clone taken above is what
-                // gets restored.
+                // The condition is added to the clone; the caller's own object is what gets restored.
                 this.externPList.AddRecursiveConditionParam(QueryParams.PredefinedTags.AllToolbarsTag, "AND", edField, "=", edValue);
 			}
 
             dlg.dataView = actEditor.DataBindings["EditValue"].DataSource as DataView;
+            dlg.dataView.Table.Clear();
             dlg.llToolbar.SetDataBinding(dlg.dataView);
             dlg.llToolbar.Open(bllInstance, connectionName, externPList);
 
