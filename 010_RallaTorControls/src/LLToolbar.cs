@@ -1039,6 +1039,7 @@ namespace RallaTor.Controls
                 if (dataSource != null && eh != null)
                 {
                     CManager.PositionChanged -= eh;
+                    eh = null;
                 }
             }
         }
@@ -1864,7 +1865,7 @@ namespace RallaTor.Controls
                             }
                             else
                             {
-                                dataSet.RejectChanges();
+                                MessageBox.Show("No se pudieron guardar algunos registros.", "Error al guardar", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                             }
                         } catch (Exception ex)
                         {
