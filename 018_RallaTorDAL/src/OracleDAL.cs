@@ -124,7 +124,7 @@ namespace RallaTor.DAL
 			try
 			{
 				RegistryKey rk = Registry.LocalMachine;
-				rk = rk.OpenSubKey( @"Software\Telbefen", true );
+				rk = rk.OpenSubKey( @"Software\Telbefen", false );
 				// The default value covers a key that exists without DalPath. A missing key makes
 				// rk null, and the catch turns that into an empty string.
 				dir = rk.GetValue("DalPath",Application.StartupPath + "\\").ToString();
@@ -195,10 +195,16 @@ namespace RallaTor.DAL
 				// released afterwards. The connection is then closed so the next outermost
 				// BeginTransaction reopens it.
 				OracleConnection tmpConnection = this.activeTrans.Connection;
-				activeTrans.Commit();
-				if ((tmpConnection.State & ConnectionState.Open)!= 0 )
-					tmpConnection.Close();
-				activeTrans = null;
+				try
+				{
+					activeTrans.Commit();
+				}
+				finally
+				{
+					if ((tmpConnection.State & ConnectionState.Open)!= 0 )
+						tmpConnection.Close();
+					activeTrans = null;
+				}
 			}		
 		}
 		
@@ -234,9 +240,11 @@ namespace RallaTor.DAL
             oraAdp.RowUpdating += new OracleRowUpdatingEventHandler(this.oraAdp_RowUpdating);
             oraAdp.RowUpdated += new OracleRowUpdatedEventHandler(this.oraAdp_RowUpdated);
             
+            bool inTrans = false;
             try
             {
                 this.BeginTransaction();
+                inTrans = true;
                 // Each non-null command is enlisted in the transaction. Oracle rejects commands on
                 // a connection with an open transaction unless they carry it.
                 if (oraAdp.DeleteCommand != null)
@@ -261,17 +269,19 @@ namespace RallaTor.DAL
                             }
                         }
                     }
+                    inTrans = false;
                     this.Rollback();
                 }
                 else
                 {
+                    inTrans = false;
                     this.Commit();
                 }
 
             }
             catch (Exception e)
             {
-                this.Rollback();
+                if (inTrans) this.Rollback();
                 EventLog.WriteLog("MESSAGES", e.Message);
                 // Only the message is kept; the original exception type and stack trace are
                 // dropped.
@@ -301,19 +311,22 @@ namespace RallaTor.DAL
         {
             int result = 0;
             EventLog.WriteLog("MESSAGES",sql);
+            bool inTrans = false;
             try
             {
                 this.BeginTransaction();
+                inTrans = true;
                 this.SingleCommand.CommandText = sql;
                 // The command must carry the active transaction or Oracle refuses to run it on
                 // this connection.
                 this.SingleCommand.Transaction = this.activeTrans;
                 result = this.adpSelect.SelectCommand.ExecuteNonQuery();
+                inTrans = false;
                 this.Commit();
             }
             catch (Exception e)
             {
-                this.Rollback();
+                if (inTrans) this.Rollback();
                 EventLog.WriteLog("MESSAGES", e.Message);
                 throw new Exception(e.Message);
             }
@@ -333,17 +346,20 @@ namespace RallaTor.DAL
         {
             object result = null;
             if (!hidden) EventLog.WriteLog("MESSAGES",sql);
+            bool inTrans = false;
             try
             {
                 this.BeginTransaction();
+                inTrans = true;
                 this.SingleCommand.CommandText = sql;
                 this.SingleCommand.Transaction = this.activeTrans;
                 result = this.adpSelect.SelectCommand.ExecuteScalar();
+                inTrans = false;
                 this.Commit();
             }
             catch (Exception e)
             {
-                this.Rollback();
+                if (inTrans) this.Rollback();
                 EventLog.WriteLog("MESSAGES", e.Message);
                 throw new Exception(e.Message);
             }
