@@ -52,12 +52,15 @@ public class CustomExceptionHandler
         CApp.EventLog.WriteLog(e);
 
         // For ORA-20000 messages, only the text between the code prefix and the next "ORA-" is
-        // shown as a translated warning. The slice starts at character 11. Its length is the index
-        // of that next "ORA-" minus 12, and it throws if no second "ORA-" follows. A thrown
+        // shown as a translated warning. The slice starts 11 characters after the code. It ends one
+        // character before that next "ORA-", or at the end of the message if none follows. A thrown
         // exception sends control to the fallback in OnThreadException.
         if (e.Message.IndexOf("ORA-20000") >= 0)
         {
-            CApp.ShowMessage(e.Message.Substring(11, (e.Message.IndexOf("ORA-", 11) - 12)), "Advertencia", true);
+            int start = Math.Min(e.Message.IndexOf("ORA-20000") + 11, e.Message.Length);
+            int next = e.Message.IndexOf("ORA-", start);
+            string text = next >= 0 ? e.Message.Substring(start, Math.Max(next - start - 1, 0)) : e.Message.Substring(start);
+            CApp.ShowMessage(text, "Advertencia", true);
             return DialogResult.OK;
         }
 
