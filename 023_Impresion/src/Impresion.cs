@@ -309,12 +309,12 @@ namespace Impresion
                 {
                     pos = p_texto.IndexOfAny(SeparadoresPalabras, 0);
                     // If there is no separator, the whole remaining text counts as one word (pos
-                    // becomes Length-1 and then Length after the increment). A one-character
-                    // remainder gives pos 0, which takes the exit branch.
+                    // becomes Length-1 and then Length after the increment). A leading separator
+                    // or a one-character remainder gives pos 0 and is taken as a one-character word.
                     if (pos < 0 && p_texto.Length > 0)
                         pos = p_texto.Length - 1;
 
-                    if (pos > 0)
+                    if (pos >= 0)
                     {
                         // The separator stays with the word, so rejoined text keeps its own
                         // spacing and punctuation.

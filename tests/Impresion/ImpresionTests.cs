@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Data.OracleClient;
 using Impresion;
 using RallaTor.BLL;
@@ -41,11 +42,11 @@ namespace Tests.Impresion
         }
 
         /// <summary>An invoice of two lines (one with a discount) and a cash payment, and its ticket format.</summary>
-        private void Factura()
+        private void Factura(string cafe = "Cafe molido")
         {
             Sql("INSERT INTO WMS_SOCIOS (SOCIO, NOMBRE) VALUES (:p0, 'Ana Gomez')", n);
             Sql("INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, SOCIO, TOTAL, SERIE, NO_DOCUMENTO, TIPO_DOCUMENTO) VALUES (:p0, :p0, 13.2, 'A', :p1, 'F')", n, n % 100000);
-            Sql("INSERT INTO WMS_SKUS (SKU, DESCRIPCION) VALUES (:p0, 'Cafe molido'), (:p1, 'Azucar')", n, n + 1);
+            Sql("INSERT INTO WMS_SKUS (SKU, DESCRIPCION) VALUES (:p0, :p2), (:p1, 'Azucar')", n, n + 1, cafe);
             Sql("INSERT INTO WMS_SKUS_X_DOCUMENTO (DOCUMENTO, LINEA, SKU, CANTIDAD, PRECIO_UNITARIO, IMPUESTO, DESCUENTO) VALUES (:p0, 1, :p0, 2, 5, 0.6, 1), (:p0, 2, :p1, 1, 3, 0, NULL)", n, n + 1);
             Sql("INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, LINEA, TIPO_PAGO, VALOR, PAGADO) VALUES (:p0, 1, 1, 13.2, 20)", n);
             // FORMATO, SECUENCIA, ALINEACION (Orientacion), VARIABLE, VALOR, LINEA_PADRE
@@ -110,6 +111,17 @@ namespace Tests.Impresion
                 "Vuelto: 6.80",
                 "TRECE CON 20/100" }, PdfPrinter.Impreso(antes));
             Assert.Equal(1m, Valor("SELECT IMPRESIONES FROM WMS_DOCUMENTOS WHERE DOCUMENTO = :p0", n));
+        }
+
+        [Fact]
+        public void UnaDescripcionConPuntosSuspensivosSePartePorPalabrasYNoDetieneLaImpresion()
+        {
+            Factura("Cafe... molido de altura");
+            string[] antes = PdfPrinter.Jobs();
+
+            Assert.True(System.Threading.Tasks.Task.Run(() => Impresion("pdf").ImprimirDocumento()).Wait(TimeSpan.FromSeconds(60)));
+
+            Assert.Equal(new[] { "2.00 Cafe... molido 5.60 10.20", "de altura" }, PdfPrinter.Impreso(antes).Skip(5).Take(2));
         }
 
         [Fact]
