@@ -114,6 +114,10 @@ namespace SolveRo
 		{
 			// OK needs a track, or a manual account of at least 5 characters plus a 4-character
 			// expiry. The same rule enables the button in TBxExpDate_TextChanged.
+			if (this.Track1Data == "" && this.Track2Data == "")
+			{
+				this.CardAccount = this.TBxAccount.Text.Trim();
+			}
 			if (!(this.Track1Data == "") || !(this.Track2Data == "") || (this.CardAccount.Length >= 5 && this.CardExpDate.Length == 4))
 			{
 				// A name parsed from Track 1 wins. The typed name is used only when none was
