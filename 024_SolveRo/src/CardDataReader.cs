@@ -16,8 +16,8 @@ namespace SolveRo
     {
         #region "Constructor"
         /// <summary>
-        /// Only PortName is set for a serial reader; the baud, data, stop and parity arguments are
-        /// accepted but not applied here, so the port keeps SerialPort defaults.
+        /// For a serial reader the port name and any non-empty baud, data, stop and parity
+        /// arguments are applied; empty ones leave the SerialPort defaults.
         /// </summary>
         private CardDataReader(string MSRType, string MSRName, Form frm, string _BaudRate, string _DataBits, string _StopBits, string _Parity)
         {
@@ -39,6 +39,14 @@ namespace SolveRo
                 case "SERIAL":
                     serialPort1 = new System.IO.Ports.SerialPort();
                     serialPort1.PortName = MSRName;
+                    if (!String.IsNullOrEmpty(_BaudRate))
+                        serialPort1.BaudRate = Convert.ToInt32(_BaudRate);
+                    if (!String.IsNullOrEmpty(_DataBits))
+                        serialPort1.DataBits = Convert.ToInt32(_DataBits);
+                    if (!String.IsNullOrEmpty(_StopBits))
+                        serialPort1.StopBits = (System.IO.Ports.StopBits)Enum.Parse(typeof(System.IO.Ports.StopBits), _StopBits, true);
+                    if (!String.IsNullOrEmpty(_Parity))
+                        serialPort1.Parity = (System.IO.Ports.Parity)Enum.Parse(typeof(System.IO.Ports.Parity), _Parity, true);
                     serialPort1.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(serialPort1_DataReceived);
                     break;
                 case "UPOS":
@@ -77,13 +85,16 @@ namespace SolveRo
                 _Instance = new CardDataReader(Global.MSRType, Global.ComPort, frm, Global.BaudRate, Global.DataBits, Global.StopBits, Global.Parity);
 			}
 
-            // For a keyboard reader every call adds another KeyPress handler, so calling twice
-            // with the same form feeds each key into the buffer twice.
+            // For a keyboard reader the KeyPress handler is attached at most once per form, so
+            // calling twice with the same form does not feed each key into the buffer twice.
             switch (Global.MSRType)
             {
                 case "KEYBOARD":
                     if (frm != null)
+                    {
+                        frm.KeyPress -= new KeyPressEventHandler(_Instance.CaptureCardData_KeyPress);
                         frm.KeyPress += new KeyPressEventHandler(_Instance.CaptureCardData_KeyPress);
+                    }
                     break;
             }
 			return _Instance;
