@@ -74,7 +74,7 @@ namespace SolveRo
         {
             // Here and in the next two methods, a zero Value leaves out the number entirely,
             // sending only ESC, '|' and the letter code.
-            return ESC + "|" + (Value != 0 ? Value.ToString() : "") + "lF";
+            return ESC + "|" + (Value != 0 ? Value.ToString() : "") + "uC";
         }
 
         public static string AlternateColor(int Value)
@@ -89,7 +89,7 @@ namespace SolveRo
 
         public static string ScaleVertically(int Value)
         {
-            return ESC + "|" + Value.ToString() + "sC";
+            return ESC + "|" + Value.ToString() + "vC";
         }
 
         public static string RBGColor(int R, int G, int B)
