@@ -411,7 +411,7 @@ namespace SolveRo
         }
 
         /// <summary>
-        /// Returns false when the ten counters summed here are all zero; BTnBatchClose_Click then
+        /// Returns false when the eleven counters summed here are all zero; BTnBatchClose_Click then
         /// stays off the settle page. Counts are zero-padded to three digits, so 7 shows as
         /// "(007)", and amounts use their kind's decimal places.
         /// </summary>
@@ -421,7 +421,7 @@ namespace SolveRo
             string _RTD = "";
             LBlDisplay.TextAlign = ContentAlignment.TopLeft;
             //@Credito
-            if ((Totals.CCSALESC + Totals.CCCASHC + Totals.DCLOYALTYC + Totals.DCPAYMENTC + Totals.DCREFUNDC + Totals.VDSALESC + Totals.VDREFUNDC + Totals.VDPAYMENTC + Totals.VDLOYALTYC + Totals.VDCASHBACKC) != 0)
+            if ((Totals.CCSALESC + Totals.CCCASHC + Totals.DCLOYALTYC + Totals.DCCASHBACKC + Totals.DCPAYMENTC + Totals.DCREFUNDC + Totals.VDSALESC + Totals.VDREFUNDC + Totals.VDPAYMENTC + Totals.VDLOYALTYC + Totals.VDCASHBACKC) != 0)
             {
                 // The loyalty label falls back to "PUNTOS" when no LoyaltyNAME is configured.
                 _RTE = "(" + Totals.DCLOYALTYC.ToString().PadLeft(3, '0') + ") " + (PWConfig.LoyaltyNAME == null ? "PUNTOS".PadRight(15) : PWConfig.LoyaltyNAME.PadRight(15)) + " " + ElvoTorUtils.FormatAmount(Totals.DCLOYALTYA, PWConfig.LoyaltyDPP);
@@ -763,6 +763,14 @@ namespace SolveRo
             // Stopped first so each timer run starts at most one sale; with neither track captured
             // nothing happens.
             TmrProcessSale.Enabled = false;
+            bool _SaleAllowed = PWConfig.EnabledTransaction.IndexOf('S') != -1
+                && (SecurityLevel == -1 || ("," + PWConfig.SalesSecurityLevels + ",").IndexOf("," + SecurityLevel.ToString() + ",") != -1);
+            if (!_SaleAllowed)
+            {
+                Track1Data = "";
+                Track2Data = "";
+                return;
+            }
             if (Track1Data != "" || Track2Data != "")
                 BTnSale_Click(null, null);
         }
@@ -1028,6 +1036,7 @@ namespace SolveRo
                             {
                                 Track1Data = "";
                                 Track2Data = "";
+                                this.Enabled = true;
                                 SettleWin.Dispose();
                                 // In settlement-only mode the form closes after a settlement.
                                 if (bOnlySettlement)
@@ -1103,7 +1112,7 @@ namespace SolveRo
                 }
                 else
                 {
-                    _Report += Reporter._PrintAuditReport(ref PWConfig, Merchant, MerchantNumber, TerminalNumber, PWConfig.Acquirers[0], _Acquirer);
+                    _Report += Reporter._PrintAuditReport(ref PWConfig, Merchant, MerchantNumber, TerminalNumber, AcquirerUtils.FindAcquirerByID(_Acquirer, ref PWConfig.Acquirers), _Acquirer);
                 }
                 ProgressWin.Dispose();
 
