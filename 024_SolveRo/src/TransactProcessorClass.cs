@@ -158,10 +158,10 @@ namespace SolveRo
                                 }
                                 if (fAmount.ShowDialog() == DialogResult.OK)
                                 {
-                                    // The entered tax is capped at MaxTaxPercentaje percent of the
-                                    // nAmount argument. For example, nAmount 100 and a cap of 15
-                                    // allow a tax of up to 15.
-                                    if (fAmount.nAmount <= ((double)(nAmount * CompleteTransaction.ISPtr.MaxTaxPercentaje) / 100))
+                                    // Once an issuer is selected, the entered tax is capped at
+                                    // MaxTaxPercentaje percent of the nAmount argument. For
+                                    // example, nAmount 100 and a cap of 15 allow a tax of up to 15.
+                                    if (CompleteTransaction.ISPtr == null || fAmount.nAmount <= ((double)(nAmount * CompleteTransaction.ISPtr.MaxTaxPercentaje) / 100))
                                     {
                                         iterate = true;
                                         CompleteTransaction.nTaxAmount = fAmount.nAmount;
