@@ -387,7 +387,10 @@ namespace RallaTor.Reports.BaseReports
                     }
                 }
                 else
-						m_objRep.BeforePrint += new PrintEventHandler(report_BeforePrint);
+                {
+                    m_objRep.BeforePrint -= new PrintEventHandler(report_BeforePrint);
+                    m_objRep.BeforePrint += new PrintEventHandler(report_BeforePrint);
+                }
 
                 switch (Proceso)
                 {
@@ -487,10 +490,17 @@ namespace RallaTor.Reports.BaseReports
                                 {
                                     ArrayList localBinding = new ArrayList();
                                     string tableRef = binding.DataMember.ToString();
-                                    // The first binding for a type takes the text before the first
-                                    // dot; a DataMember without a dot makes Substring throw, which
+                                    // The first binding for a type is resolved the same way; a
+                                    // DataMember without a dot makes Substring throw, which
                                     // is caught below.
-                                    localBinding.Add(tableRef.Substring(0, tableRef.IndexOf(".")));
+                                    string[] tableNames = tableRef.Split(".".ToCharArray());
+                                    if (tableNames.Length > 2)
+                                    {
+                                        DataRelation dr = ((DataSet)binding.DataSource).Relations[tableNames[tableNames.Length - 2]];
+                                        localBinding.Add(dr.ChildTable.TableName);
+                                    }
+                                    else
+                                        localBinding.Add(tableRef.Substring(0, tableRef.IndexOf(".")));
                                     bindings.Add(binding.DataSource.GetType(), localBinding);
                                 }
                             }
@@ -505,11 +515,11 @@ namespace RallaTor.Reports.BaseReports
                     DataSet ds = null;
                     foreach (FieldInfo fi in rep.GetType().GetFields(BindingFlags.Instance | BindingFlags.DeclaredOnly | BindingFlags.NonPublic))
                     {
-                        // The report's own DataSource is used as the target whenever any field has
-                        // the binding's type, matched by type name.
+                        // The report field that has the binding's type, matched by type name, is
+                        // used as the target.
                         if (fi.FieldType.ToString() == tBinding.ToString())
                         {
-                            ds = (DataSet)rep.DataSource;
+                            ds = (DataSet)fi.GetValue(rep);
                             break;
                         }
                     }
@@ -564,6 +574,7 @@ namespace RallaTor.Reports.BaseReports
 
         protected void ExecuteXRSubReport(XtraReport subReport)
         {
+            subReport.BeforePrint -= new PrintEventHandler(report_BeforePrint);
             subReport.BeforePrint += new PrintEventHandler(report_BeforePrint);
         }
 
