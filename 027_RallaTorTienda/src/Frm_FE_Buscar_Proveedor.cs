@@ -113,10 +113,10 @@ namespace RallaTor.Tienda
         {
             if (e.KeyChar == (char)Keys.Return)
             {
-                // Any non-digit character sends the text to the name search. Only all-digit text
-                // goes to the ID search. Empty text also takes the ID path, because Any is false
-                // on an empty string.
-                if (txt_Busqueda.Text.Any(x => !Char.IsNumber(x)))
+                // Any character other than a digit or dash sends the text to the name search. Only
+                // text of digits and dashes goes to the ID search. Empty text also takes the ID path,
+                // because Any is false on an empty string.
+                if (txt_Busqueda.Text.Any(x => !Char.IsNumber(x) && x != '-'))
                 {
                     mDatosReceptores();
                 }

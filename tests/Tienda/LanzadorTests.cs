@@ -568,6 +568,11 @@ namespace Tests.Tienda
                     Libreto.Campo<Control>(buscar, "txt_Busqueda").Text = identificacion.Substring(0, 6);
                     buscar.GetType().GetMethod("txt_Busqueda_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(buscar, new object[] { null, new KeyPressEventArgs((char)Keys.Return) });
+                    List<string> porId = Filas(buscar, "dgv_Buscar", "IDENTIFICACION").Where(i => i == identificacion).ToList();
+                    // An identification is also typed with its dashes, 3-101-...
+                    Libreto.Campo<Control>(buscar, "txt_Busqueda").Text = identificacion.Substring(0, 1) + "-" + identificacion.Substring(1, 3) + "-" + identificacion.Substring(4);
+                    buscar.GetType().GetMethod("txt_Busqueda_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(buscar, new object[] { null, new KeyPressEventArgs((char)Keys.Return) });
                     CApp.usuario = cajero;
                     var asignar = new frmAsignarClienteFEAsociaciones();
                     asignar.Init(null);
@@ -578,6 +583,7 @@ namespace Tests.Tienda
                         Filas(bitacora, "gridView1", "EMAIL").Where(u => u == cajero).ToList(),
                         Filas(depositos, "gvDepositos", "NO_DEPOSITO", "MONTO_COLONES").Where(d => d.StartsWith(deposito)).ToList(),
                         porNombre,
+                        porId,
                         Filas(buscar, "dgv_Buscar", "IDENTIFICACION").Where(i => i == identificacion).ToList(),
                         new List<string> { Libreto.Campo<cDatosDocumento>(asignar, "doc").Vendedor, pedido.VENDEDORES.Select("USUARIO = '" + cajero + "'").Length.ToString() }
                     };
@@ -593,8 +599,9 @@ namespace Tests.Tienda
             Assert.Equal(new[] { deposito + " 52000.00" }, vistas[1]);
             Assert.Equal(new[] { identificacion + " Proveedor " + id }, vistas[2]);
             Assert.Equal(new[] { identificacion }, vistas[3]);
+            Assert.Equal(new[] { identificacion }, vistas[4]);
             // A cashier who sells is the vendor the customer screen of an association order proposes.
-            Assert.Equal(new[] { cajero, "1" }, vistas[4]);
+            Assert.Equal(new[] { cajero, "1" }, vistas[5]);
         }
 
         #endregion
