@@ -44,7 +44,7 @@ namespace RallaTor.Tienda.MainForms.Controls
 
         private void ctlCash_Load(object sender, EventArgs e)
         {
-            if( DOC_PEDIDO != String.Empty)
+            if (!String.IsNullOrEmpty(DOC_PEDIDO))
             {
                 QueryParams p = new QueryParams();
                 p.AddReplaceParam("P_DOCUMENTO", DOC_PEDIDO);
@@ -234,7 +234,8 @@ namespace RallaTor.Tienda.MainForms.Controls
         private void lueMoneda_Leave(object sender, EventArgs e)
         {
             // Rate and Currency come from the FACTOR and MONEDA columns of the selected row only
-            // when the editor loses focus. Until then the previous rate applies.
+            // when the editor loses focus. Until then, or with no row selected, the previous rate applies.
+            if (((DevExpress.XtraEditors.LookUpEdit)sender).GetColumnValue("FACTOR") == null || ((DevExpress.XtraEditors.LookUpEdit)sender).GetColumnValue("MONEDA") == null) return;
             Rate = decimal.Parse(((DevExpress.XtraEditors.LookUpEdit)sender).GetColumnValue("FACTOR").ToString());
             Currency = decimal.Parse(((DevExpress.XtraEditors.LookUpEdit)sender).GetColumnValue("MONEDA").ToString());
 
