@@ -120,7 +120,7 @@ namespace RallaTor.Tienda.MainForms.Controls {
             if (pMonto == null || pMonto == DBNull.Value || Helpers.ObjToStr(pMonto) == string.Empty) {
                 CApp.ShowMessage(CApp.TraducirPalabra("Ingrese número de vale"), categoryRow1.Properties.Caption.ToString(), false);
                 Vgc.FocusedRow = rowVALE;
-            } else if (Convert.ToDecimal(pMonto) > valorOriginalVale) {
+            } else if (Convert.ToDecimal(pMonto) * this.Rate > valorOriginalVale) {
                 CApp.ShowMessage(CApp.TraducirPalabra("El monto a canjear no puede ser mayor al monto del vale"), categoryRow1.Properties.Caption.ToString(), false);
                 Vgc.FocusedRow = rowMONTO;
             } else {
@@ -166,8 +166,16 @@ namespace RallaTor.Tienda.MainForms.Controls {
             }
 
             // Runs after any new voucher has been issued and added to ValesGenerados. A result of
-            // -1 stops before the payment line is written.
-            if (frm.beforePay(pValue) == -1) return;
+            // -1 stops before the payment line is written and takes that voucher back.
+            if (frm.beforePay(pValue) == -1) {
+                if (pSaldo > 0) {
+                    decimal generado = frm.ValesGenerados[frm.ValesGenerados.Count - 1];
+                    frm.ValesGenerados.Remove(generado);
+                    foreach (System.Data.DataRow row in Program.FrmMainPos.DsVale.DOC_VALES.Select("VALE = " + generado))
+                        row.Delete();
+                }
+                return;
+            }
 
             // Both the voucher row and the invoice row are needed. Otherwise only messages are
             // shown and no payment is added.
