@@ -17,6 +17,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Ecommerce
         public static string numorden = "";
         public static string estado = "";
         private DataSet ds_datos = new DataSet();
+        private bool entregaCompleta = false;
 
         public FrmDetalleEcom() { InitializeComponent(); }
         private void mImprimirFactura()
@@ -116,6 +117,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Ecommerce
         }
         public void Entregar()
         {
+            entregaCompleta = false;
             try {
             QueryParams param = new QueryParams();
             param.AddReplaceParam("NUMORDEN", numorden);
@@ -126,6 +128,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Ecommerce
            CApp.bll.GetSingleValue("EntregarClienteEcom", param, "PDV");
 
            mImprimirFactura();
+           entregaCompleta = true;
             }
             catch (Exception ex) { CApp.ShowMessage(ex.Message, "Facturas Ecommerce", true); }
         }
@@ -142,7 +145,8 @@ namespace RallaTor.Tienda.MainForms.Forms.Ecommerce
                             Entregar();
                             // Reloads only the header, not the items.
                             LlenarVGrid();
-                            CApp.ShowMessage("Entregado a Cliente con éxito.", "Facturas Ecommerce", true);
+                            if (entregaCompleta)
+                                CApp.ShowMessage("Entregado a Cliente con éxito.", "Facturas Ecommerce", true);
                         }
                     }
                     else
