@@ -114,13 +114,14 @@ namespace RallaTor.Tienda.MainForms.Forms
                 }
                 catch (Exception ex)
                 {
-                    // A save error is shown but not rethrown, so classification and reload still
-                    // run. SOCI_UK02 in the message means the card is already on another customer
-                    // record.
+                    // A save error is shown and the method returns false, so classification and
+                    // reload are skipped. SOCI_UK02 in the message means the card is already on
+                    // another customer record.
                     if (ex.Message.IndexOf("SOCI_UK02") >= 0)
                         CApp.ShowMessage("La tarjeta ya ha sido ingresada a un registro de cliente", "Datos del Documento", true);
                     else
                         CApp.ShowMessage(ex.Message, "Datos del Documento", true);
+                    return false;
                 }
 
                 // Only a newly created customer gets ClasificarClientes, after the insert so the
@@ -193,7 +194,11 @@ namespace RallaTor.Tienda.MainForms.Forms
                         }                  
                     }
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    CApp.ShowMessage(ex.Message, "Datos del Documento", true);
+                    return false;
+                }
 
                 #endregion
 
