@@ -160,7 +160,8 @@ namespace RallaTor.Tienda.MainForms.Forms.MisPuntos
                         {
                             CApp.ShowMessage("Favor actualizar los datos del cliente", "Mis Puntos", false);//Dice que la modificación de afiliación es obligatoria
                             frmAfiliacion Form = new frmAfiliacion();
-                            Form.txtMTarjet.Text = txtTarjet.Text;
+                            Form.rbtnmpasaport.Checked = rbtnmpasaport.Checked;
+                            Form.txtMCed.Text = txtcedula.Text;
                             Form.ShowDialog();
                         }
                     }
