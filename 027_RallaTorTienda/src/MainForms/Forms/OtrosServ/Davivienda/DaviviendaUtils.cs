@@ -30,6 +30,7 @@ namespace RallaTor.Tienda.MainForms.Forms.OtrosServ.Davivienda
             par.AddReplaceParam("p_N_MONTO", monto);
             par.AddReplaceParam("p_C_TARJETA", tarjeta);
             par.AddReplaceParam("p_C_CUENTA", cuenta);
+            par.AddReplaceParam("p_C_PRESTAMO", prestamo);
             par.AddReplaceParam("p_C_MONEDA", moneda);
             par.AddReplaceParam("p_C_ESTADO", "TS");
             par.AddReplaceParam("p_N_REPORTE", reporte);
