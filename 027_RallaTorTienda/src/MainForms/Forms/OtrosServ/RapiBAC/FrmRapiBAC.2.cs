@@ -22,6 +22,7 @@ using PELNODEX.Authorizer.Framework.XmlOperator;
 using System.Xml.Serialization;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace RallaTor.Tienda.MainForms.Forms.OtrosServ.RapiBAC
 {
@@ -385,15 +386,14 @@ namespace RallaTor.Tienda.MainForms.Forms.OtrosServ.RapiBAC
                 vDetTransaccion.Name = vTransaccion[1];
                 vDetTransaccion.Sequence = 0;
 
-                // These fields are built but never attached to the request, whose Content is
-                // empty, so the query is sent with no card or name.
-                List<PELNODEX.Authorizer.Framework.StreamFormats.DALTALIN.Field> vFields = new List<PELNODEX.Authorizer.Framework.StreamFormats.DALTALIN.Field>();
-                vFields.Add(new PELNODEX.Authorizer.Framework.StreamFormats.DALTALIN.Field()
+                // The card track and client name are sent as the request fields.
+                List<ClientTerminalServiceClient.Field> vFields = new List<ClientTerminalServiceClient.Field>();
+                vFields.Add(new ClientTerminalServiceClient.Field()
                 {
                     Id = 2,
                     Value = vTrack2
                 });
-                vFields.Add(new PELNODEX.Authorizer.Framework.StreamFormats.DALTALIN.Field()
+                vFields.Add(new ClientTerminalServiceClient.Field()
                 {
                     Id = 4,
                     Value = vNombreCliente
@@ -409,7 +409,7 @@ namespace RallaTor.Tienda.MainForms.Forms.OtrosServ.RapiBAC
                     },
                     Content = new ClientTerminalServiceClient.ExecuteTransactionsRequestContent()
                     {
-
+                        RequestFields = vFields.ToArray()
                     }
                 };
 
@@ -499,13 +499,13 @@ namespace RallaTor.Tienda.MainForms.Forms.OtrosServ.RapiBAC
 
         /// <summary>
         /// The amount is rounded to two decimals and the point removed, giving cents as digits:
-        /// "1234.5" becomes "1234.50" and then "123450". Parsing uses the current culture, so with
-        /// a comma decimal separator the "." replace has no effect.
+        /// "1234.5" becomes "1234.50" and then "123450". Parsing uses the current culture, and the
+        /// rounded text is always written with a point before it is removed.
         /// </summary>
         private string mConvertirMonto(String pMonto)
         {
             String result = "";
-            result = double.Parse(pMonto).ToString("0.00");
+            result = double.Parse(pMonto).ToString("0.00", CultureInfo.InvariantCulture);
             result = result.Replace(".", "");
             return result;
         }
