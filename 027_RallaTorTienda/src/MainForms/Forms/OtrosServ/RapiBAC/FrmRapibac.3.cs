@@ -435,7 +435,7 @@ namespace RallaTor.Tienda.MainForms.Forms.OtrosServ.RapiBAC
 
             CR_ArqTarjBac vReporte = new CR_ArqTarjBac();
             dsArqTarjetasBAC ds1 = new dsArqTarjetasBAC();
-            vReporte.Load(@"C\brateto\POS Retail 8.0.0\CR_ArqTarjBac.rpt");
+            vReporte.Load(@"C:\brateto\POS Retail 8.0.0\CR_ArqTarjBac.rpt");
 
             object[] vRegistro;
 
