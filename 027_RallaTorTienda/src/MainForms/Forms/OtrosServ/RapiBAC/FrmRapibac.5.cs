@@ -470,7 +470,7 @@ namespace RallaTor.Tienda.MainForms.Forms.OtrosServ.RapiBAC
             // The account currency code is "1" for colones and "2" otherwise. The deposit is made
             // only when ConsultarDatosDeposito returns true, so a failed check ends the method
             // silently here.
-            if (pMonedaCuenta.Equals("colones"))
+            if (pMonedaCuenta.ToLower().Trim().Equals("colones"))
             {
                 if (ConsultarDatosDeposito(sec_cus, pConversion, "1"))
                 {
