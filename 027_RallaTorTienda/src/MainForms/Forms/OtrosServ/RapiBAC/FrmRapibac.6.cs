@@ -690,8 +690,9 @@ namespace RallaTor.Tienda.MainForms.Forms.OtrosServ.RapiBAC
             }
             catch (Exception e)
             {
-                // Any other failure does not send a reversal. It only annuls the exchange and logs
-                // the error, and no message is shown to the cashier.
+                // Any other failure does not send a reversal. It shows the error to the cashier,
+                // annuls the exchange and logs the error.
+                CApp.ShowMessage(e.Message, "ERROR", true);
                 if (!string.IsNullOrEmpty(pSeTC))
                 {
                     mAnulaMesaCambio(pSeTC);
