@@ -34,7 +34,7 @@ namespace RallaTor.Tienda.MainForms.Forms.OtrosServ.RapiBAC
             if (pTipo.Equals("P"))
             {
                 //Esto se hace antes de la solicitud de depósito
-                qParam.AddReplaceParam("pCodAgencia", vArreglo[1]);
+                qParam.AddReplaceParam("pCodAgencia", vArreglo[0]);
                 qParam.AddReplaceParam("pEmpresa", varCEmpresa);
                 qParam.AddReplaceParam("pConvenio", varCConvenio);
                 qParam.AddReplaceParam("pIdentificacion", textCedula.Text.Trim());
@@ -44,7 +44,7 @@ namespace RallaTor.Tienda.MainForms.Forms.OtrosServ.RapiBAC
                 qParam.AddReplaceParam("pCodMoneda", "0");
                 qParam.AddReplaceParam("pLlave", varCLlave);
                 qParam.AddReplaceParam("pNombreEmpresa", varInstit);
-                qParam.AddReplaceParam("pNombreConvenio", vArreglo[2]);
+                qParam.AddReplaceParam("pNombreConvenio", vArreglo[1]);
                 qParam.AddReplaceParam("pCliente", txtNombreClienteBac.Text);
                 qParam.AddReplaceParam("pNombreLlave", varLlave);
                 qParam.AddReplaceParam("pJornada", Program.Jornada.ToString());
