@@ -611,11 +611,14 @@ namespace RallaTor.Tienda.MainForms.Forms.OtrosServ.RapiBAC
 
 				valores = ds.Tables[0].Rows[0].ItemArray;
 				vMontoMaximo = valores[0].ToString();
-				// The second row holds the withdrawal maximum. The guard above only checks for at
-				// least one row, so a result with exactly one row throws here. The code relies on
+				// The second row holds the withdrawal maximum. When only one row comes back,
+				// vMontoRetiroMax keeps its previous value. The code relies on
 				// the database returning the deposit limit first and the withdrawal limit second.
-				valores = ds.Tables[0].Rows[1].ItemArray;
-				vMontoRetiroMax = valores[0].ToString();
+				if (ds.Tables[0].Rows.Count > 1)
+				{
+					valores = ds.Tables[0].Rows[1].ItemArray;
+					vMontoRetiroMax = valores[0].ToString();
+				}
 
 			}
 
