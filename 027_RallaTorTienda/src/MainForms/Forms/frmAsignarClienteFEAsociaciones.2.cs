@@ -256,7 +256,7 @@ namespace RallaTor.Tienda.MainForms.Forms
     /// <summary>
     /// Only customers whose credit limit from WMS_F_LIMITE_CREDITO is above zero must be registered
     /// for electronic invoicing. A null or empty limit skips the whole check. A non-numeric limit
-    /// makes Convert.ToInt64 throw.
+    /// makes Convert.ToDecimal throw.
     /// </summary>
     private void setDocumentData()
     {
@@ -267,7 +267,7 @@ namespace RallaTor.Tienda.MainForms.Forms
         Boolean mLimi = false;
         if (!string.IsNullOrEmpty(mcredito))
         {
-            if (Convert.ToInt64(mcredito) > 0) 
+            if (Convert.ToDecimal(mcredito) > 0) 
             {
                 mLimi = true;
             }
@@ -403,9 +403,11 @@ namespace RallaTor.Tienda.MainForms.Forms
         if (k.DialogResult == DialogResult.OK)
         {
             selControl.Text = k.Texto.Text;
-            // GetNextControl can return null at the end of the tab order, and in that case this
-            // call throws.
-            layoutControl1.GetNextControl(selControl, true).Focus();
+            // GetNextControl can return null at the end of the tab order, and in that case focus
+            // stays where it is.
+            Control nextControl = layoutControl1.GetNextControl(selControl, true);
+            if (nextControl != null)
+                nextControl.Focus();
         }            
     }
 
