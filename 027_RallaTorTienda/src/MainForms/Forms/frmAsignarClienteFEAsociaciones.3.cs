@@ -107,7 +107,7 @@ namespace RallaTor.Tienda.MainForms.Forms {
                 var clasificaciones = new decimal?[] { doc.Clasificacion1, doc.Clasificacion2, doc.Clasificacion3, doc.Clasificacion4, doc.Clasificacion5 };
 
                 try {
-                    // A failed save is reported here and not rethrown, so the steps below still
+                    // A failed save is reported here and stops the save; the steps below do not
                     // run.
                     CApp.bll.updateDataSet(dsPDV1, dsPDV1.WMS_SOCIOS.TableName);
                 } catch (Exception ee) {
@@ -115,6 +115,7 @@ namespace RallaTor.Tienda.MainForms.Forms {
                         CApp.ShowMessage("La tarjeta ya ha sido ingresada a un registro de cliente", "Datos del Documento", true);
                     else
                         CApp.ShowMessage(ee.Message, "Datos del Documento", true);
+                    return false;
                 }
 
                 // Only newly created customers are reclassified.
@@ -177,7 +178,9 @@ namespace RallaTor.Tienda.MainForms.Forms {
                         }
                     }
 
-                } catch {
+                } catch (Exception ee) {
+                    CApp.ShowMessage(ee.Message, "Datos del Documento", true);
+                    return false;
                 }
 
 
