@@ -251,7 +251,8 @@ namespace RallaTor.Tienda.MainForms.Forms{
                 GetCurrentCustomer(pedido);
 
                 DsPDV.WMS_SOCIOSRow cliente = null;
-                cliente = dsPDV1.WMS_SOCIOS[0];
+                if (dsPDV1.WMS_SOCIOS.Count > 0)
+                    cliente = dsPDV1.WMS_SOCIOS[0];
                 if (cliente != null)
                 {
                     LoadObject(pedido, cliente);
