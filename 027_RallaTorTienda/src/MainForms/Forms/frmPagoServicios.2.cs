@@ -285,8 +285,9 @@ namespace RallaTor.Tienda.MainForms.Forms
            // Writes the header row first; the concept rows below reuse the same voucher number as
            // their link.
            CApp.bll.ExecuteSql("WMS_P_IBNSERVRES", conditions, "PDV");
-           // A null concept array from the service throws here after the header row has already
-           // been written, which leaves a header with no detail rows.
+           // A null informational concept array from the service is skipped. A null payment
+           // concept array still throws after the header row has already been written.
+           if (EPServRes.arrConceptosInformativos != null)
            foreach (ConceptosInformativos CIs in EPServRes.arrConceptosInformativos)
            {
                RegistroBDBNResponseCI(CIs, nNumComprobante);
@@ -507,10 +508,11 @@ namespace RallaTor.Tienda.MainForms.Forms
            }
            catch (System.Web.Services.Protocols.SoapException Ex)
            {
-               // SoapException.Detail can be empty or have no child, in which case this line
-               // throws inside the handler and the error is not logged.
-               BitacoraErroresBN("", Req.nNumComprobante.ToString(), "Error al reversar " + Convert.ToString(Ex.Detail.FirstChild.Value), AccionBNServ.ToString(), Program.Jornada.ToString(),sup);
-               CApp.ShowMessage("Error al reversar " + Convert.ToString(Ex.Detail.FirstChild.Value), "ERROR", false);
+               // SoapException.Detail can be empty or have no child, in which case the exception
+               // message is used instead.
+               string detalle = (Ex.Detail != null && Ex.Detail.FirstChild != null) ? Convert.ToString(Ex.Detail.FirstChild.Value) : Ex.Message;
+               BitacoraErroresBN("", Req.nNumComprobante.ToString(), "Error al reversar " + detalle, AccionBNServ.ToString(), Program.Jornada.ToString(),sup);
+               CApp.ShowMessage("Error al reversar " + detalle, "ERROR", false);
            }
            catch (System.Exception Ex)
            {
@@ -570,7 +572,7 @@ namespace RallaTor.Tienda.MainForms.Forms
            dsArqServicios repds = new dsArqServicios();
            // The report is loaded from a fixed local path. If the file is missing, Load throws
            // before anything is shown.
-           rep.Load(@"C\possistema\POS Retail 8.0.0\CR_ArqServicios.rpt");
+           rep.Load(@"C:\possistema\POS Retail 8.0.0\CR_ArqServicios.rpt");
            long to = 0;
            foreach (DataRow drw in ds.Tables[0].Rows)
            {
