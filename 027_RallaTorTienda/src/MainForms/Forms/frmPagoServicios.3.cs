@@ -215,11 +215,13 @@ namespace RallaTor.Tienda.MainForms.Forms
           
             catch (System.Web.Services.Protocols.SoapException ex)
             {
-                CApp.ShowMessage(Convert.ToString(ex.Detail.FirstChild.Value), "ERROR", true);
-                // On a SOAP fault the message comes from the first child node of the fault detail.
+                string soapMsg = (ex.Detail != null && ex.Detail.FirstChild != null) ? Convert.ToString(ex.Detail.FirstChild.Value) : ex.Message;
+                CApp.ShowMessage(soapMsg, "ERROR", true);
+                // On a SOAP fault the message comes from the first child node of the fault detail,
+                // or from the exception message when the detail has no content.
                 // It is logged against the current attempt id, which is empty or stale if the
                 // failure happened before BitacoraIntentosNIC.
-                BitacoraIntentosENic(id,"Soap:"+Convert.ToString(ex.Detail.FirstChild.Value));
+                BitacoraIntentosENic(id,"Soap:"+soapMsg);
 
             }
             catch (Exception ex1)
@@ -510,7 +512,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             DataSet rs = CApp.bll.getDataSet("PDV", "C_REPORTE_RECNIC_ARQ", pars);
             CR_RecNic rep = new CR_RecNic();
             dsArqRecNic ds = new dsArqRecNic();
-            rep.Load(@"C\brateto\POS Retail 8.0.0\CR_RecNic.rpt");
+            rep.Load(@"C:\brateto\POS Retail 8.0.0\CR_RecNic.rpt");
 
             long totcol = 0;
             if (rs.Tables.Count > 0)
