@@ -30,7 +30,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             DataSet ds = CApp.bll.getDataSet("PDV", "C_REPORTE_WU_ARQ", oParams);
             CR_ArqWU Rpt = new CR_ArqWU();
             dsArqWesternU Ds = new dsArqWesternU();
-            Rpt.Load(@"C\ejemplo\POS Retail 8.0.0\CR_ArqWU.rpt");
+            Rpt.Load(@"C:\ejemplo\POS Retail 8.0.0\CR_ArqWU.rpt");
             foreach (DataRow Rowds in ds.Tables[0].Rows)
             {
                 Ds.Tables[1].Rows.Add(new object[] { Convert.ToString(Rowds[0]), Convert.ToString(Rowds[1]), Convert.ToString(Rowds[2]), Convert.ToDouble(Rowds[3]), Convert.ToString(Rowds[4]), Convert.ToString(Rowds[5]) });
@@ -45,11 +45,12 @@ namespace RallaTor.Tienda.MainForms.Forms
         #region METODOS PARA CALCULAR EL TASA Y MONTO DE CONVERSION
         private void txtPagaCnCol_EditValueChanged(object sender, EventArgs e)
         {
-            if (txtPagaCnCol.Text != "")
+            float MontPagaCol;
+            if (txtPagaCnCol.Text != "" && float.TryParse(txtPagaCnCol.Text, out MontPagaCol))
             {
                 // Local currency divided by the selling rate gives dollars. For example, 5400 at a
                 // rate of 540 gives 10. Results below 1 show as 0.
-                float MontConvDol = float.Parse(txtPagaCnCol.Text) / float.Parse(varHMasDolarVenta);
+                float MontConvDol = MontPagaCol / float.Parse(varHMasDolarVenta);
                 if (MontConvDol >= 1)
                 {
                     txtMontDoldispNic.Text = MontConvDol.ToString();
@@ -87,7 +88,7 @@ namespace RallaTor.Tienda.MainForms.Forms
         }
         private void CalcVueltoDol()
         {
-            if (txtrecDolDolNic.Text != "")
+            if (txtrecDolDolNic.Text != "" && txtpagDolNic.Text != "")
             {
                 // This uses the buying rate, unlike the selling rate in CalcVueltoCol. For
                 // example, (20 − 15) × 530 = 2650. An empty received field shows 0.
