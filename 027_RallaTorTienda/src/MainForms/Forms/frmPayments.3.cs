@@ -92,6 +92,7 @@ namespace RallaTor.Tienda.MainForms.Forms
 
             csh.Currency = monedaBase;
             csh.Rate = 1;
+            csh.BeforePayWithCash -= new System.ComponentModel.CancelEventHandler(event_BeforePay);
             csh.BeforePayWithCash += new System.ComponentModel.CancelEventHandler(event_BeforePay);
             // InitializeControl takes OriginalValue by reference so it can store the control's
             // starting value in that field.
@@ -195,6 +196,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                                     // terminal, not from the cashier.
                                     crd.Visible = false;
 
+                                    crd.BeforePayWithCreditCard -= new System.ComponentModel.CancelEventHandler(event_BeforePay);
                                     crd.BeforePayWithCreditCard += new System.ComponentModel.CancelEventHandler(event_BeforePay);
 
                                     if (DsRecibo.WMS_PAGO_DOCUMENTOS.Count == 0) crd.Init();
@@ -230,7 +232,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                                     parametros.AddReplaceParam("ID_TR_TARJ", emisorForm.Id_tr_tarj);
                                      // The order on the main POS screen takes priority over this
                                      // receipt, as in enableButton.
-                                     if ((Program.FrmMainPos != null) && Program.FrmMainPos.DsPedido.WMS_DOCUMENTOS.Count > 0 && Program.FrmMainPos.DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO != null)
+                                     if ((Program.FrmMainPos != null) && Program.FrmMainPos.DsPedido.WMS_DOCUMENTOS.Count > 0 && Program.FrmMainPos.DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO != 0)
                                     {
                                         parametros.AddReplaceParam("DOCUMENTO", Program.FrmMainPos.DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO.ToString());
                                     }
@@ -279,6 +281,7 @@ namespace RallaTor.Tienda.MainForms.Forms
 
                                             crd.Visible = false;
 
+                                            crd.BeforePayWithCreditCard -= new System.ComponentModel.CancelEventHandler(event_BeforePay);
                                             crd.BeforePayWithCreditCard += new System.ComponentModel.CancelEventHandler(event_BeforePay);
 
                                             if (DsRecibo.WMS_PAGO_DOCUMENTOS.Count == 0) crd.Init();
@@ -397,6 +400,7 @@ namespace RallaTor.Tienda.MainForms.Forms
 
                                     crd.Visible = false;
 
+                                    crd.BeforePayWithCreditCard -= new System.ComponentModel.CancelEventHandler(event_BeforePay);
                                     crd.BeforePayWithCreditCard += new System.ComponentModel.CancelEventHandler(event_BeforePay);
 
                                     if (DsRecibo.WMS_PAGO_DOCUMENTOS.Count == 0) crd.Init();
@@ -415,7 +419,7 @@ namespace RallaTor.Tienda.MainForms.Forms
 
                                     parametros.AddReplaceParam("ID_TR_TARJ", emisorForm.Id_tr_tarj);
 
-                                    if ((Program.FrmMainPos != null) && Program.FrmMainPos.DsPedido.WMS_DOCUMENTOS.Count > 0 && Program.FrmMainPos.DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO != null)
+                                    if ((Program.FrmMainPos != null) && Program.FrmMainPos.DsPedido.WMS_DOCUMENTOS.Count > 0 && Program.FrmMainPos.DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO != 0)
                                     {
                                         parametros.AddReplaceParam("DOCUMENTO", Program.FrmMainPos.DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO.ToString());
                                     }
@@ -457,6 +461,7 @@ namespace RallaTor.Tienda.MainForms.Forms
 
                                             crd.Visible = false;
 
+                                            crd.BeforePayWithCreditCard -= new System.ComponentModel.CancelEventHandler(event_BeforePay);
                                             crd.BeforePayWithCreditCard += new System.ComponentModel.CancelEventHandler(event_BeforePay);
 
                                             if (DsRecibo.WMS_PAGO_DOCUMENTOS.Count == 0) crd.Init();
@@ -541,6 +546,7 @@ namespace RallaTor.Tienda.MainForms.Forms
 
             chk.Currency = monedaBase;
             chk.Rate = 1;
+            chk.BeforePayWithCheck -= new System.ComponentModel.CancelEventHandler(event_BeforePay);
             chk.BeforePayWithCheck += new System.ComponentModel.CancelEventHandler(event_BeforePay);
             InitializeControl(chk, chk.Vgc, ref chk.OriginalValue);
         }
