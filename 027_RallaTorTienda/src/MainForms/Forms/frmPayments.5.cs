@@ -397,16 +397,17 @@ namespace RallaTor.Tienda.MainForms.Forms
             {
                 LLEventLog eventLog = new LLEventLog(RallaTor.DAL.OracleDAL.ExeLogDir);
                 bool mstado = false;
+                bool hayRechazo = false;
                 string ValorCambio = CApp.GetParam("GVCF").Nvl("S").ToString();
                 QueryParams varParams = new QueryParams();
                 varParams.AddReplaceParam("pREFERENCIA", cCredCuotsEk.ref_sec);
                 DataSet dsCptesBanco = CApp.bll.getDataSet("PDV", "CCREDCUOTSEK", varParams);
                 foreach (System.Data.DataRow drfact in dsCptesBanco.Tables[0].Rows)
                 {
-                    // Each row returned for the reference becomes one charge. Only the result of
-                    // the last row is returned, so an earlier rejection can be hidden by a later
-                    // approval.
+                    // Each row returned for the reference becomes one charge. The method returns
+                    // approved only when every charge was approved.
                     mstado = Crear_Pago_CREDICUOTSEK(Convert.ToString(drfact[0]), Convert.ToString(drfact[1]), Convert.ToString(drfact[2]), REFER, Convert.ToString(drfact[3]), Convert.ToString(drfact[4]));
+                    if (!mstado) hayRechazo = true;
                     eventLog.WriteLog("", Convert.ToString("Log_valor de  estad = Crear_Pago_CREDICUOTSEK " + mstado.ToString()));
                     // For invoices the voucher prints only when parameter GVCF is "S", and a
                     // missing GVCF counts as "S". Outside invoices, any approved charge prints.
@@ -435,7 +436,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                     }
 
                 }
-                return mstado;
+                return mstado && !hayRechazo;
             }
             
             private bool Crear_Pago_CREDICUOTSEK(string sucursal,string strid,
