@@ -670,10 +670,10 @@ namespace RallaTor.Tienda.MainForms.Forms
                             if (keyR != null)
                                 sImpresora = Helpers.ObjToStr(keyR.GetValue(CSettings.Factura, ""));
                             if (sImpresora == "") sImpresora = domain.DOMAINS[0].RV_MPCC00;
-                            // The corporate style prints using the invoice number, not the credit
-                            // note number from the row, and uses the Factura printer under
+                            // The corporate style prints using the credit note number from the
+                            // row, and uses the Factura printer under
                             // Preimpresos, or RV_MPCC00 when that is empty.
-                            imprimirDocumentoPreimpresaDOS(documento, sImpresora, domain.DOMAINS[0].RV_MPCC03, domain.DOMAINS[0].RV_MPCC02.ToString());
+                            imprimirDocumentoPreimpresaDOS(Convert.ToInt64(dr["DOCUMENTO"]), sImpresora, domain.DOMAINS[0].RV_MPCC03, domain.DOMAINS[0].RV_MPCC02.ToString());
                             break;
                         default:
                             // The ticket style takes printer, copies and format from RV_MPCC00,
