@@ -290,7 +290,7 @@ namespace RallaTor.Tienda.MainForms
             this.dsConexiones.ReadXml(CApp.ExeDir + "Conexiones.xml");
             RegistryKey reg = Registry.CurrentUser;
             reg = reg.OpenSubKey("Software\\Telbefen\\POS Retail 8.0.0", true);
-            string con = reg.GetValue("Conexion", Application.StartupPath + "\\").ToString();
+            string con = reg == null ? String.Empty : reg.GetValue("Conexion", Application.StartupPath + "\\").ToString();
             if (con != null && con != String.Empty)
             {
                 this.dsConexiones.ConexionDefault[0].Default = con;
