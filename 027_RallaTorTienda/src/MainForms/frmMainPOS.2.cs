@@ -386,7 +386,8 @@ namespace RallaTor.Tienda.MainForms
                         query.AddReplaceParam("VALE", VALE);
                         RallaTor.GUI.CApp.bll.ExecuteSql("AnulaVale", query, "PDV");
                     }
-                    DeleteOrderLine(linea);
+                    if (!DeleteOrderLine(linea))
+                        RallaTor.GUI.CApp.ShowMessage("No se pudo eliminar la línea del pedido", "Eliminar", true);
                 }
             }
             pos.ActiveControl = pos.ctlAddSkus1;
@@ -404,8 +405,8 @@ namespace RallaTor.Tienda.MainForms
         public bool DeleteOrderLine(decimal pLinea)
         {
             
-            // Any error is swallowed and reported only as false. btnEliminar_Click discards the
-            // result.
+            // Any error is swallowed and reported only as false. btnEliminar_Click tells the
+            // cashier when the result is false.
             try
             {
                 QueryParams query = new QueryParams();
@@ -494,8 +495,9 @@ namespace RallaTor.Tienda.MainForms
             else
             {
                 // Denied access forces the button and SKU entry back to positive entry.
-                // Program.opcion is not touched here.
+                // Program.opcion returns to sale as well.
                 refundEnabled = false;
+                Program.opcion = "P";
                 this.btnRefunds.ButtonStyle = BorderStyles.Default;
                 this.pos.ctlAddSkus1.SetPositive();
             }
