@@ -265,11 +265,11 @@ namespace RallaTor.Tienda.MainForms
                     //Reviso si esta nota tiene el tipo de pago de de asociado
                     try
                     {
-                        // The catch below wraps both blocks. If TIPO_PAGO is DBNull, the typed
-                        // row's getter throws StrongTypingException, so the CrediIxsavio check after
-                        // it is skipped as well. Note that this handler only sets the association
+                        // The catch below wraps both blocks. A DBNull TIPO_PAGO is tested before
+                        // the typed getter is read, so the CrediIxsavio check after it still runs.
+                        // Note that this handler only sets the association
                         // and CrediIxsavio flags and never clears them.
-                        if (DsPedido != null && DsPedido.WMS_DOCUMENTOS.Count > 0 && DsPedido.WMS_DOCUMENTOS[0].TIPO_PAGO != null)
+                        if (DsPedido != null && DsPedido.WMS_DOCUMENTOS.Count > 0 && DsPedido.WMS_DOCUMENTOS[0]["TIPO_PAGO"] != DBNull.Value && DsPedido.WMS_DOCUMENTOS[0].TIPO_PAGO != null)
                         {
                             vAsociacion = true;
 
