@@ -462,6 +462,11 @@ namespace RallaTor.Tienda.MainForms
             Helpers.Merge(CApp.bll.getTypedDataSet(typeof(DsPDV), DsPedido.WMS_SOCIOS.TableName, prms, "FillBySocio"), DsPedido);
 
 
+            // Before frmMainPOS_Load creates the order tab only the data is loaded; the load
+            // handler shows the total once the tab exists.
+            if (pos == null)
+                return;
+
             if (DsPedido != null && DsPedido.TDA_DATOS_DOCUMENTO.Rows.Count>0)
             {
                 // The total is taken by column position 7, so changing the column order of
@@ -528,6 +533,9 @@ namespace RallaTor.Tienda.MainForms
                 pos.MdiParent = this;
                 pos.Show();
                 pos.Init();
+
+                if (DsPedido.TDA_DATOS_DOCUMENTO.Rows.Count > 0)
+                    pos.ctlAddSkus1.Total = DsPedido.TDA_DATOS_DOCUMENTO.Rows[0].ItemArray[7].ToString();
 
                 xtraTabbedMdiManager1.SelectedPage = xtraTabbedMdiManager1.Pages[0];
              
