@@ -270,6 +270,7 @@ namespace RallaTor.Tienda.MainForms
                     qpParams.AddReplaceParam("DOCUMENTO", Helpers.ObjToStr(((TextEdit)sender).EditValue));
                 }
 
+                dsGarantias1.TDA_V_GARANTIAS_X_FACTURA.Clear();
                 if (EsquemaC != string.Empty)
                 {
                     try
