@@ -103,10 +103,13 @@ namespace RallaTor.Tienda.MainForms
 
                 keyPosForConfiguration = keyPosForConfiguration.OpenSubKey("Software\\Telbefen\\POS Retail 8.0.0\\Impresoras\\Preimpresos", true);
                 string impresora = "";
-                // The Garantia printer is read here but never assigned to infoRpt, so the report's
-                // configured printer is used.
+                // A per-user Garantia printer overrides the report's configured printer. An empty
+                // or missing value keeps the report's own printer.
                 if (keyPosForConfiguration != null)
                     impresora = Helpers.ObjToStr(keyPosForConfiguration.GetValue("Garantia", ""));
+
+                if (impresora != string.Empty)
+                    infoRpt.PrinterName = impresora;
 
                 XRBase xrBase = new XRBase(infoRpt.BaseReport, infoRpt.CodeReport);
                 xrBase.BeforeLoadInfo += new BeforeLoadInfoEvent(xrBase_BeforeLoadInfo);
@@ -526,9 +529,9 @@ namespace RallaTor.Tienda.MainForms
         {
             if (e.KeyCode == Keys.F3 && btnImprimirF.Enabled)
                 btnImprimirF_Click(null, null);
-            if (e.KeyCode == Keys.F4 && btnImprimirG.Enabled)
+            if (e.KeyCode == Keys.F4 && btnImprimirP.Enabled)
                 btnImprimirP_Click(null, null);
-            if (e.KeyCode == Keys.F5 && btnImprimirP.Enabled)
+            if (e.KeyCode == Keys.F5 && btnImprimirG.Enabled)
                 btnImprimirG_Click(null, null);
             if (e.KeyCode == Keys.F6 && btnNotaCred.Enabled)
                 btnNotaCred_Click(null, null);
