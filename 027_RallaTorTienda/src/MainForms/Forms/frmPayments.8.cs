@@ -108,6 +108,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             // rate of 1.
             dep.Currency = monedaBase;
             dep.Rate = 1m;
+            dep.BeforePayWithDeposit -= new CancelEventHandler(event_BeforePay);
             dep.BeforePayWithDeposit += new CancelEventHandler(event_BeforePay);
 
             InitializeControl(dep, dep.Vgc, ref dep.OriginalValue);
@@ -176,6 +177,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             }
             dpp.Currency = monedaBase;
             dpp.Rate = 1m;
+            dpp.BeforePayWithPP -= new CancelEventHandler(event_BeforePay);
             dpp.BeforePayWithPP += new CancelEventHandler(event_BeforePay);
             InitializeControl(dpp, dpp.Vgc, ref dpp.OriginalValue);
             
@@ -216,6 +218,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             }
             dpp.Currency = monedaBase;
             dpp.Rate = 1m;
+            dpp.BeforePayWithPP -= new CancelEventHandler(event_BeforePay);
             dpp.BeforePayWithPP += new CancelEventHandler(event_BeforePay);
             InitializeControl(dpp, dpp.Vgc, ref dpp.OriginalValue);
 
@@ -509,6 +512,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             }
             cBanktranfer.Currency = monedaBase;
             cBanktranfer.Rate = 1m;
+            cBanktranfer.BeforePayWithTransfer -= new CancelEventHandler(event_BeforePay);
             cBanktranfer.BeforePayWithTransfer += new CancelEventHandler(event_BeforePay);
            
             InitializeControl(cBanktranfer, cBanktranfer.Vgc, ref cBanktranfer.OriginalValue);
@@ -590,6 +594,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                         }
                         cPoints.Currency = monedaBase;
                         cPoints.Rate = 1m;
+                        cPoints.BeforePayWithPoints -= new CancelEventHandler(event_BeforePay);
                         cPoints.BeforePayWithPoints += new CancelEventHandler(event_BeforePay);
                         InitializeControl(cPoints, cPoints.Vgc, ref cPoints.OriginalValue);
                         cPoints.rowSaldo.Properties.Value = cPoints.OriginalValue;
@@ -672,6 +677,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                 }
                 cAsociaciones.Currency = monedaBase;
                 cAsociaciones.Rate = 1m;
+                cAsociaciones.BeforePayWithAsociaciones -= new CancelEventHandler(event_BeforePay);
                 cAsociaciones.BeforePayWithAsociaciones += new CancelEventHandler(event_BeforePay);
 
                 InitializeControl(cAsociaciones, cAsociaciones.Vgc, ref cAsociaciones.OriginalValue);
@@ -726,6 +732,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                     }
                     cGiftCard.Currency = monedaBase;
                     cGiftCard.Rate = 1m;
+                    cGiftCard.BeforePayWithGiftCard -= new CancelEventHandler(event_BeforePay);
                     cGiftCard.BeforePayWithGiftCard += new CancelEventHandler(event_BeforePay);
                     InitializeControl(cGiftCard, cGiftCard.Vgc, ref cGiftCard.OriginalValue);
                     cGiftCard.rowSaldo.Properties.Value = cGiftCard.OriginalValue;
@@ -776,6 +783,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                 }
                 cMonederoAlo.Currency = monedaBase;
                 cMonederoAlo.Rate = 1m;
+                cMonederoAlo.BeforePayWithMonederoAlo -= new CancelEventHandler(event_BeforePay);
                 cMonederoAlo.BeforePayWithMonederoAlo += new CancelEventHandler(event_BeforePay);
                 InitializeControl(cMonederoAlo, cMonederoAlo.Vgc, ref cMonederoAlo.OriginalValue);
                 
@@ -805,6 +813,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                 }
                 cCredix.Currency = monedaBase;
                 cCredix.Rate = 1m;
+                cCredix.BeforePayWithCredix -= new CancelEventHandler(event_BeforePay);
                 cCredix.BeforePayWithCredix += new CancelEventHandler(event_BeforePay);
                 InitializeControl(cCredix, cCredix.Vgc, ref cCredix.OriginalValue);
 
@@ -880,6 +889,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                 }
                 cZunify.Currency = monedaBase;
                 cZunify.Rate = 1m;
+                cZunify.BeforePayWithZunify -= new CancelEventHandler(event_BeforePay);
                 cZunify.BeforePayWithZunify += new CancelEventHandler(event_BeforePay);
 
                 InitializeControl(cZunify, cZunify.Vgc, ref cZunify.OriginalValue);
