@@ -158,8 +158,8 @@ REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
  'INSERT INTO TDA_MARCAS (CONSECUTIVO, USUARIO, ENTRADA) VALUES (TDA_S_MARCA.NEXTVAL, ''&USUARIO&'', SYSDATE)'),
 ('PDV', 'MarcaSalida',
  'UPDATE TDA_MARCAS SET SALIDA = SYSDATE WHERE USUARIO = ''&USUARIO&'' AND SALIDA IS NULL');
--- mainpos2: the dialogs opened from billing (frmMainPOS.3/.4) and the queries of frmMainPOS.3/.4 and
--- frmPayments.8 that write what those dialogs read (GuardarPedido, ACTUALIZAOBSERVACIONES, LinesDocto,
+-- mainpos2: the dialogs opened from billing (frmMainPOS.BillingAndOrders/.ExtraServices) and the queries of those
+-- pieces and frmPayments.TenderButtons that write what those dialogs read (GuardarPedido, ACTUALIZAOBSERVACIONES, LinesDocto,
 -- FE_P_ANUL_EXONERACION, WMS_ADocTarMisPts). Text values come quoted by the dialogs ('' for ').
 REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
 ('PDV', 'EfectivoEmpresa',

@@ -612,7 +612,7 @@ BEGIN
 END;
 //
 DELIMITER ;
--- mainpos2: the dialogs opened from billing (frmMainPOS.3/.4): company cash, saved orders, serial
+-- mainpos2: the dialogs opened from billing (frmMainPOS.BillingAndOrders/.ExtraServices): company cash, saved orders, serial
 -- numbers, financing plans, coupons, applied warranties, exonerations of the electronic invoice,
 -- new customers, FONABE sales, credit instalments and e-commerce orders paid in cash.
 ALTER TABLE WMS_DOCUMENTOS ADD COLUMN IF NOT EXISTS EFECTIVO_EMPRESA NUMBER(18,4);
