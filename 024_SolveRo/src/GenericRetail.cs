@@ -128,11 +128,11 @@ namespace SolveRo
 
                 POSPrinterClass POSPrinter = new POSPrinterClass(ref OPOSPrinter, PrinterName, TrxElvotor.ConfigurationData.PrinterType);
 
-                string sResulMessage = "";
+                string sTrack1Data = "";
                 string sCardNumber = "";
                 string sCardDate = "";
-                string sCardTrackII = "";
-                string sCardTechCode = "";
+                string sCardHolderName = "";
+                string sTrack2Data = "";
                 string sAuthorization = "";
                 // In the "W" branch the processor writes into these copies, so the caller's
                 // sMaskCardAccount and AutID keep their incoming values. RRN and bApproved are
@@ -144,8 +144,8 @@ namespace SolveRo
                 if (TransType == "W")
                 {
                     bool bPendingBatchCondition = false;
-                    if (TransactProcessorClass.ProcessTransaction(Merchant, MerchantNumber, TerminalNumber, 'W', 'S', ref sResulMessage, ref sCardTechCode, ref tMaskCardAccount, ref sCardDate,
-                            ref sCardTrackII, ref TrxElvotor.ConfigurationData, ref POSPrinter, ref bPendingBatchCondition,
+                    if (TransactProcessorClass.ProcessTransaction(Merchant, MerchantNumber, TerminalNumber, 'W', 'S', ref sTrack1Data, ref sTrack2Data, ref tMaskCardAccount, ref sCardDate,
+                            ref sCardHolderName, ref TrxElvotor.ConfigurationData, ref POSPrinter, ref bPendingBatchCondition,
                             true, true, true, 2, false, Amount, TaxAmount, Tax2Amount, TipAmount, ref tAutID, ref RRN, ref bApproved))
                     {
                         if (bApproved)
@@ -153,11 +153,11 @@ namespace SolveRo
                         else
                         {
                             bResult = false;
-                            sResulMessage = "";
+                            sTrack1Data = "";
                             sCardNumber = "";
                             sCardDate = "";
-                            sCardTrackII = "";
-                            sCardTechCode = "";
+                            sCardHolderName = "";
+                            sTrack2Data = "";
                             Global.ElvotorData.Close();
                             return bResult;
                         }
@@ -179,8 +179,8 @@ namespace SolveRo
                 else
                 {
                     bool ttPendingBatchCondition = false;
-                    if (TransactProcessorClass.ProcessTransaction(Merchant, MerchantNumber, TerminalNumber, 'S', ' ', ref sResulMessage, ref sCardTechCode, ref sCardNumber, ref sCardDate,
-                            ref sCardTrackII, ref TrxElvotor.ConfigurationData, ref POSPrinter, ref ttPendingBatchCondition,
+                    if (TransactProcessorClass.ProcessTransaction(Merchant, MerchantNumber, TerminalNumber, 'S', ' ', ref sTrack1Data, ref sTrack2Data, ref sCardNumber, ref sCardDate,
+                            ref sCardHolderName, ref TrxElvotor.ConfigurationData, ref POSPrinter, ref ttPendingBatchCondition,
                             true, true, true, 2, false, Amount, TaxAmount, Tax2Amount, TipAmount, ref sAuthorization, ref RRN, ref bApproved))
                     {
                         if (bApproved)
@@ -188,7 +188,7 @@ namespace SolveRo
                             // Only the masked account goes back to the caller; the raw card number
                             // stays local.
                             sMaskCardAccount = ElvoTorUtils.MaskAccount(sCardNumber);
-                            sCardName = sCardTrackII;
+                            sCardName = sCardHolderName;
                             AutID = sAuthorization;
                             string date = sCardDate;
                             // Swaps the two 2-character halves of the expiry, e.g. "2512" becomes
@@ -203,11 +203,11 @@ namespace SolveRo
                         {
                             // On a decline the card data held locally is cleared before returning.
                             bResult = false;
-                            sResulMessage = "";
+                            sTrack1Data = "";
                             sCardNumber = "";
                             sCardDate = "";
-                            sCardTrackII = "";
-                            sCardTechCode = "";
+                            sCardHolderName = "";
+                            sTrack2Data = "";
                             Global.ElvotorData.Close();
                             return bResult;
                         }
