@@ -8,7 +8,7 @@ INSERT IGNORE INTO CG_MODULOS (MODULO, PADRE, DESCRIPCION) VALUES ('RALLATOR_TIE
 INSERT IGNORE INTO CG_USUARIOS_X_MODULO (USUARIO, MODULO) VALUES ('ADMIN', 'RALLATOR_TIENDA');
 INSERT IGNORE INTO sfa_idiomas (IDIOMA, NOMBRE) VALUES (1, 'es');
 
--- payments1 (frmPayments): the base currency, the names of the payment types (the payment list shows
+-- frmPayments: the base currency, the names of the payment types (the payment list shows
 -- them), and the types the store takes: cash and card.
 INSERT IGNORE INTO CG_MONEDAS (MONEDA, DESCRIPCION, SIMBOLO, BASE, TASA_CAMBIO, CLUB) VALUES (1, 'Colones', '₡', 'S', 1, 'S');
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
@@ -67,12 +67,12 @@ INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
 ('TIPO DEVOLUCION', 'EF', 'Efectivo'),
 ('TIPO DEVOLUCION', 'NC', 'Nota de Crédito'),
 ('TIPO DEVOLUCION', 'VA', 'Vale');
--- billing1: the daily exchange-rate prompt of billing (TCID "X" asks for the rates once a day; UFTC, the
+-- The daily exchange-rate prompt of billing (TCID "X" asks for the rates once a day; UFTC, the
 -- day they were last asked, is stamped by billing and must be there to keep the stamp).
 INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
 ('TCID', 'N', 'X: pide las tasas de cambio al entrar a facturar, una vez al dia'),
 ('UFTC', '', 'Fecha del ultimo ingreso de las tasas de cambio');
--- billing3: the gift receipt of an invoice (frmConstanciaRegalo, Alt+F4 in billing) prints with the format
+-- The gift receipt of an invoice (frmConstanciaRegalo, Alt+F4 in billing) prints with the format
 -- of the reference row DOCUMENTOS TIENDA / CR (printer RV_MPCC00, format RV_MPCC02, copies RV_MPNC02): its
 -- title, the invoice number and the products with their quantities, without prices.
 SET NAMES utf8mb4;
@@ -89,19 +89,19 @@ INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO
 (1201, 3, 1, 'Fecha: ', 0, 200, 0, 'DejaVu Sans', 8, 0, 200, 'DejaVu Sans', 8),
 (1201, 4, 1, 'Cant', 0, 40, 0, 'DejaVu Sans', 8, 0, 40, 'DejaVu Sans', 8),
 (1201, 4, 2, 'Descripcion', 0, 160, 0, 'DejaVu Sans', 8, 0, 160, 'DejaVu Sans', 8);
--- billing3: the donation item (SADO) that a donation (Alt+O in billing) is added to the order as, at the
+-- The donation item (SADO) that a donation (Alt+O in billing) is added to the order as, at the
 -- amount the customer gives.
 INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES ('SADO', '900002', 'Producto de donación');
 INSERT IGNORE INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, PRECIO, PORC_IMPUESTO, DESCUENTO_MAXIMO, ESTADO)
 VALUES (900002, '900002', 'DONACION', 0, 0, 0, 'A');
--- billing3: the customer PelroTra (CPTR), the credit company that Alt+W in billing makes the order's customer.
+-- The customer PelroTra (CPTR), the credit company that Alt+W in billing makes the order's customer.
 INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES ('CPTR', '900003', 'Cliente PelroTra');
 INSERT IGNORE INTO WMS_SOCIOS (SOCIO, NOMBRE, NIT, CLIENTE) VALUES (900003, 'PELROTRA', '900003', 'S');
--- billing2: the quotation (frmMainPOS, Alt+C) is the report COTI, shown in the preview: the base report
+-- The quotation (frmMainPOS, Alt+C) is the report COTI, shown in the preview: the base report
 -- of a printed document (XRDocumento), one copy, printed on the PDF printer from the preview.
 INSERT IGNORE INTO WMS_POSDOCTOS (CODIGO, FORMATO, BASE_FORMATO, CODIGO_FORMATO, NO_COPIAS, PREIMPRESION, IMPRESORA, TIPO)
 VALUES ('COTI', 9, 'XRDocumento', 'COTI', 1, 'X', 'PDF', 'COTIZACION');
--- billing2: the kinds of exoneration document of the electronic invoice (frmMainPOS, Alt+X).
+-- The kinds of exoneration document of the electronic invoice (frmMainPOS, Alt+X).
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
 ('TIPO EXONERACION', '01', 'Compras autorizadas'),
 ('TIPO EXONERACION', '02', 'Ventas exentas a diplomáticos'),
@@ -370,7 +370,7 @@ INSERT IGNORE INTO CG_PARAMETERS (PARAMETRO, VALOR, DESCRIPCION) VALUES
 ('TCVE', '520', 'Tipo de cambio de venta'),
 ('TCCO', '510', 'Tipo de cambio de compra'),
 ('BLLV', '0123456789ABCDEFFEDCBA9876543210', 'Llave de trabajo de las pistas del PIN pad RapiBAC');
--- telco2: the receipts of frmPagoServicios' services (formats 5101-5106 of DOCUMENTOS TIENDA REC, RHM, RWU, RCN,
+-- The receipts of frmPagoServicios' services (formats 5101-5106 of DOCUMENTOS TIENDA REC, RHM, RWU, RCN,
 -- RAY, RDH), written by GENERAR_IMPRESION_POS (TDA_F_TEXTO_RECIBO_SERV) and printed by imprimir.bat: the
 -- receipt's number, date, customer, the service paid with its phone or reference, authorization and amount,
 -- the total and the cashier.
@@ -463,11 +463,11 @@ INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (FORMATO, SECUENCIA, COLUMNA, ENCABEZADO
 (5030, 4, 1, 'Cliente:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
 (5030, 6, 1, 'Total:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9),
 (5030, 7, 1, 'Cajero:', 0, 200, 0, 'DejaVu Sans Mono', 9, 0, 200, 'DejaVu Sans Mono', 9);
--- tender2: the voucher issued at invoicing (VALE) prints on the PDF printer, base report XRVale.
+-- The voucher issued at invoicing (VALE) prints on the PDF printer, base report XRVale.
 INSERT IGNORE INTO WMS_POSDOCTOS (CODIGO, FORMATO, BASE_FORMATO, CODIGO_FORMATO, NO_COPIAS, PREIMPRESION, IMPRESORA, TIPO)
 VALUES ('VALE', 14, 'XRVale', 'VALE', 1, NULL, 'PDF', 'VALE');
 
--- rapibac2: the RapiBAC receipts (TDA_RECIBOS_SERV RBC) in the formats of their convention, 3041 card payment
+-- The RapiBAC receipts (TDA_RECIBOS_SERV RBC) in the formats of their convention, 3041 card payment
 -- (RTBAC), 3044 deposit (RDBAC: 3042 is the e-commerce delivery's format, which FrmDetalleEcom names),
 -- 3043 withdrawal (RRBAC), written by GENERAR_IMPRESION_POS
 -- (TDA_F_TEXTO_RECIBO_SERV): the receipt's number, date, the company with the movement and its amount, the

@@ -131,7 +131,7 @@ REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
 ('PDV', 'GENERAR_IMPRESIONVOF',
  'CALL GENERAR_IMPRESION_POSV(&DOCUMENTO&, &FORMATO&, ''&USUARIO&'', &ID_TR_TARJ&)');
 
--- tender2: the voucher that invoicing prints (frmPayments.ImprimirVale: report VALE).
+-- The voucher that invoicing prints (frmPayments.ImprimirVale: report VALE).
 REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
 ('Reports', 'DsRepVales.TDA_V_VALES',
  'SELECT VALE, MONTO, VENCE_EL, NOMBRE FROM TDA_V_VALES WHERE VALE = &VALE&');

@@ -8,7 +8,7 @@ REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
 ('PDV', 'DsPDV.WMS_SKUS_X_DOCUMENTO',
  'SELECT DOCUMENTO, LINEA, LINEA_PADRE, SKU, COSTO_PROMEDIO, PRECIO_UNITARIO, IMPUESTO, CANTIDAD, SITUACION_SKU, CREADO_POR, LINEA_PADRE2, NO_INTERFAZAR, DOCUMENTO_PADRE3, LINEA_PADRE3, VALE, DESCUENTO, BODEGA, BODEGA2, BODEGA3, A_DOMICILIO, DIRECCION, REGION, PORCENTAJE1, PORCENTAJE2, PORCENTAJE3, USUARIO, USUARIO2, USUARIO3, FECHA_ENTREGA, OBSERVACIONES, BENEFICIARIO, SKU_GARANTIA, VENCIMIENTO_GARANTIA, DOCUMENTO_PADRE4, LINEA_PADRE4, FACTURADO, USUARIO_ANULO FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = &DOCUMENTO& ORDER BY LINEA');
 
--- payments1 (frmPayments and its dialogs): what opening the payment screen and its cash tender run,
+-- frmPayments and its dialogs: what opening the payment screen and its cash tender run,
 -- the settings of the services its tenders call (points and gift cards, instalment credit, SINPE
 -- Móvil, Zunify; their addresses are parameters, 127.0.0.1 when unset), the invoice's output frame,
 -- and the queries of its dialogs.
@@ -158,7 +158,7 @@ REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
  'INSERT INTO TDA_MARCAS (CONSECUTIVO, USUARIO, ENTRADA) VALUES (TDA_S_MARCA.NEXTVAL, ''&USUARIO&'', SYSDATE)'),
 ('PDV', 'MarcaSalida',
  'UPDATE TDA_MARCAS SET SALIDA = SYSDATE WHERE USUARIO = ''&USUARIO&'' AND SALIDA IS NULL');
--- mainpos2: the dialogs opened from billing (frmMainPOS.BillingAndOrders/.ExtraServices) and the queries of those
+-- The dialogs opened from billing (frmMainPOS.BillingAndOrders/.ExtraServices) and the queries of those
 -- pieces and frmPayments.TenderButtons that write what those dialogs read (GuardarPedido, ACTUALIZAOBSERVACIONES, LinesDocto,
 -- FE_P_ANUL_EXONERACION, WMS_ADocTarMisPts). Text values come quoted by the dialogs ('' for ').
 REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
@@ -600,7 +600,7 @@ REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
 ('PDV', 'AM_RECIBOS',
  'SELECT ID, MONTO, NOMBRECLIENTE, DESCRIPCION, NO_PROVE, REFERENCIA, EMPRESA, MONEDA, CREADO_EL FROM AM_RECIBOS WHERE CREADO_POR = ''&pUsuario&'' AND ESTADO = ''P'' ORDER BY CREADO_EL');
 
--- billing1 (frmMainPOS jobs 2, 3 up to the payment screen, 4 and 8): the checks of F12 before the
+-- frmMainPOS up to the payment screen: the checks of F12 before the
 -- payment screen opens (btnPayments_Click, facturar), the time each order takes to bill, the kits of
 -- the SKU entry (PDV.InsertKits), and the cancel (Esc) and split (Alt+F10) of an order. Tables and
 -- procedures at the end of db/schema/pdv.sql.
@@ -647,14 +647,14 @@ REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
  'UPDATE WMS_SKUS_X_DOCUMENTO SET SKU_GARANTIA = NULL, VENCIMIENTO_GARANTIA = NULL WHERE DOCUMENTO = &DOCUMENTO& AND SKU_GARANTIA IS NOT NULL AND EXISTS (SELECT 1 FROM WMS_DOCUMENTOS D WHERE D.DOCUMENTO = &DOCUMENTO& AND D.SITUACION = &SITUACION&)'),
 ('PDV', 'WMS_P_PARTIR_DOCUMENTO',
  'CALL WMS_P_PARTIR_DOCUMENTO(&DOCUMENTO&)');
--- billing3 (jobs 7, 12-16 of frmMainPOS). Job 13, warranties at invoicing: the lines of the order
+-- frmMainPOS, warranties at invoicing: the lines of the order
 -- (DOCUMENTO) whose product carries a warranty, and the warranties they make.
 REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
 ('PDV', 'ProductosConGarantia',
  'SELECT COUNT(1) FROM WMS_SKUS_X_DOCUMENTO L, WMS_SKUS K WHERE K.SKU = L.SKU AND L.DOCUMENTO = &DOCUMENTO& AND L.CANTIDAD > 0 AND NVL(K.MESES_GARANTIA, 0) > 0'),
 ('PDV', 'GenerarGarantiasdeProducto',
  'CALL WMS_P_GENERAR_GARANTIAS(&DOCUMENTO&)');
--- Job 16, associations: whether the order's customer belongs to one, the order's payment group, the
+-- Associations: whether the order's customer belongs to one, the order's payment group, the
 -- discount of a member for a payment group, the discount applied and taken off; the PelroTra customer
 -- (parameter CPTR) that Alt+W puts in the order's customer's place, and takes off again.
 REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
@@ -675,7 +675,7 @@ REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
 ('PDV', 'WMS_ESocioPelroTra',
  'UPDATE WMS_DOCUMENTOS SET SOCIO = NVL(SOCIO_ANTERIOR, CAST(CG_F_PARAMETER_VALUE(''NSCF'') AS DECIMAL(18))), SOCIO_ANTERIOR = NULL WHERE DOCUMENTO = &pDOCUMENTO&');
 
--- billing2 (jobs 5, 9, 10, 11 of the billing screen): the offers of an order (F6 applies them after
+-- The billing screen: the offers of an order (F6 applies them after
 -- asking when it has surcharges, Alt+F6 takes them off), the surcharge of its financing plan (F10), the
 -- quotation (Alt+C: the order becomes a quotation with its number and date, then the report COTI), the
 -- checkout of a return wholly paid with points, the tax exemption (Alt+E: the taxes off, the
@@ -700,7 +700,7 @@ REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
 ('PDV', 'EX_SP_ACTUALIZCION_IVA',
  'CALL EX_SP_ACTUALIZCION_IVA(&pDOCUMENTO&, &pIVA&, &pDESC&, ''&pUSUARIO&'', ''&pSENTENCIA&'')');
 
--- billing6 (the till limit MMEC, checked by the billing screen and the payment screen): the cash in the
+-- The till limit MMEC, checked by the billing screen and the payment screen: the cash in the
 -- till for the shift (the cash payments, type 3, of the shift's documents on that till plus the opening
 -- amount) and the withdrawals of the shift.
 REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES

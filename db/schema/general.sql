@@ -70,7 +70,7 @@ CREATE TABLE IF NOT EXISTS CG_USER_FILTERS (
   PRIMARY KEY (FILTER_NAME, MODULE_NAME, USER_ID)
 );
 
--- payments1 (frmPayments): the base currency of the store (BASE 'S'), each currency's exchange rate to
+-- frmPayments: the base currency of the store (BASE 'S'), each currency's exchange rate to
 -- it (TASA_CAMBIO, the rate of the day) and whether members of the PLUS club may pay in it (CLUB 'S').
 ALTER TABLE CG_MONEDAS ADD COLUMN IF NOT EXISTS BASE VARCHAR2(1);
 ALTER TABLE CG_MONEDAS ADD COLUMN IF NOT EXISTS TASA_CAMBIO NUMBER(18,4);

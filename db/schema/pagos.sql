@@ -231,7 +231,7 @@ END;
 //
 DELIMITER ;
 
--- tender2: the voucher that invoicing prints (report VALE, base XRVale): its number, amount, expiry and the
+-- The voucher that invoicing prints (report VALE, base XRVale): its number, amount, expiry and the
 -- customer it was issued to.
 CREATE OR REPLACE VIEW TDA_V_VALES AS
   SELECT V.VALE, V.MONTO, V.VENCE_EL, S.NOMBRE

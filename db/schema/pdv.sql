@@ -219,7 +219,7 @@ ALTER TABLE WMS_SKUS_X_DOCUMENTO ADD COLUMN IF NOT EXISTS IMPRESO VARCHAR2(1);
 ALTER TABLE DOC_VALES ADD COLUMN IF NOT EXISTS SOCIO NUMBER(18);
 ALTER TABLE DOC_VALES ADD COLUMN IF NOT EXISTS DOCUMENTO NUMBER(18);
 
--- payments1 (frmPayments and its dialogs): document numbers, currencies and payment types of the
+-- frmPayments and its dialogs: document numbers, currencies and payment types of the
 -- payment screen, invoice books per cash register, serial numbers still to capture, PLUS club cards,
 -- links of a document to the customer its invoice goes to, output frames for electronic invoicing,
 -- donation beneficiaries, points cards and their categories, SINPE Móvil transfers, Club de Bebé
@@ -612,7 +612,7 @@ BEGIN
 END;
 //
 DELIMITER ;
--- mainpos2: the dialogs opened from billing (frmMainPOS.BillingAndOrders/.ExtraServices): company cash, saved orders, serial
+-- The dialogs opened from billing (frmMainPOS.BillingAndOrders/.ExtraServices): company cash, saved orders, serial
 -- numbers, financing plans, coupons, applied warranties, exonerations of the electronic invoice,
 -- new customers, FONABE sales, credit instalments and e-commerce orders paid in cash.
 ALTER TABLE WMS_DOCUMENTOS ADD COLUMN IF NOT EXISTS EFECTIVO_EMPRESA NUMBER(18,4);
@@ -996,7 +996,7 @@ CREATE TABLE IF NOT EXISTS TDA_DEPOSITOS (
 -- A document's subtype is the customer's invoice type (C, T, E, ...), as the invoicing copies it.
 ALTER TABLE WMS_DOCUMENTOS MODIFY SUBTIPO_DOCUMENTO VARCHAR2(10);
 
--- billing1 (frmMainPOS jobs 2, 3 up to the payment screen, 4 and 8): what the billing screen checks
+-- frmMainPOS up to the payment screen: what the billing screen checks
 -- before it hands an order to the payment screen (F12), the time each order takes to bill, stock by
 -- warehouse and the supplies a product consumes, the kits' components, and the split of an order.
 
@@ -1123,12 +1123,12 @@ END;
 //
 DELIMITER ;
 
--- billing3 (jobs 7, 12-16 of frmMainPOS: customer and document data, gift certificates and receipts,
+-- frmMainPOS (customer and document data, gift certificates and receipts,
 -- warranties, company cash, donations, associations and the PelroTra customer).
 -- The points the order's customer holds, as the customer data dialog copies them to the order.
 ALTER TABLE WMS_DOCUMENTOS ADD COLUMN IF NOT EXISTS PUNTOS NUMBER(18,4);
 
--- Warranties (job 13): a product carries MESES_GARANTIA months of warranty; invoicing an order makes one
+-- Warranties: a product carries MESES_GARANTIA months of warranty; invoicing an order makes one
 -- warranty per unit of each such line (WMS_P_GENERAR_GARANTIAS, run again it makes only the missing ones),
 -- due that many months from the day, whose serial number and plate the cashier then captures. The invoice
 -- takes over the warranties of its order (its lines keep the order's line numbers), serials and all.
@@ -1173,7 +1173,7 @@ CREATE OR REPLACE VIEW TDA_V_GARANTIAS_X_FACTURA AS
   WHERE D.TIPO_DOCUMENTO = 'F'
     AND NOT EXISTS (SELECT 1 FROM WMS_SKUS_X_DOCUMENTO L WHERE L.SKU_GARANTIA = G.GARANTIA);
 
--- Associations (job 16): the solidarity associations whose members (customers) buy with a discount, a
+-- Associations: the solidarity associations whose members (customers) buy with a discount, a
 -- percentage for each payment group they pay with (FrmOpcGrupoPago.eTipoPago: Comercial, Credomatic,
 -- CreaEMPRESA, Contado). An order sold to an association keeps its payment group, the percentage taken
 -- and who gave it.
@@ -1251,7 +1251,7 @@ END;
 DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------------
--- billing2 (jobs 5, 10, 11 of the billing screen): offers on an order's products (F6, Alt+F6), the
+-- The billing screen: offers on an order's products (F6, Alt+F6), the
 -- whole return of a purchase paid with points (checkout of a return), and the tax exemption (Alt+E) and
 -- exoneration (Alt+X) of an order.
 
@@ -1374,7 +1374,7 @@ END;
 //
 DELIMITER ;
 
--- billing6 (the till limit MMEC of the billing screen and the payment screen): the cash taken out of a
+-- The till limit MMEC of the billing screen and the payment screen: the cash taken out of a
 -- till during a shift (MontoRetiros), which the till's cash (MontoenCaja) is checked against.
 CREATE TABLE IF NOT EXISTS TDA_RETIROS (
   RETIRO NUMBER(18) NOT NULL PRIMARY KEY,
@@ -1385,7 +1385,7 @@ CREATE TABLE IF NOT EXISTS TDA_RETIROS (
   USUARIO VARCHAR2(30)
 );
 
--- billing6: the customer screens (FrmDatosProducto, frmAsignarClienteFEAsociaciones) keep a customer's
+-- The customer screens (FrmDatosProducto, frmAsignarClienteFEAsociaciones) keep a customer's
 -- classifications in wms_socios_x_clasificacion, named in lower case (MariaDB on Linux tells table names
 -- by case), and find the catalogue of each level with TO_NUMBER, Oracle's text-to-number, which MariaDB
 -- lacks (it also serves the card check above).

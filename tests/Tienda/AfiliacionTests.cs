@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests.Tienda
 {
     /// <summary>
-    /// The loyalty card administration (job 34): the log-in's Alt+F6 opens frmAfiliacion, whose panels enroll a
+    /// The loyalty card administration: the log-in's Alt+F6 opens frmAfiliacion, whose panels enroll a
     /// card, query and modify its holder, query its points, replace its plastic and query by id (also for the
     /// baby club), against the "Mis Puntos" stand-in (stubs/MisPuntos) on the address C_PPTS gives.
     /// </summary>

@@ -173,7 +173,7 @@ namespace Tests.Tienda
 
         #endregion
 
-        #region Job 17: invoice look-up and price console
+        #region Invoice look-up and price console
 
         [Fact]
         public void LaConsultaDeFacturasEncuentraLaFacturaConSusLineas()
@@ -245,7 +245,7 @@ namespace Tests.Tienda
 
         #endregion
 
-        #region Job 18: link/unlink documents, invoices of a points card, e-commerce cash payment
+        #region Link/unlink documents, invoices of a points card, e-commerce cash payment
 
         [Fact]
         public void ElPedidoSeLigaAOtroDocumentoYSeDesliga()
@@ -405,7 +405,7 @@ namespace Tests.Tienda
 
         #endregion
 
-        #region Job 19: instalment collections
+        #region Instalment collections
 
         private static void Cuota(string empresa, string credito, int cuota, string cedula, decimal saldo, int dias)
         {

@@ -173,7 +173,7 @@ namespace Tests.Tienda
                 " OR F.DOCUMENTO_PADRE IN (SELECT D.DOCUMENTO FROM WMS_DOCUMENTOS D WHERE D.DOCUMENTO_PADRE = " + pedido + ")"));
         }
 
-        #region Job 3 and 20: cash, the invoice posted and printed
+        #region Cash, the invoice posted and printed
 
         [Fact]
         public void UnaVentaEnEfectivoFacturaConSusLineasYSuPagoYLaImprime()
@@ -369,7 +369,7 @@ namespace Tests.Tienda
 
         #endregion
 
-        #region Job 20: the other in-store tenders
+        #region The other in-store tenders
 
         [Fact]
         public void UnaVentaPagadaConChequeTransferenciaYEfectivoLlevaSusTresPagos()
@@ -719,7 +719,7 @@ namespace Tests.Tienda
 
         #endregion
 
-        #region Job 20: credit on account (F5)
+        #region Credit on account (F5)
 
         [Fact]
         public void ElCreditoDejaLaFacturaConSaldoYVencimientoSinRecibo()

@@ -15,7 +15,7 @@ using Xunit;
 namespace Tests.Tienda
 {
     /// <summary>
-    /// Loyalty points and gift cards on the payment screen (job 22): Alt+O reads the loyalty card, by its number or
+    /// Loyalty points and gift cards on the payment screen: Alt+O reads the loyalty card, by its number or
     /// its holder's id (frmNumTarjeta), and its points from the "Mis Puntos" stand-in (stubs/MisPuntos), Alt+G the
     /// gift card and its balance (FrmNumGiftCard); each pays part of the order through its control (ctlPoints,
     /// ctlGiftCard). At invoicing the points and balance paid are redeemed at the stand-in, the invoice earns its

@@ -12,7 +12,7 @@ using Xunit;
 namespace Tests.Tienda
 {
     /// <summary>
-    /// The card payment on the bank terminal (job 21): frmPayments F2 opens FrmEmisor2, whose F2 charges the card
+    /// The card payment on the bank terminal: frmPayments F2 opens FrmEmisor2, whose F2 charges the card
     /// through the BN terminal's bridge (stubs/CallWirePos), logs it (TDA_LOG_TARJETAS) and puts the payment on the
     /// receipt; a charge the order can no longer use is voided at the terminal (stubs/BNCR). Register 1's terminal,
     /// TVAC and EMI come from the seed.

@@ -173,7 +173,7 @@ namespace Tests.Tienda
             }
         }
 
-        #region Job 2: the shift and the day's exchange rate
+        #region The shift and the day's exchange rate
 
         [Fact]
         public void AlEntrarSinJornadaSeAbreUnaConElMontoDeApertura()
@@ -252,7 +252,7 @@ namespace Tests.Tienda
 
         #endregion
 
-        #region Job 4: the order's lines
+        #region The order's lines
 
         [Fact]
         public void UnProductoEscaneadoEntraAlPedidoConSuPrecioEImpuesto()
@@ -404,7 +404,7 @@ namespace Tests.Tienda
 
         #endregion
 
-        #region Job 8: the order saved, recalled, split, annotated or cancelled
+        #region The order saved, recalled, split, annotated or cancelled
 
         [Fact]
         public void UnPedidoGrabadoSeRecuperaConSuTotal()
@@ -513,7 +513,7 @@ namespace Tests.Tienda
 
         #endregion
 
-        #region Job 3 up to the payment screen: F12
+        #region Up to the payment screen: F12
 
         [Fact]
         public void F12AbreElCobroConElTotalDelPedido()
