@@ -316,7 +316,7 @@ namespace PELNODEX.Authorizer.Framework.Pinpad
                     try
                     {
                         outputData.Append("02");           //command code 1 = '02',
-                        outputData.Append((string)position.ToString()); // 1 = master key memory position
+                        outputData.Append(position.ToString()); // 1 = master key memory position
                         outputData.Append(masterKey);
 
                         writePort(formatStringToSend(outputData));      //command 1
@@ -419,7 +419,7 @@ namespace PELNODEX.Authorizer.Framework.Pinpad
                     StringBuilder outputData = new StringBuilder();
                     outputData.Append("04");           //command code 1 = '04',
                     // The position goes out in decimal here.
-                    outputData.Append((string)position.ToString()); // 1 = master key memory position
+                    outputData.Append(position.ToString()); // 1 = master key memory position
 
                     writePort(formatStringToSend(outputData));      //command 1
                     //Esperar el ACK del PINPAD

@@ -898,7 +898,7 @@ namespace RallaTor.Controls
                 initPagingValues();
                 if (cmbColumns.EditValue != null && txtFilter.EditValue != null)
                 {
-                    string columnName = getFieldNameFromCaption((string)cmbColumns.EditValue.ToString());
+                    string columnName = getFieldNameFromCaption(cmbColumns.EditValue.ToString());
                     pList.AddRecursiveConditionParam(QueryParams.PredefinedTags.ToolbarTag, "AND", columnName, "LIKE", "'%" + txtFilter.EditValue.ToString().Replace("'", "''") + "%'");
                 }
                 else

@@ -276,7 +276,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                         // columns are sent as the literal text "NULL".
                         if (pago["LINEA"].ToString() == string.Empty)
                         {
-                            qb.AddReplaceParam("pLINEA", DBNull.Value.ToString().ToString());
+                            qb.AddReplaceParam("pLINEA", DBNull.Value.ToString());
                         }
                         else
                         {
@@ -309,7 +309,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                         }
                         if (pago["TARJETA"].ToString() == string.Empty)
                         {
-                            qb.AddReplaceParam("pTARJETA", DBNull.Value.ToString().ToString());
+                            qb.AddReplaceParam("pTARJETA", DBNull.Value.ToString());
                         }
                         else
                         {
@@ -317,7 +317,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                         }
                         if (pago["AUTORIZACION"].ToString() == string.Empty)
                         {
-                            qb.AddReplaceParam("pAUTORIZACION", DBNull.Value.ToString().ToString());
+                            qb.AddReplaceParam("pAUTORIZACION", DBNull.Value.ToString());
                         }
                         else
                         {
