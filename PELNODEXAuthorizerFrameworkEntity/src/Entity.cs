@@ -1,4 +1,4 @@
-// Namespace imported by clsWSRequestData (003); none of the project's code uses a type of it.
+// Namespace imported by clsWSRequestData (PELNODEXAuthorizerFrameworkStreamFormats); none of the project's code uses a type of it.
 namespace PELNODEX.Authorizer.Framework.Entity
 {
 }

@@ -438,7 +438,7 @@ REPLACE INTO CG_QUERIES (DALMODULE, QUERYNAME, QUERY) VALUES
 ('PDV', 'DATOSGUIAEXP',
  'SELECT O.BODORIGEN ORIGEN, O.BODDESTINO DESTINO, O.NOMBCLI_E || '' '' || O.APEL1CLI_E || '' '' || O.APEL2CLI_E ENVIA, O.CEDCLI_E CEDULA_ENVIA, O.TELEFCLI_E TELEFONO_ENVIA, O.NOMBCLI_R || '' '' || O.APEL1CLI_R || '' '' || O.APEL2CLI_R RECIBE, O.CEDCLI_R CEDULA_RECIBE, O.TELEFCLI_R TELEFONO_RECIBE, DECODE(O.TIPO, ''D'', ''Domicilio'', ''Tienda'') ENTREGA, O.DIRECCION, O.PESO, O.MONTO, O.FACTURA FROM EXP_ORDENES O WHERE O.GUIA = ''&pGuia&'' AND O.IDORDEN = NULLIF(''&pOrden&'', '''')');
 -- ---------------------------------------------------------------------------------------------------
--- Part "customer" (folder 027): the customer-data screens (FrmDatosProducto,
+-- Part "customer" (RallaTorTienda): the customer-data screens (FrmDatosProducto,
 -- frmAsignarClienteFEAsociaciones) and their dialogs, Mis Puntos enrollment (frmAfiliacion), the
 -- reprint console (frmRePrinting), the e-commerce orders (FrmListaEcom, FrmDetalleEcom,
 -- FrmEntregaInmediata), the store's deposits (FrmDepositos). A value that stands inside quotes is

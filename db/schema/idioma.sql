@@ -1,5 +1,5 @@
 -- Schema of the Idioma module: the phrases that the screens show (the dictionary), the languages, and the
--- translation of each phrase into each language. Idioma (022) records a phrase it finds no translation for
+-- translation of each phrase into each language. Idioma (RallaTorGUI) records a phrase it finds no translation for
 -- and exports the translated ones (sfa_v_traduccion) into its dictionary file. The code names these objects
 -- in lower case, and MariaDB on Linux tells table names by case.
 SET sql_mode=ORACLE;

@@ -700,7 +700,7 @@ CREATE TABLE IF NOT EXISTS CR_PAGOS_CUOTAS (
 
 -- E-commerce orders (as FrmListaEcom shows them) and the cash taken for them in the store.
 -- ---------------------------------------------------------------------------------------------------
--- Part "customer" (folder 027): the customer-data screens and their dialogs, Mis Puntos enrollment,
+-- Part "customer" (RallaTorTienda): the customer-data screens and their dialogs, Mis Puntos enrollment,
 -- the reprint console, the e-commerce orders, the store's deposits.
 
 -- A value of CG_PARAMETERS (the generic statements of the customer screens name parameters this way).

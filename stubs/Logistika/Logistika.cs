@@ -1,4 +1,4 @@
-// Stand-in for the outside library Logistika. Idioma (022) imports its namespace Logistika.Controls, and the 027
+// Stand-in for the outside library Logistika. Idioma (RallaTorGUI) imports its namespace Logistika.Controls, and the RallaTorTienda
 // screens Logistika, Logistika.GUI, Logistika.GUIControls and its Devexpress* namespaces; none of their types is
 // used, so the namespaces are all that stands here (a marker type in each innermost one).
 namespace Logistika.Controls

@@ -1,5 +1,5 @@
 // The messages of the RapiBAC terminal service (ExcecuteTransaction), as the point-of-sale program's client
-// sends and reads them (016_RallaTorTiendaRapiBac2): the same data-contract names, namespace and member order,
+// sends and reads them (RallaTorTiendaRapiBac2): the same data-contract names, namespace and member order,
 // so that the stand-in reads the request and writes the answer in the form the client's serializer takes.
 using System.Runtime.Serialization;
 
