@@ -508,6 +508,7 @@ namespace PELNODEX.Authorizer.Framework.StreamFormats
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -530,12 +531,12 @@ namespace PELNODEX.Authorizer.Framework.StreamFormats
                 TPDU = "";
                 if (includeTpdu)
                 {
-                    for (int i = posicion; i <= 6; i++)
+                    for (int i = posicion; i < posicion + 5; i++)
                     {
                         byte car = trama[i];
                         TPDU = TPDU + stringFunctions.byteToChar(car);
                     }
-                    posicion = 7;
+                    posicion += 5;
                 }
 
                 // Message Type
@@ -1221,6 +1222,8 @@ namespace PELNODEX.Authorizer.Framework.StreamFormats
                     isoStream.bit045 = dataValidations.maskTrack1(isoStream.bit045);
 
 
+                if (isoStream.pd63_cvv2_data.Length > 0)
+                    isoStream.pd63_cvv2_data = new string('X', isoStream.pd63_cvv2_data.Length);
                 if (isoStream.pd63_avs_data.Length > 0)
                     isoStream.pd63_avs_data = new string('X', isoStream.pd63_avs_data.Length);
 

@@ -30,6 +30,14 @@ namespace Tests.StreamFormats
             string body = "6000030000" + "0200" + "3020058020C00000" + "000000" + "000000001234" + "000123" + "0021" + "0003" + "00"
                 + "34" + "4111111111111111D25121010000000000" + Ascii("TERM0001") + Ascii("MERCHANT0000001");
             Assert.Equal(Message(body), stringFunctions.bytesToHex(request.getData(), request.getLength()));
+
+            // The masked trace carries the security code of field 63 as X's.
+            request.pd63_cvv2_data = "11 739";
+            Assert.Contains(Ascii("16XXXXXX"), request.getMaskTrace());
+
+            // An amount that is not in digits fails the packing instead of leaving a part of the message.
+            request.bit004 = "12.34";
+            Assert.Throws<System.FormatException>(() => request.makeStream());
         }
 
         [Fact]
@@ -48,6 +56,14 @@ namespace Tests.StreamFormats
             Assert.Equal("A1B2C3", response.bit038);
             Assert.Equal("00", response.bit039);
             Assert.Equal("TERM0001", response.bit041);
+
+            // Without its length in front, the message is read from its five-byte TPDU on.
+            message = stringFunctions.hexStringToByte(ResponseBody);
+            response = new clsIso8583Stream("1") { includeLen = false };
+            response.setData(message, message.Length);
+            response.readStream();
+            Assert.Equal("0210", response.messageType);
+            Assert.Equal("00", response.bit039);
         }
 
         [Fact]
