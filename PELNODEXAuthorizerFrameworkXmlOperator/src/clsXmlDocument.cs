@@ -72,9 +72,9 @@ namespace PELNODEX.Authorizer.Framework.XmlOperator
             if (node != null)
             {
                 node.InnerText = value;
-                // InnerXml overwrites the text just set and parses value as markup, so a value
-                // holding "<" or "&" must be well-formed or this throws.
-                node.InnerXml = value;
+                // InnerXml replaces the text set above with value escaped, so it is stored as
+                // plain text.
+                node.InnerXml = System.Security.SecurityElement.Escape(value);
             }
         }
 

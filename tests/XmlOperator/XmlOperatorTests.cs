@@ -20,11 +20,11 @@ namespace Tests.XmlOperator
             Assert.True(clsXmlDocument.load(file));
             Assert.Equal("/dev/ttyS0", clsXmlDocument.getSingleParam("pinpad", "port", "COM1"));
             Assert.Equal("COM1", clsXmlDocument.getSingleParam("pinpad", "baud", "COM1"));
-            clsXmlDocument.setSingleParam("pinpad", "port", "/tmp/pinpad");
+            clsXmlDocument.setSingleParam("pinpad", "port", "/tmp/R&D/pinpad");
             Assert.True(clsXmlDocument.save());
 
             Assert.True(clsXmlDocument.load(file));
-            Assert.Equal("/tmp/pinpad", clsXmlDocument.getSingleParam("pinpad", "port", ""));
+            Assert.Equal("/tmp/R&D/pinpad", clsXmlDocument.getSingleParam("pinpad", "port", ""));
             File.Delete(file);
             Assert.False(clsXmlDocument.load(file));
             Assert.NotEmpty(clsXmlDocument.message);
