@@ -600,7 +600,7 @@ namespace RallaTor.DAL
 			// 
 			// cnn
 			// 
-			this.cnn.ConnectionString = "user id=telbefen600;password=<password>;data source=dbhost.example;pooling=true;Min Po" +
+			this.cnn.ConnectionString = "data source=dbhost.example;pooling=true;Min Po" +
 				"ol Size=10;Connection Lifetime=120;";
 			// 
 			// adpSelect
