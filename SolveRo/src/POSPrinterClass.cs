@@ -46,16 +46,16 @@ namespace SolveRo
                         var width_bytes = BitConverter.GetBytes(bitmapData.Width);
 
                         //STAR GRAPHMODE
-                        writer.Write("\x1B");      //ESC
+                        writer.Write('\x1B');      //ESC
                         writer.Write('0');
                         // Start Image 
-                        writer.Write("\x1B|cA");          //Center
+                        writer.Write("\x1B|cA".ToCharArray());          //Center
 
                         int offset = 0;
 
                         while (offset < bitmapData.Height)
                         {
-                            writer.Write("\x1B");
+                            writer.Write('\x1B');
                             writer.Write('X');
                             writer.Write((byte)width_bytes[0]);
                             writer.Write((byte)width_bytes[1]);
@@ -86,10 +86,10 @@ namespace SolveRo
                             }
                             // offset by the number of height pixels we have drawn 
                             offset += 24;
-                            writer.Write("\n");
+                            writer.Write('\n');
                             
                         }
-                        writer.Write("\x1B");      //ESC
+                        writer.Write('\x1B');      //ESC
                         writer.Write('z');
                         writer.Write((byte)1);
                         
@@ -98,7 +98,7 @@ namespace SolveRo
                         var bytes = ms.ToArray();
 
                         // Convierte a formato char
-                        return System.Text.Encoding.UTF7.GetString(bytes, 1, (bytes.Length - 1));                        
+                        return System.Text.Encoding.GetEncoding("iso-8859-1").GetString(bytes, 0, bytes.Length);                        
                     }
                 }
             }
@@ -122,11 +122,11 @@ namespace SolveRo
                         var width_bytes = BitConverter.GetBytes(bitmapData.Width);
 
                         //CUSTOM LINE SPACING LF
-                        writer.Write("\x1B");      //ESC
+                        writer.Write('\x1B');      //ESC
                         writer.Write('3');
                         writer.Write((byte)32);
                         // Start Image 
-                        writer.Write("\x1B");      //ESC
+                        writer.Write('\x1B');      //ESC
                         writer.Write('a');
                         writer.Write((byte)1);
 
@@ -134,7 +134,7 @@ namespace SolveRo
 
                         while (offset < bitmapData.Height)
                         {
-                            writer.Write("\x1B");
+                            writer.Write('\x1B');
                             writer.Write('*');
                             writer.Write((byte)32);
                             writer.Write((byte)width_bytes[0]);
@@ -166,10 +166,10 @@ namespace SolveRo
                             }
                             // offset by the number of height pixels we have drawn 
                             offset += 24;
-                            writer.Write("\n");
+                            writer.Write('\n');
 
                         }
-                        writer.Write("\x1B");      //ESC
+                        writer.Write('\x1B');      //ESC
                         writer.Write('3');
                         writer.Write((byte)30);
 
@@ -178,7 +178,7 @@ namespace SolveRo
                         var bytes = ms.ToArray();
 
                         // Convierte a formato char
-                        return System.Text.Encoding.UTF7.GetString(bytes, 0, bytes.Length );
+                        return System.Text.Encoding.GetEncoding("iso-8859-1").GetString(bytes, 0, bytes.Length );
                     }
                 }
             }
@@ -382,12 +382,12 @@ namespace SolveRo
 
                     if (PWConfig.PrinterEmulation == "STAR")
                     {
-                        sBuffer = "\x1BD" + (char)2 + (char)16 + (char)32 + (char)0 + sBuffer;
+                        Buffer = "\x1B" + "D" + (char)2 + (char)16 + (char)32 + (char)0 + Buffer;
 
                         Buffer = Buffer.Replace("|bC", "E");
 
                         Buffer = Buffer.Replace("\x1B|N", "");
-                        Buffer = Buffer.Replace("\x1B|cA", "\x1B\x1Da" + (char)1);
+                        Buffer = Buffer.Replace("\x1B|cA", "\x1B\x1D" + "a" + (char)1);
                         Buffer = Buffer.Replace("\x1B|rA", "\x09");
 
                         Buffer = Buffer.Replace("\x1B|2C", "\x0E");
