@@ -135,8 +135,8 @@ namespace SolveRo
                 string sTrack2Data = "";
                 string sAuthorization = "";
                 // In the "W" branch the processor writes into these copies, so the caller's
-                // sMaskCardAccount and AutID keep their incoming values. RRN and bApproved are
-                // written directly.
+                // sMaskCardAccount keeps its incoming value and AutID is handed back on approval.
+                // RRN and bApproved are written directly.
                 string tMaskCardAccount = sMaskCardAccount;
                 string tAutID = AutID;
 
@@ -149,7 +149,10 @@ namespace SolveRo
                             true, true, true, 2, false, Amount, TaxAmount, Tax2Amount, TipAmount, ref tAutID, ref RRN, ref bApproved))
                     {
                         if (bApproved)
+                        {
+                            AutID = tAutID;
                             bResult = true;
+                        }
                         else
                         {
                             bResult = false;
