@@ -1837,7 +1837,7 @@ namespace BelnoRio
 						O_ISOMsg.ProccCode		= ("01" + sSAccountNumber + sDAccountNumber).ToCharArray();
 						break;
 					case 'P':
-						O_ISOMsg.ProccCode		= ("20" + sSAccountNumber + sDAccountNumber).ToCharArray();
+						O_ISOMsg.ProccCode		= ("21" + sSAccountNumber + sDAccountNumber).ToCharArray();
 						break;
 					case 'M':
 						O_ISOMsg.ProccCode	= ("80" + sSAccountNumber + sDAccountNumber).ToCharArray();

@@ -28,8 +28,9 @@ namespace Tests.BelnoRio
             return client.Echo(timeout, "", "000001", "", ref rrn, ref autId, ref rcode, Terminal, Merchant, "003", ref err);
         }
 
-        // A host that reads one request and answers with these bytes (none: it stays silent), keeping the line open.
-        static TcpListener FakeHost(byte[] answer)
+        // A host that reads one request (into request, when given) and answers with these bytes (none: it stays
+        // silent), keeping the line open.
+        static TcpListener FakeHost(byte[] answer, byte[] request = null)
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -38,7 +39,7 @@ namespace Tests.BelnoRio
                 try
                 {
                     var stream = listener.AcceptTcpClient().GetStream();
-                    stream.Read(new byte[4096], 0, 4096);
+                    stream.Read(request ?? new byte[4096], 0, 4096);
                     stream.Write(answer, 0, answer.Length);
                     Thread.Sleep(10000);
                 }
@@ -143,6 +144,23 @@ namespace Tests.BelnoRio
                 "00", "00", 'H', "", "", "", "", "", "", "", "", "", ref meridAdq, ref teridAdq, ref ldate, ref ltime, "", 0, false,
                 "", "", "", "", "", "", ref tags, ref needsReversal, ref emv));
             Assert.True(needsReversal);
+            silent.Stop();
+        }
+
+        [Fact]
+        public void BatchUploadOfAPaymentCarriesTheProcessingCodeItWasAuthorizedWith()
+        {
+            var request = new byte[4096];
+            var silent = FakeHost(new byte[0], request);
+            string rcode = "", addData = "", err = "";
+
+            Connected(Port(silent)).BatchUpload(300, 'P', "4111111111111111", 10, 0, 0, 0, 0, "000004", "000004", "000003", "2812", "",
+                "261213000001", "123456", ref rcode, Terminal, Merchant, "", "003", ref addData, ref err, "", "1213", "101530", "00", "00");
+
+            var sent = new cISO8583();
+            sent.UnPackISOH(System.Text.Encoding.GetEncoding("iso-8859-1").GetString(request, 2, request[0] * 256 + request[1]), false);
+            Assert.Equal("0320", new string(sent.MsgType));
+            Assert.Equal("210000", new string(sent.ProccCode));
             silent.Stop();
         }
 
