@@ -434,6 +434,30 @@ namespace Tests.Tienda
         }
 
         [Fact]
+        public void UnSegundoPagoRechazadoPorLosDatosDeFacturaNoSeSumaAlRecibo()
+        {
+            Caja.Cajero(id);
+            string faja = Producto("Faja", 500m, 13m);
+            Talonario(1000, 7);
+
+            decimal pedido = Cobrando(pos => Escanear(pos, faja), f =>
+            {
+                Efectivo(f, 200m);
+                Caja.Tecla(f, Keys.F10);
+                ctlDatosFactura datos = Panel<ctlDatosFactura>(f);
+                datos.rowEmision.Properties.Value = DateTime.Today;
+                Efectivo(f, 300m);
+                datos.rowFactura.Properties.Value = "999";
+                Efectivo(f, 300m);
+                Caja.Tecla(f, Keys.F12);
+            });
+
+            Assert.Equal(new[] { "Ingrese el número de la factura" }, vistos);
+            Assert.Equal("500.00 500.00", Caja.Sql("SELECT CONCAT(ROUND(R.TOTAL, 2), ' ', ROUND(A.VALOR, 2)) FROM WMS_DOCUMENTOS F, DOC_ABONO_DOCUMENTOS A, WMS_DOCUMENTOS R " +
+                "WHERE F.DOCUMENTO_PADRE = " + pedido + " AND F.TIPO_DOCUMENTO = 'F' AND A.DOCUMENTO = F.DOCUMENTO AND R.DOCUMENTO = A.RECIBO"));
+        }
+
+        [Fact]
         public void UnValeAbonaLaFacturaQuedaCobradoYNoSeCanjeaOtraVez()
         {
             Caja.Cajero(id);

@@ -409,6 +409,46 @@ namespace RallaTor.Tienda.MainForms.Forms
         //</summary>
         public decimal UpdateReceipt(decimal pValue)
         {
+            // The manual invoice data is checked again on each extra payment, before it is added,
+            // so values entered after the first payment reach the invoice.
+            if (df != null)
+            {
+                df.Vgc.PostEditor();
+                df.Vgc.UpdateFocusedRecord();
+                df.Vgc.FocusFirst();
+
+                if (Helpers.ObjToStr(df.rowFactura.Properties.Value).Trim() == string.Empty &&
+                    Helpers.ObjToStr(df.rowSerie.Properties.Value).Trim() == string.Empty &&
+                    Helpers.ObjToStr(df.rowEmision.Properties.Value).Trim() == string.Empty)
+                {
+                    //Todo está vacío encontes sigo con el código normal
+                }
+                else
+                {
+                    if (Helpers.ObjToStr(df.rowFactura.Properties.Value).Trim() == string.Empty)
+                    {
+                        CApp.ShowMessage("Ingrese el número de la factura", "Datos de Factura", true);
+                        simpleButton1_Click(null, null);
+                        return -1;
+                    }
+                    if (Helpers.ObjToStr(df.rowEmision.Properties.Value).Trim() == string.Empty)
+                    {
+                        CApp.ShowMessage("Ingrese la fecha de emisión de la factura", "Datos de Factura", true);
+                        simpleButton1_Click(null, null);
+                        return -1;
+                    }
+                    try
+                    {
+                        // The data is written onto the invoice row already built, not onto a new
+                        // one.
+                        DsFactura.WMS_DOCUMENTOS[0].SERIE = Helpers.ObjToStr(df.rowSerie.Properties.Value);
+                        DsFactura.WMS_DOCUMENTOS[0].NO_DOCUMENTO = Helpers.ObjToStr(df.rowFactura.Properties.Value);
+                        DsFactura.WMS_DOCUMENTOS[0].FECHA_EMISION = Convert.ToDateTime(df.rowEmision.Properties.Value);
+                    }
+                    catch { }
+                }
+            }
+
             // The receipt total grows by each added payment. An advance also grows its open
             // balance by the same amount.
             this.DsRecibo.WMS_DOCUMENTOS[0].TOTAL = this.DsRecibo.WMS_DOCUMENTOS[0].TOTAL + pValue;
@@ -465,47 +505,6 @@ namespace RallaTor.Tienda.MainForms.Forms
                         newWMS_DOCUMENTOSRow1.SALDO -= saveQuantity;
                         valor -= saveQuantity;
                     }
-                }
-            }
-
-
-            // The manual invoice data is checked again on each extra payment, so values entered
-            // after the first payment reach the invoice.
-            if (df != null)
-            {
-                df.Vgc.PostEditor();
-                df.Vgc.UpdateFocusedRecord();
-                df.Vgc.FocusFirst();
-
-                if (Helpers.ObjToStr(df.rowFactura.Properties.Value).Trim() == string.Empty &&
-                    Helpers.ObjToStr(df.rowSerie.Properties.Value).Trim() == string.Empty &&
-                    Helpers.ObjToStr(df.rowEmision.Properties.Value).Trim() == string.Empty)
-                {
-                    //Todo está vacío encontes sigo con el código normal
-                }
-                else
-                {
-                    if (Helpers.ObjToStr(df.rowFactura.Properties.Value).Trim() == string.Empty)
-                    {
-                        CApp.ShowMessage("Ingrese el número de la factura", "Datos de Factura", true);
-                        simpleButton1_Click(null, null);
-                        return -1;
-                    }
-                    if (Helpers.ObjToStr(df.rowEmision.Properties.Value).Trim() == string.Empty)
-                    {
-                        CApp.ShowMessage("Ingrese la fecha de emisión de la factura", "Datos de Factura", true);
-                        simpleButton1_Click(null, null);
-                        return -1;
-                    }
-                    try
-                    {
-                        // The data is written onto the invoice row already built, not onto a new
-                        // one.
-                        DsFactura.WMS_DOCUMENTOS[0].SERIE = Helpers.ObjToStr(df.rowSerie.Properties.Value);
-                        DsFactura.WMS_DOCUMENTOS[0].NO_DOCUMENTO = Helpers.ObjToStr(df.rowFactura.Properties.Value);
-                        DsFactura.WMS_DOCUMENTOS[0].FECHA_EMISION = Convert.ToDateTime(df.rowEmision.Properties.Value);
-                    }
-                    catch { }
                 }
             }
 
