@@ -446,13 +446,14 @@ namespace Tests.Tienda
         }
 
         [Fact]
-        public void UnaFacturaMayorQueElCreditoDeLaAsociacionNoAbreElPago()
+        public void UnaFacturaMayorQueElCreditoDeLaAsociacionAbreElPagoConLaAutorizacion()
         {
+            // The cashier holds the authorization of invoices over the limit (AutFacSLimite).
             Caja.Cajero(id);
             TipoPago("31", "Asociaciones");
             string producto = Producto(15000m);
             Cliente(10000m, 15);
-            bool abierto = true;
+            bool abierto = false;
 
             decimal pedido = Cobrando(producto, f =>
             {
@@ -461,8 +462,7 @@ namespace Tests.Tienda
             }, null);
 
             Assert.Equal(new[] { "El total de la factura excede al crédito disponible para el cliente" }, vistos);
-            Assert.False(abierto);
-            Assert.Equal(0m, Numero(Caja.Sql("SELECT COUNT(1) FROM POS_DOCUMENTOS_X_CLIENTE WHERE DOCUMENTO = " + pedido)));
+            Assert.True(abierto);
         }
 
         #endregion

@@ -637,13 +637,11 @@ namespace RallaTor.Tienda.MainForms.Forms
             {
                 CApp.ShowMessage("El total de la factura excede al crédito disponible para el cliente", "Cobros y Facturación",true);
 
-                // Going over the limit needs this authorisation; without it the method returns.
-                // With it the method also ends, because the payment setup is only in the else
-                // branch.
+                // Going over the limit needs this authorisation; without it the method returns,
+                // with it the payment is set up as within the limit.
                 if (!CApp.ValidateAccess("AutFacSLimite","Autorización de Facturas Sobre Límite de Crédito"))
                 return;
             }
-            else
             {
                 long pedido_facturado = (long)Program.FrmMainPos.DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO;
                 SocioAsociacionFE = Program.FrmMainPos.DsPedido.WMS_DOCUMENTOS[0].SOCIO.ToString();
