@@ -424,6 +424,7 @@ namespace Tests.Tienda
         public void UnReciboDeCnflYUnaTransaccionDaviviendaSeRegistran()
         {
             string nis = "N" + id;
+            long ocupado = 0;
             Guion guion = new Guion(
                 f => Clic(f, "btnCNFL"),
                 f =>
@@ -444,11 +445,16 @@ namespace Tests.Tienda
                 f =>
                 {
                     Assert.Equal("FrmDavivienda", f.Name);
+                    // The id the next transaction takes is held by another row: that insert fails, the cashier
+                    // is told why and accepts again.
+                    ocupado = Convert.ToInt64(Caja.Sql("SELECT NEXTVAL(DAV_S_TRAN)")) + 1;
+                    Caja.Sql("INSERT INTO DAV_TRAN (N_ID, C_CEDULA) VALUES (" + ocupado + ", 'X" + id + "')");
                     Escribir(f, "txtCedula", id);
                     Escribir(f, "txtProducto", "4111111111111111");
                     Escribir(f, "txtMonto", "30000");
                     Clic(f, "btnAceptar");
-                });
+                },
+                f => Clic(f, "btnAceptar"));
             long jornada = Servicios(guion);
 
             Assert.Equal("Digite el monto a pagar", guion.Mensajes[0]);
@@ -458,6 +464,8 @@ namespace Tests.Tienda
             object tran = Caja.Sql("SELECT N_ID FROM DAV_TRAN WHERE C_CEDULA = '" + id + "' AND C_TIPO_TRANS = 'PT' AND C_TARJETA = '4111111111111111' AND N_MONTO = 30000");
             Assert.NotNull(tran);
             Assert.Contains("Transacción registrada con el número " + Texto(tran), guion.Mensajes);
+            Assert.Contains("Duplicate entry '" + ocupado + "' for key 'PRIMARY'", guion.Mensajes);
+            Assert.DoesNotContain("Transacción registrada con el número " + ocupado, guion.Mensajes);
             Assert.Equal(1L, Convert.ToInt64(Caja.Sql("SELECT COUNT(*) FROM DAV_LOG WHERE N_ID_DAVIVIENDA_TRAN = " + tran + " AND C_USUARIO = 'L" + id + "' AND C_JORNADA = '" + jornada + "'")));
         }
 

@@ -10,9 +10,8 @@ namespace RallaTor.Tienda.MainForms.Forms.OtrosServ.Davivienda
     {
 
         /// <summary>
-        /// Stores one transaction row and returns the id taken for it. The same id comes back
-        /// whether the insert succeeds or fails, so a caller cannot tell the two apart from the
-        /// return value.
+        /// Stores one transaction row and returns the id taken for it. A failed insert is logged
+        /// under that id and its error passed on to the caller.
         /// </summary>
         public String Add_DaviviendaTran(String cedula, String tipo_transaccion,
             String monto, String tarjeta, String cuenta, String prestamo,
@@ -44,7 +43,7 @@ namespace RallaTor.Tienda.MainForms.Forms.OtrosServ.Davivienda
             catch (Exception exp)
             {
                 this.Add_DaviviendaLog(id, "Erro en " + id, "TS");
-                return id;
+                throw;
             }
         }
 
