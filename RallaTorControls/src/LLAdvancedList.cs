@@ -121,7 +121,7 @@ namespace RallaTor.Controls
         private void OpenListOfValues()
         {
 
-            // Kept so that cancelling the dialog puts the field back as it was.
+            // Kept so that cancelling the dialog puts the field and its rows back as they were.
             object oldEditValue = EditValue;
             object oldTag = Tag;
             
@@ -129,6 +129,8 @@ namespace RallaTor.Controls
             dlg = new dlgAdvancedList();
 
             dlg.dataView = DataBindings["EditValue"].DataSource as DataView;
+            DataTable oldRows = dlg.dataView.Table.Copy();
+            int oldTagIndex = dlg.dataView.Table.Rows.IndexOf(oldTag as DataRow);
             // Clearing the bound table before the query makes the dialog show only rows from this
             // search, not earlier ones.
             dlg.dataView.Table.Clear();
@@ -166,7 +168,9 @@ namespace RallaTor.Controls
             }
             else
             {
-                this.Tag = oldTag;
+                dlg.dataView.Table.Clear();
+                dlg.dataView.Table.Merge(oldRows);
+                this.Tag = oldTagIndex < 0 ? oldTag : dlg.dataView.Table.Rows[oldTagIndex];
                 this.EditValue = oldEditValue;                
             }
         }
