@@ -455,7 +455,7 @@ namespace Tests.Tienda
             Cliente(10000m, 15);
             bool abierto = false;
 
-            decimal pedido = Cobrando(producto, f =>
+            Cobrando(producto, f =>
             {
                 Caja.Tecla(f, Keys.Alt | Keys.A);
                 abierto = Control<ctlAsociaciones>(f, "cAsociaciones") != null;
